@@ -1,0 +1,8 @@
+namespace RALSAREL.Business.Transactions.BaseClasses.Objects
+{
+    public enum UnavailableType
+    {
+        Na,
+        AuthenticationError
+    }
+}

@@ -1,0 +1,70 @@
+using RALSAREL.Business.Transactions;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Code;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Objects;
+using RALSAREL.Common.Objects.Auth;
+using RALSAREL.Common.Objects.CommonTypes;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Enums;
+using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Data.DependencyController;
+using System;
+
+namespace RALSAREL.Business.Transactions.Commercial.Current.Accounts
+{
+    //AccountInsert
+    public class AccountInsertTransaction : BaseBusinessTransaction
+    {
+        public override AuthenticationFunctionType FunctionType
+        {
+            get
+            {
+                return AuthenticationFunctionType.Carikasa_Eft;
+            }
+        }
+        public override AuthenticationOperationType OperationType
+        {
+            get
+            {
+                return AuthenticationOperationType.Update;
+            }
+        }
+        /// <summary>
+        /// Inserts a pharmacy customer account and returns the same object with its new id filled
+        /// in.
+        /// </summary>
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            ObjectInsertRequest request = RequestMessage as ObjectInsertRequest;
+            ObjectInsertResponse responseMessage = new ObjectInsertResponse();
+            var insertItem = request.InsertItem as ralsarel_tbl_cari_eczane_hesap;
+
+
+            ICommandExecuter executer = Build.GetCommandExecuter();
+            try
+            {
+                // Parameters are built from the item's own fields, so their names have to line up
+                // with fun_cari_eczane_hesap_insert.
+                var SpParameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_eczane_hesap>(insertItem);
+
+                var resultBag = executer.ExecuteSpReader("fun_cari_eczane_hesap_insert", SpParameters);
+
+                responseMessage.IsTransactionSuccess = true;
+                responseMessage.InsertedItem = insertItem;
+                // The first cell is taken as the new id, for example 7 becomes id 7. An empty
+                // table throws and the catch turns the earlier success into failure.
+                if (resultBag.HasValue)
+                {
+                    (responseMessage.InsertedItem as ralsarel_tbl_cari_eczane_hesap).id = Convert.ToInt32(resultBag.FirstTable.Rows[0][0]);
+                }
+            }
+            catch
+            {
+                responseMessage.IsTransactionSuccess = false;
+            }
+            return responseMessage;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using RALSAREL.Business.Transactions;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Code;
+using RALSAREL.Common.Objects;
+using RALSAREL.Common.Objects.Auth;
+using RALSAREL.Common.Objects.CommonTypes;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Enums;
+using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Data.DependencyController;
+
+
+namespace RALSAREL.Business.Transactions.Commercial.Current.BankAccounts
+{
+    //HesapDelete
+    public class BankAccountDeleteTransaction : BaseBusinessTransaction
+    {
+        /// <summary>
+        /// Must match the parameter name declared by fun_hesaplar_delete.
+        /// </summary>
+        const string CS_DELETE_PARAMETER = "_id";
+        public override AuthenticationFunctionType FunctionType
+        {
+            get
+            {
+                return AuthenticationFunctionType.Carikasa_Eft;
+            }
+        }
+        public override AuthenticationOperationType OperationType
+        {
+            get
+            {
+                return AuthenticationOperationType.Update;
+            }
+        }
+        /// <summary>
+        /// Deletes a bank account by id. Only an exception makes the result a failure.
+        /// </summary>
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            ObjectDeleteRequest request = RequestMessage as ObjectDeleteRequest;
+            ObjectDeleteResponse responseMessage = new ObjectDeleteResponse();
+            var deleteItem = request.DeleteItem as ralsarel_tbl_hesaplar;
+            ICommandExecuter executer = Build.GetCommandExecuter();
+            try
+            {
+                var SpParameters = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
+                // A DeleteItem of another type makes deleteItem null, and the throw here is
+                // reported as failure.
+                SpParameters.AddNewParameter(BankAccountDeleteTransaction.CS_DELETE_PARAMETER, deleteItem.id);
+                executer.ExecuteSpReader("fun_hesaplar_delete", SpParameters);
+
+                responseMessage.IsTransactionSuccess = true;
+            }
+            catch
+            {
+                responseMessage.IsTransactionSuccess = false;
+            }
+            return responseMessage;
+        }
+    }
+}

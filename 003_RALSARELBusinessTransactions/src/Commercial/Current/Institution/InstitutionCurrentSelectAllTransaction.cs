@@ -1,0 +1,43 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Data.DBExecuter.DBBases;
+using RALSAREL.Data.DBExecuter.Interfaces;
+
+namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
+{
+    /// <summary>
+    /// Lists every institution account record. Errors are swallowed and IsTransactionSuccess is
+    /// never set here.
+    /// </summary>
+    public class InstitutionCurrentSelectAllTransaction : BaseBusinessTransaction
+    {
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            var request = RequestMessage as ObjectSelectAllRequest;
+            var response = new ObjectSelectAllResponse();
+            ralsarel_tbl_cari_kurum[] records = null;
+            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+
+            try
+            {
+                ResultBag result = commandExecuter.ExecuteSpReader("fun_cari_kurum_selectall");
+
+                // Null is assigned first, so an empty result or a failure returns SelectedAllItem
+                // as null rather than an empty array.
+                response.SelectedAllItem = records;
+                if (result.HasValue)
+                {
+                    response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_kurum>(result.FirstTable);
+                }
+            }
+            catch
+            {
+
+            }
+            
+            return response;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Common.Objects;
+using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.Enums;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Data.DBExecuter.DBBases;
+using RALSAREL.Data;
+using RALSAREL.Common.Resources;
+
+namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPair
+{
+    /// <summary>
+    /// Lists every patient-to-diagnosis-group link.
+    /// </summary>
+    public class HastaTeshisGrupEslestirmeSelectAllTransaction : BaseBusinessTransaction
+    {
+
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            ObjectSelectAllResponse ResponseObject = new ObjectSelectAllResponse();
+            ralsarel_tbl_hasta_teshis_grup[] DataBaseObject = null;
+            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+
+            try
+            {
+
+                ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_selectall");
+
+                // The item is null when no rows come back; IsTransactionSuccess is never set here.
+                ResponseObject.SelectedAllItem = DataBaseObject;
+
+                if (TransactionResult.HasValue)
+                {
+                    // The mapped type differs from the declared local's type, which is used only
+                    // for the null default.
+                    ResponseObject.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_hasta_teshis_grup_eslestirme>(TransactionResult.FirstTable);
+                }
+            }
+            catch
+            { }
+
+            return ResponseObject;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using RALSAREL.Business.Transactions;
+using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Common.Objects;
+using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.Enums;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using System.Dynamic;
+using RALSAREL.Data.DBExecuter.DBBases;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Helpers.UpdateServiceHelpers;
+using RALSAREL.Common.Helpers.HospitalHelper;
+using RALSAREL.Common.Objects.UpdateServiceEntegration;
+using RALSAREL.Data;
+using RALSAREL.Common.Resources;
+
+namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPair
+{
+    /// <summary>
+    /// Updates one patient-to-diagnosis-group link, guarded by the diagnosis code list matching
+    /// operation.
+    /// </summary>
+    public class HastaTeshisGrupEslestirmeUpdateTransaction : BaseBusinessTransaction
+    {
+        public override AuthenticationFunctionType FunctionType
+        {
+            get { return AuthenticationFunctionType.hasta_teshis_kodu_listesi; }
+        }
+        public override AuthenticationOperationType OperationType
+        {
+            get { return AuthenticationOperationType.hasta_teshis_kodu_listesi_eslestirme; }
+        }
+
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            ObjectUpdateRequest RequestObject = RequestMessage as ObjectUpdateRequest;
+            ObjectUpdateResponse ResponseObject = new ObjectUpdateResponse();
+
+            ralsarel_tbl_hasta_teshis_grup_eslestirme DataBaseObject = RequestObject.UpdateItem as ralsarel_tbl_hasta_teshis_grup_eslestirme;
+            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            try
+            {
+
+                // The parameters are built from every property of the entity, so its property
+                // names must match the function's parameters.
+                ParameterBag InsertParameter = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup_eslestirme>(DataBaseObject);
+                ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_update", InsertParameter);
+
+                // Success is set whenever no exception occurs; affected rows are not checked.
+                ResponseObject.IsTransactionSuccess = true;
+                ResponseObject.UpdatedItem = DataBaseObject;
+            }
+            catch (Exception Ex)
+            {
+                ResponseObject.IsTransactionSuccess = false;
+            }
+            return ResponseObject;
+        }
+    }
+}

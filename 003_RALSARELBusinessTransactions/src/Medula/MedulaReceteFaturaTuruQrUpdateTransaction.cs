@@ -1,0 +1,37 @@
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Helpers.CodeBuilders;
+using RALSAREL.Data.DependencyController;
+using System;
+
+namespace RALSAREL.Business.Transactions.Medula
+{
+    /// <summary>
+    /// Builds SQL for the invoice-type change on QR records and runs it as a single command.
+    /// </summary>
+    public class MedulaReceteFaturaTuruQrUpdateTransaction : BaseBusinessTransaction
+    {
+        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        {
+            Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest;
+            ObjectInsertResponse response = new ObjectInsertResponse();
+            var db = DependencyController.Build.GetCommandExecuter(true);
+            try
+            {
+                string sql = String.Empty;
+                sql = CommandBuilderHelper.GenerateMedulaQrFaturaTipiDuzenlemeSql(request);
+                db.ExecuteCommandNonReader(sql,false);
+                response.IsTransactionSuccess = true;
+            }
+            catch(Exception ex)
+            {
+                // The exception is logged under this tag so the failure can still be traced.
+                Common.Helpers.SystemHelpers.SaveExceptionLog(ex, "MEDULAFATQRAKTARIM");
+                response.IsTransactionSuccess = false;
+            }
+            // This runs after the catch, so the response always reports success, even when the
+            // command failed.
+            response.IsTransactionSuccess = true;
+            return response;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Data;
+using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Data.DBExecuter.Interfaces;
+
+namespace RALSAREL.Business.Transactions.Settings.CustomMenu
+{
+    public class CustomMenuSettingsSelectByUserIdTransaction : BaseBusinessTransaction
+    {
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            ObjectSelectByIdRequest Request = RequestMessage as ObjectSelectByIdRequest;
+            ObjectSelectByIdResponse Response = new ObjectSelectByIdResponse();
+            var userId = Request.id;
+            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            try
+            {
+                ParameterBag _param = new ParameterBag();
+                _param.AddNewParameter("_user_id", userId);
+
+                var queryResult = CommandExecuter.ExecuteSpReader("fun_custom_menu_settings_select_by_userid", _param);
+                if (queryResult.HasValue)
+                {
+                    Response.SelectedByIdItem = MappingHelper.MapSingleObject<ralsarel_tbl_custom_menu_settings>(queryResult.FirstTable.Rows[0]);
+                    Response.IsTransactionSuccess = true;
+                }
+            }
+            catch
+            {
+                Response.IsTransactionSuccess = false;
+            }
+            return Response;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.BusinessMessages.Ticari.EFaturaEntegrasyon;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Data;
+using RALSAREL.Data.DBExecuter.Interfaces;
+
+namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
+{
+    /// <summary>
+    /// Loads one e-conversion record by invoice id and type. Each column is read by position, so
+    /// the select order of fun_edonusum_ent_get_invoice must stay id, relation code, number, xml,
+    /// date, three response fields, status, type.
+    /// </summary>
+    public class EDonusumFaturaNoVeTipiyleDonusumBilgiGetirTransacion : BaseBusinessTransaction
+    {
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
+        {
+            var request = requestMessage as EInvoiceEntegrationGetInvoiceRequest;
+            var response = new EInvoiceEntegrationGetInvoiceResponse();
+            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            try
+            {
+                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                // A null request sends null for both parameters instead of failing here.
+                parameterBag.AddNewParameter("_fatura_id", request?.FaturaId);
+                parameterBag.AddNewParameter("_fatura_tipi", request?.FaturaTipi);
+                var result = cmd.ExecuteSpReader("fun_edonusum_ent_get_invoice", parameterBag);
+                // Only HasValue is checked; an empty first table makes Rows[0] throw, which the
+                // catch turns into a failed response.
+                if (result.HasValue)
+                {
+                    var eFatura = new ralsarel_tbl_efatura_entegration()
+                    {
+                        id = (int)result.FirstTable.Rows[0][0],
+                        relation_code = result.FirstTable.Rows[0][1].ToString(),
+                        fatura_no = result.FirstTable.Rows[0][2].ToString(),
+                        fatura_xml = result.FirstTable.Rows[0][3].ToString(),
+                        islem_tarihi = (DateTime)result.FirstTable.Rows[0][4],
+                        response_code = result.FirstTable.Rows[0][5].ToString(),
+                        response_explanation = result.FirstTable.Rows[0][6].ToString(),
+                        response_cause = result.FirstTable.Rows[0][7].ToString(),
+                        fatura_durum = int.Parse(result.FirstTable.Rows[0][8].ToString()),
+                        fatura_turu = int.Parse(result.FirstTable.Rows[0][9].ToString())
+                    };
+                    response.TblEfaturaEntegration = eFatura;
+                    response.IsTransactionSuccess = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                response.IsTransactionSuccess = false;
+            }
+            return response;
+        }
+    }
+}

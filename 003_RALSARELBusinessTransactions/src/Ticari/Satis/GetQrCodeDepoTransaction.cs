@@ -1,0 +1,41 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.Ticari.QrCode;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Data;
+using RALSAREL.Data.DBExecuter.DBHelpers;
+
+namespace RALSAREL.Business.Transactions.Ticari.Satis
+{
+    public class GetQrCodeDepoTransaction:BaseBusinessTransaction
+    {
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            var request = RequestMessage as GetQrKodDepoRequest;
+            var response = new GetQrKodDepoResponse();
+            var cExecuter =(request.OpenCommandExecuter==null? DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter);
+
+            try
+            {
+                var Parameters = new ParameterBag();
+                Parameters.AddNewParameter("global_ticaret_numarasi", request.karekod_eleman.global_ticaret_numarasi);
+                Parameters.AddNewParameter("seri_numarasi", request.karekod_eleman.seri_numarasi);
+
+                var result = cExecuter.ExecuteSpReader("fun_qr_kod_get_depo", Parameters);
+                if (result.HasValue)
+                {
+                    ralsarel_tbl_cari_depo item = MappingHelper.MapSingleObject<ralsarel_tbl_cari_depo>(result.FirstTable.Rows[0]);
+                    response.depo_eleman = item;
+                }
+
+                response.IsTransactionSuccess = true;
+            }
+            catch
+            {
+                response.IsTransactionSuccess = false;
+            }
+
+            return response;
+        }
+    }
+}

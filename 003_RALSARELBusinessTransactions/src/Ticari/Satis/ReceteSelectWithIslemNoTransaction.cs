@@ -1,0 +1,55 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.Ticari;
+using RALSAREL.Common.BusinessMessages.Ticari.Satis;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Data.DependencyController;
+
+namespace RALSAREL.Business.Transactions.Ticari.Satis
+{
+    public class ReceteSelectWithIslemNoTransaction : BaseBusinessTransaction
+    {
+        #region override methods
+
+        /// <summary>
+        /// Looks up a sales prescription by transaction number and reports whether one exists.
+        /// </summary>
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            // gelen mesaj tipi casting edilir.
+            var receteSelectWIthIslemNoRequest = RequestMessage as ReceteSelectWithIslemNoObjectsRequest;
+            // response oluşturulur.
+            var receteSelectWithIslemNoResponse = new ReceteSelectWithIslemNoObjectsResponse();
+            // command executer oluşturulur.
+            var commandExecutor = Build.GetCommandExecuter(true);
+            try
+            {
+                // database e gönderilecek prametreler set edilir.
+                var parameterBag = new ParameterBag();
+                parameterBag.AddNewParameter("_islem_no", receteSelectWIthIslemNoRequest.IslemNo);
+                // sp çalıştırılır.
+                var result = commandExecutor.ExecuteSpReader("fun_satis_recete_select_by_islem_no", parameterBag);
+                // sonuç boş değilse
+                if (result.HasValue)
+                {
+                    // dönen sonuç maplenir.
+                    var satisRecete = MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_satis_recete>(result.FirstTable.Rows[0]);
+                    // response doldurulur.
+                    receteSelectWithIslemNoResponse.SatisRecete = satisRecete;
+                    // recet mevcut bilgisi doldurulur.
+                    receteSelectWithIslemNoResponse.ReceteMevcut = true;
+                }
+                // transaction'ın başarılı olduğu set edilir.
+                receteSelectWithIslemNoResponse.IsTransactionSuccess = true;
+            }
+            catch
+            {
+                // transaction'ın başarısız olduğu set edilir.
+                receteSelectWithIslemNoResponse.IsTransactionSuccess = false;
+            }
+            return receteSelectWithIslemNoResponse;
+        }
+
+        #endregion
+    }
+}

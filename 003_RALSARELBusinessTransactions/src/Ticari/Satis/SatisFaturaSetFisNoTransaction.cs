@@ -1,0 +1,43 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.Ticari.Satis;
+using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.StaticData;
+using RALSAREL.Data;
+using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Data.DBExecuter.Enums;
+using RALSAREL.Data.DBExecuter.Exceptions;
+using RALSAREL.Data.DBExecuter.Interfaces;
+using System;
+using System.Linq;
+
+namespace RALSAREL.Business.Transactions.Ticari.Satis
+{
+    public class SatisFaturaSetFisNoTransaction : BaseBusinessTransaction
+    {
+        public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        {
+            SatisFaturaSetFisNoRequest PageRequestMessage = RequestMessage as SatisFaturaSetFisNoRequest;
+            SatisFaturaSetFisNoResponse Response = new SatisFaturaSetFisNoResponse();
+
+            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+
+            try
+            {
+                string fisNo = (PageRequestMessage.FisNo + "").Replace("'", "''");
+                var query = string.Format(
+                      "UPDATE ralsarel_tbl_satis_fatura SET yazarkasa_no = '{0}' WHERE id in ({1});", 
+                      fisNo, string.Join(",", PageRequestMessage.SatisFaturaIdList));
+                var queryResult = executer.ExecuteCommandNonReader(query, false);
+
+                Response.IsTransactionSuccess = true;
+            }
+            catch (Exception ex)
+            {
+                Response.IsTransactionSuccess = false;
+            }
+
+            return Response;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+#region  Using Directives
+
+using System.Collections.Generic;
+using RALSAREL.Common.Objects.DataBaseTypes;
+#endregion
+
+namespace RALSAREL.Common.BusinessMessages.Common.Product
+{
+    /// <summary>
+    /// Groups QR code records by product.
+    /// </summary>
+    public class UrunMiadQrList
+    {
+        #region  Public Properties
+
+        public int UrunId
+        {
+            get;
+            set;
+        }
+
+        public List<ralsarel_tbl_qr_kod> QrList
+        {
+            get;
+            set;
+        }
+
+        #endregion
+
+    }
+}

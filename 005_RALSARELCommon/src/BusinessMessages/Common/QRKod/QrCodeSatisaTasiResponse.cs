@@ -1,0 +1,9 @@
+namespace RALSAREL.Common.BusinessMessages.Common.QRKod
+{
+    /// <summary>
+    /// Carries only the base response members.
+    /// </summary>
+    public class QrCodeSatisaTasiResponse : BaseBusinessResponse
+    {
+    }
+}

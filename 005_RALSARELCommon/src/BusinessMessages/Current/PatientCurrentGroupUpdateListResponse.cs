@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Current
+{
+    [DataContract]
+    public class PatientCurrentGroupUpdateListResponse : BaseBusinessResponse
+    {
+    }
+}

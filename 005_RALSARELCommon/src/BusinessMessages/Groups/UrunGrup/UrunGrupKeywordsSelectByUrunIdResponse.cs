@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using RALSAREL.Common.Objects.DataBaseTypes;
+
+
+namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup
+{
+    /// <summary>
+    /// KeywordList has no DataMember attribute, so under DataContract serialization it is not
+    /// transmitted.
+    /// </summary>
+    [System.Runtime.Serialization.DataContractAttribute]
+    public class UrunGrupKeywordsSelectByUrunIdResponse : BaseBusinessResponse
+    {
+        public List<ralsarel_view_urun_grup_keyword> KeywordList { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using RALSAREL.Common.Objects.DataBaseTypes;
+
+
+namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup
+{
+    /// <summary>
+    /// UrunList is an array, unlike the lists used elsewhere; neither member has DataMember.
+    /// </summary>
+    [DataContract]
+    public class UrunGrupUrunListSelectWithGroupIdResponse : BaseBusinessResponse
+    {
+        public ralsarel_view_mustahzar_static_data[] UrunList { get; set; }
+        public ralsarel_tbl_urun_grup UrunGrup { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+namespace RALSAREL.Common.BusinessMessages.Mustahzar
+{
+    [DataContract]
+    public class BarkodGetByUrunIdRequest : BaseBusinessRequest
+    {
+        [DataMember]
+        public int urun_id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Mustahzar
+{
+    [DataContract]
+    public class GetATCGrupRequest : BaseBusinessRequest
+    {
+    }
+}

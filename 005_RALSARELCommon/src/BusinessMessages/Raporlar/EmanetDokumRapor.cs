@@ -1,0 +1,40 @@
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Raporlar
+{
+    [DataContract]
+    public class EmanetDokumRaporSelectRequest : BaseBusinessRequest
+    {
+        [DataMember]
+        public DateTime EmanetTarihBaslangis { get; set; }
+        [DataMember]
+        public DateTime EmanetTarihBitis { get; set; }
+        [DataMember]
+        public DateTime SatisTarihBaslangis { get; set; }
+        [DataMember]
+        public DateTime SatisTarihBitis { get; set; }
+        [DataMember]
+        public int HastaId { get; set; }
+        [DataMember]
+        public int UrunId { get; set; }
+        [DataMember]
+        public int EmanetiVerenId { get; set; }
+        /// <summary>
+        /// Null matches both open and closed consignments; true or false filters by state.
+        /// </summary>
+        [DataMember]
+        public Nullable<bool> EmanetKapandi { get; set; }
+    }
+
+    /// <summary>
+    /// Emanetlist has no DataMember, so serialization leaves it out.
+    /// </summary>
+    [DataContract]
+    public class EmanetDokumRaporSelectRespose : BaseBusinessResponse
+    {
+        public List<ralsarel_view_emanet_dokum_rapor> Emanetlist { get; set; } 
+    }
+}

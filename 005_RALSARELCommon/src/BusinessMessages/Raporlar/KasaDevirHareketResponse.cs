@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Raporlar
+{
+	/// <summary>
+	/// Returns an Id.
+	/// </summary>
+	[DataContractAttribute]
+	public class KasaDevirHareketResponse : BaseBusinessResponse
+	{
+		public int Id { get; set; }
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Raporlar.UrunRaporlari
+{
+    /// <summary>
+    /// Only the members marked DataMember are serialized under this DataContract; the unmarked ones
+    /// are not sent.
+    /// </summary>
+    [DataContract]
+    public class UrunAlimRaporRequest : BaseBusinessRequest
+    {
+        /// <summary>
+        /// Nullable bounds, so either end of the range may be left open.
+        /// </summary>
+        [DataMember]
+        public DateTime? FaturaTarihBaslangic { get; set; }
+
+        [DataMember]
+        public DateTime? FaturaTarihBitis { get; set; }
+
+        [DataMember]
+        public DateTime? IrsaliyeTarihBaslangic { get; set; }
+        public DateTime? IrsaliyeTarihBitis { get; set; }
+        public int DepoId { get; set; }
+
+        public int FaturaTipi { get; set; }
+        public int IslemTipi { get; set; }
+        public List<int> UrunIdList { get; set; }
+    }
+}

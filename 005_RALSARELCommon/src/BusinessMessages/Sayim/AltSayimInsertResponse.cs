@@ -1,0 +1,15 @@
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Sayim
+{
+    /// <summary>
+    /// The row as it stands after the insert.
+    /// </summary>
+    [DataContract]
+    public class AltSayimInsertResponse : BaseBusinessResponse
+    {
+        [DataMember]
+        public ralsarel_tbl_sayim_alt_sayim AltSayim { get; set; }
+    }
+}

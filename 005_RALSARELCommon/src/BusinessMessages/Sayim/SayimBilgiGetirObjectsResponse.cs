@@ -1,0 +1,26 @@
+using RALSAREL.Common.Objects.DataBaseTypes;
+
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Sayim
+{
+    /// <summary>
+    /// The main count row, its product lines and the products that were not counted.
+    /// </summary>
+    [DataContract]
+    public class SayimBilgiGetirObjectsResponse : BaseBusinessResponse
+    {
+        [DataMember]
+        public ralsarel_tbl_sayim_ana_sayim AnaSayimBilgi { get; set; }
+
+        [DataMember]
+        public List<UrunBilgi> UrunBilgiler { get; set; }
+        
+        /// <summary>
+        /// This property has no [DataMember], so it is not serialized by DataContractSerializer.
+        /// </summary>
+        public List<ralsarel_view_mustahzar_static_data> SayilmayanUrunler { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Settings
+{
+    /// <summary>
+    /// Asks the service to check the local settings for a user key and initialize them.
+    /// </summary>
+    [DataContract]
+    public class CheckAndInitLocalSettingsRequest : BaseBusinessRequest
+    {
+        public string LocalUserKey { get; set; }
+    }    
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Global;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Fatura
+{
+    /// <summary>
+    /// Has no DataContract, so all public properties are serialized by default.
+    /// </summary>
+    public class FaturaKalemGetByFaturaIdListRequest : BaseBusinessRequest
+    {
+        public List<int> IDList { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.QrCode
+{
+    /// <summary>
+    /// Empty response; outcome is carried by BaseBusinessResponse.
+    /// </summary>
+    [DataContractAttribute]
+    public class QrCodePassiveUpdateResponse : BaseBusinessResponse
+    {
+        //Herhangi bir data cevap olarak dönmeyecektir.
+    }
+}

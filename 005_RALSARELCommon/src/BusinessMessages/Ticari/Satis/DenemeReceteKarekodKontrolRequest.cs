@@ -1,0 +1,18 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Checks the box codes of one prescription. Members need DataMember to be carried by
+    /// DataContractSerializer.
+    /// </summary>
+    [DataContract]
+    public class DenemeReceteKarekodKontrolRequest : BaseBusinessRequest
+    {
+        public string receteNo { get; set; }
+        public List<ralsarel_tbl_qr_kod> qKodList { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Returns the box codes after the check.
+    /// </summary>
+    [DataContract]
+    public class EmanetImportQrCheckResponse : BaseBusinessResponse
+    {
+        [DataMember]
+        public List<ralsarel_tbl_qr_kod> QRKodListe { get; set; }
+    }
+}

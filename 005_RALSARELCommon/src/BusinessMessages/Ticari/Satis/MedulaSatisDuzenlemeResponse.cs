@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Has no members of its own; the outcome comes only through BaseBusinessResponse.
+    /// </summary>
+    [DataContract]
+    public class MedulaSatisDuzenlemeResponse : BaseBusinessResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Has no members of its own; the outcome comes only through BaseBusinessResponse.
+    /// </summary>
+    public class MedulaSatisHareketDuzenleResponse : BaseBusinessResponse
+    {
+    }
+}

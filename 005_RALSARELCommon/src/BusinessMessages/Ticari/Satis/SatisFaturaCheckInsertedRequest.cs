@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Sends invoice document numbers to check whether they are stored.
+    /// </summary>
+    [DataContract]
+    public class SatisFaturaCheckInsertedRequest : BaseBusinessRequest
+    {
+        public List<int> FaturaBelgeNoList { get; set; }
+    }
+}

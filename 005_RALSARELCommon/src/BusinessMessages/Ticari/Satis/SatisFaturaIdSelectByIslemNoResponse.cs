@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Single invoice id for the given number.
+    /// </summary>
+    [DataContract]
+    public class SatisFaturaIdSelectByIslemNoResponse : BaseBusinessResponse
+    {
+        public int FaturaId { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Gives the same receipt number to every listed invoice.
+    /// </summary>
+    [DataContract]
+    public class SatisFaturaSetFisNoRequest : BaseBusinessRequest
+    {
+        public List<int> SatisFaturaIdList { get; set; }
+        public string FisNo { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using RALSAREL.Common.Jsons.Types.BaseTypes;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Requests the user log entries of one sales invoice.
+    /// </summary>
+    [DataContractAttribute]
+    public class SatisLogGetirRequest : BaseBusinessRequest
+    {
+        public int SatisFaturaId { get; set; }
+    }
+}

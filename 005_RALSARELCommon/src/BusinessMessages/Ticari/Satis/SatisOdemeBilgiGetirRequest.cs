@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Requests the payment records of one sales invoice.
+    /// </summary>
+    [DataContractAttribute]
+    public class SatisOdemeBilgiGetirRequest : BaseBusinessRequest
+    {
+        public int SatisFaturaId { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
+{
+    /// <summary>
+    /// Changes the prescription number of one sale, identified by satisId.
+    /// </summary>
+    [DataContract]
+    public class SatisReceteNoDuzenleRequest : BaseBusinessRequest
+    {
+        public int satisId { get; set; }
+        public string receteNo { get; set; }
+    }
+}

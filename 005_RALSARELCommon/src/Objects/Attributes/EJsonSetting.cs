@@ -1,0 +1,11 @@
+namespace RALSAREL.Common.Objects.Attributes
+{
+    /// <summary>
+    /// Holds the date format setting.
+    /// </summary>
+    public class EJsonSetting
+    {
+        public string DateFormatString { get; set; }
+
+    }
+}

@@ -1,0 +1,11 @@
+using RALSAREL.Common.BusinessMessages;
+
+namespace RALSAREL.Common.Objects.BusinessMessages.Common.Chat
+{
+   /// <summary>
+   /// Adds no fields to the base response.
+   /// </summary>
+   public class ChatRosterSilmeResponse : BaseBusinessResponse
+   {
+   }
+}

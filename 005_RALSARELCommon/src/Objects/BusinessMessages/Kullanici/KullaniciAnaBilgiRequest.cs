@@ -1,0 +1,11 @@
+using RALSAREL.Common.BusinessMessages;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.Objects.BusinessMessages.Kullanici
+{
+    [DataContract()]
+    public class KullaniciAnaBilgiRequest : BaseBusinessRequest
+    {
+        public int KullaniciId { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using System.Runtime.Serialization;
+
+namespace RALSAREL.Common.Objects.BusinessMessages.UTS
+{
+    /// <summary>
+    /// Request that moves a notification from an old transaction to a new one.
+    /// </summary>
+    [DataContract]
+    public class UTSBildirimBildirimGuncelleRequest : BaseBusinessRequest
+    {
+        [DataMember]
+        public int yeni_islem_id { get; set; }
+        /// <summary>
+        /// These fields have no DataMember, so only yeni_islem_id is serialized.
+        /// </summary>
+        public int eski_islem_id { get; set; }
+        public int islem_tipi { get; set; }
+        public string bildirim_id { get; set; }
+    }
+}

@@ -1,0 +1,283 @@
+namespace RALSAREL.Common.Objects.DataBaseTypes {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/RalsarelMessageLibrary")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/RalsarelMessageLibrary", IsNullable=false)]
+    public class ralsarel_view_emanet_hasta_qr : DataBaseTypes {
+        
+        private int idField;
+        
+        private int hasta_idField;
+        
+        private int urun_idField;
+        
+        private System.DateTime emanet_tarihiField;
+        
+        private System.DateTime vade_tarihiField;
+        
+        private decimal gecerli_psf_tutarField;
+        
+        private string emanet_notuField;
+        
+        private bool kapandiField;
+        
+        private int qr_code_idField;
+        
+        private string emanet_fiyat_notuField;
+        
+        private bool toplu_aktarimField;
+        
+        private string seri_numarasiField;
+        
+        private string parti_numarasiField;
+        
+        private string global_ticaret_numarasiField;
+        
+        private System.DateTime miadField;
+        
+        private string hasta_adiField;
+        
+        private string urun_adiField;
+        
+        private string kullanici_adiField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+                RaisePropertyChanged("id");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int hasta_id {
+            get {
+                return this.hasta_idField;
+            }
+            set {
+                this.hasta_idField = value;
+                RaisePropertyChanged("hasta_id");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int urun_id {
+            get {
+                return this.urun_idField;
+            }
+            set {
+                this.urun_idField = value;
+                RaisePropertyChanged("urun_id");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public System.DateTime emanet_tarihi {
+            get {
+                return this.emanet_tarihiField;
+            }
+            set {
+                this.emanet_tarihiField = value;
+                RaisePropertyChanged("emanet_tarihi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public System.DateTime vade_tarihi {
+            get {
+                return this.vade_tarihiField;
+            }
+            set {
+                this.vade_tarihiField = value;
+                RaisePropertyChanged("vade_tarihi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public decimal gecerli_psf_tutar {
+            get {
+                return this.gecerli_psf_tutarField;
+            }
+            set {
+                this.gecerli_psf_tutarField = value;
+                RaisePropertyChanged("gecerli_psf_tutar");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string emanet_notu {
+            get {
+                return this.emanet_notuField;
+            }
+            set {
+                this.emanet_notuField = value;
+                RaisePropertyChanged("emanet_notu");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool kapandi {
+            get {
+                return this.kapandiField;
+            }
+            set {
+                this.kapandiField = value;
+                RaisePropertyChanged("kapandi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int qr_code_id {
+            get {
+                return this.qr_code_idField;
+            }
+            set {
+                this.qr_code_idField = value;
+                RaisePropertyChanged("qr_code_id");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string emanet_fiyat_notu {
+            get {
+                return this.emanet_fiyat_notuField;
+            }
+            set {
+                this.emanet_fiyat_notuField = value;
+                RaisePropertyChanged("emanet_fiyat_notu");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool toplu_aktarim {
+            get {
+                return this.toplu_aktarimField;
+            }
+            set {
+                this.toplu_aktarimField = value;
+                RaisePropertyChanged("toplu_aktarim");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string seri_numarasi {
+            get {
+                return this.seri_numarasiField;
+            }
+            set {
+                this.seri_numarasiField = value;
+                RaisePropertyChanged("seri_numarasi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string parti_numarasi {
+            get {
+                return this.parti_numarasiField;
+            }
+            set {
+                this.parti_numarasiField = value;
+                RaisePropertyChanged("parti_numarasi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string global_ticaret_numarasi {
+            get {
+                return this.global_ticaret_numarasiField;
+            }
+            set {
+                this.global_ticaret_numarasiField = value;
+                RaisePropertyChanged("global_ticaret_numarasi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public System.DateTime miad {
+            get {
+                return this.miadField;
+            }
+            set {
+                this.miadField = value;
+                RaisePropertyChanged("miad");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string hasta_adi {
+            get {
+                return this.hasta_adiField;
+            }
+            set {
+                this.hasta_adiField = value;
+                RaisePropertyChanged("hasta_adi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string urun_adi {
+            get {
+                return this.urun_adiField;
+            }
+            set {
+                this.urun_adiField = value;
+                RaisePropertyChanged("urun_adi");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string kullanici_adi {
+            get {
+                return this.kullanici_adiField;
+            }
+            set {
+                this.kullanici_adiField = value;
+                RaisePropertyChanged("kullanici_adi");
+            }
+        }
+
+        //*************************************************
+        //*****
+        //*****     RALSAREL Database Types
+        //*****     Column Definitions
+        //*******************************************************************
+        //*****
+        //*****     Tablo Adı =          ralsarel_view_emanet_hasta_qr
+        //***************************************************************************
+
+        /// <summary>
+        /// Column/Field names
+        /// </summary>
+        public new class ColumnNames
+        {
+            public const string id = "id";
+            public const string hasta_id = "hasta_id";
+            public const string urun_id = "urun_id";
+            public const string emanet_tarihi = "emanet_tarihi";
+            public const string vade_tarihi = "vade_tarihi";
+            public const string gecerli_psf_tutar = "gecerli_psf_tutar";
+            public const string emanet_notu = "emanet_notu";
+            public const string kapandi = "kapandi";
+            public const string qr_code_id = "qr_code_id";
+            public const string emanet_fiyat_notu = "emanet_fiyat_notu";
+            public const string toplu_aktarim = "toplu_aktarim";
+            public const string seri_numarasi = "seri_numarasi";
+            public const string parti_numarasi = "parti_numarasi";
+            public const string global_ticaret_numarasi = "global_ticaret_numarasi";
+            public const string miad = "miad";
+            public const string hasta_adi = "hasta_adi";
+            public const string urun_adi = "urun_adi";
+            public const string kullanici_adi = "kullanici_adi";
+        }
+
+        //*************************************************
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace RALSAREL.Common.Objects.SystemTypes
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class UserOptions
+    {
+    }
+}

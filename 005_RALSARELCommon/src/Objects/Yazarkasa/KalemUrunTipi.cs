@@ -1,0 +1,17 @@
+namespace RALSAREL.Common.Objects.Yazarkasa
+{
+    /// <summary>
+    /// Receipt line item kinds. Ilac (0) is the default for an unset value.
+    /// </summary>
+    public enum KalemUrunTipi
+    {
+        Ilac=0,
+        Itriyat=1,
+        Matrahsiz=2,
+        FiyatFarki=3,
+        IKP=4,
+        RKP=5,
+        MKP=6,
+        EczaneFarki=7
+    }
+}

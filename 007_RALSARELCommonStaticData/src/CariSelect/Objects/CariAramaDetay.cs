@@ -1,0 +1,13 @@
+namespace RALSAREL.Common.StaticData.CariSelect.Objects
+{
+    public class CariAramaDetay : AramaDetay
+    {      
+        public AramaListeSiralamaTipi SiralamaTipi { get; set; }
+
+        public CariAramaDetay()
+            : base()
+        {
+            SiralamaTipi = AramaListeSiralamaTipi.IsmeGoreSirala;
+        }
+    }
+}

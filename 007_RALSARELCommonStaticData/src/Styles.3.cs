@@ -1,0 +1,6 @@
+namespace RALSAREL.Common.StaticData
+{
+    public partial class Styles
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace RALSAREL.Entegration.EFaturaEntegrasyon.Constant
+{
+    class EDMEntegrator: EFaturaEntegrator
+    {
+        /// <summary>
+        /// Both overrides return null, so callers must handle a missing signature and missing
+        /// extensions.
+        /// </summary>
+        public override Invoice.SignatureType[] CreateEntegratorSignature(string uuid)
+        {
+            return null;
+        }
+
+        public override Invoice.UBLExtensionType[] CreateUblExtensionType()
+        {
+            return null;
+        }
+    }
+}

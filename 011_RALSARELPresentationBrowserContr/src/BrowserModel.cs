@@ -1,0 +1,12 @@
+namespace RALSAREL.Presentation.BrowserControls.Components
+{
+    /// <summary>
+    /// Selects which browser engine the control uses.
+    /// </summary>
+    public enum BrowserModel
+    {
+        DotNetBrowser,
+        CefSharp
+    }
+
+}

@@ -1,0 +1,15 @@
+namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItems
+{
+    /// <summary>
+    /// A plain data holder. Nothing here keeps its flags in agreement with State.
+    /// </summary>
+    public class EBrowserDownloadItem
+    {
+        public EBrowser Browser;
+        public EBrowserDownloadInfo Info;
+
+        public bool IsDisposed;
+        public bool IsPaused;
+        public EBrowserDownloadState State;
+    }
+}

@@ -1,0 +1,23 @@
+using RALSAREL.Entegration.SMSEntegration.SMSFirma.JetSms;
+using RALSAREL.Entegration.SMSEntegration.SMSFirma.MobilDev;
+using RALSAREL.Entegration.SMSEntegration.SMSFirma.NetGsm;
+
+namespace RALSAREL.Entegration.SMSEntegration
+{
+    /// <summary>
+    /// Maps each provider id from the settings to the service that handles it; a new provider needs
+    /// a public static field here to be found by GetAll.
+    /// </summary>
+    public class SmsFirmalari : Enumeration
+    {
+        public SmsFirmalari(int id, ISmsServices smsFirma) : base(id, smsFirma)
+        {
+        }
+        /// <summary>
+        /// These instances are created once and shared by every lookup.
+        /// </summary>
+        public static SmsFirmalari JetSMS = new SmsFirmalari(20, new JetSmsService());
+        public static SmsFirmalari MobilDevSms = new SmsFirmalari(30, new MobilDevService());
+        public static SmsFirmalari NetGsm = new SmsFirmalari(40, new NetGsmService());
+    }
+}
