@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions
         /// Static, so all instances share one result bag, and disposing any transaction clears it
         /// for all of them.
         /// </summary>
-        protected static DBExecuter.DBBases.ResultBag TransactionResultBag;
+        protected static Data.DBExecuter.DBBases.ResultBag TransactionResultBag;
 
         public RalsarelLogger Logger { get; set; }
 
@@ -309,9 +309,9 @@ namespace RALSAREL.Business.Transactions
             {
                 foreach (var item in TransactionLogs)
                 {
-                    var readerExecuter = DependencyController.Build.GetCommandExecuter(true);
+                    var readerExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
                     var parameters = new ParameterBag();
-                    parameters.AddNewParameter("_user_id", StaticData.User.UserId);
+                    parameters.AddNewParameter("_user_id", RALSAREL.Common.StaticData.User.UserId);
                     parameters.AddNewParameter("_log_date", item.log_date);
                     parameters.AddNewParameter("_operation_type", item.operation_type);
                     parameters.AddNewParameter("_target_id", item.target_id);

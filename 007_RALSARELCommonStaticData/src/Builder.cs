@@ -85,7 +85,7 @@ namespace RALSAREL.Common.StaticData
                 Firmalar.BuildData();
 
                 OnStatusChanged.Invoke("RxMediaPharma Bilgileri Alınıyor", EventArgs.Empty);
-                RxMediaPharmaUser.BuildData();
+                GalroLiaPharmaUser.BuildData();
                 
                 OnStatusChanged.Invoke("Eczane Bilgileri Yüklendi", EventArgs.Empty);
                 RxCevaplar.BuildData();

@@ -18,14 +18,14 @@ namespace RALSAREL.Business.Transactions.Authentication
     {
         private const string IdentifyColumnField = "id";
 
-        public override Common.Objects.Enums.AuthenticationFunctionType FunctionType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationFunctionType FunctionType
         {
-            get { return Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
         }
 
-        public override Common.Objects.Enums.AuthenticationOperationType OperationType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationOperationType OperationType
         {
-            get { return Common.Objects.Enums.AuthenticationOperationType.Delete; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationOperationType.Delete; }
         }
 
         public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ralsarel_tbl_kullanici_tipleri deleteItem;
             string identifyVal = string.Empty;
             PropertyInfo identifyColumnProp = null;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

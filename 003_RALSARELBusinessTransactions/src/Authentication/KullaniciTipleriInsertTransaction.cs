@@ -15,21 +15,21 @@ namespace RALSAREL.Business.Transactions.Authentication
 {
     public class KullaniciTipleriInsertTransaction : BaseBusinessTransaction
     {
-        public override Common.Objects.Enums.AuthenticationFunctionType FunctionType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationFunctionType FunctionType
         {
-            get { return Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
         }
 
-        public override Common.Objects.Enums.AuthenticationOperationType OperationType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationOperationType OperationType
         {
-            get { return Common.Objects.Enums.AuthenticationOperationType.Insert; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationOperationType.Insert; }
         }
 
         public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest requestMessage = null)
         {
             KullaniciTipiInsertRequest req = requestMessage as KullaniciTipiInsertRequest;
             KullaniciTipiInsertResponse res = new KullaniciTipiInsertResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

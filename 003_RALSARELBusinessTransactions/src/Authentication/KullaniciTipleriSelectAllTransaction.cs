@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Authentication
         {
             ObjectSelectAllResponse res = new ObjectSelectAllResponse();
             ralsarel_tbl_kullanici_tipleri[] items = null;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ObjectSelectByIdRequest req = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse res = new ObjectSelectByIdResponse();
             ralsarel_tbl_kullanici_tipleri querySelectItem = new ralsarel_tbl_kullanici_tipleri();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
             string identifyVal = string.Empty;
 
             try

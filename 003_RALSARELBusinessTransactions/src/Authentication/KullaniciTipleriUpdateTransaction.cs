@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             // The cast runs outside the try, so a null request throws to the caller rather than
             // returning a failed response.
             ralsarel_tbl_kullanici_tipleri CurrentItem = CurrentRequest.UpdateItem as ralsarel_tbl_kullanici_tipleri;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -4,7 +4,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
-using RALSAREL.Common.Resources;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
@@ -46,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             string CurrentIDValue = string.Empty;
             PropertyInfo prop = null;
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -5,7 +5,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
-using RALSAREL.Common.Resources;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
@@ -39,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             // The cast happens before the try, so a null or mismatched request throws out of the
             // method instead of failing in the response.
             ralsarel_tbl_kullanicilar CurrentItem = CurrentRequest.InsertItem as ralsarel_tbl_kullanicilar;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ObjectSelectAllResponse businessResponse = new ObjectSelectAllResponse();
             // selectedUsers is never assigned, so SelectedAllItem is null until the mapping below.
             ralsarel_tbl_kullanicilar[] selectedUsers = null;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ObjectSelectByIdRequest CurrentRequest = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse businessResponse = new ObjectSelectByIdResponse();
             ralsarel_tbl_kullanicilar CurrentItem = new ralsarel_tbl_kullanicilar();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             string CurrentIDValue = string.Empty;
 
             try

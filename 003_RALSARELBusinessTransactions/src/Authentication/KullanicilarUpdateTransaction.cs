@@ -21,14 +21,14 @@ namespace RALSAREL.Business.Transactions.Authentication
     public class KullanicilarUpdateTransaction : BaseBusinessTransaction
     {
         ralsarel_tbl_kullanicilar logItem;
-        public override Common.Objects.Enums.AuthenticationFunctionType FunctionType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationFunctionType FunctionType
         {
-            get { return Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationFunctionType.UserGrupDefinition; }
         }
 
-        public override Common.Objects.Enums.AuthenticationOperationType OperationType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationOperationType OperationType
         {
-            get { return Common.Objects.Enums.AuthenticationOperationType.Update; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationOperationType.Update; }
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ObjectUpdateRequest reqUpdate = RequestMessage as ObjectUpdateRequest;
             ObjectUpdateResponse resUpdate = new ObjectUpdateResponse();
             ralsarel_tbl_kullanicilar updateItem = reqUpdate.UpdateItem as ralsarel_tbl_kullanicilar;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

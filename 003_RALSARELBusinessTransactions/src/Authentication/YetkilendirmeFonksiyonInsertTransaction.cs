@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Authentication
             ObjectInsertRequest CurrentRequest = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse businessResponse = new ObjectInsertResponse();
             ralsarel_tbl_yetkilendirme_fonksiyon CurrentItem = CurrentRequest.InsertItem as ralsarel_tbl_yetkilendirme_fonksiyon;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

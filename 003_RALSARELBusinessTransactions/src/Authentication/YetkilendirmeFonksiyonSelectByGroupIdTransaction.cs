@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Authentication
         {
             YetkilendirmeFonksiyonSelectByGroupIdRequest req = RequestMessage as YetkilendirmeFonksiyonSelectByGroupIdRequest;
             YetkilendirmeFonksiyonSelectByGroupIdResponse res = new YetkilendirmeFonksiyonSelectByGroupIdResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
             isAdmin = req.IsUserAdmin;
 
             try
@@ -59,7 +59,7 @@ namespace RALSAREL.Business.Transactions.Authentication
         private AuthenticationFunction FillObjectForProperty(System.Reflection.PropertyInfo propertyInfo, ralsarel_tbl_yetkilendirme_fonksiyon obj)
         {
             AuthenticationFunction authFun = new AuthenticationFunction();
-            authFun.OpName = Common.StaticData.Tipler.YetkilendirmeSayfaTipleri[propertyInfo.Name];
+            authFun.OpName = RALSAREL.Common.StaticData.Tipler.YetkilendirmeSayfaTipleri[propertyInfo.Name];
             authFun.OpDataBaseName = propertyInfo.Name;
             string[] functions = propertyInfo.GetValue(obj) != null ? propertyInfo.GetValue(obj).ToString().Split('|') : "1|1|1|1|1|1|1".Split('|');
             authFun.OpSelect = functions[0] == "1" ? true : false;
@@ -84,7 +84,7 @@ namespace RALSAREL.Business.Transactions.Authentication
 
             try
             {
-                authFun.FunctionType = (Common.Objects.Enums.AuthenticationFunctionType)Enum.Parse(typeof(RALSAREL.Common.Objects.Enums.AuthenticationFunctionType), authFun.OpDataBaseName);
+                authFun.FunctionType = (RALSAREL.Common.Objects.Enums.AuthenticationFunctionType)Enum.Parse(typeof(RALSAREL.Common.Objects.Enums.AuthenticationFunctionType), authFun.OpDataBaseName);
             }
             catch (Exception)
             {

@@ -18,14 +18,14 @@ namespace RALSAREL.Business.Transactions.Authentication
     public class YetkilendirmeFonksiyonUpdateTransaction : BaseBusinessTransaction
     {
         ralsarel_tbl_yetkilendirme_fonksiyon logItem;
-        public override Common.Objects.Enums.AuthenticationFunctionType FunctionType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationFunctionType FunctionType
         {
-            get { return Common.Objects.Enums.AuthenticationFunctionType.YetkilendirmeFonksiyonIslemleri; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationFunctionType.YetkilendirmeFonksiyonIslemleri; }
         }
 
-        public override Common.Objects.Enums.AuthenticationOperationType OperationType
+        public override RALSAREL.Common.Objects.Enums.AuthenticationOperationType OperationType
         {
-            get { return Common.Objects.Enums.AuthenticationOperationType.Update; }
+            get { return RALSAREL.Common.Objects.Enums.AuthenticationOperationType.Update; }
         }
 
         public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 pInfo.SetValue(autFunctionItem, Convert.ChangeType(str, pInfo.PropertyType), null);
             }
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -1,24 +1,19 @@
 using System;
 using System.Collections.Generic;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.CommandService;
 using RALSAREL.Common.Constants;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
-using RALSAREL.Common.Infrastructure.SecurityObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DependencyController;
 using RALSAREL.Entegration.Mediclaim;
-using RALSAREL.Common.CompexTypes;
 using RALSAREL.Entegration.UpdateServiceEntegration;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.BusinessMessages.CariBirlestir;
 using RALSAREL.Common.BusinessMessages.Current;
-using RALSAREL.Common.Helpers.TransactionLogHelper;
-using RALSAREL.Data.DependencyController.DependencyInjection;
 using RALSAREL.Data.DBExecuter.DBBases;
 
 namespace RALSAREL.Business.Transactions.CariBirlestir

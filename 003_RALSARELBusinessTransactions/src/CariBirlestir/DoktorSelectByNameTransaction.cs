@@ -1,15 +1,11 @@
 using RALSAREL.Business.Transactions.Commercial.Current.Accounts;
-using RALSAREL.Business.Transactions.DiscountProcess;
-using RALSAREL.Business.Transactions.Notifications;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Current.Filter;
 using RALSAREL.Common.Constants;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Helpers.TransactionLogHelper;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DependencyController.DependencyInjection;
 using System;
 
 namespace RALSAREL.Business.Transactions.CariBirlestir

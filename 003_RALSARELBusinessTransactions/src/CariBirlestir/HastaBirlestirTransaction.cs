@@ -1,21 +1,15 @@
 using RALSAREL.Business.Transactions.Commercial.Current.Accounts;
-using RALSAREL.Business.Transactions.DiscountProcess;
-using RALSAREL.Business.Transactions.Notifications;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CariBirlestir;
-using RALSAREL.Common.CompexTypes;
 using RALSAREL.Common.Constants;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
-using RALSAREL.Common.Helpers.TransactionLogHelper;
-using RALSAREL.Common.Infrastructure.SecurityObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DependencyController;
-using RALSAREL.Data.DependencyController.DependencyInjection;
 using System;
 using System.Collections.Generic;
 

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
             // below then throws and lands in the catch as a failed response.
             HastaCokluKayitSelectAllRequest CurrentRequest = RequestMessage as HastaCokluKayitSelectAllRequest;
             HastaCokluKayitSelectAllResponse businessResponse = new HastaCokluKayitSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

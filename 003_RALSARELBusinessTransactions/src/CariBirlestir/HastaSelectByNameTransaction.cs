@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
             // an empty parameter bag.
             HastaSelectByRequest CurrentRequest = RequestMessage as HastaSelectByRequest;
             HastaSelectByResponse businessResponse = new HastaSelectByResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

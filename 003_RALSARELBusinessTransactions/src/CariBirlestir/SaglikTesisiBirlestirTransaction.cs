@@ -6,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.CariBirlestir;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Resources;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 
@@ -36,7 +35,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
         {
             SaglikTesisiRequest CurrentRequest = RequestMessage as SaglikTesisiRequest;
             SaglikTesisiResponse businessResponse = new SaglikTesisiResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = default(BaseBusinessRequest))
         {
             ObjectSelectAllResponse businessResponse = new ObjectSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
             // parameter is omitted.
             var CurrentRequest = RequestMessage as HastaneSelectFilteredRequest;
             ObjectSelectAllResponse businessResponse = new ObjectSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -26,10 +26,10 @@ namespace RALSAREL.Business.Transactions.Duyuru
             // giving a failed response.
             ralsarel_tbl_duyuru insertObj = request.InsertItem as ralsarel_tbl_duyuru;
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
-                Data.DBExecuter.DBHelpers.ParameterBag parameter = Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_duyuru>(insertObj);
+                Data.DBExecuter.DBHelpers.ParameterBag parameter = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_duyuru>(insertObj);
                 var InsertedDuyuru = executer.ExecuteSpReader("fun_duyuru_insert", parameter);
                 response.InsertedItem = insertObj;
                 if (InsertedDuyuru.HasValue)

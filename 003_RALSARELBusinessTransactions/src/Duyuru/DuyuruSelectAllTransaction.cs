@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Duyuru
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_duyuru_selectall");

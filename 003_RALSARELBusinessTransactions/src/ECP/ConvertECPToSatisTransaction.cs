@@ -29,9 +29,9 @@ namespace RALSAREL.Business.Transactions.ECP
         private RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter iExecuter;
 
         // PERFORMANS İÇİN
-        private static List<Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod> _barkodBilgiler = new List<Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>();
+        private static List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod> _barkodBilgiler = new List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>();
 
-        private static readonly Common.Objects.Logs.RalsarelLogger log = Common.Objects.Logs.RalsarelLogger.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
+        private static readonly RALSAREL.Common.Objects.Logs.RalsarelLogger log = RALSAREL.Common.Objects.Logs.RalsarelLogger.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
         /// <summary>
         /// Resolves a barcode to a product id, or -1 when it is empty, all zeros or unknown. The
@@ -67,13 +67,13 @@ namespace RALSAREL.Business.Transactions.ECP
             {
                 var mustahzarSearchValue = urunBarkod;
 
-                var mustahzarDetay = new Common.StaticData.CariSelect.Objects.MustahzarAramaDetay();
+                var mustahzarDetay = new RALSAREL.Common.StaticData.CariSelect.Objects.MustahzarAramaDetay();
                 mustahzarDetay.SutunListesi = new List<string>() { "urun_id" };
                 mustahzarDetay.TumunuGetir = true;
 
                 // Slow path for barcodes missing from the cache. When several products match, the
                 // first one returned is used.
-                var mustahzarlar = Common.StaticData.CariSelect.UrunlerSelector.UrunByBarkod(mustahzarSearchValue, 0, mustahzarDetay, false);
+                var mustahzarlar = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByBarkod(mustahzarSearchValue, 0, mustahzarDetay, false);
 
                 if (mustahzarlar != null && mustahzarlar.ToplamAdet > 0)
                 {
@@ -107,10 +107,10 @@ namespace RALSAREL.Business.Transactions.ECP
             return barkod + value;
         }
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            var request = RequestMessage as Common.BusinessMessages.ECP.ECPReceteRequest;
-            var response = new Common.BusinessMessages.ECP.ECPReceteResponse();
+            var request = RequestMessage as RALSAREL.Common.BusinessMessages.ECP.ECPReceteRequest;
+            var response = new RALSAREL.Common.BusinessMessages.ECP.ECPReceteResponse();
 
             var rawRecete = request.Recete;
             // A non-positive action id means there is nothing to convert. The caller gets null
@@ -125,14 +125,14 @@ namespace RALSAREL.Business.Transactions.ECP
             iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             // Tablolar
-            var satisFatura = new Common.Objects.DataBaseTypes.ralsarel_tbl_satis_fatura();
-            var satisRecete = new Common.Objects.DataBaseTypes.ralsarel_tbl_satis_recete();
-            var cariHasta = new Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hasta();
-            var cariDoktor = new Common.Objects.DataBaseTypes.ralsarel_tbl_cari_doktor();
-            var cariKurum = new Common.Objects.DataBaseTypes.ralsarel_tbl_cari_kurum();
-            var cariHareket = new Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hareket_v2();
+            var satisFatura = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_fatura();
+            var satisRecete = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_recete();
+            var cariHasta = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hasta();
+            var cariDoktor = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_doktor();
+            var cariKurum = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_kurum();
+            var cariHareket = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hareket_v2();
 
-            var receteObj = new Common.BusinessMessages.ECP.ECPGetReceteResponseObj();
+            var receteObj = new RALSAREL.Common.BusinessMessages.ECP.ECPGetReceteResponseObj();
 
             _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
@@ -166,7 +166,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 {
                     // The cache must be loaded before the first GetUrunIdFromBarkod call below.
                     // Otherwise every lookup falls through to the product search.
-                    _barkodBilgiler = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>(rb.FirstTable);
+                    _barkodBilgiler = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>(rb.FirstTable);
                 }
 
                 satisFatura.receteli = true;
@@ -204,7 +204,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 // The site id is mapped to the local insurer id through KurumEsleme. An empty site
                 // id gives 0. An unmapped site id throws, and the outer catch then returns null
                 // for the whole conversion.
-                int sigortaKurumId = string.IsNullOrEmpty(rawRecete._SiteID) ? 0 : Common.StaticData.Tipler.KurumEsleme[rawRecete._SiteID];
+                int sigortaKurumId = string.IsNullOrEmpty(rawRecete._SiteID) ? 0 : RALSAREL.Common.StaticData.Tipler.KurumEsleme[rawRecete._SiteID];
                 if (!string.IsNullOrEmpty(rawRecete._TCID) && rawRecete._TCID.Length > 2)
                 {
                     // Only an id that passes the checksum is stored as a national id. Any other
@@ -246,14 +246,14 @@ namespace RALSAREL.Business.Transactions.ECP
                     satisFatura.islem_tipi = 4;
                 }
 
-                receteObj.SatisRequest = new Common.BusinessMessages.Ticari.Fatura.SatisFaturaInsertRequest();
+                receteObj.SatisRequest = new RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaInsertRequest();
 
                 //Gelen Gelen Receteler için kasa ekranı gösterim durumuna göre cari hareket kayıtları girilir
-                receteObj.SatisRequest.HastaCariHareketKaydet = Common.StaticData.Ayarlar.EczaneAyarlari.ReceteliSatisKasaEkraniGosterimAyarla(true);
+                receteObj.SatisRequest.HastaCariHareketKaydet = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.ReceteliSatisKasaEkraniGosterimAyarla(true);
 
-                receteObj.SatisRequest.SatisKalemler = new List<Common.Objects.Commercial.Bill.SatisFaturaKalemler>();
+                receteObj.SatisRequest.SatisKalemler = new List<RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler>();
 
-                var urunler = new List<Common.Objects.DataBaseTypes.ralsarel_tbl_mustahzar_temel>();
+                var urunler = new List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_mustahzar_temel>();
                 var negativeKey = 0;
 
                 decimal kurumKatkiPayi = 0m;
@@ -265,19 +265,19 @@ namespace RALSAREL.Business.Transactions.ECP
                 var yenilextls = rawRecete.returnDrugs.Select(ex => GetUrunIdFromBarkod(ex._Barcode)).Distinct().Where(ex => ex > 0).ToList();
 
                 int aktifSubeId = 0;
-                Common.StaticData.CariSelect.Objects.MustahzarAramaDetay detaylar = new Common.StaticData.CariSelect.Objects.MustahzarAramaDetay()
+                RALSAREL.Common.StaticData.CariSelect.Objects.MustahzarAramaDetay detaylar = new RALSAREL.Common.StaticData.CariSelect.Objects.MustahzarAramaDetay()
                 {
                     SutunListesi = new List<string>() { "urun_id", "urun_adi" }
                 };
 
-                var mustahzarlar = Common.StaticData.CariSelect.UrunlerSelector.UrunByIdListe(yenilextls, aktifSubeId,
+                var mustahzarlar = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByIdListe(yenilextls, aktifSubeId,
                     detaylar).UrunListe;
 
                 foreach (var itemDrug in rawRecete.returnDrugs)
                 {
-                    var satisKalem = new Common.Objects.Commercial.Bill.SatisFaturaKalemler();
-                    var satisKalemDetay = new Common.Objects.DataBaseTypes.ralsarel_tbl_satis_fatura_kalem();
-                    var newMustahzar = new Common.Objects.DataBaseTypes.ralsarel_tbl_mustahzar_temel();
+                    var satisKalem = new RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler();
+                    var satisKalemDetay = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_fatura_kalem();
+                    var newMustahzar = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_mustahzar_temel();
 
                     string barkod = "";
 
@@ -368,7 +368,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 // no one and the id is not "SCL", a second lookup by insurer and the provider's
                 // patient number runs.
                 int hastaId = 0;
-                Common.BusinessMessages.Current.PatientBtTCKNRequest hastaTCRequ = new Common.BusinessMessages.Current.PatientBtTCKNRequest()
+                RALSAREL.Common.BusinessMessages.Current.PatientBtTCKNRequest hastaTCRequ = new RALSAREL.Common.BusinessMessages.Current.PatientBtTCKNRequest()
                 {
                     Header = request.Header,
                     tckn = null
@@ -377,7 +377,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 hastaTCRequ.OpenCommandExecuter = iExecuter;
 
                 var hastaTCRespObj = new RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentSelectByTCKNTransaction().ExecuteTransaction(hastaTCRequ);
-                var hastaTCResponsu = hastaTCRespObj as Common.BusinessMessages.Current.PatientBtTCKNResponse;
+                var hastaTCResponsu = hastaTCRespObj as RALSAREL.Common.BusinessMessages.Current.PatientBtTCKNResponse;
 
                 //ECP nin TCID parametresi Spo da ne geliyorsa geliyor
                 if (hastaTCResponsu.IsTransactionSuccess && hastaTCResponsu.hasta_bilgi.id != 0)
@@ -387,13 +387,13 @@ namespace RALSAREL.Business.Transactions.ECP
                 else if (!rawRecete._TCID.Equals("SCL"))
                 {
                     var hastaNoSigRequ = new RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentSelectByKurumAndSicilTransaction();
-                    var hastaNoSigRequest = new Common.BusinessMessages.Current.PatientByKurumAndSicilRequest();
+                    var hastaNoSigRequest = new RALSAREL.Common.BusinessMessages.Current.PatientByKurumAndSicilRequest();
 
                     hastaNoSigRequest.kurumId = sigortaKurumId;
                     hastaNoSigRequest.sicilNo = rawRecete._PatientNo.ToString();
 
                     var hastaNoSigRespObj = hastaNoSigRequ.ExecuteTransaction(hastaNoSigRequest);
-                    hastaTCResponsu = hastaNoSigRespObj as Common.BusinessMessages.Current.PatientBtTCKNResponse;
+                    hastaTCResponsu = hastaNoSigRespObj as RALSAREL.Common.BusinessMessages.Current.PatientBtTCKNResponse;
                 }
 
                 // When a patient is found, they are updated; when none is found, a new patient is
@@ -442,7 +442,7 @@ namespace RALSAREL.Business.Transactions.ECP
                         }
                     }
 
-                    Common.BusinessMessages.CommonMessages.ObjectUpdateRequest hastaUpdRequ = new Common.BusinessMessages.CommonMessages.ObjectUpdateRequest()
+                    RALSAREL.Common.BusinessMessages.CommonMessages.ObjectUpdateRequest hastaUpdRequ = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectUpdateRequest()
                     {
                         UpdateItem = hastaTCResponsu.hasta_bilgi
                     };
@@ -455,20 +455,20 @@ namespace RALSAREL.Business.Transactions.ECP
                 {
                     cariHasta.kurum1 = sigortaKurumId;
 
-                    var hastaInsRequest = new Common.BusinessMessages.CommonMessages.ObjectInsertRequest();
+                    var hastaInsRequest = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertRequest();
                     hastaInsRequest.Header = request.Header;
                     // For a new patient, the provider's patient number is stored as the slot 1
                     // registration number. This replaces any id-based value set above.
                     cariHasta.kurum_1_sicil_no = rawRecete._PatientNo.ToString();
                     hastaInsRequest.InsertItem = cariHasta;
                     hastaInsRequest.OpenCommandExecuter = iExecuter;
-                    Common.BusinessMessages.CommonMessages.ObjectInsertResponse hastaInsResponsu = new RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentInsertTransaction()
+                    RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse hastaInsResponsu = new RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentInsertTransaction()
                     { AllowTransactionLog = true }
-                    .ExecuteTransaction(hastaInsRequest) as Common.BusinessMessages.CommonMessages.ObjectInsertResponse;
+                    .ExecuteTransaction(hastaInsRequest) as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse;
 
                     // A failed insert leaves the patient id as 0. The sale is still built, linked
                     // to patient 0.
-                    hastaId = hastaInsResponsu.InsertedItem == null ? 0 : (hastaInsResponsu.InsertedItem as Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hasta).id;
+                    hastaId = hastaInsResponsu.InsertedItem == null ? 0 : (hastaInsResponsu.InsertedItem as RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hasta).id;
                 }
 
                 satisFatura.cari_id = hastaId;
@@ -476,13 +476,13 @@ namespace RALSAREL.Business.Transactions.ECP
                 satisFatura.hasta_id = hastaId;
                 cariHareket.cari_id = hastaId;
 
-                var doctorInsertRequest = new Common.BusinessMessages.Current.DoctorByDipTescilNoRequest();
+                var doctorInsertRequest = new RALSAREL.Common.BusinessMessages.Current.DoctorByDipTescilNoRequest();
                 doctorInsertRequest.Header = request.Header;
                 doctorInsertRequest.dipTescilNo = cariDoktor.doktor_diploma_tescil_no;
                 doctorInsertRequest.OpenCommandExecuter = iExecuter;
 
                 var doctorInsertResponse = new RALSAREL.Business.Transactions.Commercial.Current.Patient.DoctorCurrentSelectByTescilNoTransaction()
-                    .ExecuteTransaction(doctorInsertRequest) as Common.BusinessMessages.Current.DoctorByDipTescilNoResponse;
+                    .ExecuteTransaction(doctorInsertRequest) as RALSAREL.Common.BusinessMessages.Current.DoctorByDipTescilNoResponse;
 
                 // A known doctor is updated using only the registration number from the
                 // prescription. Update errors are logged and swallowed so the sale still goes
@@ -492,7 +492,7 @@ namespace RALSAREL.Business.Transactions.ECP
                     satisRecete.doktor_id = doctorInsertResponse.doktor_bilgi.id;
                     cariDoktor.id = doctorInsertResponse.doktor_bilgi.id;
 
-                    Common.BusinessMessages.CommonMessages.ObjectUpdateRequest doktorUpdateRequest = new Common.BusinessMessages.CommonMessages.ObjectUpdateRequest();
+                    RALSAREL.Common.BusinessMessages.CommonMessages.ObjectUpdateRequest doktorUpdateRequest = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectUpdateRequest();
                     doktorUpdateRequest.Header = request.Header;
                     doktorUpdateRequest.UpdateItem = cariDoktor;
                     doktorUpdateRequest.OpenCommandExecuter = iExecuter;
@@ -512,14 +512,14 @@ namespace RALSAREL.Business.Transactions.ECP
                     // number; otherwise no doctor is created.
                     if (!string.IsNullOrEmpty(cariDoktor.doktor_diploma_tescil_no))
                     {
-                        var doktorInsRequest = new Common.BusinessMessages.CommonMessages.ObjectInsertRequest();
+                        var doktorInsRequest = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertRequest();
                         doktorInsRequest.Header = request.Header;
                         doktorInsRequest.InsertItem = cariDoktor;
                         doktorInsRequest.OpenCommandExecuter = iExecuter;
-                        Common.BusinessMessages.CommonMessages.ObjectInsertResponse doktorInsResponsu = new RALSAREL.Business.Transactions.Commercial.Current.Doctor.DoctorCurrentInsertTransaction()
-                        .ExecuteTransaction(doktorInsRequest) as Common.BusinessMessages.CommonMessages.ObjectInsertResponse;
+                        RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse doktorInsResponsu = new RALSAREL.Business.Transactions.Commercial.Current.Doctor.DoctorCurrentInsertTransaction()
+                        .ExecuteTransaction(doktorInsRequest) as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse;
 
-                        var doktorID = doktorInsResponsu.InsertedItem == null ? 0 : (doktorInsResponsu.InsertedItem as Common.Objects.DataBaseTypes.ralsarel_tbl_cari_doktor).id;
+                        var doktorID = doktorInsResponsu.InsertedItem == null ? 0 : (doktorInsResponsu.InsertedItem as RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_doktor).id;
                         satisRecete.doktor_id = doktorID;
                     }
                 }
@@ -529,14 +529,14 @@ namespace RALSAREL.Business.Transactions.ECP
                     foreach (var it2 in it1.QrCodeList)
                     {
                         Ticari.Satis.GetQrCodeInfoTransaction karekod = new Ticari.Satis.GetQrCodeInfoTransaction();
-                        var karekodInfoRequest = new Common.BusinessMessages.Ticari.QrCode.GetQrKodInfoRequest();
+                        var karekodInfoRequest = new RALSAREL.Common.BusinessMessages.Ticari.QrCode.GetQrKodInfoRequest();
                         karekodInfoRequest.OpenCommandExecuter = iExecuter;
                         karekodInfoRequest.karekod_eleman = it2;
 
-                        karekodInfoRequest.Header = new Common.BusinessMessages.BusinessRequestHeader();
+                        karekodInfoRequest.Header = new RALSAREL.Common.BusinessMessages.BusinessRequestHeader();
 
                         var karekodInfoResponse = karekod.ExecuteTransaction(karekodInfoRequest)
-                                as Common.BusinessMessages.Ticari.QrCode.GetQrKodInfoResponse;
+                                as RALSAREL.Common.BusinessMessages.Ticari.QrCode.GetQrKodInfoResponse;
 
                         // A QR code that already exists reuses its id. Otherwise it is inserted as
                         // active. An insert failure is logged and the line continues without that
@@ -619,7 +619,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 // the invoice totals and toplam_fark read below.
                 KalemDuzenle(ref receteObj);
 
-                var s = new Common.Objects.DataBaseTypes.ralsarel_view_satis_liste();
+                var s = new RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_satis_liste();
                 s.doktor = cariDoktor.doktor_diploma_tescil_no;
                 s.hasta_adi = cariHasta.adi + " " + cariHasta.soyadi;
                 s.hasta_payi = hastaKatkiPayi;
@@ -627,7 +627,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 s.islem_tipi = satisFatura.islem_tipi;
                 if (!string.IsNullOrEmpty(cariKurum.kurumkodu))
                 {
-                    s.kurum_adi = Common.StaticData.Tipler.SigortaKurumTipleri[cariKurum.kurumkodu];
+                    s.kurum_adi = RALSAREL.Common.StaticData.Tipler.SigortaKurumTipleri[cariKurum.kurumkodu];
                 }
                 s.kurum_payi = kurumKatkiPayi;
                 s.satis_tarih = satisFatura.satis_tarih;
@@ -713,7 +713,7 @@ namespace RALSAREL.Business.Transactions.ECP
         /// Fills the per-line prices, VAT, insurer shares and the invoice totals. It needs
         /// toplam_tutar, ecz_indirim_tutari, hasta_katilim_payi and satis_tarih to be set already.
         /// </summary>
-        private void KalemDuzenle(ref Common.BusinessMessages.ECP.ECPGetReceteResponseObj kalem)
+        private void KalemDuzenle(ref RALSAREL.Common.BusinessMessages.ECP.ECPGetReceteResponseObj kalem)
         {
             if (kalem.SatisRequest == null)
                 return;
@@ -755,12 +755,12 @@ namespace RALSAREL.Business.Transactions.ECP
             {
                 // Lines whose product is not found, including the negative ids for new drugs, are
                 // skipped entirely. They get no VAT or totals and add nothing to the invoice sums.
-                var mustahzarBilgisi = Common.StaticData.CariSelect.UrunlerSelector.UrunById(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_id);
+                var mustahzarBilgisi = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunById(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_id);
                 if (mustahzarBilgisi != null)
                 {
                     var fiyatBilg = TariheGoreFiyatDetayGetir(mustahzarBilgisi.urun_id, kalem.SatisRequest.SatisFaturaBilgi.satis_tarih);
 
-                    if (!string.IsNullOrEmpty(mustahzarBilgisi.ReceteTipi()) && mustahzarBilgisi.ReceteTipi() != BeyazReceteCode && Common.StaticData.Tipler.ReceteTipleri.ContainsKey(mustahzarBilgisi.ReceteTipi()))
+                    if (!string.IsNullOrEmpty(mustahzarBilgisi.ReceteTipi()) && mustahzarBilgisi.ReceteTipi() != BeyazReceteCode && RALSAREL.Common.StaticData.Tipler.ReceteTipleri.ContainsKey(mustahzarBilgisi.ReceteTipi()))
                     {
                         kalem.SatisRequest.SatisRecete.recete_turu = mustahzarBilgisi.ReceteTipi();
                         kalem.SatisRequest.SatisFaturaBilgi.recete_turu = mustahzarBilgisi.ReceteTipi();
@@ -772,12 +772,12 @@ namespace RALSAREL.Business.Transactions.ECP
                     if (mustahzarBilgisi.karliliga_tabi_birim_maliyet > 0)
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.donemsel_birim_maliyet = mustahzarBilgisi.karliliga_tabi_birim_maliyet;
                     else if (mustahzarBilgisi.kk_iskontosu > 0)
-                        kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.donemsel_birim_maliyet = Common.Helpers.RoundHelper.RoundToDecimal(mustahzarBilgisi.depocu_fiyat * ((100 - mustahzarBilgisi.kk_iskontosu) / 100), 2);
+                        kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.donemsel_birim_maliyet = RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(mustahzarBilgisi.depocu_fiyat * ((100 - mustahzarBilgisi.kk_iskontosu) / 100), 2);
                     else
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.donemsel_birim_maliyet = mustahzarBilgisi.depocu_fiyat;
 
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kki_oran = mustahzarBilgisi.kk_iskontosu;
-                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kki_tutar = Common.Helpers.RoundHelper.RoundToDecimal(mustahzarBilgisi.depocu_fiyat * (mustahzarBilgisi.kk_iskontosu / 100) * kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.verilen_adet, 2);
+                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kki_tutar = RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(mustahzarBilgisi.depocu_fiyat * (mustahzarBilgisi.kk_iskontosu / 100) * kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.verilen_adet, 2);
 
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_gecerli_psf_fiyat = mustahzarBilgisi.eczane_fiyat;
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani = fiyatBilg.kdv;
@@ -793,7 +793,7 @@ namespace RALSAREL.Business.Transactions.ECP
                     // at 10% gives 99.00. Both gross and net are scaled by the discount multiplier
                     // only afterwards.
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar =
-                        Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar *
+                        RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar *
                         ((100 - kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani) / 100), 2);
 
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar *= toplamEczaneIskontoMk;
@@ -821,7 +821,7 @@ namespace RALSAREL.Business.Transactions.ECP
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kurum_payi_oran = (100 - payOrani);
 
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kurum_payi_tutar =
-                            Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar * toplamEczaneIskontoMk * ((100 - payOrani) / 100), 3);
+                            RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar * toplamEczaneIskontoMk * ((100 - payOrani) / 100), 3);
                     }
                     else
                     {
@@ -830,16 +830,16 @@ namespace RALSAREL.Business.Transactions.ECP
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kurum_payi_oran = (100 - payOrani);
 
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kurum_payi_tutar =
-                            Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar * ((100 - payOrani) / 100), 3)
+                            RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar * ((100 - payOrani) / 100), 3)
                             * toplamEczaneIskontoMk;
                     }
 
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_gecerli_kamu_fiyat = mustahzarBilgisi.kamu_fiyat;
 
-                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.brut_birim_tutar = Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar /
+                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.brut_birim_tutar = RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar /
                        kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.verilen_adet, 2);
 
-                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.net_birim_tutar = Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar /
+                    kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.net_birim_tutar = RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar /
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.verilen_adet, 2);
 
                     if (mustahzarBilgisi != null)
@@ -858,7 +858,7 @@ namespace RALSAREL.Business.Transactions.ECP
 
             // The invoice patient share is the recete patient share rounded to 2 places, not the
             // sum of the line amounts.
-            kalem.SatisRequest.SatisFaturaBilgi.hasta_payi = Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisRecete.hasta_katilim_payi, 2);
+            kalem.SatisRequest.SatisFaturaBilgi.hasta_payi = RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisRecete.hasta_katilim_payi, 2);
 
             kalem.SatisRequest.SatisFaturaBilgi.kdv_tutar = kalem.SatisRequest.SatisRecete.GetKdvToplamTutar();
 
@@ -874,18 +874,18 @@ namespace RALSAREL.Business.Transactions.ECP
         /// Codes starting with '-' are not imported and are only logged. Codes that fail to parse
         /// are dropped silently.
         /// </summary>
-        private List<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> ParseQr(string qrString, string islemNo, int urun_id)
+        private List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> ParseQr(string qrString, string islemNo, int urun_id)
         {
             string ntext = "";
 
-            List<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> qrs = new List<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>();
+            List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> qrs = new List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>();
             foreach (var kItem in qrString.Split('@'))
             {
                 if (!string.IsNullOrEmpty(kItem))
                 {
                     if (!kItem.StartsWith("-"))
                     {
-                        Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod karekod = Common.Helpers.QRObjectCreateHelper.CodeToQRObject(kItem.Replace('|', '&'));
+                        RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod karekod = RALSAREL.Common.Helpers.QRObjectCreateHelper.CodeToQRObject(kItem.Replace('|', '&'));
                         if (karekod != null)
                         {
                             karekod.urun_id = urun_id;
@@ -911,13 +911,13 @@ namespace RALSAREL.Business.Transactions.ECP
         /// Looks up the local id for a prescription number through the invoice control transaction.
         /// Returns 0 when that transaction reports failure.
         /// </summary>
-        public static int GetRalsarelId(string receteNo, Common.BusinessMessages.BusinessRequestHeader header)
+        public static int GetRalsarelId(string receteNo, RALSAREL.Common.BusinessMessages.BusinessRequestHeader header)
         {
             var transaction = new Business.Transactions.Medula.FaturaControlTransaction();
-            var request = new Common.BusinessMessages.MedulaObjects.FaturaControlRequest() { Header = header };
+            var request = new RALSAREL.Common.BusinessMessages.MedulaObjects.FaturaControlRequest() { Header = header };
             request.ReceteNo = receteNo;
 
-            Common.BusinessMessages.MedulaObjects.FaturaControlResponse response = transaction.ExecuteTransaction(request) as Common.BusinessMessages.MedulaObjects.FaturaControlResponse;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.FaturaControlResponse response = transaction.ExecuteTransaction(request) as RALSAREL.Common.BusinessMessages.MedulaObjects.FaturaControlResponse;
             if (response.IsTransactionSuccess)
             {
                 return response.RalsarelId;
@@ -929,13 +929,13 @@ namespace RALSAREL.Business.Transactions.ECP
         /// Returns the price row in force for the product on the given date. KalemDuzenle reads its
         /// VAT rate from this row.
         /// </summary>
-        private Common.Objects.DataBaseTypes.ralsarel_tbl_urun_fiyat TariheGoreFiyatDetayGetir(int urunId, DateTime fiyatTarihi)
+        private RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_urun_fiyat TariheGoreFiyatDetayGetir(int urunId, DateTime fiyatTarihi)
         {
-            var pdReq = new Common.BusinessMessages.ProductPriceRequest();
+            var pdReq = new RALSAREL.Common.BusinessMessages.ProductPriceRequest();
             pdReq.UrunId = urunId;
             pdReq.FiyatTarih = fiyatTarihi;
-            Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse pdResp = new Business.Transactions.Commercial.Bill.ProductPrice.ProductPriceSelectTransaction().ExecuteTransaction(pdReq) as Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse;
-            return pdResp.SelectedByIdItem as Common.Objects.DataBaseTypes.ralsarel_tbl_urun_fiyat;
+            RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse pdResp = new Business.Transactions.Commercial.Bill.ProductPrice.ProductPriceSelectTransaction().ExecuteTransaction(pdReq) as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse;
+            return pdResp.SelectedByIdItem as RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_urun_fiyat;
         }
     }
 }

@@ -87,7 +87,7 @@ namespace RALSAREL.Business.Transactions.ECP
                             obj = ConvertRX(oRecipe);
                         }
 
-                        obj.Step = (Common.Objects.Enums.CurrentStep)oRecipe._CurrentStep;
+                        obj.Step = (RALSAREL.Common.Objects.Enums.CurrentStep)oRecipe._CurrentStep;
 
                         if (obj != null && obj.SatisRequest != null && obj.SatisRequest.SatisRecete != null && obj.SatisRequest.SatisRecete.islem_no != "0")
                         {

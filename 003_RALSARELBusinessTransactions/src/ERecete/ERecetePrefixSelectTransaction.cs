@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.ERecete
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ERecetePrefixSelectByReceteNoResponse returnMessage = new ERecetePrefixSelectByReceteNoResponse();
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

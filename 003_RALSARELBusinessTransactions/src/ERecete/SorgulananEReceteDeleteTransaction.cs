@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.ERecete
             // after the function returns.
             ObjectDeleteResponse respMsg = new ObjectDeleteResponse();
             
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

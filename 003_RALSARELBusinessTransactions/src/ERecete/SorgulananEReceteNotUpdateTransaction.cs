@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.ERecete
                 IsTransactionSuccess = true
             };
 
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

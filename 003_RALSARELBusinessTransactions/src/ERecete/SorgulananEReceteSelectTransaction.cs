@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.ERecete
             var msg = RequestMessage as SorgulananEReceteSelectObjectRequest;
             SorgulananEReceteSelectObjectResponse respMsg = new SorgulananEReceteSelectObjectResponse();
 
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -30,10 +30,10 @@ namespace RALSAREL.Business.Transactions.Files
             ObjectInsertResponse response = new ObjectInsertResponse { };
             try
             {
-                ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
                 // A non ralsarel_tbl_dosya item turns into null here, and any exception from that
                 // becomes a failed response.
-                Data.DBExecuter.DBHelpers.ParameterBag parameterBag = Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>(request.InsertItem as Common.Objects.DataBaseTypes.ralsarel_tbl_dosya);
+                Data.DBExecuter.DBHelpers.ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>(request.InsertItem as RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_dosya);
                 executer.ExecuteSpReader("fun_dosya_insert", parameterBag);
                 // Nothing is returned from the insert, and the response carries no inserted item
                 // or id.

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Files
             FileSelectResponse response = new FileSelectResponse { };
             try
             {
-                ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_islem_tipi", request.IslemTipi);
                 parameterBag.AddNewParameter("_target_id", request.TargetId);
@@ -38,13 +38,13 @@ namespace RALSAREL.Business.Transactions.Files
                 if (sonuc.HasValue)
                 {
                     // OK fayalar geldi...
-                    response.FileList = sonuc.FirstTable.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>().ToList();
+                    response.FileList = sonuc.FirstTable.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>().ToList();
                 }
                 else
                 {
                     // An empty list is returned instead of null, so callers can always enumerate
                     // FileList after success.
-                    response.FileList = new System.Collections.Generic.List<Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>();
+                    response.FileList = new System.Collections.Generic.List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_dosya>();
                 }
 
                 response.IsTransactionSuccess = true;

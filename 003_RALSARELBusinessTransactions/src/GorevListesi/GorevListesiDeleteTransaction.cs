@@ -6,7 +6,6 @@ using RALSAREL.Common.Objects.BusinessMessages;
 using RALSAREL.Common.Objects.BusinessMessages.GorevListesi;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.Service;
 using System;
 
 namespace RALSAREL.Business.Transactions.GorevListesi
@@ -18,7 +17,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             GorevListesiObjectDeleteRequest request = requestMessage as GorevListesiObjectDeleteRequest;
             GorevListesiObjectDeleteResponse response = new GorevListesiObjectDeleteResponse();
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -8,7 +8,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.Service;
 using System;
 
 namespace RALSAREL.Business.Transactions.GorevListesi
@@ -21,7 +20,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             GorevListesiObjectInsertResponse response = new GorevListesiObjectInsertResponse();
 
             ralsarel_tbl_takvim_appointment appointment = request.appointment;
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

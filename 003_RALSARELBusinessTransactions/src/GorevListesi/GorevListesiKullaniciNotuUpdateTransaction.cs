@@ -1,7 +1,6 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.BusinessMessages.Tanimlar.CommonObjectDefinations;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -20,7 +19,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             if (request != null)
             {
                 ralsarel_tbl_appointment_kullanici updatedItem = request.UpdateItem as ralsarel_tbl_appointment_kullanici;
-                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
                 try
                 {
                     ParameterBag parameters = new ParameterBag();

@@ -1,5 +1,4 @@
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Tanimlar.CommonObjectDefinations;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages;
@@ -20,7 +19,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             GorevListesiObjectSelectRequest request = requestMessage as GorevListesiObjectSelectRequest;
             GorevListesiObjectSelectResponse response = new GorevListesiObjectSelectResponse();
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag parameters = new ParameterBag();
 
             parameters.AddNewParameter("_kullanici_id", request.kullanici_id);

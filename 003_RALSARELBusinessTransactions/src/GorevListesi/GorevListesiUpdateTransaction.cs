@@ -8,7 +8,6 @@ using RALSAREL.Common.Objects.BusinessMessages.GorevListesi;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.Service;
 using System;
 
 namespace RALSAREL.Business.Transactions.GorevListesi
@@ -21,7 +20,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             GorevListesiObjectUpdateRequest request = requestMessage as GorevListesiObjectUpdateRequest;
             GorevListesiObjectUpdateResponse response = new GorevListesiObjectUpdateResponse();
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -2,13 +2,7 @@ using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages;
-using RALSAREL.Common.Objects.BusinessMessages.Sales;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Dictionaries;
-using RALSAREL.Common.Objects.TumuIlac;
-using RALSAREL.Common.StaticData.MustahzarAra;
-using RALSAREL.Common.StaticData.MustahzarAra.Objects;
-using RALSAREL.Common.StaticData.UrunGrupIslem;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -22,7 +16,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
         {
             RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectAllResponse response = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectAllResponse();
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ResultBag data = cmdExecuter.ExecuteSpReader("fun_jobs_bugun_selectall");

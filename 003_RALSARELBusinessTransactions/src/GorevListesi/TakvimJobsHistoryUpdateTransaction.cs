@@ -1,11 +1,9 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.BusinessMessages.Tanimlar.CommonObjectDefinations;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages;
-using RALSAREL.Common.Objects.BusinessMessages.Auth;
 using RALSAREL.Common.Objects.BusinessMessages.GorevListesi;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
@@ -28,7 +26,7 @@ namespace RALSAREL.Business.Transactions.GorevListesi
             List<ralsarel_tbl_takvim_appointment_jobs> updatedItems = request.JobsHistory;
 
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = request.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter(true);
 
             List<int> yapiljobs = new List<int>();
 

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class FaturaITSAlimBildirimDurumAyarlaTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as FaturaITSAlimBildirimAyarlaRequest;
             var response = new FaturaITSAlimBildirimAyarlaResponse();
@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 // Success is set before the call, so only a thrown exception clears it.
                 response.IsTransactionSuccess = true;
 
-                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag prm = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 // With a null request both parameters become null and the database function
                 // receives nulls rather than this code rejecting the request.

@@ -2,11 +2,9 @@ using System;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
-using RALSAREL.Data.DBExecuter.DBExecuters;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.RestServiceTypes.ITS.Insert;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 
 namespace RALSAREL.Business.Transactions.ITS
@@ -16,11 +14,11 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class ITSBildirimNoSelectBySatisFaturaIdTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag prm = new ParameterBag();
@@ -48,10 +46,10 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class ITSHataliBildirimSelectTransaction : BaseBusinessTransaction
     {        
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var response = new ObjectSelectAllResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag prm = new ParameterBag();
@@ -78,10 +76,10 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class ITSHataliBildirimTekrarBildirListesiSelectTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var response = new ObjectSelectAllResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag prm = new ParameterBag();

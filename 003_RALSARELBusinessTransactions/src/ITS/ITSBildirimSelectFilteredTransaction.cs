@@ -3,7 +3,6 @@ using System.Linq;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
-using RALSAREL.Data.DBExecuter.DBExecuters;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
@@ -16,13 +15,13 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class ITSBildirimSelectFilteredTransaction:BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             // A request of another type gives null here, and the next use of it throws into the
             // catch, so the call fails instead of running an unfiltered query.
             var request = RequestMessage as RALSAREL.Common.BusinessMessages.ITS.ItsBildirimSelectFilteredRequest;
             var response = new RALSAREL.Common.BusinessMessages.ITS.ItsBildirimSelectFilteredResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag prm = new ParameterBag();

@@ -114,8 +114,8 @@ namespace RALSAREL.Business.Transactions.ITS
 
         #region Overriden Methods
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
-            Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
+            RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             // The request is cast with "as", so a request of another type becomes null and fails
             // on the next member access, outside any catch.
@@ -203,7 +203,7 @@ namespace RALSAREL.Business.Transactions.ITS
                         parameters.AddNewParameter("_global_ticaret_no_list", gtnList, false);
                         parameters.AddNewParameter("_parti_no_list", batchList, false);
                         parameters.AddNewParameter("_seri_no_list", serialList, false);
-                        DependencyController.Build.GetCommandExecuter(true).ExecuteSpNonReader("fun_its_alim_karekod_guncelle", parameters);
+                        Data.DependencyController.Build.GetCommandExecuter(true).ExecuteSpNonReader("fun_its_alim_karekod_guncelle", parameters);
                     }
                     catch (Exception ex)
                     {

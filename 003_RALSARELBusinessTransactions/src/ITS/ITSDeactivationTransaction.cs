@@ -101,8 +101,8 @@ namespace RALSAREL.Business.Transactions.ITS
             set { _itsUser = value; }
         }
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
-            Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
+            RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as ITSDeactivationRequest;
             var response = new ITSDeactivationResponse();

@@ -11,8 +11,8 @@ namespace RALSAREL.Business.Transactions.ITS
     /// </summary>
     public class ITSGetTestProductListTransaction: BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
-            Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(
+            RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             return new ITSGetTestProductListResponse()
             {

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.ITS
         {
             var request = RequestMessage as ItsTumBildirimSelectFilteredRequest;
             var response = new ObjectSelectAllResponse();
-            var cmd = DependencyController.Build.GetCommandExecuter();
+            var cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.ITS
             var request = RequestMessage as ITSBildirimPasifRequest;
 
             // execute db events
-            var cmd = DependencyController.Build.GetCommandExecuter(dontUseIndividiualTransaction: true);
+            var cmd = Data.DependencyController.Build.GetCommandExecuter(dontUseIndividiualTransaction: true);
             try
             {
                 ParameterBag pcb = new ParameterBag();

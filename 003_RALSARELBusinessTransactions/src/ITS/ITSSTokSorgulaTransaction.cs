@@ -8,7 +8,6 @@ using RALSAREL.Common.Objects.SystemTypes;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.ExceptionTypes;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.StaticData.CariSelect;
 namespace RALSAREL.Business.Transactions.ITS

@@ -1,4 +1,3 @@
-using RALSAREL.Business.Transactions.Common.Ayarlar;
 using RALSAREL.Common.BusinessMessages.ITS;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
@@ -97,7 +96,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 _itsUser = value;
             }
         }
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
 
             ITSSellProductRequest request = RequestMessage as ITSSellProductRequest;//Malzeme Sorgusu için gerekli parametreler geliyor
@@ -133,7 +132,7 @@ namespace RALSAREL.Business.Transactions.ITS
             EczaneSatisResponse serviceResponse = new EczaneSatisResponse();
 
 
-            List<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> qrKodlar = new List<ralsarel_tbl_qr_kod>();
+            List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> qrKodlar = new List<ralsarel_tbl_qr_kod>();
 
             //Products 100'den fazlaysa parçalayarak sorguyu yap
             try
@@ -143,8 +142,8 @@ namespace RALSAREL.Business.Transactions.ITS
                 if (serviceRequest.Urunler.Count > 100)
                 {
                     serviceResponse = new EczaneSatisResponse();
-                    serviceResponse.Urunler = new List<Common.Objects.Product.ProductItem>();
-                    List<Common.Objects.Product.ProductItem> _products = serviceRequest.Urunler;
+                    serviceResponse.Urunler = new List<RALSAREL.Common.Objects.Product.ProductItem>();
+                    List<RALSAREL.Common.Objects.Product.ProductItem> _products = serviceRequest.Urunler;
                     while (_products.Count > 0)
                     {
                         EczaneSatisRequest _subRequest = new EczaneSatisRequest();
@@ -166,7 +165,7 @@ namespace RALSAREL.Business.Transactions.ITS
                         if (_products.Count > 100)
                             _products = _products.Skip(100).ToList();
                         else
-                            _products = new List<Common.Objects.Product.ProductItem>();
+                            _products = new List<RALSAREL.Common.Objects.Product.ProductItem>();
                     }
                 }
                 else
@@ -220,7 +219,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     // A code with no known description is only logged to a file named by
                     // timestamp; processing goes on.
                     if (res==null)
-                        Common.Helpers.SystemHelpers.SaveLogs($"Karekod için açıklama dönmedi : GTIN = {qrKodlar[i].global_ticaret_numarasi} - Seri = {qrKodlar[i].seri_numarasi} - Parti = {qrKodlar[i].parti_numarasi} - Miad = {qrKodlar[i].miad.ToString("yyMMdd")} \n Hata Kodu={qrKodlar[i].karekod_durum}",
+                        RALSAREL.Common.Helpers.SystemHelpers.SaveLogs($"Karekod için açıklama dönmedi : GTIN = {qrKodlar[i].global_ticaret_numarasi} - Seri = {qrKodlar[i].seri_numarasi} - Parti = {qrKodlar[i].parti_numarasi} - Miad = {qrKodlar[i].miad.ToString("yyMMdd")} \n Hata Kodu={qrKodlar[i].karekod_durum}",
                         $"ITS_HATA_LOG_{DateTime.Now.Year}_{DateTime.Now.Month}_{DateTime.Now.Day}_{DateTime.Now.Hour}_{DateTime.Now.Minute}_{DateTime.Now.Second}_{DateTime.Now.Millisecond}");
                 }
 

@@ -8,7 +8,6 @@ using RALSAREL.Common.Objects.SystemTypes;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Entegration.CommonObjects.Transaction;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Common.Objects.ExceptionTypes;
 using RALSAREL.Common.Helpers;
 namespace RALSAREL.Business.Transactions.ITS
 {

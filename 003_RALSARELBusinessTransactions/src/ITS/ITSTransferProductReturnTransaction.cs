@@ -152,11 +152,11 @@ namespace RALSAREL.Business.Transactions.ITS
 					// TryParse leaves 0 when the warning code is missing or not numeric, so 0 is
 					// stored as the status.
 					qrKodlar[i].karekod_durum = karekod_durum;
-					if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(Common.Objects.Commercial.ITS.ITSResponseCode ex)
+					if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode ex)
 					{
 						return ex.CevapKodu == qrKodlar[i].karekod_durum;
 					})
-					select ex).ToList<Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
+					select ex).ToList<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
 					{
 						// A status with no entry in the known response codes is only logged; the
 						// code is still returned with that status.

@@ -155,11 +155,11 @@ namespace RALSAREL.Business.Transactions.ITS
 					select ex).ToList<ProductItem>()[0].WarningCodes, out karekod_durum);
 					// An unparseable or missing warning code is stored as 0.
 					qrKodlar[i].karekod_durum = karekod_durum;
-					if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(Common.Objects.Commercial.ITS.ITSResponseCode ex)
+					if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode ex)
 					{
 						return ex.CevapKodu == qrKodlar[i].karekod_durum;
 					})
-					select ex).ToList<Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
+					select ex).ToList<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
 					{
 						// Unknown status codes are written to a log file named by the current time
 						// down to the millisecond.

@@ -174,11 +174,11 @@ namespace RALSAREL.Business.Transactions.ITS
 						}
 						// Items with no match are skipped entirely: their stored status stays
 						// unchanged and nothing is logged.
-						if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(Common.Objects.Commercial.ITS.ITSResponseCode ex)
+						if ((from ex in ITSCevapKodlari.CevapKodlari.Where(delegate(RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode ex)
 						{
 							return ex.CevapKodu == qrKodlar[i].karekod_durum;
 						})
-						select ex).ToList<Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
+						select ex).ToList<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>().FirstOrDefault<RALSAREL.Common.Objects.Commercial.ITS.ITSResponseCode>() == null)
 						{
 							SystemHelpers.SaveLogs(string.Format("Karekod için açıklama dönmedi : GTIN = {0} - Seri = {1} - Parti = {2} - Miad = {3} \n Hata Kodu={4}", new object[]
 							{
@@ -210,7 +210,7 @@ namespace RALSAREL.Business.Transactions.ITS
 						parameterBag.AddNewParameter("_global_ticaret_no_list", list3, false);
 						parameterBag.AddNewParameter("_seri_no_list", list4, false);
 						parameterBag.AddNewParameter("_durum_list", list5, false);
-						DependencyController.Build.GetCommandExecuter(true).ExecuteSpNonReader("fun_qr_kod_durum_guncelle", parameterBag);
+						Data.DependencyController.Build.GetCommandExecuter(true).ExecuteSpNonReader("fun_qr_kod_durum_guncelle", parameterBag);
 					}
 					catch (Exception ex2)
 					{

@@ -1,5 +1,4 @@
 using RALSAREL.Business.Transactions.ITS;
-using RALSAREL.Business.Transactions.ITS.AlimIadeTransaction.Deactivation;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.ITS;
 using RALSAREL.Common.BusinessMessages.ITS.AlimIade;
@@ -7,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.ITS.Deactivation;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Pharmacy;
 using RALSAREL.Common.Objects.Product;
 using RALSAREL.Common.Objects.SystemTypes;
 using RALSAREL.Common.StaticData;

@@ -83,13 +83,13 @@ namespace RALSAREL.Business.Transactions.ITS
             var request = RequestMessage as ITSCheckStatusRequest;
             var response = new ITSCheckStatusResponse();
             CheckStatusRequest itsRequest = new CheckStatusRequest();
-            var urunList = new List<Common.Objects.Product.ProductItem>();
+            var urunList = new List<RALSAREL.Common.Objects.Product.ProductItem>();
 
             if (request != null)
             {
                 // Party and serial numbers are upper-cased here, and the matching below also
                 // upper-cases the serials, so letter case never blocks a match.
-                urunList.AddRange(request.QrKodList.Select(item => new Common.Objects.Product.ProductItem()
+                urunList.AddRange(request.QrKodList.Select(item => new RALSAREL.Common.Objects.Product.ProductItem()
                 {
                     QRCode = new ProductQRCode
                     {
@@ -101,7 +101,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     }
                 }));
                 CheckStatusResponse itsResponse = new CheckStatusResponse();
-                itsResponse.Urunler = new List<Common.Objects.Product.ProductItem>();
+                itsResponse.Urunler = new List<RALSAREL.Common.Objects.Product.ProductItem>();
                 try
                 {
                     itsRequest.ActiveUser = TestItsUser;

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.ITS
             var request = RequestMessage as ItsDurumGetirRequest;
             var response = new ItsDurumGetirResponse();
 
-            var cmd = DependencyController.Build.GetCommandExecuter();
+            var cmd = Data.DependencyController.Build.GetCommandExecuter();
 
             // A missing request or an id of zero or less returns an unsuccessful empty response
             // without touching the database.

@@ -65,7 +65,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             // A DeleteItem of another type gives null, and deleteItem.id then throws inside the
             // try, reporting failure.
             ralsarel_tbl_kampanya deleteItem = todo.DeleteItem as ralsarel_tbl_kampanya;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -59,7 +59,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
         /// <summary>
         /// This is filled only when every step succeeds, so a partial insert is never audit-logged.
         /// </summary>
-        private Common.Objects.Kampanya.Kampanya logObject = null;
+        private RALSAREL.Common.Objects.Kampanya.Kampanya logObject = null;
 
 
         /// <summary>
@@ -74,8 +74,8 @@ namespace RALSAREL.Business.Transactions.Kampanya
             ObjectInsertResponse response = new ObjectInsertResponse();
             // The request must carry a Kampanya, not the ralsarel_tbl_kampanya named in the doc
             // comment; otherwise insertItem is null and the try block reports failure.
-            Common.Objects.Kampanya.Kampanya insertItem = todo.InsertItem as Common.Objects.Kampanya.Kampanya;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Common.Objects.Kampanya.Kampanya insertItem = todo.InsertItem as RALSAREL.Common.Objects.Kampanya.Kampanya;
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

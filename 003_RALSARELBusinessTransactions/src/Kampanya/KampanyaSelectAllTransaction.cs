@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             ObjectSelectByIdRequest todo = RequestMessage as ObjectSelectByIdRequest;
 
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -45,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 if (bag.HasValue)
                 {
                     // Only the first row is mapped, even if more are returned.
-                    var kampanya = MappingHelper.MapSingleObject<Common.Objects.Kampanya.Kampanya>(bag.FirstTable.Rows[0]);
+                    var kampanya = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.Kampanya.Kampanya>(bag.FirstTable.Rows[0]);
 
                     // The database flag holds only two states, so SeciliUrunGrup and None are
                     // never restored here; false always reads back as HepsiUrun.

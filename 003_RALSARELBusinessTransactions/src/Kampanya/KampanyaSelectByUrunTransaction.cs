@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             RALSAREL.Common.BusinessMessages.Kampanya.KampanyaSelectByUrunResponse resp = new RALSAREL.Common.BusinessMessages.Kampanya.KampanyaSelectByUrunResponse();
             var kalemler = request.Kalemler;
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 if (kalemler != null)

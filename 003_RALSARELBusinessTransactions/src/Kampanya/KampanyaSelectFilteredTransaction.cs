@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             KampanyaSelectFilteredRequest todo = requestMessage as KampanyaSelectFilteredRequest;
 
             var response = new KampanyaSelectFilteredResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -1,6 +1,5 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Data.DBExecuter.DBBases;
-using RALSAREL.Common.BusinessMessages.Commercial.Product;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System.Collections.Generic;
@@ -47,7 +46,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
         #region Fields
         private static readonly RalsarelLogger log = RalsarelLogger.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        private Common.Objects.Kampanya.Kampanya logObject = null;
+        private RALSAREL.Common.Objects.Kampanya.Kampanya logObject = null;
 
         #endregion Fields
 
@@ -60,7 +59,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
 
             var item = request.UpdateItem as RALSAREL.Common.Objects.Kampanya.Kampanya;
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(useTransaction: true);
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(useTransaction: true);
 
             try
             {
@@ -82,7 +81,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
 
                     // Kampanya Urun Grup Kaydediliyor.
                     // Manuel kampanyada yeni grup ve ürünleri kaydedilmeli.
-                    if (item.KampanyaUrunKaynak == Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Manuel)
+                    if (item.KampanyaUrunKaynak == RALSAREL.Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Manuel)
                     {
                         ParameterBag paramP = new ParameterBag();
                         paramP.AddNewParameter("_grup_adi", item.adi);
@@ -149,15 +148,15 @@ namespace RALSAREL.Business.Transactions.Kampanya
                     // other value adds no _kampanya_urun_kaynak parameter.
                     switch (item.KampanyaUrunKaynak)
                     {
-                        case Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Paket: // Paket İse Daha Önceden Eski Bilgilerini Tutuyoruz.
+                        case RALSAREL.Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Paket: // Paket İse Daha Önceden Eski Bilgilerini Tutuyoruz.
                             param.AddNewParameter("_kampanya_urun_kaynak", oldKampanya.kampanya_urun_kaynak);
                             break;
 
-                        case Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Tumu:
+                        case RALSAREL.Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Tumu:
                             param.AddNewParameter("_kampanya_urun_kaynak", true);
                             break;
-                        case Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Stok:
-                        case Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Manuel:
+                        case RALSAREL.Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Stok:
+                        case RALSAREL.Common.Objects.Kampanya.Kampanya.KampanyaUrunKaynakEnum.Manuel:
                             param.AddNewParameter("_kampanya_urun_kaynak", false);
                             break;
 

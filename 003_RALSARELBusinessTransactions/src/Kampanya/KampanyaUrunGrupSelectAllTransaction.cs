@@ -12,7 +12,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Kampanya;
-using RALSAREL.Common.BusinessMessages.Commercial.Product;
 using RALSAREL.Business.Transactions.Commercial.Product;
 #endregion
 
@@ -31,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             KampanyaUrunGrupSelectAllRequest request = RequestMessage as KampanyaUrunGrupSelectAllRequest;
             KampanyaUrunGrupSelectAllResponse response = new KampanyaUrunGrupSelectAllResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             UrunSelectByGrupIdRequest todo = requestMessage as UrunSelectByGrupIdRequest;
 
             var response = new UrunSelectByGrupIdResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 // An empty result leaves Urunler unassigned while still reporting success.
                 if(bag.HasValue)
                 {
-                    response.Urunler = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_mustahzar_static_data>(bag.FirstTable).ToList();
+                    response.Urunler = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_mustahzar_static_data>(bag.FirstTable).ToList();
                 }
                 response.IsTransactionSuccess = true;
 

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Mediclaim
             var response = new MediclaimGetReceteResponse();
             try
             {
-                var qx = DependencyController.Build.GetCommandExecuter(transactionMode: true);
+                var qx = Data.DependencyController.Build.GetCommandExecuter(transactionMode: true);
                 clsReturnRecipeHead recete;
                 ParameterBag queryParameters = new ParameterBag();
                 queryParameters.AddNewParameter("_provizyon_kodu", request.SiteId);

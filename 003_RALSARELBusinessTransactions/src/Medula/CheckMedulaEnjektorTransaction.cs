@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaEnjektorKontrolResponse response = new MedulaEnjektorKontrolResponse();
             try
             {
-                ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter(isXaml: true);
+                ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter(isXaml: true);
 
                 ParameterBag paramBag = new ParameterBag();
                 paramBag.AddNewParameter(CS_PARAMETER_BARKOD_LIST, request.IlacBilgi.Select(x => x.Barkod).ToArray(), false);

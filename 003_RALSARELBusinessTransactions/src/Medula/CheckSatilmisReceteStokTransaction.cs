@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 var paramBag = new ParameterBag();
 
                 paramBag.AddNewParameter("_recete_no", request.recete_no);

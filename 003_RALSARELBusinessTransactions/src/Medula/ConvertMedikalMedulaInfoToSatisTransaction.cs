@@ -111,7 +111,7 @@ namespace RALSAREL.Business.Transactions.Medula
             var medulaInfo = (RequestMessage as MedikalMedulaRequest)?.Mrx;
             urunListesi = (RequestMessage as MedikalMedulaRequest)?.UrunListesi;
 
-            _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            _iExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             var Response = new MedulaFaturaResponse();
 
             _recete = new ralsarel_tbl_satis_recete();

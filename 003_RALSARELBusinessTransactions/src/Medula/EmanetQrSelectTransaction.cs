@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Log;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.StaticData.CariSelect;
@@ -63,7 +62,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 var spResult = cmd.ExecuteSpReader("fun_emanet_by_tckn_barkod_select", parameterBag);
                 if (spResult.HasValue)
                 {
-                    list = Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_qr_kod>(spResult.FirstTable).ToList();
+                    list = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_qr_kod>(spResult.FirstTable).ToList();
                     // Extra barcodes are loaded once per distinct product ID, so repeated rows for
                     // the same product do not repeat the lookup.
                     Dictionary<int, List<string>> ekBarkodList = new Dictionary<int, List<string>>();
@@ -128,7 +127,7 @@ namespace RALSAREL.Business.Transactions.Medula
             RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest objectSelectByIdRequest = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest();
             objectSelectByIdRequest.id = urun_id;
 
-            var result = tr.ExecuteTransaction(objectSelectByIdRequest) as Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse;
+            var result = tr.ExecuteTransaction(objectSelectByIdRequest) as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse;
 
             if (result.IsTransactionSuccess)
             {

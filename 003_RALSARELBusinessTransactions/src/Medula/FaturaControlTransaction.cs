@@ -9,7 +9,6 @@ using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.DBProviders;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using RALSAREL.Entegration.MobileServiceEntegration;

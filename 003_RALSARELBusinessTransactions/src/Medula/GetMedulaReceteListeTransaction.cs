@@ -6,7 +6,6 @@ using RALSAREL.Common.Objects.DataBaseTypes.CustomTypes;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBProvider.Extentions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

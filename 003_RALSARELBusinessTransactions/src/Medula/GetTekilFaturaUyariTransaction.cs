@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Medula
             try
             {
                 #region Normal Fatura
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameterBag = new ParameterBag();
                 // InfoList supplies the numbers only when ReceteNoList is null. The branch further
                 // down depends on which of the two is set.

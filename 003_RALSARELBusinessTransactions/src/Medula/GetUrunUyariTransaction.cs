@@ -88,7 +88,7 @@ namespace RALSAREL.Business.Transactions.Medula
                             var calculatedKritikStok = 0;
                             if (response.IsTransactionSuccess && response.SelectedByIdItem != null)
                             {
-                                var item1 = response.SelectedByIdItem as Common.Objects.Product.KritikStokInfo;
+                                var item1 = response.SelectedByIdItem as RALSAREL.Common.Objects.Product.KritikStokInfo;
                                 calculatedKritikStok = item1 == null ? 0 : KritikStokHelper.GetCurrentStok(item1);
                             }
 

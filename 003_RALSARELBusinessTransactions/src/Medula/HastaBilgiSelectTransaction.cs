@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Medula
         #endregion
 
         #region RequestTransactions
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             HastaBilgiRequest request = RequestMessage as HastaBilgiRequest;
             HastaBilgiResponse response = new HastaBilgiResponse();
@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             // Reuses the caller's open executer when one is supplied, so the read can take part in
             // the caller's connection. Otherwise a new executer is built.
-            var executer = request.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : request.OpenCommandExecuter;
+            var executer = request.OpenCommandExecuter == null ? Data.DependencyController.Build.GetCommandExecuter() : request.OpenCommandExecuter;
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

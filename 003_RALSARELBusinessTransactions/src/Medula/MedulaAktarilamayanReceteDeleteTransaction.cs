@@ -1,4 +1,3 @@
-using RALSAREL.Business.ErrorSystem;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
@@ -8,13 +7,13 @@ namespace RALSAREL.Business.Transactions.Medula
 {
     public class MedulaAktarilamayanReceteDeleteTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             ralsarel_tbl_medula_aktarilamayan_recete _object;
             var request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
 
-            var Executer = DependencyController.Build.GetCommandExecuter(true);
+            var Executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 // The insert item must be a ralsarel_tbl_medula_aktarilamayan_recete, because its
                 // properties become the parameters.
                 ParameterBag bag = InsertParametersBuilder.Build<ralsarel_tbl_medula_aktarilamayan_recete>(request.InsertItem as ralsarel_tbl_medula_aktarilamayan_recete);

@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 // Parameters are built from the record's own properties. The insert item must be a
                 // ralsarel_tbl_medula_aktarilamayan_recete for the cast to produce a value.
                 ParameterBag bag = InsertParametersBuilder.Build<ralsarel_tbl_medula_aktarilamayan_recete>(request.InsertItem as ralsarel_tbl_medula_aktarilamayan_recete);

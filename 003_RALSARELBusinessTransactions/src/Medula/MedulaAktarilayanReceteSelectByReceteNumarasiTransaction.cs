@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag bag = new ParameterBag();
 
                 // Only the prescription number is sent, and the user id on the request is ignored

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag bag = new ParameterBag();
 
                 // The parameter name must match the stored function's argument name exactly,

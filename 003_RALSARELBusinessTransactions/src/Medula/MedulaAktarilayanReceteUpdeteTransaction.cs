@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 // Update parameters are built from the record's properties. The update item must
                 // be a ralsarel_tbl_medula_aktarilamayan_recete.
                 ParameterBag bag = UpdateParametersBuilder.Build<ralsarel_tbl_medula_aktarilamayan_recete>(request.UpdateItem as ralsarel_tbl_medula_aktarilamayan_recete);

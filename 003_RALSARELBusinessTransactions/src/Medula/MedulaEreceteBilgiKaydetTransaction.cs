@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
                 // This is reset before the work starts, so an exception leaves it false.
                 response.IsTransactionSuccess = false;

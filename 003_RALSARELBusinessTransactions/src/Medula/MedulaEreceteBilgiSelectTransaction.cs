@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaEreceteBilgiSelectResponse response = new MedulaEreceteBilgiSelectResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_erecete_no", request.EReceteNo);
 

@@ -13,9 +13,9 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaItsQrKodInsertTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaQRITSInsertRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaQRITSInsertRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaQRITSInsertRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaQRITSInsertRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
             try
             {
@@ -45,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // When no code parses, nothing is written and the call still reports success.
                 if (GTINList.Count > 0)
                 {
-                    var db = DependencyController.Build.GetCommandExecuter(true);
+                    var db = Data.DependencyController.Build.GetCommandExecuter(true);
                     ParameterBag parameterBag = new ParameterBag();
                     parameterBag.AddNewParameterSpecialType("_global_ticaret_numarasi_list", GTINList, SpecialTypes.StringList);
                     parameterBag.AddNewParameterSpecialType("_miad_list", MiadList, SpecialTypes.StringList);

@@ -8,14 +8,14 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaQrDeleteTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.CommonMessages.ObjectDeleteRequest request = RequestMessage as Common.BusinessMessages.CommonMessages.ObjectDeleteRequest;
-            Common.BusinessMessages.CommonMessages.ObjectDeleteResponse response = new Common.BusinessMessages.CommonMessages.ObjectDeleteResponse();
+            RALSAREL.Common.BusinessMessages.CommonMessages.ObjectDeleteRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectDeleteRequest;
+            RALSAREL.Common.BusinessMessages.CommonMessages.ObjectDeleteResponse response = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectDeleteResponse();
             // A null request throws here, before the try block, so the exception reaches the
             // caller instead of becoming a failed response.
             int Id = request.id;
-            var db = DependencyController.Build.GetCommandExecuter(true);
+            var db = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();

@@ -10,11 +10,11 @@ namespace RALSAREL.Business.Transactions.Medula
     public class MedulaQrInsertTransaction : BaseBusinessTransaction
     {
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            var request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaQRInsertRequest;
+            var request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaQRInsertRequest;
 
-            Common.BusinessMessages.CommonMessages.ObjectInsertResponse response = new Common.BusinessMessages.CommonMessages.ObjectInsertResponse();
+            RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse response = new RALSAREL.Common.BusinessMessages.CommonMessages.ObjectInsertResponse();
             try
             {
 
@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Medula
                         {
                             // An executer supplied in the request is reused, so the insert joins
                             // that connection's work.
-                            var db = request.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
+                            var db = request.OpenCommandExecuter == null ? Data.DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
                             var insertParameterBag = ParameterHelper.InsertParametersBuilder.Build(item);
                             db.ExecuteSpReader("fun_medula_qr_insert", insertParameterBag);
                             // Only the last stored item is returned when several are inserted.

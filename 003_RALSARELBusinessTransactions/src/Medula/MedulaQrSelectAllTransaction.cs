@@ -11,13 +11,13 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaQrSelectAllTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 var result = db.ExecuteSpReader("fun_medula_qr_select_all", new Data.DBExecuter.DBHelpers.ParameterBag());
                 // With no result set SelectedAllItem stays at its default and success is still
                 // reported.

@@ -12,14 +12,14 @@ namespace RALSAREL.Business.Transactions.Medula
     {
         private const string CS_PARAMETER_RECETE_NO = "_recete_no";
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            var request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaQRSelectRequest;
+            var request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaQRSelectRequest;
             MedulaQRSelectResponse response = new MedulaQRSelectResponse();
 
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 // A null request throws here and is reported as a failed response.
                 parameterBag.AddNewParameter(CS_PARAMETER_RECETE_NO, request.ReceteNo, false);
@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // reporting success.
                 if (result.HasValue)
                 {
-                    response.MedulaQrList = result.FirstTable.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_tbl_medula_qr>().ToList();
+                    response.MedulaQrList = result.FirstTable.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_medula_qr>().ToList();
 
                 }
 

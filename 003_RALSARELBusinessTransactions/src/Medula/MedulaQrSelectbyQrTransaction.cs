@@ -10,14 +10,14 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaQrSelectbyQrTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as MajistralQrSelectbyQRRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
 
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 // The GTIN parameter is filled from the request's gln field.
                 parameterBag.AddNewParameter("_gtin", request.gln, false);

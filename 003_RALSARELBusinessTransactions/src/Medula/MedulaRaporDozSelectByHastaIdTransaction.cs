@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Medula
             // request is dereferenced outside the try. A request of another type therefore throws
             // to the caller instead of producing a failed response.
             int id = request.currentId;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

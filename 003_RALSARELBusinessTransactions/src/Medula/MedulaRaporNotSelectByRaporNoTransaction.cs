@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaRaporNotSelectByRaporNoResponse response = new MedulaRaporNotSelectByRaporNoResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameterBag = new ParameterBag();
                 // The whole list is passed as a single parameter. How an empty or null list is
                 // handled is up to the stored function.
@@ -47,7 +47,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // Callers must allow for a null list.
                 if (resultBag.HasValue)
                 {
-                    response.RaporNotu = resultBag.FirstTable.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_tbl_medula_rapor_notu>().ToList();
+                    response.RaporNotu = resultBag.FirstTable.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_medula_rapor_notu>().ToList();
                 }
                 response.IsTransactionSuccess = true;
             }

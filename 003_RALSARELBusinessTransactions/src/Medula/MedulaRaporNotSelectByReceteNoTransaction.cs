@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaRaporNotSelectByReceteNoResponse response = new MedulaRaporNotSelectByReceteNoResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_recete_no", request.ReceteNo);
 

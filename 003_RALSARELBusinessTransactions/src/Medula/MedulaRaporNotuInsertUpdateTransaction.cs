@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
             ObjectInsertResponse response = new ObjectInsertResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 // The update builder is used for both insert and update. The stored function
                 // decides which to do.
                 ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_medula_rapor_notu>(request.InsertItem as ralsarel_tbl_medula_rapor_notu);

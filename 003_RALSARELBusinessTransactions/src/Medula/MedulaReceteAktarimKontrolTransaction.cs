@@ -10,13 +10,13 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaReceteAktarimKontrolTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolRequest;
-            Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolResponse response = new Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolResponse();
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolResponse response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteAktarimKontrolResponse();
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_recete_no", request.ReceteNo, false);
                 var result = db.ExecuteSpReader("fun_medula_recete_aktarim_kontrol", parameterBag);

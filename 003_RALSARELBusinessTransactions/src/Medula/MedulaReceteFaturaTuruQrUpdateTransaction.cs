@@ -10,11 +10,11 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaReceteFaturaTuruQrUpdateTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteFaturaTuruQrUpdateRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
-            var db = DependencyController.Build.GetCommandExecuter(true);
+            var db = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 string sql = String.Empty;
@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
             catch(Exception ex)
             {
                 // The exception is logged under this tag so the failure can still be traced.
-                Common.Helpers.SystemHelpers.SaveExceptionLog(ex, "MEDULAFATQRAKTARIM");
+                RALSAREL.Common.Helpers.SystemHelpers.SaveExceptionLog(ex, "MEDULAFATQRAKTARIM");
                 response.IsTransactionSuccess = false;
             }
             // This runs after the catch, so the response always reports success, even when the

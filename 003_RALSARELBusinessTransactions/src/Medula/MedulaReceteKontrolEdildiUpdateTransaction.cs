@@ -8,13 +8,13 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaReceteKontrolEdildiUpdateTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiRequest;
-            Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiResponse response = new Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiResponse();
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiResponse response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteKontrolEdildiResponse();
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_recete_no", request.ReceteNo, false);
                 parameterBag.AddNewParameter("_kontrol_edildi", request.KontrolEdildi, false);

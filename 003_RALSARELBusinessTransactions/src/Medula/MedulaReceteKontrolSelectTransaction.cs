@@ -12,13 +12,13 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaReceteKontrolSelectTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectRequest;
-            Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectResponse response = new Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectResponse();
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectResponse response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaKontrolReceteBilgiSelectResponse();
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 // Every filter value is passed through unchanged, so the database function decides
                 // how null or empty filters behave.
@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // success.
                 if (result.HasValue)
                 {
-                    response.MedulaKontrolReceteList = result.FirstTable.MapMultipleObjectToCollection<Common.Objects.DataBaseTypes.ralsarel_view_medula_kontrol>().ToList();
+                    response.MedulaKontrolReceteList = result.FirstTable.MapMultipleObjectToCollection<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_medula_kontrol>().ToList();
                 }
 
                 response.IsTransactionSuccess = true;

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Medula
             var response = new MedulaReceteNotSelectByReceteNoResponse();
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 var parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_recete_no", request.ReceteNo);
 

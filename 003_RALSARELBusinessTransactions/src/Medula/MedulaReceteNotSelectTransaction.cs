@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 var parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_recete_id", request.id);
 

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var db = DependencyController.Build.GetCommandExecuter(true);
+                var db = Data.DependencyController.Build.GetCommandExecuter(true);
                 // If InsertItem is not a ralsarel_tbl_medula_recete_notu, the cast yields null and
                 // that null is passed to the builder.
                 var p = UpdateParametersBuilder.Build(request.InsertItem as ralsarel_tbl_medula_recete_notu);

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                ICommandExecuter _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag bag = new ParameterBag();
 
                 // The invoice id comes from FaturaId. The function name repeats "medula" and has

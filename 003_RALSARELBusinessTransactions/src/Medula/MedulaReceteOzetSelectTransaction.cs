@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 var paramBag = new ParameterBag();
 
                 paramBag.AddNewParameter(CS_PARAMETER_RECETE_NO, request.ReceteNo);

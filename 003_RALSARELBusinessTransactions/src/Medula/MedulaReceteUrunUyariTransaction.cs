@@ -15,17 +15,17 @@ namespace RALSAREL.Business.Transactions.Medula
     /// </summary>
     public class MedulaReceteUrunUyariTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariRequest request = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariRequest;
-            Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariResponse response = new Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariResponse();
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariResponse response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaReceteUrunUyariResponse();
 
             // A null request returns a response that was never marked successful.
             if (request != null)
             {
                 try
                 {
-                    var db = DependencyController.Build.GetCommandExecuter(true);
+                    var db = Data.DependencyController.Build.GetCommandExecuter(true);
                     Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                     parameterBag.AddNewParameter("_recete_no_list", request.ReceteNoList, false);
                     var result = db.ExecuteSpReader("fun_medula_recete_uyari_kontrol", parameterBag);
@@ -49,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
 
 
-                        var urunUyariList = result.FirstTable.MapMultipleObjectToArray<Common.BusinessMessages.MedulaObjects.MdlReceteUrunUyari>().ToList();
+                        var urunUyariList = result.FirstTable.MapMultipleObjectToArray<RALSAREL.Common.BusinessMessages.MedulaObjects.MdlReceteUrunUyari>().ToList();
                         foreach (var item in urunUyariList)
                         {
                             // A warning is flagged when any of its product ids matches a

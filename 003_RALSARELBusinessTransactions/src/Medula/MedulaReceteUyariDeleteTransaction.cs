@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Medula
             ObjectDeleteRequest request = RequestMessage as ObjectDeleteRequest;
             ObjectDeleteResponse response = new ObjectDeleteResponse();
             ralsarel_tbl_medula_recete_uyari deletedObject;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 

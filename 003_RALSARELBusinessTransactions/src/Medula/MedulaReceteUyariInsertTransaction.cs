@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Medula
             ObjectInsertResponse response = new ObjectInsertResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 var parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_medula_recete_uyari>(request.InsertItem as ralsarel_tbl_medula_recete_uyari);
                 // resultBag is never read, so the new row's id is not returned to the caller.
                 // InsertedItem stays unset.

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaReceteUyariSelectBySatisIdResponse response = new MedulaReceteUyariSelectBySatisIdResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 Data.DBExecuter.DBHelpers.ParameterBag parameterBag = new Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_satis_id",request.SatisId);
                 var resultBag = executer.ExecuteSpReader("fun_satis_uyari_kodu_select_by_satis_id", parameterBag);
@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 {
                     // An empty list rather than null when no rows come back, so callers can
                     // enumerate without a null check.
-                    response.UyariList = new System.Collections.Generic.List<Common.Objects.DataBaseTypes.ralsarel_tbl_medula_recete_uyari>();
+                    response.UyariList = new System.Collections.Generic.List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_medula_recete_uyari>();
                     response.IsTransactionSuccess = false;
                 }
                 // This overrides both branches above, so an empty result is reported as success

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Medula
             ObjectInsertResponse response = new ObjectInsertResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 // Parameters come from the insert builder even though this is an update. Any
                 // change to that builder affects both transactions.
                 var parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_medula_recete_uyari>(request.InsertItem as ralsarel_tbl_medula_recete_uyari);

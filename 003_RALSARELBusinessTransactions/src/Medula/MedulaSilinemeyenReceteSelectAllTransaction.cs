@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var result = DependencyController.Build.GetCommandExecuter().ExecuteSpReader("fun_medula_silinen_recete_select");
+                var result = Data.DependencyController.Build.GetCommandExecuter().ExecuteSpReader("fun_medula_silinen_recete_select");
 
                 if (result.HasValue)
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_medula_silinen_recete>(result.FirstTable).ToArray();

@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var cExecute = DependencyController.Build.GetCommandExecuter();
+                var cExecute = Data.DependencyController.Build.GetCommandExecuter();
                 // The insert item must be a ralsarel_tbl_medula_silinen_recete, because its
                 // properties become the function parameters.
                 var param = InsertParametersBuilder.Build<ralsarel_tbl_medula_silinen_recete>(request.InsertItem as ralsarel_tbl_medula_silinen_recete);

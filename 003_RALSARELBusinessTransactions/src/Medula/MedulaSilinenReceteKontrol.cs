@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Medula
             var response = new FaturaControlResponse();
             // The executer is fetched outside the try, so a failure here propagates to the caller
             // instead of returning a failed response.
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var cExecute = DependencyController.Build.GetCommandExecuter();
+                var cExecute = Data.DependencyController.Build.GetCommandExecuter();
                 var param = new ParameterBag();
 
                 // The prescription number is bound to the function's "_islem_no" argument, so the

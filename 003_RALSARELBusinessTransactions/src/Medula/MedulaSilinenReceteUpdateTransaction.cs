@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var _commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
                 var bag = new ParameterBag();
 
                 // The whole list goes as one parameter named "_islem_no_list", so the function

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var _cmd = DependencyController.Build.GetCommandExecuter();
+                var _cmd = Data.DependencyController.Build.GetCommandExecuter();
 
                 ParameterBag _prmb = new ParameterBag();
                 _prmb.AddNewParameter(CS_PARAMETER_TCKN, request.TCKN);

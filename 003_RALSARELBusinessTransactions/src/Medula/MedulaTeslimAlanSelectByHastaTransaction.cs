@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 var paramBag = new ParameterBag();
 
                 // The patient id comes from the generic select-by-id request.
@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Medula
                     // Success is set only when rows come back. With no rows, IsTransactionSuccess
                     // keeps the response's default value and the list stays unset.
                     response.IsTransactionSuccess = true;
-                    response.HastaBilgisiListesi = MappingHelper.MapMultipleObjectToCollection<Common.BusinessMessages.HastaInfo>(result.FirstTable).ToList();
+                    response.HastaBilgisiListesi = MappingHelper.MapMultipleObjectToCollection<RALSAREL.Common.BusinessMessages.HastaInfo>(result.FirstTable).ToList();
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,3 @@
-using RALSAREL.Business.ErrorSystem;
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -12,12 +11,12 @@ namespace RALSAREL.Business.Transactions.Medula
 {
     public class MedulaUrunYakinMiadEsdegerSelectTransaction : BaseBusinessTransaction
     {
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as MedulaUrunYakinMiadEsdegerSelectRequest;
             var response = new MedulaUrunYakinMiadEsdegerSelectResponse();
 
-            var Executer = DependencyController.Build.GetCommandExecuter(true);
+            var Executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
             MedulaUyariKoduSelectByReceteNoResponse response = new MedulaUyariKoduSelectByReceteNoResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_recete_no", request.ReceteNo);
 
@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // as successful.
                 if (resultBag.HasValue)
                 {
-                    response.UyariKoduList = resultBag.FirstTable.MapMultipleObjectToArray<Common.BusinessMessages.UyariKoduObjects>().ToList();
+                    response.UyariKoduList = resultBag.FirstTable.MapMultipleObjectToArray<RALSAREL.Common.BusinessMessages.UyariKoduObjects>().ToList();
                 }
                 response.IsTransactionSuccess = true;
             }

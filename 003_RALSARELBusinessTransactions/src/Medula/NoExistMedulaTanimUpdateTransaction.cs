@@ -2,7 +2,6 @@ using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages.MedulaObjects;
-using RALSAREL.Common.Objects.CommonEnums;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -18,7 +18,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup;
 using RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPair;
 using RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientDiagnosticGroup;
-using RALSAREL.Common.BusinessMessages.CariSelect;
 
 namespace RALSAREL.Business.Transactions.Medula
 {

@@ -3,7 +3,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 
 namespace RALSAREL.Business.Transactions.NobetBilgi
 {
@@ -13,7 +12,7 @@ namespace RALSAREL.Business.Transactions.NobetBilgi
         {
             ObjectDeleteRequest request = RequestMessage as ObjectDeleteRequest;
             ObjectDeleteResponse response = new ObjectDeleteResponse();
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 int id = request.id;

@@ -5,7 +5,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System;
 namespace RALSAREL.Business.Transactions.NobetBilgi
 {
@@ -16,7 +15,7 @@ namespace RALSAREL.Business.Transactions.NobetBilgi
             ralsarel_tbl_nobet_bilgi _nobet_bilgi = (requestMessage as ObjectInsertRequest).InsertItem as ralsarel_tbl_nobet_bilgi;
             ObjectInsertResponse response = new ObjectInsertResponse();
 
-            ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prm = UpdateParametersBuilder.Build(_nobet_bilgi);

@@ -5,7 +5,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 
 namespace RALSAREL.Business.Transactions.NobetBilgi
 {
@@ -15,7 +14,7 @@ namespace RALSAREL.Business.Transactions.NobetBilgi
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
-            ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ResultBag result = command.ExecuteSpReader("fun_nobet_bilgi_selectall");

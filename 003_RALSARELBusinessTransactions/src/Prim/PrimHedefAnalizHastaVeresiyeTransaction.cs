@@ -3,7 +3,6 @@ using RALSAREL.Common.BusinessMessages.Raporlar;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.BusinessMessages.Prim;
-using RALSAREL.Common.Objects.BusinessMessages.Prim.RaporObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DependencyController;

@@ -6,7 +6,6 @@ using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System;
 using System.Linq;
 namespace RALSAREL.Business.Transactions.Prim
@@ -18,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Prim
             var request = RequestMessage as PrimAnalizRequest;
             var response = new PrimAnalizResponse();
 
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             var query = RALSAREL.Common.Helpers.CodeBuilders.CommandBuilderHelper.GeneratePrimUrunAnalizCommand(request);
             try
             {

@@ -1,9 +1,7 @@
-using RALSAREL.Business.Transactions.Prim.RaporTransactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages.Prim;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions;
 using RALSAREL.Data;
 using RALSAREL.Data.DependencyController;
 using System;
@@ -25,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Prim
 
             // The command is built outside the try, so an exception while building it escapes to
             // the caller instead of becoming a failed response.
-            var command = Common.Helpers.CodeBuilders.CommandBuilderHelper.GeneratePrimVeresiyeAnalizCommand(request);
+            var command = RALSAREL.Common.Helpers.CodeBuilders.CommandBuilderHelper.GeneratePrimVeresiyeAnalizCommand(request);
 
             try
             {
@@ -34,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Prim
                 // No result value leaves ResultVeresiye unset while still reporting success.
                 if (executerResult.HasValue)
                 {
-                    response.ResultVeresiye = MappingHelper.MapMultipleObjectToArray<Common.Objects.BusinessMessages.Prim.PrimHedefAyarlarVeresiyeObject>(executerResult.FirstTable).ToList();
+                    response.ResultVeresiye = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.BusinessMessages.Prim.PrimHedefAyarlarVeresiyeObject>(executerResult.FirstTable).ToList();
                 }
 
                 response.IsTransactionSuccess = true;

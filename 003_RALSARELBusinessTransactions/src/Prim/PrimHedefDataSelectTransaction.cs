@@ -6,7 +6,6 @@ using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System.Linq;
 
 namespace RALSAREL.Business.Transactions.Prim
@@ -18,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Prim
             var response = new PrimHedefSecenekSelectResponse();
             var request = RequestMessage as PrimHedefSecenekSelectRequest;
 
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Parameter Settings

@@ -4,7 +4,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 
 namespace RALSAREL.Business.Transactions.Prim
 {
@@ -15,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Prim
             var request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
 
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var id = request.id;

@@ -1,13 +1,11 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers.ParameterHelper;
-using RALSAREL.Common.Linq;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System;
 
 namespace RALSAREL.Business.Transactions.Prim
@@ -19,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Prim
             var request = RequestMessage as ObjectInsertRequest;
             var response = new ObjectInsertResponse();
             var tmpObj = request.InsertItem as ralsarel_tbl_prim_hedef;
-            ICommandExecuter command = request.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = request.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prm = InsertParametersBuilder.Build(tmpObj);

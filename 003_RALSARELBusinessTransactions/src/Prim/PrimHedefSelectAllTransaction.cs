@@ -6,7 +6,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System.Linq;
 
 namespace RALSAREL.Business.Transactions.Prim
@@ -17,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Prim
         {
             var response = new PrimHedefListeObjectsResponse();
 
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Select All

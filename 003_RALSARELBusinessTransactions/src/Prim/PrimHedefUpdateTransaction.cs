@@ -3,7 +3,6 @@ using RALSAREL.Common.Objects.BusinessMessages.Prim;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 
 namespace RALSAREL.Business.Transactions.Prim
 {
@@ -16,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Prim
 
             var _prim_hedef = request;
 
-            ICommandExecuter comm = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comm = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag paramBag = new ParameterBag();

@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.PrintDocumentDesigner;
-using RALSAREL.Common.Enums.DesignerType;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;

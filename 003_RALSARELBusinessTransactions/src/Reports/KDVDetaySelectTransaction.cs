@@ -6,8 +6,6 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions;
-using RALSAREL.Common.BusinessMessages.DataBaseCommonMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.StaticData;
@@ -43,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Reports
                 // Rows are mapped to a temporary VAT-detail type; an empty result leaves the list
                 // unset but still succeeds.
                 if (b.HasValue)
-                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_tmp_kdv_detay>(b.FirstTable); ;
+                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tmp_kdv_detay>(b.FirstTable); ;
                 res.IsTransactionSuccess = true;
             }
             catch (Exception ex)

@@ -6,8 +6,6 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions;
-using RALSAREL.Common.BusinessMessages.DataBaseCommonMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.StaticData;
@@ -31,10 +29,10 @@ namespace RALSAREL.Business.Transactions.Reports
                 return res;
             }
             //Tarih aralıkları fixleniyor
-            req.tarihBaslangic = Common.Helpers.ConvertHelper.DateMinDateFixer(req.tarihBaslangic);
+            req.tarihBaslangic = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.tarihBaslangic);
             // This changes the caller's request object, so the caller sees the adjusted dates
             // after the call.
-            req.tarihBitis = Common.Helpers.ConvertHelper.DateMaxDateFixer(req.tarihBitis);
+            req.tarihBitis = RALSAREL.Common.Helpers.ConvertHelper.DateMaxDateFixer(req.tarihBitis);
 
             ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
             try
@@ -49,7 +47,7 @@ namespace RALSAREL.Business.Transactions.Reports
                 // When no rows come back, SelectedAllItem is left unset rather than made empty,
                 // and the call still counts as a success.
                 if (b.HasValue)
-                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_kasa_devir_hareket>(b.FirstTable); ;
+                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_kasa_devir_hareket>(b.FirstTable); ;
                 res.IsTransactionSuccess = true;
             }
             catch (Exception ex)

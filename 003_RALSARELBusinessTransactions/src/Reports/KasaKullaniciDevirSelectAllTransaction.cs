@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Reports
                     );
                 // No rows leaves SelectedAllItem unset while the call still reports success.
                 if (b.HasValue)
-                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_kasa_kullanici_devir>(b.FirstTable); ;
+                    res.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_kasa_kullanici_devir>(b.FirstTable); ;
                 res.IsTransactionSuccess = true;
 
             }

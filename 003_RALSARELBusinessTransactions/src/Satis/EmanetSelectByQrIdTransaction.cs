@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Satis
         {
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Satis
             SilinenEmanetlerInsertRequest request = RequestMessage as SilinenEmanetlerInsertRequest;
             var emanet = request.Emanet;
             ObjectInsertResponse response = new ObjectInsertResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // The held item's current selling price is stored on the deletion record, so the

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Satis
             var request = RequestMessage as SilinenEmanetlerSelectFilteredRequest;
 
             var response = new SilinenEmanetlerSelectFilteredResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Sayim
             DateTime startTime = DateTime.Now;
             var request = RequestMessage as SayimBilgiGetirObjectsRequest;
             SayimBilgiGetirObjectsResponse response = new SayimBilgiGetirObjectsResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var pb = new ParameterBag();

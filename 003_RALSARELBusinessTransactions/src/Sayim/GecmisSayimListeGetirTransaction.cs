@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Sayim
             DateTime start = DateTime.Now;
 
             RALSAREL.Common.BusinessMessages.Sayim.GecmisSayimListeResponse response = new RALSAREL.Common.BusinessMessages.Sayim.GecmisSayimListeResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 response.AnaSayimList = new List<ralsarel_tbl_sayim_ana_sayim>();

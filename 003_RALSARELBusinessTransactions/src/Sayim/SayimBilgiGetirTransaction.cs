@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using RALSAREL.Business.Transactions.UrunTransakionPool;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Qr.QrGenerate;
 using RALSAREL.Common.BusinessMessages.Sayim;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.DataTransferObjects;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data;
-using RALSAREL.Business.Transactions.SayimTransaktionPool;
 namespace RALSAREL.Business.Transactions.Sayim
 {
     public class SayimBilgiGetirTransaction : BaseBusinessTransaction
@@ -43,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                 {
                     // Only the first row is used, on the assumption that the id matches a single
                     // main count.
-                    AnaSayimBilgi = Common.Helpers.MappingHelper.MapSingleObject<ralsarel_tbl_sayim_ana_sayim>(res.FirstTable.Rows[0]);
+                    AnaSayimBilgi = RALSAREL.Common.Helpers.MappingHelper.MapSingleObject<ralsarel_tbl_sayim_ana_sayim>(res.FirstTable.Rows[0]);
 
                     //alt sayımlar
 
@@ -54,13 +50,13 @@ namespace RALSAREL.Business.Transactions.Sayim
                     {
                         // All sub-counts of this count are fetched, so their product rows are
                         // merged per product further down.
-                        List<int> altSayimId = Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_sayim_alt_sayim>(res.FirstTable).Select(x => x.id).ToList();
+                        List<int> altSayimId = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_sayim_alt_sayim>(res.FirstTable).Select(x => x.id).ToList();
                         param = new Data.DBExecuter.DBHelpers.ParameterBag();
                         param.AddNewParameter("_alt_sayim_id", altSayimId);
                         res = commandExecuter.ExecuteSpReader("fun_sayim_sayim_urun_bilgi_select_by_alt_sayim_idlist", param);
                         if (res.HasValue)
                         {
-                            UrunSayimBilgi = Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_sayim_urun_bilgi>(res.FirstTable);
+                            UrunSayimBilgi = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_sayim_urun_bilgi>(res.FirstTable);
 
                             List<int> sayimBilgiIds = UrunSayimBilgi.Select(x => x.id).ToList();
                             param = new Data.DBExecuter.DBHelpers.ParameterBag();
@@ -68,7 +64,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                             res = commandExecuter.ExecuteSpReader("fun_sayim_sayim_view_karekod_bilgi_by_sayim_bilgi_id_list", param);
                             if (res.HasValue)
                             {
-                                UrunSayimKarekodBilgi = Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_view_sayim_karekod_bilgi>(res.FirstTable);
+                                UrunSayimKarekodBilgi = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_view_sayim_karekod_bilgi>(res.FirstTable);
                                 // Trailing spaces are removed so the serial comparison in
                                 // SayimKarekodBilgiEqualityComparer matches codes that differ only
                                 // by padding. A null serial would throw here and end up in the
@@ -86,7 +82,7 @@ namespace RALSAREL.Business.Transactions.Sayim
 
                     if (res.HasValue)
                     {
-                        tkasQrVerilenler = Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_qr_kod>(res.FirstTable);
+                        tkasQrVerilenler = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_qr_kod>(res.FirstTable);
                         qKodSayimSonrasiVerilenTakaslarQrIdList = tkasQrVerilenler.Select(ex => ex.qr_code_id).ToList();
                     }
 
@@ -115,7 +111,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                         res = commandExecuter.ExecuteSpReader("fun_qr_code_selectbyurunid_list", param);
                         if (res.HasValue)
                         {
-                            SistemKarekodlar.AddRange(Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_qr_kod>(res.FirstTable));
+                            SistemKarekodlar.AddRange(RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<ralsarel_tbl_qr_kod>(res.FirstTable));
                         }
 
                         skipState += skipCount;

@@ -2,24 +2,15 @@ using RALSAREL.Business.Transactions;
 using RALSAREL.Common;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Sayim;
-using RALSAREL.Common.Configuration.YapilandirmaKonfigurasyonKod;
-using RALSAREL.Common.Constants.AttributeDescriptors;
-using RALSAREL.Common.Constants.Codes;
-using RALSAREL.Common.Constants.CustomExceptionMessages;
 using RALSAREL.Common.Constants.Enums;
-using RALSAREL.Common.Constants.Messages;
-using RALSAREL.Common.Constants.OperationLogEvents;
-using RALSAREL.Common.Constatns.Enums;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
-using RALSAREL.Common.HelperTypes;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Fiyatlandırma;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.Entities;
 using System;
 using System.Collections.Generic;
 
@@ -58,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Sayim
             DateTime start = DateTime.Now;
             var request = RequestMessage as SayimBilgiGuncelleObjectRequest;
             var response = new SayimBilgiGuncelleObjectResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 SayimBilgiGuncelleObjectListRequest newRequest = new SayimBilgiGuncelleObjectListRequest

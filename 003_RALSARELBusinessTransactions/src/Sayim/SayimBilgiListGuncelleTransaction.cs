@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Sayim;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Helpers.ConstantsHelper;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Sayim
             var request = RequestMessage as ObjectInsertRequest;
             var response = new ObjectInsertResponse();
 
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // Parameters are built from the item's fields; if the item is not of this type the

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             var request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

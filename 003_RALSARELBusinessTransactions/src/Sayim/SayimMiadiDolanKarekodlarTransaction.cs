@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             var response = new SayimMiadiDolmusUrunlerResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             var request = RequestMessage as UrunBilgiDeleteRequest;
             var response = new UrunBilgiDeleteResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
             AltSayimBilgi _altSayim = new AltSayimBilgi();
 
             try

@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Sayim;
-using RALSAREL.Common.BusinessMessages.Siparis;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
@@ -9,7 +8,6 @@ using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Entegration.FarmaInbox.Entegration;
-using RALSAREL.OnlineEntegration.Modules.Entegration.ChatServiceEntegration.Entegration;
 using System;
 using System.Collections.Generic;
 
@@ -31,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             var request = RequestMessage as StokIslemeKapatRequest;
             var response = new StokIslemeKapatResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

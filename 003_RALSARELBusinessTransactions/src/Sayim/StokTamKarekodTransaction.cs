@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             var response = new StokKarekodListGetirResponse();
-            var dba = DependencyController.Build.GetCommandExecuter();
+            var dba = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

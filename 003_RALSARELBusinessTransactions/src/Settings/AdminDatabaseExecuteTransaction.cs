@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Settings
             AdminSqlExecuteResponse response = new AdminSqlExecuteResponse();
             try
             {
-                var cResult = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(requestData.SqlText);
+                var cResult = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(requestData.SqlText);
               
                 if (cResult.IsValid)
                 {

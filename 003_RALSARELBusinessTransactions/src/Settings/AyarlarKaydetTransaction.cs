@@ -3,9 +3,7 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.DTO;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.Logs.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Data;
@@ -41,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Settings
             RalsarelSettingsRequest requestData = RequestMessage as RalsarelSettingsRequest;
             ObjectUpdateResponse response = new ObjectUpdateResponse();
             RalsarelSystemSettings updateData = requestData.updateItem;
-            ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             RequestMesssage = requestData;
            
             try

@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             CheckAndInitLocalSettingsRequest request = RequestMessage as CheckAndInitLocalSettingsRequest;
             CheckAndInitLocalSettingsResponse response = new CheckAndInitLocalSettingsResponse();
-            var localExecuter = DependencyController.Build.GetUserCheckExecuter();
+            var localExecuter = Data.DependencyController.Build.GetUserCheckExecuter();
             try
             {
                 string userKey = string.Format("{0}", request.LocalUserKey).Replace("'", "''");

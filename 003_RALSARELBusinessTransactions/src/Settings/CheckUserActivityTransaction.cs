@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Settings
             CheckUserStatusRequest request = RequestMessage as CheckUserStatusRequest;
             CheckUserStatusResponse response = new CheckUserStatusResponse();
 
-            var cmdExecuter = DependencyController.Build.GetUserCheckExecuter();
+            var cmdExecuter = Data.DependencyController.Build.GetUserCheckExecuter();
 
             try
             {

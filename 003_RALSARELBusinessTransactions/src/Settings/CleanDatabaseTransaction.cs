@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Settings
             CleanDatabaseResponse response = new CleanDatabaseResponse();
             try
             {
-                DependencyController.Build.GetCommandExecuter().ExecuteSpNonReader("veritabani_sifirla");               
+                Data.DependencyController.Build.GetCommandExecuter().ExecuteSpNonReader("veritabani_sifirla");               
                 response.IsTransactionSuccess = true;
             }
             catch

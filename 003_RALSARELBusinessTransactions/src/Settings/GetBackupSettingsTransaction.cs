@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Settings
             GetBackupSettingsResponse Response = new GetBackupSettingsResponse();
             Response.IsTransactionSuccess = false;
 
-            ICommandExecuter ThisExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter ThisExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Settings
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
-            ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag sqlParameters = new ParameterBag();

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Settings
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectByIdResponse result = new ObjectSelectByIdResponse();
-            ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag sqlParameters=new ParameterBag();

@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Settings;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.Logs.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -16,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Settings
             SaveBackupSettingsRequest requestMessage = RequestMessage as SaveBackupSettingsRequest;
             SaveBackupSettingsResponse response = new SaveBackupSettingsResponse();
             response.IsTransactionSuccess = false;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

@@ -7,7 +7,6 @@ using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
-using RALSAREL.Common.Objects.Logs.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -23,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             ObjectInsertRequest requestMessage = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ralsarel_sys_server_internet_speed_info newBandWidthInfo = requestMessage.InsertItem as ralsarel_sys_server_internet_speed_info;

@@ -3,11 +3,9 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Settings;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.BusinessMessages.Settings;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
-using RALSAREL.Common.Objects.Logs.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -23,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             InternetInfoSelectRequestObject requestMessage = RequestMessage as InternetInfoSelectRequestObject;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var localParameter = new ParameterBag();

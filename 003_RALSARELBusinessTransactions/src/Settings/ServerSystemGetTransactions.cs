@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Settings
                 {
                     query = String.Format(@"select * from ralsarel_sys_server_system_info ;");
                 }
-                var result = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
+                var result = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
                 if (result.HasValue)
                 {
                     response.InsertedItem = MappingHelper.MapSingleObject<ralsarel_sys_server_system_info>(result.FirstTable.Rows[0]);

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Settings
             ObjectInsertRequest requestMessage = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
             ralsarel_sys_server_system_info newSystemInfo = requestMessage.InsertItem as ralsarel_sys_server_system_info;
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                

@@ -14,10 +14,10 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             SetDBOptionsRequest Request = RequestMessage as SetDBOptionsRequest;
             SetDBOptionsResponse Response = new SetDBOptionsResponse();
-            DependencyController.Build.SetConnectionString(Request.DBHost, Request.DBPort, Request.UserName, Request.DBName);
+            Data.DependencyController.Build.SetConnectionString(Request.DBHost, Request.DBPort, Request.UserName, Request.DBName);
             try
             {
-                var values = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand("SELECT * FROM ralsarel_tbl_mustahzar_temel LIMIT 1");
+                var values = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand("SELECT * FROM ralsarel_tbl_mustahzar_temel LIMIT 1");
                 if (values.HasValue)
                 {
                     Response.IsTransactionSuccess = true;

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Settings
             {
                 try
                 {
-                    var test = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(string.Format("SELECT * FROM l_ralsarel_tbl_settings WHERE user_key = '{0}' LIMIT 1 ;", Convert.ToString((object)RegHelper.UserLocalKey).Replace("'", "''")));
+                    var test = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(string.Format("SELECT * FROM l_ralsarel_tbl_settings WHERE user_key = '{0}' LIMIT 1 ;", Convert.ToString((object)RegHelper.UserLocalKey).Replace("'", "''")));
                     if (test.HasValue)
                     {
                         Response.IsTransactionSuccess = true;

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             ObjectSelectByIdRequest requestData = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse result = new ObjectSelectByIdResponse();
-            ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag sqlParameters = new ParameterBag();

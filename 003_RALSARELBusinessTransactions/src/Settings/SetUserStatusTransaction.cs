@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             SetUserStatusRequest Request = RequestMessage as SetUserStatusRequest;
             SetUserStatusResponse Response = new SetUserStatusResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 string Status = "false";

@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.BusinessMessages.Settings;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData;
@@ -19,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             SutunBilgiInsertUpdateRequest request = requestMessage as SutunBilgiInsertUpdateRequest;
             SutunBilgiInsertUpdateResponse response = new SutunBilgiInsertUpdateResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             ParameterBag parameterBag = new ParameterBag();
             parameterBag.AddNewParameter("_kullanici_id", request.KullaniciId);
             parameterBag.AddNewParameter("_view_name", request.ViewName);

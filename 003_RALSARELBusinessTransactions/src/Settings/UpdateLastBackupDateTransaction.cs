@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Settings
         {
             UpdateLastBackupDateResponse response = new UpdateLastBackupDateResponse();
             response.IsTransactionSuccess = false;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 commandExecuter.ExecuteSpReader("fun_sys_backup_auto_completed");

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Takas
             // This reads the request before the try block, so a request of the wrong type throws
             // to the caller instead of being reported as a failure.
             var id = request.id;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -1,12 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Common.Cari;
-using RALSAREL.Common.BusinessMessages.Common.EFatura;
-using RALSAREL.Common.BusinessMessages.Common.MikroFormul;
-using RALSAREL.Common.BusinessMessages.Common.Notification;
 using RALSAREL.Common.BusinessMessages.Common.Product;
-using RALSAREL.Common.BusinessMessages.Common.PromosyonHareket;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.BusinessMessages.Stok;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
 using RALSAREL.Common.Objects;

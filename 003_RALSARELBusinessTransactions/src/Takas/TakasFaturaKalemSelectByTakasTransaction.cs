@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasFaturaKalemSelectByFaturaRequest request = requestMessage as TakasFaturaKalemSelectByFaturaRequest;
             TakasFaturaKalemSelectByFaturaResponse response = new TakasFaturaKalemSelectByFaturaResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -7,11 +7,9 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Helpers.Extensions;
-using RALSAREL.Common.Objects.Ajams;
 using RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.BusinessObjects;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -70,7 +68,7 @@ namespace RALSAREL.Business.Transactions.Takas
             TakasFaturaInsertUpdateRequest request = requestMessage as TakasFaturaInsertUpdateRequest;
             TakasFaturaInsertUpdateResponse response = new TakasFaturaInsertUpdateResponse();
 
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // The update runs as generated command text, not a stored procedure; any rows it

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasListDetailSelectRequest request = requestMessage as TakasListDetailSelectRequest;
             TakasListDetailSelectResponse response = new TakasListDetailSelectResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.Criteria;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;

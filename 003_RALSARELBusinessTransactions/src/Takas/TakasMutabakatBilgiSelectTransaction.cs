@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasMutabakatBilgiSelectRequest request = requestMessage as TakasMutabakatBilgiSelectRequest;
             TakasMutabakatBilgiSelectResponse response = new TakasMutabakatBilgiSelectResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

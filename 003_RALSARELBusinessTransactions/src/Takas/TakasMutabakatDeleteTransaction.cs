@@ -4,15 +4,12 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Extensions;
-using RALSAREL.Common.Helpers.KodGenerators.QrCodeGenerator;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.BusinessObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Common.BusinessMessages.Ticari.Takas.TakasMobile;
 using RALSAREL.Business.Transactions.Logs;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -56,7 +53,7 @@ namespace RALSAREL.Business.Transactions.Takas
             TakasMutabakatIptalRequest request = RequestMessage as TakasMutabakatIptalRequest;
             TakasMutabakatIptalResponse response = new TakasMutabakatIptalResponse();
             
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasMutabakatSelectFilteredRequest request = RequestMessage as TakasMutabakatSelectFilteredRequest;
             TakasMutabakatSelectFilteredResponse response = new TakasMutabakatSelectFilteredResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

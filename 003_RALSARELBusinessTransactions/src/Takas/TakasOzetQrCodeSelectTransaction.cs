@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasOzetQrCodeSelectRequest request = RequestMessage as TakasOzetQrCodeSelectRequest;
             TakasOzetQrCodeSelectResponse response = new TakasOzetQrCodeSelectResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasOzetSelectByUrunIdRequest request = RequestMessage as TakasOzetSelectByUrunIdRequest;
             TakasOzetSelectByUrunIdResponse response = new TakasOzetSelectByUrunIdResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -8,7 +8,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Extensions;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.BusinessObjects;
 using System.Reflection;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.BusinessMessages.Ticari.Takas;
@@ -34,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Takas
             ObjectSelectByIdRequest request = requestMessage as ObjectSelectByIdRequest;
             TakasTekilListSelectByIdListResponse response = new TakasTekilListSelectByIdListResponse();
 
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

@@ -5,7 +5,6 @@ using RALSAREL.Common.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Extensions;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.BusinessObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -35,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Takas
 
             // The true argument asks for a differently configured executer than the other
             // transactions use here.
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // Each field goes out as its own parallel list; list i of every parameter must

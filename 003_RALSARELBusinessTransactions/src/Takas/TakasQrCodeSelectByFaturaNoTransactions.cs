@@ -4,7 +4,6 @@ using RALSAREL.Common.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Extensions;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.BusinessObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -34,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Takas
             TakasSelectByIdListRequest request = RequestMessage as TakasSelectByIdListRequest;
             TakasQrSelectResponse response = new TakasQrSelectResponse();
 
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

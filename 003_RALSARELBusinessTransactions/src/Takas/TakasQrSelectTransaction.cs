@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasQrSelectRequest request = RequestMessage as TakasQrSelectRequest;
             TakasQrSelectResponse response = new TakasQrSelectResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -49,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Takas
                 // that.
                 if (result.HasValue)
                 {
-                    CurrentResponse.TakasList =  MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_takas_fatura>(result.FirstTable);
+                    CurrentResponse.TakasList =  MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_takas_fatura>(result.FirstTable);
                 }
             }
             catch (Exception)

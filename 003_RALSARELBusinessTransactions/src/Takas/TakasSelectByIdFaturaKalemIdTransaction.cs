@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Takas
             // The request is read outside the try block, so a request of the wrong type throws
             // rather than returning a failed response.
             var id = request.id;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

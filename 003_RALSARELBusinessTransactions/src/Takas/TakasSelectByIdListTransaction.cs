@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasSelectByIdListRequest request = RequestMessage as TakasSelectByIdListRequest;
             TakasSelectByIdListResponse response = new TakasSelectByIdListResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Takas
             // default value.
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Takas
             TakasListDetailSelectRequest request = RequestMessage as TakasListDetailSelectRequest;
             TakasSilinenKalemListeResponse response = new TakasSilinenKalemListeResponse();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

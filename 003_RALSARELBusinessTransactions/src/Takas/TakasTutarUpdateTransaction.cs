@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasTutarUpdateRequest request = RequestMessage as TakasTutarUpdateRequest;
             TakasTutarUpdateResponse response = new TakasTutarUpdateResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

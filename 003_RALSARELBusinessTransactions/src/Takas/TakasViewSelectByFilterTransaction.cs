@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Takas
         {
             TakasSelectByFilterRequest request = RequestMessage as TakasSelectByFilterRequest;
             TakasViewSelectByFilterResponse response = new TakasViewSelectByFilterResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

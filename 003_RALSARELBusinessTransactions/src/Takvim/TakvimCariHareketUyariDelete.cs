@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.Objects.BusinessMessages.Takvim;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -17,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Takvim
         {
             var request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
 
             ralsarel_tbl_takvim_appointment takvimappointment;
             try

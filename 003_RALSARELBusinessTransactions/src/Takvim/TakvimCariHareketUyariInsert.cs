@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessMessages.Takvim;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -23,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Takvim
             // This cast sits outside the try, so a null request throws to the caller; a wrong item
             // type becomes null.
             ralsarel_tbl_takvim_appointment tblappointment = request.InsertItem as ralsarel_tbl_takvim_appointment;
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                

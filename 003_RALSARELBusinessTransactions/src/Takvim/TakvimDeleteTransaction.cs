@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Takvim
             ObjectDeleteResponse objDeleteRespone = new ObjectDeleteResponse();
 
             ralsarel_tbl_takvim_appointment deleteItem;
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

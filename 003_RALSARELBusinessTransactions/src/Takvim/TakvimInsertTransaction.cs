@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Takvim
          
             // Reusing a caller's open executer lets this insert share that caller's connection and
             // transaction; otherwise a fresh one is built.
-            ICommandExecuter cmd = Request.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Request.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter();
 
           
             try

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Takvim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ResultBag result = cmd.ExecuteSpReader("fun_takvim_appointment_selectall");

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Takvim
             ObjectUpdateResponse objUpdateResponse = new ObjectUpdateResponse();
             ralsarel_tbl_takvim_appointment objTakvim = Request.UpdateItem as ralsarel_tbl_takvim_appointment;
             
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // UpdateParametersBuilder derives the parameter set from

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.UTS
             var request = RequestMessage as ObjectInsertRequest;
             var response = new ObjectInsertResponse();
             var item = request.InsertItem as ralsarel_tbl_uts_bildirimler;
-            var connector = DependencyController.Build.GetCommandExecuter(true);
+            var connector = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 item.tckn = item.tckn?.Trim();

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.UTS
             {
 
                 var sql = $"select * from ralsarel_tbl_cari_sube where cari_id = {_request.id}; ";
-                var data = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(sql);
+                var data = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(sql);
                 if (data.HasValue)
                 {
                     _response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_sube>(data.FirstTable);

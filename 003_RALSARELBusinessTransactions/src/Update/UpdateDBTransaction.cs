@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Update
         {
             UpdateDBResponse _response = new UpdateDBResponse();
             UpdateDBRequest _request = RequestMessage as UpdateDBRequest;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 commandExecuter.ExecuteCommandNonReader(_request.UpdateQuery, true);

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.UpdateLogs
             UpdateLogsSelectByVersionNumerResponse _response = new UpdateLogsSelectByVersionNumerResponse();
             ralsarel_tbl_update_logs tableModel = new ralsarel_tbl_update_logs();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             string INameVal = string.Empty;
             try
             {

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.UpdateLogs
         {
             UpdateLogsVersionsResponse _response = new UpdateLogsVersionsResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var result = commandExecuter.ExecuteSpReader("fun_updatelogs_selectversions");

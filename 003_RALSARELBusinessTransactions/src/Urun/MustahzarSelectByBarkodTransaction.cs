@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Urun
             ObjectSelectByBarkodRequest _request = RequestMessage as ObjectSelectByBarkodRequest;
             ObjectSelectAllResponse _response = new ObjectSelectAllResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Urun
             ObjectSelectByIdListRequest _request = RequestMessage as ObjectSelectByIdListRequest;
             ObjectSelectByIdListResponse _response = new ObjectSelectByIdListResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

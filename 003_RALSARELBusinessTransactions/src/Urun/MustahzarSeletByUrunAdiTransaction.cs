@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Urun
             ObjectSelectByNameRequest _request = RequestMessage as ObjectSelectByNameRequest;
             ObjectSelectAllResponse _response = new ObjectSelectAllResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Urun
         {
             var _response = new ObjectSelectAllResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var data = commandExecuter.ExecuteSpReader("fun_stok_karekod_farklilik_rapor_selectall");

@@ -88,7 +88,7 @@ namespace RALSAREL.Business.Transactions.Urun
             {
                 if (request.FilterResult.HareketGormusUrunler.Value == true)
                 {
-                    ICommandExecuter hrktIExecuter = DependencyController.Build.GetCommandExecuter();
+                    ICommandExecuter hrktIExecuter = Data.DependencyController.Build.GetCommandExecuter();
                     try
                     {
                         ParameterBag hrktParameter = new ParameterBag();
@@ -114,7 +114,7 @@ namespace RALSAREL.Business.Transactions.Urun
             }
             if (!string.IsNullOrEmpty(request.FilterResult.BeseriIlacFMGKodu))
             {
-                ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter();
                 try
                 {
                     ParameterBag parameters = new ParameterBag();
@@ -134,7 +134,7 @@ namespace RALSAREL.Business.Transactions.Urun
 
             UrunFiltreResponse _response = new UrunFiltreResponse();
 
-            _iExecuter = requestMessage.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+            _iExecuter = requestMessage.OpenCommandExecuter ?? Data.DependencyController.Build.GetCommandExecuter();
             string filtreSqlScript = string.Empty;
             try
             {

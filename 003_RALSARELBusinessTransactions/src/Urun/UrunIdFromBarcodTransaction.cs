@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Urun
         {
             UrunIdFromBarcodRequest request = requestMessage as UrunIdFromBarcodRequest;
             UrunIdFromBarcodResponse response = new UrunIdFromBarcodResponse();
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 //Barkod sorgulama önce stok listesinde daha sonra kullanıcıne gerekli servisten sorgulanıyor.

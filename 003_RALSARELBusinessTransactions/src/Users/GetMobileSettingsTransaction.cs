@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Mustahzar;
 using RALSAREL.Data;
-using RALSAREL.Data.DBExecuter.Providers;
 
 namespace RALSAREL.Business.Transactions.Users
 {
@@ -13,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Users
             try
             {
                 string query = "SELECT * FROM ralsarel_sys_service_settings;";
-                var result = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
+                var result = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
                 if (result.HasValue)
                 {
                     int.TryParse(result.FirstTable.Rows[0]["mobil_baglanti_portu"].ToString(), out int port);

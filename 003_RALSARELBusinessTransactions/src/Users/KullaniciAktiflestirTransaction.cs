@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Users
             BaseBusinessResponse response = new BaseBusinessResponse();
             try
             {
-                ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
                 string updateComand = string.Format("UPDATE ralsarel_tbl_kullanicilar " +
                     "SET user_session_key = '{2}',last_active_date = to_timestamp('{3}', 'yyyy-MM-dd HH24:MI:SS')," +
                     "kullanici_aktif = 'true' WHERE kullanici_adi = '{0}' AND kullanici_sifre = '{1}'",

@@ -2,7 +2,6 @@ using System;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Common.BusinessMessages.Reporting;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -17,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Users
             KullaniciAnaBilgiRequest request = requestMessage as KullaniciAnaBilgiRequest;
             KullaniciAnaBilgiResponse dResponse = new KullaniciAnaBilgiResponse();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag paramBag = new ParameterBag();

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             var request = requestMessage as KullaniciBilgiGuncelleRequest;
             var response = new KullaniciBilgiGuncelleResponse();
-            ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Parameter Settings

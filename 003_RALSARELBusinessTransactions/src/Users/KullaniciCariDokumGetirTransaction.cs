@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Users
             var request = RequestMessage as PersonelCariDokumRequest;
             var response = new PersonelCariDokumResponse();
             response.CariDokum = new List<PersonelCariDokum>();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Users
             KullaniciGirisCikisBilgiResponse response = new KullaniciGirisCikisBilgiResponse();
             response.GirisCikisBilgi = new List<GirisCikisBilgi>();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag bag = new ParameterBag();

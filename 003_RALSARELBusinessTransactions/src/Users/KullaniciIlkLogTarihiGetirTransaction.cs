@@ -8,9 +8,7 @@ using System;
 using System.Data;
 
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Helpers.JWT;
 using RALSAREL.Data.DBExecuter.DBBases;
-using RALSAREL.Common.Helpers.Response;
 
 namespace RALSAREL.Business.Transactions.Users
 {
@@ -20,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             var request = requestMessage as KullaniciIlkGirisBilgiGetirRequest;
             var response = new KullaniciIlkGirisBilgiGetirResponse();
-            ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Parameter Settings

@@ -4,7 +4,6 @@ using RALSAREL.Common.StaticData.Session;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Providers;
 using System;
 
 namespace RALSAREL.Business.Transactions.Users
@@ -15,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             var request = requestMessage as KullaniciResimGuncelleRequest;
             var response = new KullaniciResimGuncelleResponse();
-            ICommandExecuter command = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter command = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Parameter Settings

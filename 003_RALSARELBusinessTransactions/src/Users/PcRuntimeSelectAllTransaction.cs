@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
             ralsarel_tbl_kullanici_lisans_bilgi[] result = null;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

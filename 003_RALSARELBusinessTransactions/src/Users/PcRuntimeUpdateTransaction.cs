@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Users
             ralsarel_tbl_kullanici_lisans_bilgi item =
                 request.UpdateItem as ralsarel_tbl_kullanici_lisans_bilgi;
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag bag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();

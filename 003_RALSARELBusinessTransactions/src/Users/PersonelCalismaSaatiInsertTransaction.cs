@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Users
             var request = requestMessage as PersonelCalismaSaatiRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag bag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();

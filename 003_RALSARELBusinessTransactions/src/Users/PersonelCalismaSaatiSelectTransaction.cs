@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Users
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var result = executer.ExecuteSpReader("fun_personel_calisma_saati_select");

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Users
                 var port = RegHelper.DBPort;
                 var user = RegHelper.DBUser;
                 var dbName = RegHelper.DBName;
-                DependencyController.Build.SetConnectionString(server, port, user, dbName);
+                Data.DependencyController.Build.SetConnectionString(server, port, user, dbName);
 
                 string userName = request.username?.Replace("'", "''");
                 string password = request.password?.Replace("'", "''");
@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Users
                                     WHERE kullanici_adi = '{userName}' and kullanici_sifre='{password}' and user_session_key='{RalsarelSession.SessionGuid.ToString()}';";
 
 
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 executer.ExecuteCommandNonReader(sql);
 
                 response.IsTransactionSuccess = true;

@@ -11,7 +11,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             var request = RequestMessage as RalsarelUserLogPasifUpdateRequest;
             var response = new RALSAREL.Common.BusinessMessages.UpdateLogs.RalsarelUserLogPasifUpdateResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

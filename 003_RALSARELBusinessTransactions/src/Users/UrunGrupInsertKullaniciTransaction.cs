@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Users
             var request = requestMessage as UrunGrupKullaniciInsertRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
             List<ralsarel_tbl_urun_grup_kullanici> item = request.UrunGrupKullanici;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

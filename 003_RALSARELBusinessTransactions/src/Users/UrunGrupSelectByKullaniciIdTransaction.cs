@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             ObjectSelectByIdRequest request = requestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

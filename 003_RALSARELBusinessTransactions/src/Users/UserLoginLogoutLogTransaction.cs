@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Users
         {
             var request = RequestMessage as UserLoginLogoutLogRequest;
             var response = new RALSAREL.Common.BusinessMessages.Logs.UserLoginLogoutLogResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Interfaces;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using RALSAREL.Common.Helpers.KamuFiyat.kamu_esdeger;
+using static RALSAREL.Common.Helpers.KamuFiyat.kamu_esdeger;
 
 namespace RALSAREL.Common.StaticData.KamuFiyat
 {

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Presentation.Controls.BaseControls;
 
-namespace RALSAREL.Presentation.Controls
+namespace RALSAREL.Presentation.Controls.Components
 {
     [ToolboxItem(true)]
     public class RalsarelLabel : LabelControl

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace RALSAREL.Presentation.Controls
+namespace RALSAREL.Presentation.Controls.Components
 {
     [Browsable(true)]
     [EditorBrowsable(EditorBrowsableState.Always)]

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 try
                 {
-                    var parameter = Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_hareket_v2>(cariHareket);
+                    var parameter = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_hareket_v2>(cariHareket);
                     commandExecuter.ExecuteSpReader("fun_cari_hareket_insert", parameter);
                 }
                 catch (Exception ex)

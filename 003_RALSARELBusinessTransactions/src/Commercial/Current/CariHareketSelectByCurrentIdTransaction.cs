@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 if (resultExist.HasValue)
                 {
 
-                    responseMessage.SelectedByCurrentIdItems = Common.Helpers.MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hareket_v2>(resultExist.FirstTable);
+                    responseMessage.SelectedByCurrentIdItems = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_cari_hareket_v2>(resultExist.FirstTable);
                     responseMessage.IsTransactionSuccess = true;
                 }
 

@@ -61,7 +61,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             try
             {
 
-                var parameter = Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_hareket_v2>(updateItem);
+                var parameter = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_hareket_v2>(updateItem);
 
                 var resultBag = commandExecuter.ExecuteSpReader("fun_cari_hareket_update", parameter);
 

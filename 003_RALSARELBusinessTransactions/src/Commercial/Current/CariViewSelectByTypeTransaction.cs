@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
 
                 if (resultBag.HasValue)
                 {
-                    responseMessage.SelectedAllItem = Common.Helpers.MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_cari>(resultBag.FirstTable);
+                    responseMessage.SelectedAllItem = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_cari>(resultBag.FirstTable);
 
                 }
 

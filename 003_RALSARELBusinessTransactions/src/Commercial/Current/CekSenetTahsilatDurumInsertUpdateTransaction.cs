@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             {
                 // The insert item must be a ralsarel_tbl_cek_senet_durum. Any other type reaches
                 // the builder as null.
-                var parameter = Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cek_senet_durum>(requestMessage.InsertItem as ralsarel_tbl_cek_senet_durum);
+                var parameter = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cek_senet_durum>(requestMessage.InsertItem as ralsarel_tbl_cek_senet_durum);
 
                 commandExecuter.ExecuteSpReader("fun_cek_senet_durum_insert_update", parameter);
 

@@ -7,11 +7,8 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.Customers;
-using RALSAREL.Common.Objects.Personnel;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.InsuranceOperations;
 using _Log = RALSAREL.Business.Transactions.Logs;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current

@@ -46,7 +46,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 System.Console.WriteLine($"TotalTime: {totalTime}");
                 if (resultBag.HasValue)
                 {
-                    responseMessage.ResultList = Common.Helpers.MappingHelper.MapMultipleObject<Common.Objects.Product.CariItem>(resultBag.FirstTable);
+                    responseMessage.ResultList = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<RALSAREL.Common.Objects.Product.CariItem>(resultBag.FirstTable);
                     // No rows means no success flag, so an empty match list looks the same as a
                     // failure.
                     responseMessage.IsTransactionSuccess = true;

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 if (result.HasValue)
                 {
                     // Only the first row is mapped; any further rows are ignored.
-                    response.SelectedByIdItem = Common.Helpers.MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_cari>(result.FirstTable.Rows[0]);
+                    response.SelectedByIdItem = RALSAREL.Common.Helpers.MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_cari>(result.FirstTable.Rows[0]);
                 }
 
                 response.IsTransactionSuccess = true;

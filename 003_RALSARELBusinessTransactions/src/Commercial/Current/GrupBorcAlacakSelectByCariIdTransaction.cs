@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 // an error.
                 if (resultBag.HasValue)
                 {
-                    responseMessage.BorcAlcacakSelectIds = Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_view_cari_hasta_liste>(resultBag.FirstTable);
+                    responseMessage.BorcAlcacakSelectIds = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_view_cari_hasta_liste>(resultBag.FirstTable);
 
                     responseMessage.IsTransactionSuccess = true;
                 }

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 // An empty result leaves SelectedAllItem unset and reports failure.
                 if (resultBag.HasValue)
                 {
-                    responseMessage.SelectedAllItem = Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_view_dozaj_takip>(resultBag.FirstTable);
+                    responseMessage.SelectedAllItem = RALSAREL.Common.Helpers.MappingHelper.MapMultipleObjectToArray<ralsarel_view_dozaj_takip>(resultBag.FirstTable);
 
                     responseMessage.IsTransactionSuccess = true;
                 }

@@ -9,7 +9,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;
-using RALSAREL.Common.Objects.BusinessMessages.Commercial.Customer;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.Objects.Constants;

@@ -6,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 
-using RALSAREL.Data.DBExecuter.DBExecuter;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.DBBases;

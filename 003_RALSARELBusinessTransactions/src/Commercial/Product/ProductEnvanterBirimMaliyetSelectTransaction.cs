@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Data.DBExecuter.DBExecuter;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data;

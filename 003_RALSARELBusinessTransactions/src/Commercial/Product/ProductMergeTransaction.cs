@@ -11,7 +11,6 @@ using RALSAREL.Common.Helpers.Mustahzar;
 using RALSAREL.Common.Objects.Constants;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Logs;
-using RALSAREL.Common.StaticData.Report;
 using CommonHelper = RALSAREL.Common.Helpers;
 using CommonStatic = RALSAREL.Common.StaticData;
 

@@ -3,9 +3,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.ReportEntities.Commercial.Customer;
-using RALSAREL.Common.StaticData.LocalSqliteEntities;
-using RALSAREL.Common.StaticData.Report;
 using CommonStatic = RALSAREL.Common.StaticData;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -46,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
             var sqlSorgu = string.Empty;
 
-            sqlSorgu += "SELECT * FROM ralsarel_view_mustahzar_static_data WHERE " + string.Format("urun_adi like '{0}{1}%'", (request.SearchType == Common.Objects.Product.ProductSearchType.All ? "%" : ""), urunAdi);
+            sqlSorgu += "SELECT * FROM ralsarel_view_mustahzar_static_data WHERE " + string.Format("urun_adi like '{0}{1}%'", (request.SearchType == RALSAREL.Common.Objects.Product.ProductSearchType.All ? "%" : ""), urunAdi);
 
             return sqlSorgu;
         }

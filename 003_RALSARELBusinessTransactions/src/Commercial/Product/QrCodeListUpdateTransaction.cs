@@ -1,6 +1,4 @@
-using RALSAREL.Business.Transactions.Commercial.Cari;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Common.Cari;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;

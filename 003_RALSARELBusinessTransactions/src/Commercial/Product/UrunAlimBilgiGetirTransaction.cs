@@ -7,6 +7,7 @@ using RALSAREL.Data;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.Objects.Constants;
+using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
 {

@@ -8,6 +8,7 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Objects.Constants;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
 {

@@ -7,6 +7,8 @@ using System;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.Objects.Constants;
+using RALSAREL.Data.DBExecuter.DBBases;
+using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
 {

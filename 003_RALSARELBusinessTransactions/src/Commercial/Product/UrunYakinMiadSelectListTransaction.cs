@@ -1,6 +1,5 @@
 using System.Linq;
 using RALSAREL.Common.Objects.Constants;
-using RALSAREL.Common.Objects.Common.Product;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;

@@ -5,7 +5,6 @@ using RALSAREL.Common.Objects.BusinessMessages.Common.Chat;
 using RALSAREL.Common.Objects.CommonObjects.SystemTypes;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Mapping;
 using RALSAREL.Entegration.ChatServiceEntegration;
 
 namespace RALSAREL.Business.Transactions.Common.Chat

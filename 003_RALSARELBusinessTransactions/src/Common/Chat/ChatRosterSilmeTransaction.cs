@@ -4,7 +4,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages.Common.Chat;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Data.DBExecuter.Mapping;
 using RALSAREL.Entegration.ChatServiceEntegration;
 
 namespace RALSAREL.Business.Transactions.Common.Chat

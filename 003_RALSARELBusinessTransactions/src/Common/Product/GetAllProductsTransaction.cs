@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Entegration.MobileServiceEntegration.MobilServisWS;
 
 namespace RALSAREL.Business.Transactions.Common.Product
 {

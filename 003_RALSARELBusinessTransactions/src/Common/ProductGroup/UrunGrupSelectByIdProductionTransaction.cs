@@ -1,17 +1,12 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Interfaces.Services.StaticData;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.StaticDataDictionary;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
-using RALSAREL.Data.Access.Interfaces.StaticData;
 using RALSAREL.Data.DBExecuter;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Entegration.RXWSEntegration;
-using RALSAREL.Entegration.UserServiceEntegration;
 using System.Data.SqlTypes;
 
 namespace RALSAREL.Business.Transactions.Common.ProductGroup

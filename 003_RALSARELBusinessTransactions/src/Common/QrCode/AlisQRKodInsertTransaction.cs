@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
-using RALSAREL.Common.Enum;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
 using RALSAREL.Common.Objects.DataBaseTypes;

@@ -1,9 +1,7 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Raporlar;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Helpers.ExcelHelpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.ReportsObjects;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -1,10 +1,8 @@
 using RALSAREL.Data;
 using System;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.ServiceRequest;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.BusinessMessages.Ticari.QrCode;
-using RALSAREL.Common.Enum;
 
 namespace RALSAREL.Business.Transactions.Common.QrCode
 {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Groups.UrunGrup
             UrunGrupKeywordsSelectByUrunIdResponse response = new UrunGrupKeywordsSelectByUrunIdResponse();
             try
             {
-                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
 
                 ParameterBag parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_urun_id", request.UrunId);

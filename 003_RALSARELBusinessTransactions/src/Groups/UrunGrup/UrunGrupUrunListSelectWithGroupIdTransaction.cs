@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Groups.UrunGrup
             try
             {
                 response.UrunGrup = request.UrunGrup;
-                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = DependencyController.Build.GetCommandExecuter(true);
+                RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter cmdExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
 
                 ParameterBag parameterBag = new ParameterBag();
                 parameterBag.AddNewParameter("_urun_grup_id", request.GroupId);

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
             ITSBildirimListInsertRequest myRequest = RequestMessage as ITSBildirimListInsertRequest;
             ITSBildirimListInsertResponse myResponse = new ITSBildirimListInsertResponse();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
             ObjectInsertRequest myRequest = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse myResponse = new ObjectInsertResponse();
             var streamLog = myRequest.InsertItem as ralsarel_tbl_qr_kod_its_hata;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
         {
             ITSHataSelectResponse myResponse = new ITSHataSelectResponse();
 
-			var executer = DependencyController.Build.GetCommandExecuter();
+			var executer = Data.DependencyController.Build.GetCommandExecuter();
 
 
 			try

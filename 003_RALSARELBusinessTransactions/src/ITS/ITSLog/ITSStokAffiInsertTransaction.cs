@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
             ObjectInsertRequest myRequest = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse myResponse = new ObjectInsertResponse();
             var streamLog = myRequest.InsertItem as ralsarel_tbl_stok_affi_log;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

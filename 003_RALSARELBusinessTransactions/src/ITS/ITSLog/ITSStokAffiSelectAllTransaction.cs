@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
             ITSStokAffiLogSelectFilteredRequest myRequest = RequestMessage as ITSStokAffiLogSelectFilteredRequest;
             ITSStokAffiLogSelectFilteredResponse myResponse = new ITSStokAffiLogSelectFilteredResponse();
 
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
 
 
             try

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             string DeleteItemId = string.Empty;
             PropertyInfo identityColumnProperty = null;
 
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
                transactionMode: true);
 
             try

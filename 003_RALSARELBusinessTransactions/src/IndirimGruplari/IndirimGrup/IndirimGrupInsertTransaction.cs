@@ -3,7 +3,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.UIEntitites;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -26,7 +25,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             {
                 var insertedEntity = request.InsertItem as ralsarel_tbl_indirim_grup;
 
-                var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+                var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
                     transactionMode: true);
 
 

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             var response = new ObjectSelectAllResponse();
             ralsarel_tbl_indirim_grup[] result = null;
 
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
                     transactionMode: true);
 
             try

@@ -3,7 +3,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.IndirimGruplar;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.UIEntitites;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System.Reflection;
@@ -22,7 +21,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
             var result = new ralsarel_tbl_indirim_grup();
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
           transactionMode: true);
             string SelectedItemId = string.Empty;
 

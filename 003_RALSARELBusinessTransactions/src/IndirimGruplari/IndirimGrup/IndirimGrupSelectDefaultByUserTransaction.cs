@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
         {
             var request = RequestMessage as KurumIndirimUserDefaultSelectRequest;
             var response = new KurumIndirimUserDefaultSelectResponse();
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
          transactionMode: true);
 
             try

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             var request = RequestMessage as ObjectUpdateRequest;
             var response = new ObjectUpdateResponse();
             var updateEntity = request.UpdateItem as ralsarel_tbl_indirim_grup;
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
     transactionMode: true);
 
 

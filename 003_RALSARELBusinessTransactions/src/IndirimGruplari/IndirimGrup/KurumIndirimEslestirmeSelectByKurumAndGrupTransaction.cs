@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             var request = RequestMessage as KurumIndirimEslestirmeSelectByKurumAndGrupRequest;
             var response = new KurumIndirimEslestirmeSelectByKurumAndGrupResponse();
 
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
                 transactionMode: true);
             
             try

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
             var request = RequestMessage as KurumIndirimEslestirRequest;
             var response = new KurumIndirimEslestirResponse();
 
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
                 transactionMode: true);
             try
             {

@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.UIEntitites;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -23,7 +22,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.KurumIndirimEslestirme
             var response = new ObjectSelectByIdResponse();
 
             int kurumId = request.id;
-            var transactionExecuter = DependencyController.Build.GetCommandExecuter(
+            var transactionExecuter = Data.DependencyController.Build.GetCommandExecuter(
               transactionMode: true);
 
             try

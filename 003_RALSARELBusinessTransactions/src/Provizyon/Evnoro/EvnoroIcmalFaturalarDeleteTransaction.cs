@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
             EvnoroIcmalFaturalarDeleteRequest requestMessage = RequestMessage as EvnoroIcmalFaturalarDeleteRequest;
             EvnoroIcmalFaturalarDeleteResponse outResponse = new EvnoroIcmalFaturalarDeleteResponse();
 
-            var reader = DependencyController.Build.GetCommandExecuter();
+            var reader = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
             EvnoroIcmalFaturalarInsertRequest requestMessage = RequestMessage as EvnoroIcmalFaturalarInsertRequest;
             EvnoroIcmalFaturalarInsertResponse outResponse = new EvnoroIcmalFaturalarInsertResponse();
 
-            var reader = DependencyController.Build.GetCommandExecuter();
+            var reader = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

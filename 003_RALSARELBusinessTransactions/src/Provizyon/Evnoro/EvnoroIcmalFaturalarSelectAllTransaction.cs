@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
             // Starts as an empty list, so callers get an empty list rather than null when no rows
             // come back or an error occurs.
             outResponse.IcmalFaturalarListe = new List<ralsarel_tbl_evnoro_icmal_faturalar>();
-            var reader = DependencyController.Build.GetCommandExecuter();
+            var reader = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag param = new ParameterBag();

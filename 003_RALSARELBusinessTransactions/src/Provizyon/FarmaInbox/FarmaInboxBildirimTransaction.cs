@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 return response;
             }
 
-            var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+            var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -49,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 {
                     // Only the first row is used; any further rows for the same number are
                     // ignored.
-                    response.Bildirim = MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_view_farmainbox_bildirim>(resultBag.FirstTable.Rows[0]);
+                    response.Bildirim = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_farmainbox_bildirim>(resultBag.FirstTable.Rows[0]);
                 }
                 else
                 {
@@ -88,7 +88,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 return response;
             }
 
-            var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+            var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -104,7 +104,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 // allow for null.
                 if (resultBag.HasValue)
                 {
-                    response.BildirimList = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_farmainbox_bildirim>(resultBag.FirstTable).ToList();
+                    response.BildirimList = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_farmainbox_bildirim>(resultBag.FirstTable).ToList();
                 }
 
                 response.IsTransactionSuccess = true;
@@ -141,7 +141,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 return response;
             }
 
-            var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+            var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -155,7 +155,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
 
                 if (resultBag.HasValue)
                 {
-                    response.FarmaInboxBildirim = MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_farmainbox_bildirim>(resultBag.FirstTable.Rows[0]);
+                    response.FarmaInboxBildirim = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_farmainbox_bildirim>(resultBag.FirstTable.Rows[0]);
                     // An id of 0 means the row was a blank placeholder, so it is treated the same
                     // as no result.
                     if (response.FarmaInboxBildirim.id == 0)
@@ -201,7 +201,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 return response;
             }
 
-            var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+            var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -254,7 +254,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                 return response;
             }
 
-            var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+            var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // The login name comes from the pharmacy's insurer user name setting and the

@@ -4,10 +4,7 @@ using RALSAREL.Business.Transactions.Ticari.Satis;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.BusinessMessages.Provizyon;
-using RALSAREL.Common.BusinessMessages.SystemMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
-using RALSAREL.Common.BusinessMessages.Ticari.Provizyon.ProvizyonInsertUpdateRequest;
-using RALSAREL.Common.BusinessMessages.Ticari.Provizyon.ProvizyonInsertUpdateResponse;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
@@ -52,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
             // Cleared up front so that only the month check below can set it; every other exit
             // reports false.
             outResponse.AyFarkiVar = false;
-            var reader = DependencyController.Build.GetCommandExecuter();
+            var reader = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 SatisReceteOzetBilgiRequest SOBR = new SatisReceteOzetBilgiRequest() { ReceteNumarasi = requestMessage.ReceteNumarasi };

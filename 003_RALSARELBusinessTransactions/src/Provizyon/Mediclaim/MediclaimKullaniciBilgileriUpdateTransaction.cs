@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Mediclaim
 
             // Uses the user-check executer, not the general command executer used by the other
             // transactions.
-            var PSQLCommander = DependencyController.Build.GetUserCheckExecuter();
+            var PSQLCommander = Data.DependencyController.Build.GetUserCheckExecuter();
             try
             {
                 ParameterBag Parameters = new ParameterBag();

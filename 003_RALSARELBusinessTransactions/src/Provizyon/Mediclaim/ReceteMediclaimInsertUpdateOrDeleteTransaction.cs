@@ -63,7 +63,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Mediclaim
         private static bool DeleteBill(string receteNo)
         {
             SatisFaturaDeleteTransaction deleteTransaction = new SatisFaturaDeleteTransaction();
-            Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest request = new Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest()
+            RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest request = new RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest()
             {
                 islemNo = receteNo,
                 Header = new BusinessRequestHeader()
@@ -71,7 +71,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.Mediclaim
                     User = RalsarelSession.GetRalsarelUser(),
                 }
             };
-            var deleteTransactionResult = deleteTransaction.ExecuteTransaction(request) as Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteResponse;
+            var deleteTransactionResult = deleteTransaction.ExecuteTransaction(request) as RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteResponse;
 
             return deleteTransactionResult.IsTransactionSuccess;
         }

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.ProvizyonSistemleri
             try
             {
 
-                var PSQLCommander = DependencyController.Build.GetCommandExecuter(true);
+                var PSQLCommander = Data.DependencyController.Build.GetCommandExecuter(true);
 
                 ParameterBag Parameters = new ParameterBag();
 

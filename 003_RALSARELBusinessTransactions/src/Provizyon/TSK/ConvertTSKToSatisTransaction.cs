@@ -80,7 +80,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
             MedulaFaturaResponse returnValue = new MedulaFaturaResponse();
 
 
-            iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            iExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             ralsarel_tbl_satis_fatura tblFatura = new ralsarel_tbl_satis_fatura();
             ralsarel_tbl_satis_recete tblRecete = new ralsarel_tbl_satis_recete();
             ralsarel_tbl_cari_hasta tblHasta = new ralsarel_tbl_cari_hasta();
@@ -490,7 +490,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
                 hastaPayıOranı = RoundHelper.RoundToDecimal(hastaPayıTopla / toplamOdenecek, 2) * 100;
             for (int i = 0; i < kalem.SatisRequest.SatisKalemler.Count; i++)
             {
-                var urun = Common.StaticData.CariSelect.UrunlerSelector.UrunById(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_id);
+                var urun = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunById(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.urun_id);
                 if (urun != null)
                 {
                     // Cost comes from the profitability unit cost when that is positive. Otherwise

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             var response = new ObjectSelectAllResponse();
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
                 {
                     try
                     {
-                        var db = DependencyController.Build.GetCommandExecuter();
+                        var db = Data.DependencyController.Build.GetCommandExecuter();
                         var resultBag = db.ExecuteSpReader("fun_mustahzar_antibiyotik_select_id_list");
                         // The list is replaced before the rows are read, so a failure partway
                         // through keeps the rows already added and the load is not retried while

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
                 // transaction still reports success.
                 if (SutOzelDurumUrunler.OzelUrunList.Any())
                 {
-                    var db = DependencyController.Build.GetCommandExecuter();
+                    var db = Data.DependencyController.Build.GetCommandExecuter();
                     var parameterBag = new ParameterBag();
                     // Only the ambalaj of each distinct entry is sent, so two entries that share
                     // an ambalaj both add it and the list can hold repeats.

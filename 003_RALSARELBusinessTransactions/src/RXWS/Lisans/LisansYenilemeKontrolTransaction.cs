@@ -3,11 +3,8 @@ namespace RALSAREL.Business.Transactions.RXWS.Lisans
     using RALSAREL.Common.BusinessMessages;
     using RALSAREL.Common.Exceptions;
     using RALSAREL.Common.Helpers;
-    using RALSAREL.Common.Helpers.RxHelper;
-    using RALSAREL.Common.Objects.BusinessMessages.RXWS.Lisans;
     using RALSAREL.Common.Objects.CommonObjects.RxApp.Response;
     using RALSAREL.Common.Objects.Logs;
-    using RALSAREL.Data.Repository;
     using RALSAREL.Entegration.RxAppEntegration.Service;
     using System;
     using System.Reflection;

@@ -3,7 +3,6 @@ namespace RALSAREL.Business.Transactions.RXWS.Lisans
     using RALSAREL.Common.Exceptions;
     using RALSAREL.Common.Helpers;
     using RALSAREL.Common.Helpers.Repository;
-    using RALSAREL.Common.Helpers.RxHelper;
     using RALSAREL.Common.Objects.CommonObjects.RxApp.Response;
     using RALSAREL.Entegration.RxAppEntegration.Service;
     using System;

@@ -6,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.RXWS.Mustahzar;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Mustahzar;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions.RXWS;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.StaticData.CariSelect.Objects;

@@ -2,9 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.RXWS.Mustahzar;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.CariSelect.Interm;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions.RXWS;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -24,7 +22,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Mustahzar
             var req = RequestMessage as ObjectSelectByIdRequest;
             var result = new ObjectSelectByIdResponse();
             var objItem = new ralsarel_tbl_mustahzar_esgrup();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             int Id = 0;
             try
             {

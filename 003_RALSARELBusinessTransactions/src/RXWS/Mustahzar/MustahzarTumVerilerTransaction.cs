@@ -8,11 +8,8 @@ namespace RALSAREL.Business.Transactions.RXWS.Mustahzar
     using RALSAREL.Common.Helpers;
     using RALSAREL.Common.Helpers.Mustahzar;
     using RALSAREL.Common.Objects.DataBaseTypes;
-    using RALSAREL.Common.Objects.Exceptions;
-    using RALSAREL.Common.Objects.Mustahzar;
     using RALSAREL.Common.StaticData;
     using RALSAREL.Common.StaticData.CariSelect;
-    using RALSAREL.Data.Repository;
     using RALSAREL.Entegration.RXWSEntegration.RXWS;
     using System;
     using System.Collections.Generic;

@@ -2,9 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.RXWS.Mustahzar;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.CariSelect.Interm;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions.RXWS;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
@@ -25,7 +23,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Mustahzar
         {
             var request = RequestMessage as SgkEtkinKodMustahzarRequest;
             var result = new SgkEtkinKodMustahzarResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Reports.Buying
                 {
 
                     res.IsTransactionSuccess = true;
-                    res.FaturaBilgi = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_rpt_alim_kalem>(result.FirstTable).ToList();
+                    res.FaturaBilgi = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_rpt_alim_kalem>(result.FirstTable).ToList();
                 }
             }
             catch (Exception ex)

@@ -63,7 +63,7 @@ namespace RALSAREL.Business.Transactions.Reports.Buying
                 {
 
                     res.IsTransactionSuccess = true;
-                    res.AlisOzetBilgiMiad = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_alis_ozet_miad>(result.FirstTable).ToList();
+                    res.AlisOzetBilgiMiad = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_alis_ozet_miad>(result.FirstTable).ToList();
                     
                 }
             }

@@ -64,7 +64,7 @@ namespace RALSAREL.Business.Transactions.Reports.Buying
                 {
 
                     res.IsTransactionSuccess = true;
-                    res.AlisOzetBilgi = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_alis_ozet>(result.FirstTable).ToList();
+                    res.AlisOzetBilgi = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_alis_ozet>(result.FirstTable).ToList();
             
                 }
             }

@@ -4,7 +4,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Selling.Reports;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.NoSQL.Administration;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;

@@ -1,13 +1,10 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Selling.Reports;
-using RALSAREL.Common.DataTables.Interfaces;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Common.StaticData.Constants;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.Enums;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Selling.Reports;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.CommonObjects.ParameterBag;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
@@ -52,7 +51,7 @@ namespace RALSAREL.Business.Transactions.Reports.Buying
                 RALSAREL.Data.DBExecuter.DBBases.ResultBag resultBag = commandExecuter.ExecuteSpReader("rpt_fun_satis_ozet_list_getir_detayli", parameterBag);
                 if (resultBag.HasValue)
                 {                    
-                    Response.SatisOzetBilgi = MappingHelper.MapMultipleObjectToArray<Common.Objects.Product.GenelSatisRaporRpt>(resultBag.FirstTable).ToList();
+                    Response.SatisOzetBilgi = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.Product.GenelSatisRaporRpt>(resultBag.FirstTable).ToList();
                     // The success flag is set only when the function returns rows, so an empty
                     // result leaves it at its initial value.
                     Response.IsTransactionSuccess = true;                    

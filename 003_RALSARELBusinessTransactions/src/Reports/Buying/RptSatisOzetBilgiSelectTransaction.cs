@@ -3,7 +3,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Selling.Reports;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.CommonObjects.ParameterBag;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;

@@ -1,12 +1,8 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessMessages.Administration;
-using RALSAREL.Common.Objects.Company;
 using RALSAREL.Common.Objects.CommonObjects.Report;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.NoSQL.Administration;
 using RALSAREL.Common.Objects.Product;
-using RALSAREL.Common.Objects.Security;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;

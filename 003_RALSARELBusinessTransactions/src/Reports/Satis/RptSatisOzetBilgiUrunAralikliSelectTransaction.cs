@@ -11,8 +11,8 @@ using System.Reflection;
 
 namespace RALSAREL.Business.Transactions.Reports.Satis
 {
-    using Common.Objects.DataBaseTypes;
-    using Common.Objects.Logs;
+    using RALSAREL.Common.Objects.DataBaseTypes;
+    using RALSAREL.Common.Objects.Logs;
 
     /// <summary>
     /// Sales summary for a product range and date range, narrowed by prescription type, patient,

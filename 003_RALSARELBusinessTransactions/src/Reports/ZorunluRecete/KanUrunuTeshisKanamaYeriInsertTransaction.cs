@@ -1,12 +1,7 @@
-using RALSAREL.Business.Transactions.Messages;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.DataBaseCommonMessages;
 using RALSAREL.Common.BusinessMessages.Raporlar.ZorunluRecete;
-using RALSAREL.Common.Cache;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Exceptions;
-using RALSAREL.Common.Objects.SearchParameters;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;

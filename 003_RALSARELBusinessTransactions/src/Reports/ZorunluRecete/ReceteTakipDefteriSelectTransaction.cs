@@ -22,8 +22,8 @@ namespace RALSAREL.Business.Transactions.Reports.ZorunluRecete
             ReceteKayitDefteriResponse res = new ReceteKayitDefteriResponse();
 
             // The request's dates are replaced in place before the query runs.
-            req.start_date = Common.Helpers.ConvertHelper.DateMinDateFixer(req.start_date);
-            req.end_date = Common.Helpers.ConvertHelper.DateMinDateFixer(req.end_date);
+            req.start_date = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.start_date);
+            req.end_date = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.end_date);
 
             ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
             try

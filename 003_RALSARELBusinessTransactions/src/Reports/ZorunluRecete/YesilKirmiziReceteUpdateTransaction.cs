@@ -1,5 +1,4 @@
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.DataBaseCommonMessages;
 using RALSAREL.Common.BusinessMessages.Raporlar.ZorunluRecete;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;

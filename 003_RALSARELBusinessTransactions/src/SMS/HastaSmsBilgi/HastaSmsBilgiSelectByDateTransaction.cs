@@ -1,7 +1,6 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessMessages.Sms;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;

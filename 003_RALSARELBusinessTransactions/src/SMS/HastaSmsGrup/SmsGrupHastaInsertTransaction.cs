@@ -1,5 +1,4 @@
 using RALSAREL.Business.Transactions;
-using RALSAREL.Common.Objects.BusinessMessages.Sms;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data.DBExecuter.DBHelpers;

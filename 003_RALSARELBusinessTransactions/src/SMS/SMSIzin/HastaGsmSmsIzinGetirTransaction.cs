@@ -7,7 +7,6 @@ using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Common.Objects.Utils;
 using System;
 using System.Linq;
 using RALSAREL.Common.BusinessMessages.SMSIzin;

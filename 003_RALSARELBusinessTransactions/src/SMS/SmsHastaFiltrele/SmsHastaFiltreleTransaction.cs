@@ -1,6 +1,5 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessMessages.Sms;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;

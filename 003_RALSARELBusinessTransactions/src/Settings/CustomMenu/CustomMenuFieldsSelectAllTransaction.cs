@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Settings.CustomMenu
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             Response.IsTransactionSuccess = false;
 
             try

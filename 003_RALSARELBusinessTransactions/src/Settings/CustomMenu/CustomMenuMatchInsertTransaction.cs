@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Settings.CustomMenu
             ObjectInsertResponse Response = new ObjectInsertResponse();
             ralsarel_tbl_custom_menu_match item = Request.InsertItem as ralsarel_tbl_custom_menu_match;
 
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag insertParams = ParameterHelper.InsertParametersBuilder.Build(item);

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Settings.CustomMenu
             ObjectInsertResponse Response = new ObjectInsertResponse();
             ralsarel_tbl_custom_menu_settings item = Request.InsertItem as ralsarel_tbl_custom_menu_settings;
 
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag insertParams = ParameterHelper.InsertParametersBuilder.Build(item);

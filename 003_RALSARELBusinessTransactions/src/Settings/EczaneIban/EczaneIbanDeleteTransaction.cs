@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Settings.EczaneIban
             ObjectDeleteRequest request = requestMessage as ObjectDeleteRequest;
             ObjectDeleteResponse response = new ObjectDeleteResponse();
             string value = string.Empty;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 if (request.DeleteItem != null)

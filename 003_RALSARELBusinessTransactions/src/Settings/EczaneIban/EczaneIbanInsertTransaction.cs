@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Settings.EczaneIban
 
             ralsarel_tbl_eczane_iban item = request.InsertItem as ralsarel_tbl_eczane_iban;
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Settings.EczaneIban
             try
             {
                 string query = "SELECT * FROM ralsarel_tbl_eczane_iban;";
-                ResultBag result = DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
+                ResultBag result = Data.DependencyController.Build.GetCommandExecuter().ExecuteReaderCommand(query);
 
                 if (result.HasValue)
                 {

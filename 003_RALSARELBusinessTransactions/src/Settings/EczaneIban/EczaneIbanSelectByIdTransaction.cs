@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Settings.EczaneIban
 
             ObjectSelectByIdRequest request = requestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

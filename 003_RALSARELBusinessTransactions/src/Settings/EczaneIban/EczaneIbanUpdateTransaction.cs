@@ -1,5 +1,4 @@
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.BaseObjects;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -26,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Settings.EczaneIban
             ObjectUpdateResponse response = new ObjectUpdateResponse();
 
             ralsarel_tbl_eczane_iban eczaneIban = request.UpdateItem as ralsarel_tbl_eczane_iban;
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

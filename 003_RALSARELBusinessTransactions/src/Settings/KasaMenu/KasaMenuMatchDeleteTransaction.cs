@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Settings.KasaMenu
             ObjectDeleteResponse Response = new ObjectDeleteResponse(); ;
             int userId = Request.id;
 
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag _parami = new ParameterBag();

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Settings.KasaMenu
 
             ralsarel_tbl_kasa_menu_match item = Request.InsertItem as ralsarel_tbl_kasa_menu_match;
 
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag insertParams = ParameterHelper.InsertParametersBuilder.Build(item);

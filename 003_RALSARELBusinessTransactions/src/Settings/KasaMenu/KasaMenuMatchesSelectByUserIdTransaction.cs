@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Settings.KasaMenu
             ObjectSelectByIdRequest Request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
             var userId = Request.id;
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag _param = new ParameterBag();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RALSAREL.Business.Transactions.Ticari.ECP.BillImport;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.EFatura;
 using RALSAREL.Common.Objects.Commercial.Bill;

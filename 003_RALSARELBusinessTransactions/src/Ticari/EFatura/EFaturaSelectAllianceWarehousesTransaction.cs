@@ -7,7 +7,6 @@ using RALSAREL.Common;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Business.Transactions.Commercial.Current.Warehouse;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Entegration.Bill.Entegration.Entegration.ECZ;
 
 namespace RALSAREL.Business.Transactions.Ticari.EFatura
 {

@@ -14,7 +14,6 @@ using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Entegration.Bill.Entegration;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.ConstantCollection;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
 

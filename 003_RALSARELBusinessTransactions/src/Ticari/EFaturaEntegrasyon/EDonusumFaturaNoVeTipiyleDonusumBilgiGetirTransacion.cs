@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
             try
             {
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 // A null request sends null for both parameters instead of failing here.
                 parameterBag.AddNewParameter("_fatura_id", request?.FaturaId);
                 parameterBag.AddNewParameter("_fatura_tipi", request?.FaturaTipi);

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                 if (request != null)
                 {
                     
-                    var paramBag = new DBExecuter.DBHelpers.ParameterBag();
+                    var paramBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                     paramBag.AddNewParameter("_relation_code", request.RelationCode);
                     DependencyController.Build.GetCommandExecuter().ExecuteSpReader("fun_efatura_ent_delete", paramBag);
                     // Success means only that the call did not throw; deleting zero rows still

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                 // unsuccessful with no record.
                 if (request?.FaturaId>0)
                 {
-                    var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                    var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                     parameterBag.AddNewParameter("_edonusum_id", request.FaturaId);
                     var result = cmd.ExecuteSpReader("fun_efatura_ent_get_invoice_with_id", parameterBag);
                     // Unlike the positional readers, an empty result is checked here before

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
             try
             {
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_relation_code", request?.RelationCode);
                 var result =
                     cmd.ExecuteSpReader("fun_efatura_ent_get_invoice_with_relation_code", parameterBag);

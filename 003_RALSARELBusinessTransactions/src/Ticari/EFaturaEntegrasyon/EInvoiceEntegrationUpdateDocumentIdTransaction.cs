@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             try
             {
                 #region Standart Insert Adım 2
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 // The old number and the type together pick the row; the new number replaces it.
                 parameterBag.AddNewParameter("_fatura_no", request._fatura_no);
                 parameterBag.AddNewParameter("_fatura_turu", request._fatura_turu);

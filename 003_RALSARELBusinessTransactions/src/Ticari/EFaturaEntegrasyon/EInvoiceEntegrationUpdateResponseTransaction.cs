@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             try
             {
                 #region Standart Insert Adım 2
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_response_code", request._response_code);
                 parameterBag.AddNewParameter("_response_explanation", request._response_explanation);
                 parameterBag.AddNewParameter("_response_cause", request._response_cause);

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
             try
             {
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 // The trailing % makes a LIKE prefix pattern; for prefix "ABC" the pattern is
                 // "ABC%". A null prefix gives "%" and matches all numbers.
                 parameterBag.AddNewParameter("_prefix",request.prefix+"%");

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
             try
             {
-                var parameterBag = new DBExecuter.DBHelpers.ParameterBag();
+                var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                 parameterBag.AddNewParameter("_fatura_durum",request.FaturaDurumu);
                 parameterBag.AddNewParameter("_baslangic_tarihi", request.FaturaBaslangicTarihi);
                 parameterBag.AddNewParameter("_bitis_tarihi", request.FaturaBitisTarihi);

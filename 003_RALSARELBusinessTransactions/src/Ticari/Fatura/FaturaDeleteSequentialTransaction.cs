@@ -76,7 +76,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                     bool exceptionOccured = false;
                     // Batches are removed from a copy, so the caller's FaturaIdList is never
                     // shrunk.
-                    List<int> sendedList = Common.Helpers.GenericFunctions.DeepCopy<List<int>>(requestTemp.FaturaIdList);
+                    List<int> sendedList = RALSAREL.Common.Helpers.GenericFunctions.DeepCopy<List<int>>(requestTemp.FaturaIdList);
 
                     while (sendedList.Count > 0 && !exceptionOccured)
                     {

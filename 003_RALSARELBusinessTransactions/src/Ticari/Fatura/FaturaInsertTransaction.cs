@@ -4,7 +4,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
-using RALSAREL.Common.Objects.BusinessMessages.CommonMessageHeaders;
 using RALSAREL.Common.Objects.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
@@ -84,7 +83,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                 if (requestTemp.Header == null)
                 {
                     // arka plan servislerinden gelen kaydederken gelen requesterte user yok. kullanıcya ait user bu şekilde genereate ediliyor.
-                    requestTemp.Header = new BusinessRequestHeader { User = new Common.Objects.SystemTypes.RALSARELUser() { UserId = RalsarelSession.UserId } };
+                    requestTemp.Header = new BusinessRequestHeader { User = new RALSAREL.Common.Objects.SystemTypes.RALSARELUser() { UserId = RalsarelSession.UserId } };
                 }
 
                 #endregion

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             // Returns the rows of the line view for a single invoice id.
-            var requestMessageTemp = RequestMessage as Common.BusinessMessages.FaturaKalemGetByFaturaIdRequest;
+            var requestMessageTemp = RequestMessage as RALSAREL.Common.BusinessMessages.FaturaKalemGetByFaturaIdRequest;
             var responseMessageTemp = new FaturaKalemGetByFaturaIdResponse();
             ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
 

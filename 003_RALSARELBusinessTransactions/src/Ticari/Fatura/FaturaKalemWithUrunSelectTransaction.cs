@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             // Returns the invoice header, its lines with product data and the QR codes of each
             // line.
-            var requestMessageTemp = RequestMessage as Common.BusinessMessages.FaturaKalemWithUrunRequest;
+            var requestMessageTemp = RequestMessage as RALSAREL.Common.BusinessMessages.FaturaKalemWithUrunRequest;
             var responseMessageTemp = new FaturaKalemWithUrunResponse();
 
             var bill = new List<FaturaKalemler>();

@@ -10,7 +10,6 @@ using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBBases;
-using RALSAREL.Data.DBExecuter.Collections;
 using RALSAREL.Data.DBExecuter.Interfaces;
 
 namespace RALSAREL.Business.Transactions.Ticari.Fatura

@@ -1,5 +1,3 @@
-using RALSAREL.Business.Executer;
-using RALSAREL.Business.Transactions.Ticari.FaturaKalem;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
@@ -143,8 +141,8 @@ SELECT * FROM kaldirilamayan_qr_kodlar";
                 var faturaKalemSelectResponse = new FaturaKalemWithUrunSelectTransaction().ExecuteTransaction(faturaKalemSelectRequest) as FaturaKalemWithUrunResponse;
                 if (faturaKalemSelectResponse != null && faturaKalemSelectResponse.IsTransactionSuccess == true)
                 {
-                    response.FaturaListesi = new Common.BusinessMessages.Ticari.Fatura.FaturaInsertRequest[] {
-                        new Common.BusinessMessages.Ticari.Fatura.FaturaInsertRequest() {
+                    response.FaturaListesi = new RALSAREL.Common.BusinessMessages.Ticari.Fatura.FaturaInsertRequest[] {
+                        new RALSAREL.Common.BusinessMessages.Ticari.Fatura.FaturaInsertRequest() {
                             Kalemler = faturaKalemSelectResponse.FaturaKalemler?.ToList(),
                             FaturaBilgi = request.FaturaBilgi
                         }

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                 var resultBag = commandExecuter.ExecuteSpReader("fun_fatura_view_select_by_id", parameters);
                 if (resultBag.HasValue)
                 {
-                    response.SelectedByIdItem = (MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_view_faturalar>(resultBag.FirstTable.Rows[0]));
+                    response.SelectedByIdItem = (MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_faturalar>(resultBag.FirstTable.Rows[0]));
                 }
                 response.IsTransactionSuccess = true;
             }

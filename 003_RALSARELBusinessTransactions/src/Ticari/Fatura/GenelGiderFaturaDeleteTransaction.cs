@@ -56,7 +56,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                     if (selectResponse != null && selectResponse.ggFatura.ggFaturaBilgi.cari_id == -2 && selectResponse.ggFatura.ggFaturaBilgi.satis_fatura_id > 0)
                     {
                         var satisFaturaDeleteTransaction = new Satis.SatisFaturaDeleteTransaction();
-                        var satisFaturaDeleteRequest = new Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest()
+                        var satisFaturaDeleteRequest = new RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest()
                         {
                             Header = new BusinessRequestHeader(),
                             faturaId = selectResponse.ggFatura.ggFaturaBilgi.satis_fatura_id,

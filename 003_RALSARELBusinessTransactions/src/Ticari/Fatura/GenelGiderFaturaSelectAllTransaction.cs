@@ -6,6 +6,7 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using System;
+using RALSAREL.Data.DBExecuter.DBBases;
 
 namespace RALSAREL.Business.Transactions.Ticari.Fatura
 {

@@ -5,6 +5,7 @@ using RALSAREL.Data.DependencyController;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Data.DBExecuter.DBBases;
 
 namespace RALSAREL.Business.Transactions.Ticari.Fatura
 {
@@ -29,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                     ResultBag resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_select", parameters);
                     // ggFatura is always created for a non-null request, so callers get an object
                     // even when the invoice is not found; its ggFaturaBilgi is then null.
-                    response.ggFatura = new Common.Objects.Commercial.Bill.GenelGiderFaturalar();
+                    response.ggFatura = new RALSAREL.Common.Objects.Commercial.Bill.GenelGiderFaturalar();
 
                     if (resultBag.HasValue)
                     {

@@ -2,7 +2,6 @@ using System;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessObjects.BusinessMessages;
 using RALSAREL.Common.Objects.BusinessMessages.Current;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;

@@ -2,7 +2,6 @@ using System;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Objects.BusinessObjects.BusinessMessages.Common;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data;

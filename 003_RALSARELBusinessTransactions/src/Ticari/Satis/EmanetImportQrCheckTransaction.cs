@@ -1,5 +1,4 @@
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Common.QrCode;
 using RALSAREL.Common.BusinessMessages.Ticari.QrCode;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers.ParameterHelper;

@@ -5,7 +5,6 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
-using RALSAREL.Common.BusinessMessages.Ticari.SiparisYonetim;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Helpers;

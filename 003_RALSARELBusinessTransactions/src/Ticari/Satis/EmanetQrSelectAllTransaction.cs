@@ -3,7 +3,6 @@ using System;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.CommonMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;

@@ -1,7 +1,6 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
-using RALSAREL.Common.BusinessMessages.Ticari.SiparisYonetim;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;

@@ -111,7 +111,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                             cariHareket.aciklama = CurrentRequest.EmanetBorcAciklama ?? $"MİADI DOLAN EMANET:{ConvertHelper.DecimalToStr(fiyat)} TL {urun.medula_tanim}";
                         }
 
-                        cariHareket.user_id = Common.StaticData.User.UserId;
+                        cariHareket.user_id = RALSAREL.Common.StaticData.User.UserId;
                         cariHareket.borc = fiyat;
                         // Leaves a real due date unchanged and only adjusts an unset default value
                         // before it is sent to the database.
@@ -180,7 +180,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     log_date = DateTime.Now,
                     operation_type = (int)AuthenticationFunctionType.EmanetDelete,
                     log_time = DateTime.Now,
-                    obj_name = $"{(urunAdi ?? "")} {((KarekodList.Where((ralsarel_tbl_qr_kod ex) => ex.emanet_id == emanet2.emanetBilgi.id)).FirstOrDefault() == null ? string.Empty : Common.Helpers.QRObjectCreateHelper.QRObjectToCode(KarekodList.Where((ralsarel_tbl_qr_kod ex) => ex.emanet_id == emanet2.emanetBilgi.id).FirstOrDefault()))}",
+                    obj_name = $"{(urunAdi ?? "")} {((KarekodList.Where((ralsarel_tbl_qr_kod ex) => ex.emanet_id == emanet2.emanetBilgi.id)).FirstOrDefault() == null ? string.Empty : RALSAREL.Common.Helpers.QRObjectCreateHelper.QRObjectToCode(KarekodList.Where((ralsarel_tbl_qr_kod ex) => ex.emanet_id == emanet2.emanetBilgi.id).FirstOrDefault()))}",
                     aciklama = "Emanet Silme",
                     obj_price = emanet2.emanetBilgi.gecerli_psf_tutar,
                     target_id = emanet2.emanetBilgi.qr_code_id,
@@ -366,7 +366,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         #endregion
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest request = RequestMessage as Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest;
+            RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest request = RequestMessage as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdRequest;
 
             EmanetGruptanSelectResponse response = new EmanetGruptanSelectResponse();
             List<ralsarel_view_emanet_hasta_qr> emanetGrupList = new List<ralsarel_view_emanet_hasta_qr>();

@@ -2,7 +2,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.QrCode;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Ticari.Bill.PurchaseBill;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using RALSAREL.Business.Transactions.Ticari.GirisCikis;
 using RALSAREL.Business.Transactions.Ticari.Satis;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Ticari.GirisCikis;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;

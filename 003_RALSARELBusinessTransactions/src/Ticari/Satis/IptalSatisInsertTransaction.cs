@@ -1,6 +1,5 @@
 using RALSAREL.Business.Transactions.Ticari.Fatura;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.Ticari.GirisCikis;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;

@@ -29,8 +29,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest PageRequestMessage = RequestMessage as Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest;
-            Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse Response = new Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse();
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest PageRequestMessage = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest;
+            RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse Response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse();
 
             ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
 

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 var Result = commandExecutor.ExecuteSpReader("fun_kurum_fatura_select_recete_list", parameters);
                 if (Result.HasValue)
                 {
-                    response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<Common.Objects.DataBaseTypes.ralsarel_view_recete_rapor>(Result.FirstTable);
+                    response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_recete_rapor>(Result.FirstTable);
                 }
                 // An invoice with no prescriptions still reports success, with SelectedAllItem
                 // left unset.

@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 if (result.HasValue)
                 {
                     // dönen sonuç maplenir.
-                    var satisRecete = MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_satis_recete>(result.FirstTable.Rows[0]);
+                    var satisRecete = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_recete>(result.FirstTable.Rows[0]);
                     // response doldurulur.
                     receteSelectWithIslemNoResponse.SatisRecete = satisRecete;
                     // recet mevcut bilgisi doldurulur.

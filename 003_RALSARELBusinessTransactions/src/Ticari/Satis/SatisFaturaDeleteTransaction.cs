@@ -6,7 +6,6 @@ using RALSAREL.Business.Transactions.Ticari.Satis.Kofre;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Helpers.CommandMapHelpers;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.Commercial.Bill;
@@ -14,12 +13,10 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Business.Transactions.Ticari.Bilgi;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data;
 using RALSAREL.Business.Transactions.Ticari.Satis;
-using RALSAREL.Business.Transactions.MobileApp.Satis;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
 {

@@ -5,7 +5,6 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
-using RALSAREL.Common.Enums;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -6,8 +6,6 @@ using RALSAREL.Common.Objects.Filters;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.Enums;
-using RALSAREL.Data.DBExecuter.Exceptions;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -19,8 +17,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
     {
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
-            Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest PageRequestMessage = RequestMessage as Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest;
-            Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse Response = new Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse();
+            RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest PageRequestMessage = RequestMessage as RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest;
+            RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse Response = new RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse();
 
             ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
             try

@@ -5,8 +5,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.Enums;
-using RALSAREL.Data.DBExecuter.Exceptions;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 

@@ -1,5 +1,4 @@
 using System;
-using RALSAREL.Business.Transactions.BaseBusiness;
 using System.Collections.Generic;
 using System.Data;
 using RALSAREL.Data.DBExecuter.Interfaces;
@@ -39,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisFaturaInsertResponse ResponseMessage = new SatisFaturaInsertResponse();
 
             SatisFaturaInsertRequest SatisFaturaUpdateRequest =
-                RequestMessage as Common.BusinessMessages.Ticari.Fatura.SatisFaturaInsertRequest;
+                RequestMessage as RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaInsertRequest;
 
             //KASA BORÇ ALACAK UPDATELERİNİ YAPMAK İÇİN GEREKLİ  İŞLEMLER CARİ ID Yİ Aİ ALIYORUZ
             ResponseMessage.CariId = SatisFaturaUpdateRequest.SatisFaturaBilgi.cari_id;

@@ -1,5 +1,4 @@
 using System;
-using RALSAREL.Business.Transactions.BaseBusiness;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
@@ -13,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
     {
         const string fatura_id = "_satis_fatura_id";
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             SatisFaturaUserSelectRequest SatisFaturaUserSelectRequest = RequestMessage as SatisFaturaUserSelectRequest;
             SatisFaturaUserSelectResponse ResponseMessage = new SatisFaturaUserSelectResponse();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RALSAREL.Business.Transactions.BaseBusiness;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;

@@ -6,7 +6,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
@@ -43,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 if (result.HasValue)
                 {
                     response.satisIadeUygunOlmayanKarekodListe = MappingHelper
-                        .MapMultipleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>(result.FirstTable);
+                        .MapMultipleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>(result.FirstTable);
                 }
 
                 // Success here means the check ran, not that deletion is allowed; callers must

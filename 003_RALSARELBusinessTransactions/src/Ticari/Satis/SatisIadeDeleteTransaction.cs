@@ -9,7 +9,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
@@ -41,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 // This lookup uses a fresh executer, not the caller's one, so it does not see
                 // uncommitted changes made through the caller's command.
-                var iadeFatura = MappingHelper.MapSingleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_satis_iade_fatura>(
+                var iadeFatura = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_iade_fatura>(
                     DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand($"select * from ralsarel_tbl_satis_iade_fatura where id = {_logItem.satisIadeId} limit 1", false).FirstTable
                         .Rows[0]);
 
@@ -54,7 +53,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
                 List<ralsarel_tbl_satis_iade_fatura_kalem> iadeKalemler = serviceResponse.SatisIadeKalemList;
 
-                var urunlerIade = Common.StaticData.CariSelect.UrunlerSelector.UrunListByIdList(iadeKalemler.Select(x => x.urun_id).ToList(), null);
+                var urunlerIade = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunListByIdList(iadeKalemler.Select(x => x.urun_id).ToList(), null);
                 _iadeUrunBarkodlar = urunlerIade.Select(x => x.urun_barkod).ToList();
             }
             catch (Exception ex)
@@ -74,8 +73,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 var result = _iExecuter.ExecuteSpReader("fun_satis_iade_fatura_delete_sequential", paramBag);
                 if (result.HasValue)
                 {
-                    List<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> satisIadeKarekodDetayList =
-                        MappingHelper.MapMultipleObject<Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>(result.FirstTable);
+                    List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod> satisIadeKarekodDetayList =
+                        MappingHelper.MapMultipleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_qr_kod>(result.FirstTable);
 
                     response.satisKarekodListe = satisIadeKarekodDetayList;
                 }

@@ -4,7 +4,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis

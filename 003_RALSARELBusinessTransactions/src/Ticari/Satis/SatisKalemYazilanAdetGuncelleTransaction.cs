@@ -3,7 +3,6 @@ using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 namespace RALSAREL.Business.Transactions.Ticari.Satis

@@ -6,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 namespace RALSAREL.Business.Transactions.Ticari.Satis
 {

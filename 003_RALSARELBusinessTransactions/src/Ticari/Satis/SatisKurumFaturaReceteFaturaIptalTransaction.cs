@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Data;
-using RALSAREL.Data.Base;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 namespace RALSAREL.Business.Transactions.Ticari.Satis
 {

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 // Parameters come from the insert builder, so every mapped field of the courier
                 // object goes to the update function.
-                var iDbPb = Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_satis_kurye>(iObj);
+                var iDbPb = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_satis_kurye>(iObj);
                 var iResultBag = iExecuter.ExecuteSpReader("fun_satis_kurye_update", iDbPb);
                 var iVal = iResultBag.HasValue;
                 // Success means only that the call did not throw. An empty result still counts as

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             var cmd = Data.DependencyController.Build.GetCommandExecuter();
             // If InsertItem is not this type, item is null, and building the parameters inside the
             // try then fails.
-            var item = requestMessage.InsertItem as Common.Objects.DataBaseTypes.ralsarel_tbl_toplu_satis;
+            var item = requestMessage.InsertItem as RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_toplu_satis;
 
             try
             {

@@ -1,5 +1,4 @@
 using System;
-using RALSAREL.Entegration.ECP.Entegration;
 
 namespace RALSAREL.Common.BusinessMessages.ECP
 {

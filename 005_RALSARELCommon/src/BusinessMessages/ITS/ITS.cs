@@ -4,10 +4,8 @@ using log4net;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.Product;
 using RALSAREL.Data;
-using RALSAREL.Entegration.RXWSEntegration;
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Entegration.ECP.Entegration;
 
 namespace RALSAREL.Common.BusinessMessages.ITS
 {

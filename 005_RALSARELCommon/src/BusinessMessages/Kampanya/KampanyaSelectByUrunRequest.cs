@@ -1,7 +1,6 @@
 using System.Collections.Generic; 
 using System.Runtime.Serialization;
 
-using RALSAREL.Common.Objects.AuthControl;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
 

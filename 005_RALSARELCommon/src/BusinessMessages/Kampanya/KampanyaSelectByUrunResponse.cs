@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.Common.Company;
 using RALSAREL.Common.Objects.Kampanya;
 
 namespace RALSAREL.Common.BusinessMessages.Kampanya

@@ -1,6 +1,4 @@
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Entegration.ECP.Entegration;
-using RALSAREL.Entegration.ECP.Entegration.FarmaInboxEtktWS;
 using System.Runtime.Serialization;
 
 namespace RALSAREL.Common.BusinessMessages.Provizyon

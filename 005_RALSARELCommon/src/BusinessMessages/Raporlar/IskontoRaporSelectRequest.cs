@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Kurum;
 
 namespace RALSAREL.Common.BusinessMessages.Raporlar
 {

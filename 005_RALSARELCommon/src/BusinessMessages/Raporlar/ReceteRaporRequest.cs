@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.Tedarik;
 
 namespace RALSAREL.Common.BusinessMessages.Raporlar
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.Query;
 
 namespace RALSAREL.Common.BusinessMessages.Raporlar
 {

@@ -5,7 +5,6 @@ namespace RALSAREL.Common.Objects.DataBaseTypes {
     using System.Xml.Serialization;
     using System.ComponentModel;
     using System.Diagnostics;
-    using RALSAREL.Data.MessageLibrary;
     
 
     [Serializable()]

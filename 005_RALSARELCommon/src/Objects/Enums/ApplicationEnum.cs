@@ -23,16 +23,6 @@ namespace RALSAREL.Common.Objects.Enums
         KURU5	
     }
 
-    public enum ProvizyonEnum
-    {
-        [System.ComponentModel.Description("")]
-        Provizyon_Kopkan_0100_Enum,
-
-        [System.ComponentModel.Description("")]
-        Provizyon_Vize_0200_Enum
-
-    };
-
     public enum TalepFormEnum
     {
         [System.ComponentModel.Description("SALT OKUNUR")]

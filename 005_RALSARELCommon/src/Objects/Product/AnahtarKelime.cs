@@ -1,10 +1,7 @@
 using System;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Data.ITS.Condition.Objects.Entities.Entegration.Entegration.Query;
 using RALSAREL.Common.Objects.Helpers;
-using RALSAREL.Data.Context;
 using System.Runtime.Serialization;
-using RALSAREL.Entegration.RXWSEntegration.Query;
 
 namespace RALSAREL.Common.Objects.Product
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Data.ITS.Condition.Objects.Entities.Entegration.Entegration.Query;
 using RALSAREL.Common.Objects.Helpers;
-using RALSAREL.Data.Context;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 

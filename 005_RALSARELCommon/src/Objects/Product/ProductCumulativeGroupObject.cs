@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Data.ITS.Condition.Objects.Entities.Entegration.Entegration.Query;
 using RALSAREL.Common.Objects.Helpers;
-using RALSAREL.Data.Context;
 using System.Runtime.Serialization;
 
 namespace RALSAREL.Common.Objects.Product

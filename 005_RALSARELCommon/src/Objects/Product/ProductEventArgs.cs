@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Entegration.Mediclaim.Entity;
-using TALVEVIA.Entegration.ECP.Reference;
 
 namespace RALSAREL.Common.Objects.Product
 {

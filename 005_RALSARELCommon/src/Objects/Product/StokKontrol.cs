@@ -1,14 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using RALSAREL.Data.Context;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using eecrdal;
-using RALSAREL.Entegration.Mediclaim.Entity;
-using RALSAREL.Entegration.RXWS;
-using RALSAREL.Entegration.RXWS.Query;
-using RALSAREL.Entegration.RXWS.Base;
-using RALSAREL.Entegration.FirmaService.Query;
-using TALVEVIA.Entegration.ECP.Reference;
 
 namespace RALSAREL.Common.Objects.Product
 {

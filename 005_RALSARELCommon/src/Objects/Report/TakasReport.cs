@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System;
-using RALSAREL.Common.Objects.Transaction;
 
 namespace RALSAREL.Common.Objects.Report
 {

@@ -273,47 +273,4 @@ namespace RALSAREL.Presentation.Controls.Components
 
         #endregion
     }
-
-    /// <summary>
-    /// DataType starts as NotSet. None and NotSet both leave the column centred with no display
-    /// format.
-    /// </summary>
-    public enum RalsarelGridColumnDataType
-    {
-        None = 0,
-        Datetime,
-        Decimal,
-        /// <summary>
-        /// Ondalıksız sayılar
-        /// </summary>
-        Integer,
-        NotSet,
-    }
-
-    /// <summary>
-    /// Datatype Özelliği kullanmadan alanın veri tipini seçeriz, gerisini sistem halleder.
-    /// </summary>
-    public enum RalsarelGridColumnField
-    {
-        NotSet = 0,
-        HastaAdiSoyadi,
-        UrunAdi,
-        UrunAdiUzun,
-        Cari,
-        /// <summary>
-        /// Seçilen datanın tarih ypılarına göre kullanılmasını sağlar.
-        /// </summary>
-
-        Tarih,
-        Tutar,
-        /// <summary>
-        /// Medcine Image Edit 
-        /// </summary>
-        UyariResim,
-        CariAdi,
-        CariSoyadi,
-        RowNumber,
-        EditButtonField,
-        LargeEditButtonField
-    } 
 }

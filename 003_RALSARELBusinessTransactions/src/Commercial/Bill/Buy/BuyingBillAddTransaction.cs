@@ -1,9 +1,7 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Commercial.Bill.Buy;
 using RALSAREL.Common.Constants;
-using RALSAREL.Common.Helpers.TransactionLogHelper;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Data.DependencyController.DependencyInjection;
 
 namespace RALSAREL.Business.Transactions.Commercial.Bill.Buy
 {

@@ -1,20 +1,15 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.CommandService;
 using RALSAREL.Common.Constants;
 using RALSAREL.Common.Exceptions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
-using RALSAREL.Common.Infrastructure.SecurityObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DependencyController;
-using RALSAREL.Entegration.Mediclaim;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Helpers.TransactionLogHelper;
-using RALSAREL.Data.DependencyController.DependencyInjection;
 using RALSAREL.Data.DBExecuter.DBBases;
 
 namespace RALSAREL.Business.Transactions.Commercial.Bill.ProductPrice

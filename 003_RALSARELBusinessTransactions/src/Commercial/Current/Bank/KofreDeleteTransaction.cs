@@ -1,7 +1,6 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.Code;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.DataBaseTypes;

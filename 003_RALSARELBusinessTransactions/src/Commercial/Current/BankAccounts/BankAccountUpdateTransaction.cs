@@ -1,11 +1,8 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.Code;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects;
-using RALSAREL.Common.Objects.Auth;
-using RALSAREL.Common.Objects.CommonTypes;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data.DBExecuter.Interfaces;

@@ -1,7 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Current;
-using RALSAREL.Common.BusinessMessages.Firm.Request;
-using RALSAREL.Common.BusinessMessages.Firm.Response;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBBases;

@@ -1,4 +1,3 @@
-using RALSAREL.Business.Transactions.Evnoro.Ecza;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;

@@ -1,6 +1,5 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Common.Helpers.Enums;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.BusinessMessages.Current;

@@ -13,7 +13,6 @@ using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.BusinessMessages.Common;
 using RALSAREL.Data;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
 {

@@ -12,7 +12,6 @@ using System.Reflection;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Data;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
 {

@@ -11,7 +11,6 @@ using System.Dynamic;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Data;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPair
 {

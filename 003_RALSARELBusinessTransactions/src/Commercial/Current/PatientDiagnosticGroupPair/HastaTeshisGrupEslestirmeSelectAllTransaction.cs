@@ -8,7 +8,6 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPair
 {

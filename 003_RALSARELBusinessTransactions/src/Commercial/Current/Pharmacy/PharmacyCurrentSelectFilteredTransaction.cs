@@ -8,7 +8,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.BusinessMessages.Current.Filter;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
 {

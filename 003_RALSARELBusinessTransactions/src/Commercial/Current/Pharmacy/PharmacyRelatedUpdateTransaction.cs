@@ -10,11 +10,7 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using System.Dynamic;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Common.Helpers.UpdateServiceHelpers;
-using RALSAREL.Common.Helpers.HospitalHelper;
-using RALSAREL.Common.Objects.UpdateServiceEntegration;
 using RALSAREL.Data;
-using RALSAREL.Common.Resources;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
 {

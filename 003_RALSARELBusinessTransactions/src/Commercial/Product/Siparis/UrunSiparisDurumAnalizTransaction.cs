@@ -7,14 +7,12 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.BusinessMessages;
 
 using DataBaseTypes = RALSAREL.Common.Objects.DataBaseTypes;
-using PersonelTypes = RALSAREL.Common.Objects.PersonelTypes;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Common.BusinessMessages.Common.Product.Siparis;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
-using RALSAREL.Entegration.MobileServiceEntegration;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
 {

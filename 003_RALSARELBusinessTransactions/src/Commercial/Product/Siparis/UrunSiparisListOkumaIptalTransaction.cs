@@ -1,6 +1,5 @@
 using RALSAREL.Common.Objects.Constants;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.Common.Product;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DependencyController;

@@ -5,6 +5,7 @@ using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Data.DBExecuter.DBBases;
 
 
 namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
@@ -35,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
             }
         }
 
-        public override Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
+        public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             SiparisYokListesiEkleRequest RequestMetod = RequestMessage as SiparisYokListesiEkleRequest;
             SiparisYokListesiEkleResponse Response = new SiparisYokListesiEkleResponse();

@@ -1,4 +1,3 @@
-using RALSAREL.Common.BusinessMessages.MustahzarGrup.EczaneGrup;
 using RALSAREL.Common.Objects.DataBaseTypes;
 
 namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RALSAREL.Common.BusinessMessages.MustahzarGrup.EczaneGrup;
 using RALSAREL.Common.Objects.DataBaseTypes;
 
 namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup

@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using RALSAREL.Entegration.RXWSEntegration.RxServiceReferences;
+using RALSAREL.Entegration.RXWSEntegration.RXWS;
 
 namespace RALSAREL.Common.BusinessMessages.RXWS.Common
 {

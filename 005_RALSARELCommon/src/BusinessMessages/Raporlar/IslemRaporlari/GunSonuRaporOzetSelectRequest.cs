@@ -1,5 +1,3 @@
-using RALSAREL.Common.BusinessMessages.IslemSonu;
-using RALSAREL.Common.BusinessMessages.ObjectBase;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System;
 using System.Collections.Generic;

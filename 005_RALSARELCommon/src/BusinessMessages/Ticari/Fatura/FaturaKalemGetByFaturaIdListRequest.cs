@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.Global;
 
 namespace RALSAREL.Common.BusinessMessages.Ticari.Fatura
 {

@@ -1,4 +1,3 @@
-using RALSAREL.Common.Objects.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using System.Runtime.Serialization;
 

@@ -1,4 +1,3 @@
-using RALSAREL.Common.Jsons.Types;
 using System;
 using System.Runtime.Serialization;
 

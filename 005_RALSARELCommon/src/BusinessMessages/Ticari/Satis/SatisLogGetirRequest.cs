@@ -1,4 +1,3 @@
-using RALSAREL.Common.Jsons.Types.BaseTypes;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System.Runtime.Serialization;
 

@@ -1,4 +1,4 @@
-using RALSAREL.Common.Constants.Enums.ProjectEnums;
+using static RALSAREL.Common.Constants.Enums.ProjectEnums;
 using RALSAREL.Common.Objects.CommonObjects.Product;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System;

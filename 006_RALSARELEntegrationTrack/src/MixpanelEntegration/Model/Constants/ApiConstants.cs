@@ -7,7 +7,10 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration.Model.Constants
     {
         public const string Token = "<MIXPANEL_PROJECT_TOKEN>";
         public const string ApiSecret = "<MIXPANEL_API_SECRET>";
-        public const string PostBaseUrl = "https://api.mixpanel.com/";
+        /// <summary>
+        /// appSettings "MixpanelApiUrl" overrides the service address, e.g. with a local stand-in.
+        /// </summary>
+        public static string PostBaseUrl { get; set; } = System.Configuration.ConfigurationManager.AppSettings["MixpanelApiUrl"] ?? "https://api.mixpanel.com/";
         /// <summary>
         /// This address is for reading and exports. It is not used by the posting code.
         /// </summary>

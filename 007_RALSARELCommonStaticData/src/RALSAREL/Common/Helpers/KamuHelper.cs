@@ -4,7 +4,7 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 using System.Threading;
-using static RALSAREL.Common.Helpers.KamuFiyat;
+using RALSAREL.Common.Helpers.KamuFiyat;
 
 namespace RALSAREL.Common.Helpers
 {

@@ -4,11 +4,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Business.Transactions.Equipment;
-using RALSAREL.Common.BusinessMessages.Equipment;
-using RALSAREL.Common.Objects.DatabaseTypes.Management.AuthorizeTypes;
-using RALSAREL.Common.Objects.DatabaseTypes.Management.File;
-using RALSAREL.Business.Transactions.Current;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10DefinitionsPatientPair
 {

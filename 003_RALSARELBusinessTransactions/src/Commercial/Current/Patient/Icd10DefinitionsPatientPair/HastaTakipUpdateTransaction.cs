@@ -6,11 +6,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Business.Transactions.Equipment;
-using RALSAREL.Common.BusinessMessages.Equipment;
-using RALSAREL.Common.Objects.Equipment;
-using RALSAREL.Common.Objects.DatabaseTypes.Management.AuthorizeTypes;
-using RALSAREL.Common.Objects.DatabaseTypes.Management.File;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10DefinitionsPatientPair
 {

@@ -4,7 +4,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
-using RALSAREL.Common.Objects.DatabaseTypes.Management.AuthorizeTypes;
 using RALSAREL.Common.Objects.Enums;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentGroup

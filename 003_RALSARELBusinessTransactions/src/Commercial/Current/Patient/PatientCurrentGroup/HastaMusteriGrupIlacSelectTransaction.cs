@@ -5,8 +5,6 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Common.BusinessMessages.Current;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.Objects.DatabaseTypes.Mediclaim.Pharmacy;
-using RALSAREL.Common.Objects.DatabaseTypes;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientCurrentGroup
 {

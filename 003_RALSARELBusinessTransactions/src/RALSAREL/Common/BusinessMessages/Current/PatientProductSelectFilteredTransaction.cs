@@ -1,8 +1,5 @@
 using RALSAREL.Business.Transactions;
-using RALSAREL.Business.Transactions.BaseClasses.Extensions;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.BusinessMessages.CrossCutting.UserMessages;
-using RALSAREL.Common.BusinessMessages.CrossCutting.Util;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
@@ -33,7 +30,7 @@ namespace RALSAREL.Common.BusinessMessages.Current
             var response = new PatientProductSelectFilteredResponse();
             var tableList = new List<ralsarel_view_dozaj_takip_for_report>();
 
-            var reader = DependencyController.Build.GetCommandExecuter(true);
+            var reader = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var parameters = new ParameterBag();

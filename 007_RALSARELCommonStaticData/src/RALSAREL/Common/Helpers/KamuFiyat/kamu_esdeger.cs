@@ -1,4 +1,3 @@
-using RALSAREL.Common.Helpers.Sistem;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData.CariSelect;

@@ -1,6 +1,0 @@
-namespace RALSAREL.Common.StaticData
-{
-    public partial class Styles
-    {
-    }
-}

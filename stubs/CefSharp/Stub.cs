@@ -1,0 +1,2 @@
+// Stand-in for CefSharp (not served): see README.
+namespace CefSharp { }

@@ -1,0 +1,2 @@
+// Stand-in for DotNetBrowser (not served): see README.
+namespace DotNetBrowser { }
