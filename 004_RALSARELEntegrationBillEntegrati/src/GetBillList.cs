@@ -35,7 +35,7 @@ namespace RALSAREL.Entegration.Bill.Entegration
 
             // The module is picked after the version switch, so a changed ServiceVer can change
             // which lister is used.
-            Common.Objects.Commercial.Bill.BaseBillListerGetter Getter = ModuleSelector.GetBillListerModule(Request);
+            Common.Objects.Commercial.Bill.BaseBillListGetter Getter = ModuleSelector.GetBillListerModule(Request);
             if (Getter == null) return null;
 
 

@@ -2,6 +2,7 @@ using RALSAREL.Common.StaticData.Ayarlar;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
 
 namespace RALSAREL.Entegration.EFaturaEntegrasyon
 {

@@ -78,7 +78,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
         /// </summary>
         public static EInvoice XmlToEInvoice(string xml)
         {
-            Invoice.InvoiceType invoiceObj = xml.Deserialize<Invoice.InvoiceType>();
+            Invoice.InvoiceType invoiceObj = Serializer.Deserialize<Invoice.InvoiceType>(xml);
 
             // Enum.Parse is case-sensitive here and throws ArgumentException when the profile text
             // matches no EInvoiceProfileCode member.

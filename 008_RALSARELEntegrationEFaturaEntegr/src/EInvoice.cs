@@ -1,4 +1,3 @@
-using RALSAREL.Common.Enums;
 using System;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -13,15 +12,13 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Constant;
 using System.Text;
 using System.Text.RegularExpressions;
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
 
 namespace RALSAREL.Entegration.EFaturaEntegrasyon
 {
     //BELGE MODEL CLASS'I
     public partial class EInvoice
     {
-        #region Variables
-        private static readonly RalsarelLogger log = new RalsarelLogger();
-        #endregion
 
         #region Properties
         /// <summary>

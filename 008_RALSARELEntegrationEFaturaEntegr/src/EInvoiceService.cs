@@ -54,17 +54,17 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             {
                 return Services[EczaneAyarlari.Ayarlar.efatura_firma];
             }
-            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RalsarelAyarlarKeyValue.EInvoiceFirma.EInvoiceKolaySoft))
+            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RALSAREL.Common.StaticData.Tipler.EFaturaKolaysoft))
             {
                 Services.Add(EczaneAyarlari.Ayarlar.efatura_firma, new EInvoiceKolaySoftService());
                 return Services[EczaneAyarlari.Ayarlar.efatura_firma];
             }
-            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RalsarelAyarlarKeyValue.EInvoiceFirma.EInvoiceEDM))
+            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RALSAREL.Common.StaticData.Tipler.EFaturaEdm))
             {
                 Services.Add(EczaneAyarlari.Ayarlar.efatura_firma, new Services.EInvoiceEDMService());
                 return Services[EczaneAyarlari.Ayarlar.efatura_firma];
             }
-            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RalsarelAyarlarKeyValue.EInvoiceFirma.EInvoiceTurkcell))
+            else if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RALSAREL.Common.StaticData.Tipler.EFaturaTurkcell))
             {
                 Services.Add(EczaneAyarlari.Ayarlar.efatura_firma, new Services.EInvoiceTurkcellService());
                 return Services[EczaneAyarlari.Ayarlar.efatura_firma];
@@ -84,7 +84,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             if (string.IsNullOrEmpty(destinationUrn))
             {
                 if (!eFatura.isEArchive()) throw new EInvoiceException(" İlgili tckn/vkn için gönderici etiketi boş olamaz.");
-                if (eFatura.GonderimTuru == EArsivGonderimTuru.ELEKTRONIK && string.IsNullOrEmpty(eFatura.CustomerInfo.ElectronicMail))
+                if (eFatura.GonderimTuru == Models.EArsivGonderimTuru.ELEKTRONIK && string.IsNullOrEmpty(eFatura.CustomerInfo.ElectronicMail))
                 {
                     throw new EInvoiceException("Elektronik e-arşiv faturasında e-posta adresi boş olamaz.");
                 }

@@ -221,7 +221,7 @@ namespace RALSAREL.Entegration.Medula
         }
 
 
-        public void StartInnerAsBlock(RALSAREL.Entegration.Medula.Helper.Model.targetpack tp, int loopAdder, bool addAsBlock)
+        public void StartInnerAsBlock(RALSAREL.Entegration.Medula.Helper.Model.targetpack tp, int loopAdder, bool addAsBlock = true)
         {
 
             // Starts from the whole page. The container match then narrows dumbHtml to its inner

@@ -204,7 +204,7 @@ namespace RALSAREL.Entegration.SMSEntegration
             {
                 MesajPaneli.Business.smsData _smsBusiness = new smsData()
                 {
-                    user = new UserInfo(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi,
+                    user = new MesajPaneli.Models.JsonPostModels.UserInfo(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi,
                         RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre)
                 };
                 ReturnValue _returnValue =

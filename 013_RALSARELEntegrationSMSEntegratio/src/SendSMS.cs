@@ -113,7 +113,7 @@ namespace RALSAREL.Entegration.SMSEntegration
                 {
                     // The token call sends the password in the query string; the response is read
                     // dynamically, so a missing field surfaces at runtime.
-                    var tokenGetJsonString = JsonHelper.DeserializeObject(client.DownloadString(TurkHostLink + TunnrkHostUserName + TunnrkHostPassword + "&op=get_token"));
+                    dynamic tokenGetJsonString = JsonHelper.DeserializeObject(client.DownloadString(TurkHostLink + TunnrkHostUserName + TunnrkHostPassword + "&op=get_token"));
                     TurkHostToken=tokenGetJsonString.token;                   
                 }
 
@@ -172,7 +172,7 @@ namespace RALSAREL.Entegration.SMSEntegration
                         string istekSonucu = "";
                         using (var client = new System.Net.WebClient())
                         {
-                            var JsonData = JsonHelper.DeserializeObject(client.DownloadString(turFinalLink));
+                            dynamic JsonData = JsonHelper.DeserializeObject(client.DownloadString(turFinalLink));
                             istekSonucu = JsonData.status;
                         }
 

@@ -160,6 +160,7 @@ namespace DevExpress.Utils.Animation
     {
         public Control Control { get; set; }
         public FadeTransition TransitionType { get; set; }
+        public DefaultBoolean ShowWaitingIndicator { get; set; }
     }
 
     public class FadeTransition { }
@@ -170,6 +171,7 @@ namespace DevExpress.Utils.Animation
         public TransitionManager() { }
         public TransitionManager(IContainer container) { container?.Add(this); }
         public int FrameInterval { get; set; }
+        public bool IsTransition { get; private set; }
         public List<Transition> Transitions { get; } = new List<Transition>();
         public void StartTransition(Control control) { }
         public void EndTransition() { }

@@ -42,6 +42,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormBorderEffect FormBorderEffect { get; set; }
         public bool AllowFormSkin { get; set; } = true;
+        public bool CloseBox { get { return ControlBox; } set { ControlBox = value; } }
     }
 
     public class XtraUserControl : UserControl

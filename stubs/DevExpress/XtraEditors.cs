@@ -263,6 +263,10 @@ namespace DevExpress.XtraEditors
             set { _autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; }
         }
         public bool AllowHtmlString { get; set; }
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public bool ShowLineShadow { get; set; }
         public bool LineVisible { get; set; }
         public LineLocation LineLocation { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -329,11 +333,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+        public double ZoomAccelerationFactor { get; set; } = 1;
+        public PictureSizeMode SizeMode { get; set; }
+    }
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+
     public class PictureEdit : PictureBox
     {
         public PictureEdit() { SizeMode = PictureBoxSizeMode.Zoom; }
         public object EditValue { get { return Image; } set { Image = value as Image; } }
-        public RepositoryItem Properties { get; } = new RepositoryItem();
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem { }

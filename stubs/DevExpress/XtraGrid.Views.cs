@@ -342,6 +342,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
+        public int BestFitMaxRowCount { get; set; } = -1;
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
     public class OptionsMenu
@@ -354,6 +355,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
         public bool ShowSplitItem { get; set; } = true;
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
     }
     public class OptionsPrint { public bool PrintFooter { get; set; } = true; public bool PrintHeader { get; set; } = true; }
     public class OptionsCustomization { public bool AllowColumnResizing { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; }

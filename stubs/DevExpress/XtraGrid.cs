@@ -161,6 +161,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
     }
 
     public class OptionsColumnFilter
@@ -191,6 +192,12 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem RealColumnEdit => ColumnEdit ?? new RepositoryItemTextEdit();
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
+        /// <summary>The width that shows every cell of the column.</summary>
+        public int GetBestWidth()
+        {
+            var col = View?.GridControl?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == this);
+            return col?.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) ?? Width;
+        }
         public string GetCaption() => string.IsNullOrEmpty(Caption) ? FieldName : Caption;
 
         public int VisibleIndex

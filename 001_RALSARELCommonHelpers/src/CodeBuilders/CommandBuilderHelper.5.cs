@@ -1,13 +1,6 @@
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.DataBaseTypes.CustomTypes;
-using RALSAREL.Common.Objects.DTOs.JSON;
-using RALSAREL.Common.Objects.DTOs.JSON.GSS;
-using RALSAREL.Common.Objects.DTOs.JSON.Request;
-using RALSAREL.Common.Objects.Medula.MedulaGonderSonuc;
-using RALSAREL.Common.Objects.Medula.MedulaReceteKarekodGonderSonuc;
-using RALSAREL.Common.Objects.Medula.MedulaSgkIslemVeriGirisiSonuc;
-using RALSAREL.Common.Objects.MSSDataObjets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using System.Collections.Generic;

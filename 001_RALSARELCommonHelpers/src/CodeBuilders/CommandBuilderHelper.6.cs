@@ -1,5 +1,4 @@
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
-using RALSAREL.Common.Extensions;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;

@@ -10,7 +10,13 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
 {
     public static class CommonCodeBuilderMethods
     {
-        public static string InsertItemParamaterGenerate(DataBaseTypes InsertObject, string DependedFieldName, object DependedFieldValue, bool GetBase = false)
+        private const string PrimaryKeyColumn = "id";
+
+        /// <summary>
+        /// replacePrimaryKeyColumn: the key column "id", unless it is the depended field, goes as
+        /// NULL, so the database function gives the row its key.
+        /// </summary>
+        public static string InsertItemParamaterGenerate(DataBaseTypes InsertObject, string DependedFieldName, object DependedFieldValue, bool GetBase = false, bool replacePrimaryKeyColumn = false)
         {
             var ins = string.Empty;
             PropertyInfo[] propSet;
@@ -44,6 +50,10 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 if (DependedFieldName != null && pro.Name == DependedFieldName)
                 {
                     parmAdd = GetValueString(DependedFieldValue,true);
+                }
+                else if (replacePrimaryKeyColumn && pro.Name == PrimaryKeyColumn)
+                {
+                    parmAdd = "NULL";
                 }
                 else
                 {
@@ -115,7 +125,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             return sb.ToString();
         }
 
-        public static string InsertItemParamaterGenerate(DataBaseTypes InsertObject, List<string> DependedFieldNameList, List<object> DependedFieldValueList, bool GetBase = false)
+        public static string InsertItemParamaterGenerate(DataBaseTypes InsertObject, List<string> DependedFieldNameList = null, List<object> DependedFieldValueList = null, bool GetBase = false, bool replacePrimaryKeyColumn = false)
         {
             var ins = string.Empty;
 
@@ -138,6 +148,10 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 {
                     var index = DependedFieldNameList.IndexOf(pro.Name);
                     parmAdd = GetValueString(DependedFieldValueList[index],true);
+                }
+                else if (replacePrimaryKeyColumn && pro.Name == PrimaryKeyColumn)
+                {
+                    parmAdd = "NULL";
                 }
                 else
                 {
@@ -196,7 +210,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             return result;
         }
 
-        public static string InsertArrayItemParamaterGenerate(List<DataBaseTypes> InsertObjectList, List<string> DependedFieldNameList, List<object> DependedFieldValueList, bool GetBase = false)
+        public static string InsertArrayItemParamaterGenerate(List<DataBaseTypes> InsertObjectList, List<string> DependedFieldNameList = null, List<object> DependedFieldValueList = null, bool GetBase = false)
         {
             var result = "ARRAY[";
 

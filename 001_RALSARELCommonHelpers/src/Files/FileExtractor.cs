@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using RALSAREL.Common.Objects.Logs;
-using SevenZip;
+using SharpSevenZip;
 
 namespace RALSAREL.Common.Helpers.Files
 {
@@ -16,12 +16,12 @@ namespace RALSAREL.Common.Helpers.Files
         {
             // The native library path is relative, so it resolves against the process working
             // directory and not the assembly folder.
-            SevenZipBase.SetLibraryPath("Resources\\7z.dll");
+            SharpSevenZipBase.SetLibraryPath("Resources\\7z.dll");
             Log.Info("[ExtractZipContent] - Dosya çıkartılıyor: {0}", zipFilePath);
             try
             {
 
-                using (var extractor = new SevenZipExtractor(zipFilePath))
+                using (var extractor = new SharpSevenZipExtractor(zipFilePath))
                 {
                     using (var ms = new MemoryStream())
                     {
@@ -47,12 +47,12 @@ namespace RALSAREL.Common.Helpers.Files
         /// </summary>
         public void Extract7ZipFiles(string zipFilePath, string outputDir, params string[] extractFilePaths)
         {
-            SevenZipBase.SetLibraryPath("Resources\\7z.dll");
+            SharpSevenZipBase.SetLibraryPath("Resources\\7z.dll");
             Log.Info("[ExtractZipContent] - Dosya çıkartılıyor: {0}", zipFilePath);
             try
             {
 
-                using (var extractor = new SevenZipExtractor(zipFilePath))
+                using (var extractor = new SharpSevenZipExtractor(zipFilePath))
                 {
                     using (var ms = new MemoryStream())
                     {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common
         {
             UrunEsdegerleriniGetirRequest request = RequestMessage as UrunEsdegerleriniGetirRequest;
             UrunEsdegerleriniGetirResponse response = new UrunEsdegerleriniGetirResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();
@@ -29,10 +29,10 @@ namespace RALSAREL.Business.Transactions.Common
                 // empty list with success.
                 switch (request.Esdegerlik)
                 {
-                    case EsdegerlikTipi.NONE:
+                    case EsdegerlikTipi.Esdeger:
                         result = executer.ExecuteSpReader("fun_mustahzar_temel_get_esdeger_list", parameters);
                         break;
-                    case EsdegerlikTipi.ETKIN_MADDE:
+                    case EsdegerlikTipi.EtkenMadde:
                         // The active-ingredient case asks the external service for the product's
                         // ingredients, then for each ingredient collects the packaged products by
                         // barcode and maps them to local products.
@@ -70,10 +70,10 @@ namespace RALSAREL.Business.Transactions.Common
                         // When the service returns no ingredients, control falls through with an
                         // empty result and the response is an empty list.
                         break;
-                    case EsdegerlikTipi.ATC:
+                    case EsdegerlikTipi.ATCGrup:
                         result = executer.ExecuteSpReader("fun_mustahzar_temel_get_atc_list", parameters);
                         break;
-                    case EsdegerlikTipi.SGK_FIYATMIKTAR_GRUP_NO:
+                    case EsdegerlikTipi.FMGGrup:
                         result = executer.ExecuteSpReader("fun_mustahzar_temel_get_fmg_list", parameters);
                         break;
                 }

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Common
         {
             GetUrunByFaturaIdRequest request = RequestMessage as GetUrunByFaturaIdRequest;
             GetUrunByFaturaIdResponse response = new GetUrunByFaturaIdResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Common
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter(true);
+                var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag parameters = new ParameterBag();
                 parameters.AddNewParameter("_urun_id", request.id);
                 var result = executer.ExecuteSpReader("fun_qr_code_manuel_selectbyurunid", parameters);

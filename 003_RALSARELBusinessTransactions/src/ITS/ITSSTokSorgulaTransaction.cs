@@ -1,4 +1,5 @@
 using System;
+using StokDurumBilgi = RALSAREL.Common.BusinessMessages.ITS.Info.StokDurumBilgi;
 using System.Collections.Generic;
 using System.Linq;
 using RALSAREL.Common.BusinessMessages;
@@ -86,19 +87,19 @@ namespace RALSAREL.Business.Transactions.ITS
             {
                 decimal NoInfo=0;
                 decimal GLNno=0;
-               string glnInfo=Ayarlar.EczaneAyarlari.Ayarlar.its_aciklama;
-               string its_pass = Ayarlar.EczaneAyarlari.Ayarlar.its_sifre;
-               NoInfo=ConvertHelper.StrToDecimal(Ayarlar.EczaneAyarlari.Ayarlar.its_kullanici_adi);
-               GLNno=ConvertHelper.StrToDecimal(Ayarlar.EczaneAyarlari.Ayarlar.gln_no);
+               string glnInfo=RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_aciklama;
+               string its_pass = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_sifre;
+               NoInfo=ConvertHelper.StrToDecimal(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_kullanici_adi);
+               GLNno=ConvertHelper.StrToDecimal(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.gln_no);
                _itsUser = new ITSUser(NoInfo, GLNno, glnInfo, its_pass, ITSUserType.Eczane);
                 string excMessage=  CheckItsInfoGetExceptionMessage(_itsUser);
                 if (excMessage!=string.Empty)
                 {
-                    throw new RALSARELException(ExceptionIDs.GenericException,excMessage, true);
+                    throw new RALSARELException(0,excMessage, true);
                 
                 
                 }
-                Ayarlar.EczaneAyarlari.CheckITSMaintance();
+                RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.CheckITSMaintance();
                 return _itsUser; 
             }
             set { _itsUser = value; }

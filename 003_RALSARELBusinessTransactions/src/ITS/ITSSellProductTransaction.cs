@@ -64,19 +64,19 @@ namespace RALSAREL.Business.Transactions.ITS
             {
                 decimal NoInfo=0;
                 decimal GLNno=0;
-               string glnInfo=Ayarlar.EczaneAyarlari.Ayarlar.its_aciklama;
-               string its_pass = Ayarlar.EczaneAyarlari.Ayarlar.its_sifre;
-               NoInfo=ConvertHelper.StrToDecimal(Ayarlar.EczaneAyarlari.Ayarlar.its_kullanici_adi);
-               GLNno=ConvertHelper.StrToDecimal(Ayarlar.EczaneAyarlari.Ayarlar.gln_no);
+               string glnInfo=RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_aciklama;
+               string its_pass = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_sifre;
+               NoInfo=ConvertHelper.StrToDecimal(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.its_kullanici_adi);
+               GLNno=ConvertHelper.StrToDecimal(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.gln_no);
                _itsUser = new ITSUser(NoInfo, GLNno, glnInfo, its_pass, ITSUserType.Eczane);
                 string excMessage=  CheckItsInfoGetExceptionMessage(_itsUser);
                 if (excMessage!=string.Empty)
                 {
-                    throw new RALSARELException(ExceptionIDs.GenericException,excMessage, true);
+                    throw new RALSARELException(0,excMessage, true);
                 
                 
                 }
-                Ayarlar.EczaneAyarlari.CheckITSMaintance();
+                RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.CheckITSMaintance();
                 return _itsUser; 
             }
             // A value set here is overwritten by the next get, because the getter always rebuilds

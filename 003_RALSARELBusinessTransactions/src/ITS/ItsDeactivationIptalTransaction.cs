@@ -82,7 +82,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 var exceptionMsg = CheckItsInfoGetExceptionMessage(_itsUser);
                 if (exceptionMsg != string.Empty)
                 {
-                    throw new RALSARELException(ExceptionCodes.ItsInformationMissing, exceptionMsg, true);
+                    throw new RALSARELException(0, exceptionMsg, true);
                 }
 
                 EczaneAyarlari.CheckITSMaintance();
@@ -135,7 +135,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     // update and post operations.
                     try
                     {
-                        itsResult = EntegrationClasses.DeaktivasyonIptal.ServiceEntegration(deaktivasyonIptalRequest);
+                        itsResult = DeaktivasyonIptal.ServiceEntegration(deaktivasyonIptalRequest);
                     }
                     catch (Exception e)
                     {
@@ -227,7 +227,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     aciklama = $"  Deaktive iptal edilen karekodlar: {qrCodeStr}",
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = (int)SystemOperationTypes.ITSDeaktivasyonIptal,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.ITSDeaktivasyonIptal,
                     target_id = -1,
                     transaction_name = "ITSDeactivationIptalTransaction"
                 };

@@ -108,7 +108,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 // slightly.
                 userLog.log_date = DateTime.Now;
                 userLog.log_time = DateTime.Now;
-                userLog.operation_type = (int)LogOperationType.KampanyaSilindi;
+                userLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KampanyaSilme;
                 userLog.target_id = logObject.id;
                 userLog.obj_name = logObject.adi;
                 userLog.other = "Kampanya Silindi";

@@ -206,7 +206,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 userLog.aciklama = aciklama;
                 userLog.log_date = DateTime.Now;
                 userLog.log_time = DateTime.Now;
-                userLog.operation_type = (int)LogOperationType.KampanyaEklendi;
+                userLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KampanyaEkleme;
                 userLog.target_id = logObject.id;
                 userLog.obj_name = logObject.adi;
                 userLog.other = "Kampanya Ekle";

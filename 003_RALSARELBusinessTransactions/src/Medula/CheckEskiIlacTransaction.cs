@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyManager.Build.GetCommandExecuter(true);
+                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag _parameterBag = new ParameterBag();
 
                 // The list goes as the special medula_recete_no_list type, so the whole batch

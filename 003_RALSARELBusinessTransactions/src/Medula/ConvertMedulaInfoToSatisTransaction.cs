@@ -29,7 +29,7 @@ using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Common.StaticData.CariSelect.Objects;
-using RALSAREL.Common.StaticData.MedulaStatic;
+using static RALSAREL.Common.StaticData.MedulaStatic;
 using RALSAREL.Data.DBExecuter;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Medula
             ObjectSelectByIdRequest Request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
 
-            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyManager.Build.GetCommandExecuter(true);
+            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag _parameterBag = new ParameterBag();

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyManager.Build.GetCommandExecuter(true);
+                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag _parameterBag = new ParameterBag();
 
                 _parameterBag.AddNewParameter(CS_PARAMETER_RECETE_NO, request.ReceteNo, false);

@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
             try
             {
-                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyManager.Build.GetCommandExecuter(true);
+                Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag _parameterBag = new ParameterBag();
 
                 // Here the list is handed over as it stands, while CheckEskiIlacTransaction

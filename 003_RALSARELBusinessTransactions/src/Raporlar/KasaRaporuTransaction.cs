@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Raporlar
             request.endDate = ConvertHelper.DateMinDateFixer(request.endDate);
             request.startDate = ConvertHelper.DateMinDateFixer(request.startDate);
 
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

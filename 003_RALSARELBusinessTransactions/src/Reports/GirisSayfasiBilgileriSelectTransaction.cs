@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Reports
         {
             var response = new ObjectSelectAllResponse();
 
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // The function is called with an empty parameter bag, so it works out its own

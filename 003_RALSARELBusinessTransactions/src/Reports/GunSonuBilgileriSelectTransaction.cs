@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Reports
             // throws straight to the caller.
             var request = (ObjectSelectByDateRequest)RequestMessage;
 
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

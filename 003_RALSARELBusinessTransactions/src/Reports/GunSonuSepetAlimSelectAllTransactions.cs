@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Reports
 
             var request = (ObjectSelectByDateRequest)requestMessage;
 
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

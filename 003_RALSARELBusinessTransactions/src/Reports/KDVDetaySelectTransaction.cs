@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Reports
             // the try and is reported as a failure.
             KdvDetayRaporRequest req = RequestMessage as KdvDetayRaporRequest;
             ObjectSelectAllResponse res = new ObjectSelectAllResponse();
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Reports
             request.BaslangicTarih = ConvertHelper.DateMinDateFixer(request.BaslangicTarih);
             request.BitisTarih = ConvertHelper.DateMaxDateFixer(request.BitisTarih);
 
-            var db = DependencyController.Build.GetCommandExecuter();
+            var db = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

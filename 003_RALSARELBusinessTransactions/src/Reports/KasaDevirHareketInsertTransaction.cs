@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Reports
             }
             // The executer is created outside the try block, so a failure while building it is not
             // turned into a failed response.
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

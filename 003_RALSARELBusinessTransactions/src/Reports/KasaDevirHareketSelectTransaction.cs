@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Reports
             // after the call.
             req.tarihBitis = RALSAREL.Common.Helpers.ConvertHelper.DateMaxDateFixer(req.tarihBitis);
 
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

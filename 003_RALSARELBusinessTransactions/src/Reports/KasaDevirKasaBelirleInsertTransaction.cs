@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Reports
                 return res;
             }
 
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Reports
             // There is no request check, so even a null request runs the query.
             ObjectSelectAllResponse res = new ObjectSelectAllResponse();
            
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // The stored function takes no arguments, so the parameter bag stays empty.

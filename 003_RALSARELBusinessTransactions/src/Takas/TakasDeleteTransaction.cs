@@ -80,7 +80,7 @@ namespace RALSAREL.Business.Transactions.Takas
                 var log = new ralsarel_tbl_user_log();
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)FormOperationLogTypes.DeleteTakas;
+                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.TakasSilme;
                 log.obj_name = LogItem.carikisaadi != null ? LogItem.carikisaadi : "";
                 log.other = LogItem.karekodbilgi;
                 log.aciklama = string.Format("{2} | {0} - {1}", LogItem.carikisaadi, LogItem.takas_aciklama, takasTipiMetni);

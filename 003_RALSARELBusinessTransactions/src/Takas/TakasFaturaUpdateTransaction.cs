@@ -153,7 +153,7 @@ namespace RALSAREL.Business.Transactions.Takas
                                                             takasTip);
                 objUserLog.log_date = DateTime.Now;
                 objUserLog.log_time = DateTime.Now;
-                objUserLog.operation_type = (int)OperationTypes.TakasDuzenleme;
+                objUserLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.TakasDuzenleme;
                 // Unlike the description above, a null account name is replaced with an empty
                 // string here.
                 objUserLog.obj_name = LogItem.carikisaadi != null ? LogItem.carikisaadi : "";

@@ -165,7 +165,7 @@ namespace RALSAREL.Business.Transactions.Takas
                 ralsarel_tbl_user_log.aciklama = string.Format("{2} | {0} - {1}", LogItem.carikisaadi, LogItem.takas_aciklama, logBilgi);
                 ralsarel_tbl_user_log.log_date = DateTime.Now;
                 ralsarel_tbl_user_log.log_time = DateTime.Now;
-                ralsarel_tbl_user_log.operation_type = (int)FormOperationLogTypes.InsertTakas;
+                ralsarel_tbl_user_log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.TakasEkleme;
                 ralsarel_tbl_user_log.obj_name = LogItem.carikisaadi != null ? LogItem.carikisaadi : "";
                 ralsarel_tbl_user_log.target_id = TargetId;
                 ralsarel_tbl_user_log.transaction_name = "TakasInsertTransaction";

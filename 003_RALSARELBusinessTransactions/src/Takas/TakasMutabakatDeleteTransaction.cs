@@ -99,7 +99,7 @@ namespace RALSAREL.Business.Transactions.Takas
                                                             _takasMutabakatId);
                 objUserLog.log_date = DateTime.Now;
                 objUserLog.log_time = DateTime.Now;
-                objUserLog.operation_type = (int)OperationTypes.TakasMutabakatIptal;//İşlem tipi
+                objUserLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.TakasMutabakatIptal;//İşlem tipi
                 objUserLog.target_id = _takasMutabakatId;
                 // A cancel carries no amount, so the price is recorded as zero.
                 objUserLog.obj_price = decimal.Zero;

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Takas
             ulog.aciklama = string.Format("Takas Mutabakat Iptal Id: {0}", takasMutabakatId);
             ulog.log_date = DateTime.Now;
             ulog.log_time = DateTime.Now;
-            ulog.operation_type = (int)FormOperationLogTypes.TakasMutabakatIptal;
+            ulog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.TakasMutabakatIptal;
             ulog.target_id = takasMutabakatId;
             ulog.transaction_name = "TakasInsertTransaction";
             TransactionLogs.Add(ulog);

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Takas
                 TakasParameters.AddNewParameter(@"_uts_bilgi", CurrentRequest.UtsBilgi);
                 
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_TAKAS_FATURA_SELECTBYFILTER, TakasParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_takas_fatura_selectbyfilter, TakasParameters);
 
                 // Success is set before mapping, so a mapping failure is still caught and turns it
                 // back to false.

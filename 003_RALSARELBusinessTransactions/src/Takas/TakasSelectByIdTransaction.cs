@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Takas
 
                 TakasParameters.AddNewParameter(CS_SELECT_PARAMETER, Id);
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_TAKAS_SELECT, TakasParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_takas_select, TakasParameters);
 
                 if (result.HasValue)
                 {

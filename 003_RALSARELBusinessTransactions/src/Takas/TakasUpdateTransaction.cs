@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Takas
                 // function.
                 ParameterBag UpdateTakasParameters = UpdateParametersBuilder.Build(UpdateTakas);
                 
-                var result = DataBaseExecuter.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_TAKAS_UPDATE, UpdateTakasParameters);
+                var result = DataBaseExecuter.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_takas_update, UpdateTakasParameters);
                 
                 // Success relies only on the call not throwing, because the function's result is
                 // not read.

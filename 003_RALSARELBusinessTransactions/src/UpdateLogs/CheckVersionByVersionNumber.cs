@@ -2,7 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.UpdateLogs;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.Constants;
-using RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari;
+using static RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari;
 using RALSAREL.Entegration.UpdateServiceEntegration;
 using System;
 using System.Collections.Generic;
@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.UpdateLogs
                         if (dbUpdates != null && dbUpdates.Any())
                         {
                             var lst = new List<DBUpdateInfo>();
-                            foreach (UpdateService.DatabaseUpdateUrl kibrisUpdateResponse in dbUpdates)
+                            foreach (RALSAREL.Entegration.UpdateServiceEntegration.UpdateService.DatabaseUpdateUrl kibrisUpdateResponse in dbUpdates)
                             {
                                 lst.Add(new DBUpdateInfo()
                                 {

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.UpdateLogs
 
                     response.Announcements = new System.Collections.Generic.List<RalsarelAnnouncement>();
                     response.IsTransactionSuccess = true;
-                    foreach (UpdateService.Announcement ralsarelAnnouncement in result.AnnouncementList)
+                    foreach (RALSAREL.Entegration.UpdateServiceEntegration.UpdateService.Announcement ralsarelAnnouncement in result.AnnouncementList)
                     {
                         var responseAnnouncement = new RalsarelAnnouncement()
                         {

@@ -1,7 +1,7 @@
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Mustahzar;
-using RALSAREL.Common.Objects.BusinessMessages.Mustahzar.UrunFiltreObjects;
+using static RALSAREL.Common.Objects.BusinessMessages.Mustahzar.UrunFiltreObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data;

@@ -3,6 +3,7 @@ using RALSAREL.Common.Helpers.Mustahzar;
 using RALSAREL.Common.Objects;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Filters;
+using AramaTipi = RALSAREL.Common.Objects.Filters.AramaTipi;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData.CariSelect.Helpers;
 using RALSAREL.Common.StaticData.CariSelect.Objects;

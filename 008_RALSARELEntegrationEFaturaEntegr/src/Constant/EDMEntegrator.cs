@@ -1,3 +1,5 @@
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
+
 namespace RALSAREL.Entegration.EFaturaEntegrasyon.Constant
 {
     class EDMEntegrator: EFaturaEntegrator

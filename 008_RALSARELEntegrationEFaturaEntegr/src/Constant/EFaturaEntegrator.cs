@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Entities;
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
 
 namespace RALSAREL.Entegration.EFaturaEntegrasyon.Constant
 {

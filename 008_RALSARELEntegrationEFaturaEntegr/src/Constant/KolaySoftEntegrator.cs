@@ -1,5 +1,7 @@
 using System.Xml;
 
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
+
 namespace RALSAREL.Entegration.EFaturaEntegrasyon.Constant
 {
     class KolaySoftEntegrator: EFaturaEntegrator

@@ -1,5 +1,7 @@
 using RALSAREL.Entegration.EFaturaEntegrasyon.Constant;
 
+using Invoice = RALSAREL.Entegration.EfaturaEDM.Invoice;
+
 namespace RALSAREL.Entegration.EFaturaEntegrasyon.Entities
 {
     public class TurkcellEfaturaEntegrator: EFaturaEntegrator

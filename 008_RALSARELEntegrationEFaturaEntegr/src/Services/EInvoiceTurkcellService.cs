@@ -2,7 +2,7 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.Encryption;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData.Ayarlar;
-using RALSAREL.Entegration.EFaturaEntegrasyon.Enums.EFaturaKolaysoftEnum;
+using static RALSAREL.Entegration.EFaturaEntegrasyon.Enums.EFaturaKolaysoftEnum;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Extentions;
 using RALSAREL.Entegration.EFaturaEntegrasyon.InvoiceService;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Models;
@@ -65,7 +65,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             }
             catch (EInvoiceNotSupportedException ex)
             {
-                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, description: ex.Message);
+                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, statusDesc: ex.Message);
             }
         }
 
@@ -144,7 +144,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
         public override List<RalsarelResponseDocument> GetInvoiceList(EInvoiceQueryRequest queryRequest)
         {
-            if (queryRequest.InvoiceType == InvoiceTypeEnum.EFatura)
+            if (queryRequest.InvoiceType == EFaturaTuru.EFATURA)
             {
                 return EFaturaGetlist(queryRequest);
             }
@@ -207,7 +207,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
                 // Tarih tipine göre kategori
                 string dateCategory, dateLabel;
-                if (request.DateType == DateTypeEnum.InvoiceDate)
+                if (request.DateType == EFaturaTarihTuru.FaturaTarihi)
                 {
                     dateCategory = "ExecutionDate";
                     dateLabel = "Fatura Tarihi";
@@ -265,7 +265,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 var filters = BuildCommonFilters(isArchived: false, minStatus: StatusValue);
 
                 string dateCategory, dateLabel;
-                if (request.DateType == DateTypeEnum.InvoiceDate)
+                if (request.DateType == EFaturaTarihTuru.FaturaTarihi)
                 {
                     dateCategory = "ExecutionDate";
                     dateLabel = "Fatura Tarihi";
@@ -438,7 +438,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 var filters = BuildCommonFilters(isArchived: false, minStatus: StatusValue);
 
                 string dateCategory, dateLabel;
-                if (request.DateType == DateTypeEnum.InvoiceDate)
+                if (request.DateType == EFaturaTarihTuru.FaturaTarihi)
                 {
                     dateCategory = "ExecutionDate";
                     dateLabel = "Fatura Tarihi";
@@ -615,7 +615,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             var otherFilter = new List<TurkcellDynamicFilter>();
 
             string dateCategory, dateLabel;
-            if (request.DateType == DateTypeEnum.InvoiceDate)
+            if (request.DateType == EFaturaTarihTuru.FaturaTarihi)
             {
                 dateCategory = "ExecutionDate";
                 dateLabel = "Fatura Tarihi";
@@ -770,7 +770,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 DocumentID = invoice.invoiceNumber,
                 InvoiceStatus = (!string.IsNullOrEmpty(invoice.id) && !string.IsNullOrEmpty(invoice.invoiceNumber))
                                 ? EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.Alindi)
-                                : EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, description: invoice.status.ToString())
+                                : EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, statusDesc: invoice.status.ToString())
             };
         }
 
@@ -1004,7 +1004,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             // A null result is not guarded here and throws NullReferenceException.
             if (string.IsNullOrEmpty(result.id) || string.IsNullOrEmpty(result.invoiceNumber))
             {
-                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, description: result.uyarı?.FirstOrDefault());
+                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, statusDesc: result.uyarı?.FirstOrDefault());
             }
             return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.Alindi);
         }
@@ -1082,7 +1082,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             // that carries the first warning.
             if (string.IsNullOrEmpty(result.id) || string.IsNullOrEmpty(result.invoiceNumber))
             {
-                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, description: result.uyarı?.FirstOrDefault());
+                return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimHata, statusDesc: result.uyarı?.FirstOrDefault());
             }
             return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.Alindi);
         }

@@ -3,7 +3,6 @@ using RALSAREL.Common.Constants.MedulaConstants;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.Model;
-using RALSAREL.Entegration.Medula.Helper.Objects;
 using RALSAREL.Entegration.Medula.Helper.XML;
 using RALSAREL.Entegration.Medula.Parser.Client;
 using System;

@@ -1,15 +1,8 @@
 using RALSAREL.Business.Transactions;
-using RALSAREL.Business.Transactions.BaseClasses.Enumerators;
 using RALSAREL.Business.Transactions.Commercial.Current.Patient;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Current;
-using RALSAREL.Common.Constants.Transaction;
-using RALSAREL.Common.Helpers.DataExchange;
-using RALSAREL.Common.Helpers.StringHelpers;
-using RALSAREL.Common.Helpers.StringHelpers.Objects;
-using RALSAREL.Common.Objects.BaseObjects.Entities.Current;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData.UserHelpers;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 
 

@@ -1,6 +1,5 @@
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.Constants.Transaction;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 

@@ -1,14 +1,13 @@
 using RALSAREL.Common;
+using MedulaConstants = RALSAREL.Common.Constants.MedulaConstants;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
 using RALSAREL.Common.Constants;
-using RALSAREL.Common.GlobalVariables;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Entegration.Medula.Helper;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.Model;
-using RALSAREL.Entegration.Medula.Helper.Objects;
 using RALSAREL.Entegration.Medula.Helper.XML;
 using RALSAREL.Entegration.Medula.Parser;
 using RALSAREL.Entegration.Medula.Parser.Client;

@@ -9,9 +9,7 @@ using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Entegration.Medula.Parser.Client;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.Model;
-using RALSAREL.Entegration.Medula.Helper.FlowHelpers;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Entegration.Medula.Helper.Enums;
 
 namespace RALSAREL.Entegration.Medula.Client
 {

@@ -1,6 +1,5 @@
 using RALSAREL.Common.Objects;
 using RALSAREL.Entegration.Medula.Helper.Model;
-using RALSAREL.Entegration.Medula.Helper.Control;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.XML;
 using RALSAREL.Common.StaticData;

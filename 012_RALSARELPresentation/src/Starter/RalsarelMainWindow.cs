@@ -21,7 +21,6 @@ namespace RALSAREL.Presentation.Starter
     using System.Runtime.InteropServices;
     using System.Windows.Forms;   
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraSplashScreen;   
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using System.Reflection;    

@@ -99,6 +99,24 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 9)]
         [XmlElement("filter", Form = XmlSchemaForm.Unqualified)]
         public int filter;
+
+        public smsGonderNNV2Request()
+        {
+        }
+
+        public smsGonderNNV2Request(string username, string password, string header, string[] msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu, int filter)
+        {
+            this.username = username;
+            this.password = password;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+            this.filter = filter;
+        }
     }
 
     [MessageContract(WrapperName = "smsGonderNNV2Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -145,6 +163,25 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 10)]
         [XmlElement("appkey", Form = XmlSchemaForm.Unqualified)]
         public string appkey;
+
+        public smsGonderNNV3Request()
+        {
+        }
+
+        public smsGonderNNV3Request(string username, string password, string header, string[] msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu, int filter, string appkey)
+        {
+            this.username = username;
+            this.password = password;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+            this.filter = filter;
+            this.appkey = appkey;
+        }
     }
 
     [MessageContract(WrapperName = "smsGonderNNV3Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -188,6 +225,24 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 9)]
         [XmlElement("bayikodu", Form = XmlSchemaForm.Unqualified)]
         public string bayikodu;
+
+        public sms_gonder_1nRequest()
+        {
+        }
+
+        public sms_gonder_1nRequest(string username, string password, string company, string header, string msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu)
+        {
+            this.username = username;
+            this.password = password;
+            this.company = company;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+        }
     }
 
     [MessageContract(WrapperName = "sms_gonder_1nResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -231,6 +286,24 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 9)]
         [XmlElement("filter", Form = XmlSchemaForm.Unqualified)]
         public int filter;
+
+        public smsGonder1NV2Request()
+        {
+        }
+
+        public smsGonder1NV2Request(string username, string password, string header, string msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu, int filter)
+        {
+            this.username = username;
+            this.password = password;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+            this.filter = filter;
+        }
     }
 
     [MessageContract(WrapperName = "smsGonder1NV2Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -277,6 +350,25 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 10)]
         [XmlElement("appkey", Form = XmlSchemaForm.Unqualified)]
         public string appkey;
+
+        public smsGonder1NV3Request()
+        {
+        }
+
+        public smsGonder1NV3Request(string username, string password, string header, string msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu, int filter, string appkey)
+        {
+            this.username = username;
+            this.password = password;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+            this.filter = filter;
+            this.appkey = appkey;
+        }
     }
 
     [MessageContract(WrapperName = "smsGonder1NV3Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -296,6 +388,16 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 1)]
         [XmlElement("password", Form = XmlSchemaForm.Unqualified)]
         public string password;
+
+        public krediRequest()
+        {
+        }
+
+        public krediRequest(string username, string password)
+        {
+            this.username = username;
+            this.password = password;
+        }
     }
 
     [MessageContract(WrapperName = "krediResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -315,6 +417,16 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 1)]
         [XmlElement("password", Form = XmlSchemaForm.Unqualified)]
         public string password;
+
+        public paketkampanyaRequest()
+        {
+        }
+
+        public paketkampanyaRequest(string username, string password)
+        {
+            this.username = username;
+            this.password = password;
+        }
     }
 
     [MessageContract(WrapperName = "paketkampanyaResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -343,6 +455,19 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 4)]
         [XmlElement("version", Form = XmlSchemaForm.Unqualified)]
         public int version;
+
+        public raporRequest()
+        {
+        }
+
+        public raporRequest(string username, string password, string bulkid, int status, int version)
+        {
+            this.username = username;
+            this.password = password;
+            this.bulkid = bulkid;
+            this.status = status;
+            this.version = version;
+        }
     }
 
     [MessageContract(WrapperName = "raporResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -377,6 +502,21 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 6)]
         [XmlElement("detail", Form = XmlSchemaForm.Unqualified)]
         public int detail;
+
+        public rapor_v2Request()
+        {
+        }
+
+        public rapor_v2Request(string username, string password, string bulkid, int status, int version, string[] telno, int detail)
+        {
+            this.username = username;
+            this.password = password;
+            this.bulkid = bulkid;
+            this.status = status;
+            this.version = version;
+            this.telno = telno;
+            this.detail = detail;
+        }
     }
 
     [MessageContract(WrapperName = "rapor_v2Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -420,6 +560,24 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 9)]
         [XmlElement("detail", Form = XmlSchemaForm.Unqualified)]
         public int detail;
+
+        public raporV3Request()
+        {
+        }
+
+        public raporV3Request(string username, string password, string bulkid, string[] telno, string header, string startdate, string stopdate, int type, int status, int detail)
+        {
+            this.username = username;
+            this.password = password;
+            this.bulkid = bulkid;
+            this.telno = telno;
+            this.header = header;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.type = type;
+            this.status = status;
+            this.detail = detail;
+        }
     }
 
     [MessageContract(WrapperName = "raporV3Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -439,6 +597,16 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 1)]
         [XmlElement("password", Form = XmlSchemaForm.Unqualified)]
         public string password;
+
+        public gondericiadlariRequest()
+        {
+        }
+
+        public gondericiadlariRequest(string username, string password)
+        {
+            this.username = username;
+            this.password = password;
+        }
     }
 
     [MessageContract(WrapperName = "gondericiadlariResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -458,6 +626,16 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 1)]
         [XmlElement("password", Form = XmlSchemaForm.Unqualified)]
         public string password;
+
+        public gelensmsRequest()
+        {
+        }
+
+        public gelensmsRequest(string username, string password)
+        {
+            this.username = username;
+            this.password = password;
+        }
     }
 
     [MessageContract(WrapperName = "gelensmsResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -486,6 +664,19 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 4)]
         [XmlElement("type", Form = XmlSchemaForm.Unqualified)]
         public int type;
+
+        public gelensmsV2Request()
+        {
+        }
+
+        public gelensmsV2Request(string username, string password, string startdate, string stopdate, int type)
+        {
+            this.username = username;
+            this.password = password;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.type = type;
+        }
     }
 
     [MessageContract(WrapperName = "gelensmsV2Response", WrapperNamespace = "http://sms/", IsWrapped = true)]
@@ -529,6 +720,24 @@ namespace RALSAREL.Entegration.SMSEntegration.NetGSMWebService
         [MessageBodyMember(Namespace = "", Order = 9)]
         [XmlElement("bayikodu", Form = XmlSchemaForm.Unqualified)]
         public string bayikodu;
+
+        public sms_gonder_nnRequest()
+        {
+        }
+
+        public sms_gonder_nnRequest(string username, string password, string company, string header, string[] msg, string[] gsm, string encoding, string startdate, string stopdate, string bayikodu)
+        {
+            this.username = username;
+            this.password = password;
+            this.company = company;
+            this.header = header;
+            this.msg = msg;
+            this.gsm = gsm;
+            this.encoding = encoding;
+            this.startdate = startdate;
+            this.stopdate = stopdate;
+            this.bayikodu = bayikodu;
+        }
     }
 
     [MessageContract(WrapperName = "sms_gonder_nnResponse", WrapperNamespace = "http://sms/", IsWrapped = true)]

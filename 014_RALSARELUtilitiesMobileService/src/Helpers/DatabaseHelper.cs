@@ -1,3 +1,4 @@
+using RALSAREL.Common.Helpers;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System;

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             // The id is read before the try, so a request of another type throws out of the method
             // instead of returning a failed response.
             int deger = request.currentId;
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var pBag = new ParameterBag();

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         {
             var request = requestMessage as BorcluCariHareketGetirRequest;
             var response = new BorcluCariHareketGetirResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

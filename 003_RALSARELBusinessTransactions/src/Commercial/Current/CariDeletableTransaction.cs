@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         {
             var request = (RequestMessage as CariDeletableRequest);
             var response = new CariDeletableResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var pBag = new ParameterBag();

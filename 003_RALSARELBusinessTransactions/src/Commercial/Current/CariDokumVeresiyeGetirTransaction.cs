@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             {
                 Data.DBExecuter.DBBases.ResultBag CurrentResult;
                 Data.DBExecuter.Interfaces.ICommandExecuter CurrentExecuter;
-                CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+                CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
                 ParameterBag CurrentParameters = new ParameterBag();
                 CurrentParameters.AddNewParameter("_start_date", currentRequestMessage.Start_Date);

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
 
             ResultBag CurrentResult;
             ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             // Any exception here is swallowed and reported only through IsTransactionSuccess being
             // false, so callers must check the flag.
             try

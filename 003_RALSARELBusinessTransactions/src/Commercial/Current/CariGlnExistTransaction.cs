@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
 
             Data.DBExecuter.DBBases.ResultBag CurrentResult;
             ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag CurrentParameters = new ParameterBag();

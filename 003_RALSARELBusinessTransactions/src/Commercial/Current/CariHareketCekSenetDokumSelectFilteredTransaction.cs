@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             CariHareketCekSenetDokumSelectFilteredResponse response = new CariHareketCekSenetDokumSelectFilteredResponse();
 
             Data.DBExecuter.Interfaces.ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

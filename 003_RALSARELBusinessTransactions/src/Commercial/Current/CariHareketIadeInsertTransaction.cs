@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             var response = new CariHareketIadeResponse();
             // If the request already carries an open executer, it is reused so the refund runs
             // inside the caller's database work. Otherwise a new one is built.
-            var cmdExecuter = RequestMessage.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RequestMessage.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var cBag = new ParameterBag();

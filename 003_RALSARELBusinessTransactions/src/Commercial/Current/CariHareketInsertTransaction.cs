@@ -48,7 +48,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             ICommandExecuter CurrentExecuter;
             // Reusing an executer supplied on the request lets this insert run inside the caller's
             // open database work.
-            CurrentExecuter = RequestMessage.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RequestMessage.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             try
             {
                 Data.DBExecuter.Interfaces.ICommandExecuter CurrentExecuter =
-                    DependencyController.Build.GetCommandExecuter();
+                    RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
                 ParameterBag CurrentParameters = new ParameterBag();

@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             var islemTipi = TransactionRequestMessage.islemTipi;
 
             ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

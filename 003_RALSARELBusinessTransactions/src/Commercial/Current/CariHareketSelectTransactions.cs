@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
 
             ResultBag CurrentResult;
             ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -121,7 +121,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
 
             ResultBag CurrentResult;
             ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

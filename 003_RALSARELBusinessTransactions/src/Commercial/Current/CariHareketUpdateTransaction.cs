@@ -9,6 +9,7 @@ using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current
 {
@@ -92,7 +93,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 // tutar -150 and odeme_tipi 1 gives "Manuel  Ödeme :   Nakit : " followed by the
                 // text of 150.
                 string cikis =
-                    (preLogHareket.islem_tipi == (int)EIslemTipi.ManuelGiris ? "Manuel " : "")
+                    (preLogHareket.islem_tipi == (int)ProjectEnums.CariHareketTipleri.ManuelGiris ? "Manuel " : "")
                     +
                     (preLogHareket.tutar < 0 ? " Ödeme :  " : "Tahsilat ")
                     +

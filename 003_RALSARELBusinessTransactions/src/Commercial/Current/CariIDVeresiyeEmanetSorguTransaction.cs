@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             CariIdVeresiyeEmanetSorguResponse response = new CariIdVeresiyeEmanetSorguResponse();
 
             Data.DBExecuter.Interfaces.ICommandExecuter CurrentExecuter;
-            CurrentExecuter = DependencyController.Build.GetCommandExecuter();
+            CurrentExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Helpers;
 using _Log = RALSAREL.Business.Transactions.Logs;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Commercial.Current
 {
@@ -44,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         {
             ObjectDeleteRequest request = RequestMessage as ObjectDeleteRequest;
             ObjectDeleteResponse response = new ObjectDeleteResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // The movement is read before the delete because afterwards it no longer exists to
@@ -83,18 +84,18 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             {
                 // Only a financial-type movement with a positive amount counts as a manual
                 // deletion, and this also selects the operation type below.
-                bool isSilmeManuel = preLogHareket.islem_tipi == (int)CurrentActionType.FinansalIslem && preLogHareket.tutar > 0;
+                bool isSilmeManuel = preLogHareket.islem_tipi == (int)ProjectEnums.CariHareketTipleri.ManuelGiris && preLogHareket.tutar > 0;
                 // A negative amount is described as a payment, and zero or positive as a
                 // collection; the amount is always written unsigned, so -150 and 150 both print as
                 // 150.
-                string logDesc = (preLogHareket.islem_tipi == (int)CurrentActionType.FinansalIslem ? "Manuel " : "")+(preLogHareket.tutar < 0 ? " Ödeme :  ": "Tahsilat ")+(isSilmeManuel ? "Silme" : "")+ (preLogHareket.odeme_tipi == (int)RALSAREL.Common.Objects.Enums.PaymentMethodType.Cash ? " Nakit : " : preLogHareket.odeme_tipi == (int)RALSAREL.Common.Objects.Enums.PaymentMethodType.CreditCard ? "Kredi Kartı :" : preLogHareket.odeme_tipi == (int)RALSAREL.Common.Objects.Enums.PaymentMethodType.Check ? "Çek :" : "") + ConvertHelper.DecimalToStr(Math.Abs(preLogHareket.tutar));
+                string logDesc = (preLogHareket.islem_tipi == (int)ProjectEnums.CariHareketTipleri.ManuelGiris ? "Manuel " : "")+(preLogHareket.tutar < 0 ? " Ödeme :  ": "Tahsilat ")+(isSilmeManuel ? "Silme" : "")+ (preLogHareket.odeme_tipi == (int)ProjectEnums.CariHareketOdemeTipi.Nakit ? " Nakit : " : preLogHareket.odeme_tipi == (int)ProjectEnums.CariHareketOdemeTipi.KrediKarti ? "Kredi Kartı :" : preLogHareket.odeme_tipi == (int)ProjectEnums.CariHareketOdemeTipi.Cek ? "Çek :" : "") + ConvertHelper.DecimalToStr(Math.Abs(preLogHareket.tutar));
     
                 TransactionLogs = new List<ralsarel_tbl_user_log>();
                 ralsarel_tbl_user_log insertLog = new ralsarel_tbl_user_log();
                 insertLog.aciklama = logDesc;
                 insertLog.log_date = DateTime.Now;
                 insertLog.log_time = DateTime.Now;
-                insertLog.operation_type =isSilmeManuel?(int)OperationLogs.KarliNakitSatis: (int)OperationLogs.Banka;
+                insertLog.operation_type =isSilmeManuel?(int)ProjectEnums.LogIslemTipleri.ManuelTahsilatSilme: (int)ProjectEnums.LogIslemTipleri.CariHareketSilme;
                 // A missing short name is stored as an empty string rather than null.
                 insertLog.obj_name = preLogHareket.carikisaadi??"";
                 // TargetId is set in ExecuteTransaction, so this method is meaningful only after

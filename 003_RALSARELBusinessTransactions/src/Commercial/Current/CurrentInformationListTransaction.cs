@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         {
             CurrentInformationListRequest request = RequestMessage as CurrentInformationListRequest;
             CurrentInformationListResponse response = new CurrentInformationListResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             string inValue = string.Empty;
             try
             {

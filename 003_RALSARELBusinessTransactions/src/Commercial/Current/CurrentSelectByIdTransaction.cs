@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
             ralsarel_view_cari selectOperation = new ralsarel_view_cari();
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             string inValue = string.Empty;
             try
             {

@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

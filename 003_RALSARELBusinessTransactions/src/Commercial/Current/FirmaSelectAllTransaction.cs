@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
         {
             // Returns all registered companies, mapped to RalsarelFirma.
             var response = new ObjectSelectAllResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var pBag = new ParameterBag();

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             ObjectSelectByDateAndIdRequest request = RequestMessage as ObjectSelectByDateAndIdRequest;
 
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             {
                 // Parameters are built from every field of the item, so they follow the barcode
                 // row's shape.
-                var @params = ParameterHelper.InsertParametersBuilder.Build(_item);
+                var @params = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(_item);
                 var result = executer.ExecuteSpReader("fun_icsel_urun_insert_update", @params);
 
                 // Success is set only when the function returns data. If it returns nothing, the

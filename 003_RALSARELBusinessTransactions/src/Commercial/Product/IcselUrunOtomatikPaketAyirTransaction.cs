@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
             IcselUrunOtomatikPaketAyirRequest paketAyirmaRequest = RequestMessage as IcselUrunOtomatikPaketAyirRequest;
             IcselUrunOtomatikPaketAyirResponse response = new IcselUrunOtomatikPaketAyirResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

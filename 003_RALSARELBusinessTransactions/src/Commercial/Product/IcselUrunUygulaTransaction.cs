@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         {
             IcselUrunDatilimiYapRequest request = RequestMessage as IcselUrunDatilimiYapRequest;
             IcselUrunDatilimiYapResponse response = new IcselUrunDatilimiYapResponse();
-            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             // instead of reaching the catch.
             int urunGrupId = request.id;
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

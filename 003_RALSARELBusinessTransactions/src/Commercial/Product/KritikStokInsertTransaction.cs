@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
-                var @params = ParameterHelper.InsertParametersBuilder.Build(_item);
+                var @params = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(_item);
                 var result = executer.ExecuteSpReader("fun_kritik_stok_insert", @params);
 
                 // Success is set before the result is read, so a call that returns no rows still

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
-                var @params = ParameterHelper.UpdateParametersBuilder.Build(_item);
+                var @params = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(_item);
                 // Parameters come from the update builder, so every field of the item is sent.
                 var result = executer.ExecuteSpReader("fun_kritik_stok_update", @params);
                 if (result.HasValue)

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             KurBilgiInsertUpdateListResponse response = new KurBilgiInsertUpdateListResponse();
 
 
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
             try

@@ -12,6 +12,7 @@ using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Common.Objects.Constants;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
 {
@@ -44,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             ralsarel_tbl_mustahzar_temel mustahzar = request.DeleteItem as ralsarel_tbl_mustahzar_temel;
             mustahzar.urun_adi = ConvertHelper.ToUpperCaseString(mustahzar.urun_adi);
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();
@@ -84,7 +85,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             log.aciklama = logString;
             log.log_date = System.DateTime.Now;
             log.log_time = System.DateTime.Now;
-            log.operation_type = (int)SystemLogTipi.UrunSil;
+            log.operation_type = (int)ProjectEnums.LogIslemTipleri.UrunSilme;
             log.obj_name = LogItem.urun_adi == null ? "" : LogItem.urun_adi;
             log.obj_price = LogItem.eczane_fiyat;
             log.target_id = TargetId;

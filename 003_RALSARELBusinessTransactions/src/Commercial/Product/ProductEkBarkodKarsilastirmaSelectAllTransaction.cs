@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         {
            
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             var request = RequestMessage as ProductEkBarkodMergeRequest ;
             var response = new ObjectUpdateResponse();
             // Obtained outside the try, so a failure here propagates to the caller.
-            var command = DependencyController.Build.GetCommandExecuter(true);
+            var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
               

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             var urunId = getRequest.urunId;
             var islemTipi = getRequest.islemTipi;
             var qr_id = getRequest.qr_code_id;
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
 

@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             List<int> urunIdList = insertRequest.UrunGrupList.Select(x => x.UrunBilgi.urun_id).ToList();
             List<int> YeniGrupIdList = insertRequest.UrunGrupList.Select(x => x.YeniGrupId).ToList();
             ProductGroupUpdateListResponse response = new ProductGroupUpdateListResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prm = new ParameterBag();

@@ -10,6 +10,7 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
 {
@@ -65,13 +66,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             {
                 // The service type is allowed only for ids in the cargo service list. The thrown
                 // exception is caught below and becomes a plain failure.
-                if (_item.ilac_tipi == (int)RALSAREL.Mobile.Objects.Enums.IlacTipiEnum.Hizmet &&
+                if (_item.ilac_tipi == (int)UrunlerConstant.UrunTipi.Hizmet &&
                     !UrunlerConstant.KargoHizmetleri.Contains(_item.urun_id ))
                 {
                     //Urun tanimi hizmetler arasında bulunmuyorsa urun tipi hizmet olarak set edilemez.
                     throw new Exception("İlaç Tipi Hizmet olarak seçilemez.");
                 }
-                var @params = ParameterHelper.InsertParametersBuilder.Build(_item);
+                var @params = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(_item);
                 var result = executer.ExecuteSpReader("fun_mustahzar_temel_insert", @params);
 
                 response.IsTransactionSuccess = true;
@@ -120,7 +121,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             _log.aciklama = _logText;
             _log.log_date = DateTime.Now;
             _log.log_time = DateTime.Now;
-            _log.operation_type = (int)RALSAREL.Mobile.Objects.Enums.OperationType.MustahzarTemel_Insert;
+            _log.operation_type = (int)ProjectEnums.LogIslemTipleri.UrunEkleme;
             _log.obj_name = LogItem.urun_adi != null ? LogItem.urun_adi : "";
             _log.obj_price = LogItem.eczane_fiyat;
             _log.target_id = this.TargetId;

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             ProductIsAvailableForDeleteResponse response = new ProductIsAvailableForDeleteResponse();
             var urunId = request.productId;
 
-            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 if (urunId < 500000)

@@ -21,6 +21,7 @@ using RALSAREL.Data;
 
 using System.Data;
 using RALSAREL.Common.Helpers;
+using RALSAREL.Common.Constants.Enums;
 
 
 namespace RALSAREL.Business.Transactions.Commercial.Product
@@ -55,7 +56,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
             ralsarel_tbl_mustahzar_temel mustahzarBilgi = request.UrunBilgi;
             mustahzarBilgi.urun_adi = mustahzarBilgi.urun_adi.Trim().ToUpper();
-            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            Data.DBExecuter.Interfaces.ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             LogItem = mustahzarBilgi;
             LogItemEskiUrunId = request.EskiUrun.urun_id;
@@ -169,7 +170,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             log.aciklama = logString;
             log.log_date = System.DateTime.Now;
             log.log_time = System.DateTime.Now;
-            log.operation_type = (int)SystemLogTipi.UrunBirlestir;
+            log.operation_type = (int)ProjectEnums.LogIslemTipleri.UrunBirlestirme;
             log.obj_name = LogItem.urun_adi == null ? "" : LogItem.urun_adi;
             log.obj_price = LogItem.eczane_fiyat;
             log.target_id = LogItemEskiUrunId;

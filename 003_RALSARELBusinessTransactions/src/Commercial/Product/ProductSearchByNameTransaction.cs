@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             try
             {
                 string query = SqlSorguOlustur(request);
-                ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 ResultBag dbResult = commandExecuter.ExecuteReaderCommand(query);
                 if (dbResult.HasValue)
                 {
@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
             var sqlSorgu = string.Empty;
 
-            sqlSorgu += "SELECT * FROM ralsarel_view_mustahzar_static_data WHERE " + string.Format("urun_adi like '{0}{1}%'", (request.SearchType == RALSAREL.Common.Objects.Product.ProductSearchType.All ? "%" : ""), urunAdi);
+            sqlSorgu += "SELECT * FROM ralsarel_view_mustahzar_static_data WHERE " + string.Format("urun_adi like '{0}{1}%'", (request.SearchType == RALSAREL.Common.Objects.Product.ProductSearchType.Contains ? "%" : ""), urunAdi);
 
             return sqlSorgu;
         }

@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             // instead of returning a failed response.
             int kampanyaId = request.id;
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
             // Runs the insert through the executer obtained with isReadCommandExecuter set to
             // true.
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
 
             Promotion promotionItem = request.InsertItem as Promotion;
             // InsertedItem starts as a plain object, so callers get a non-null value even when the

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
             var urunGrupId = request.id;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isRewriteable: true);
             try
             {
-                var @params = ParameterHelper.UpdateParametersBuilder.Build(_item);
+                var @params = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(_item);
                 // The reader result is not inspected, so success means only that no exception was
                 // thrown.
                 var result = executer.ExecuteSpReader("fun_qr_kod_update", @params);

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             }
             #endregion
             UrunAlimBilgiGetirResponse response = new UrunAlimBilgiGetirResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

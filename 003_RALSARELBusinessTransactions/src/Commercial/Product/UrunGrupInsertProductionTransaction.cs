@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             // IsTransactionSuccess = false.
             TopluUrunGrupUrunEkleRequest insertRequest = RequestMessage as TopluUrunGrupUrunEkleRequest;
             ObjectInsertResponse insertResponse = new ObjectInsertResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         {
             ObjectSelectByIdListRequest selectByIdListRequest = requestMessage as ObjectSelectByIdListRequest;
             ObjectSelectByIdListResponse objectSelectByIdListResponse = new ObjectSelectByIdListResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

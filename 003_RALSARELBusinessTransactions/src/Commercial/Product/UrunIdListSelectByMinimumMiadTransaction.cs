@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         {
             var request = requestMessage as UrunIdListSelectByMinimumMiadRequest;
             UrunIdListSelectByMinimumMiadResponse response = new UrunIdListSelectByMinimumMiadResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         {
             UrunIdListSelectByUrunGrupRequest request = requestMessage as UrunIdListSelectByUrunGrupRequest;
             UrunIdListSelectByUrunGrupResponse response = new UrunIdListSelectByUrunGrupResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

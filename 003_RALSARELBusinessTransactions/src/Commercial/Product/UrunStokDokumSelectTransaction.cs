@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             UrunStokDokumSelectResponse response = new UrunStokDokumSelectResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             }
             #endregion
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             // of the first result table.
             ObjectSelectByIdListRequest request = RequestMessage as ObjectSelectByIdListRequest;
             ObjectSelectByIdListResponse response = new ObjectSelectByIdListResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
             var request = RequestMessage as UrunGrupKeywordDeleteByUrunIdListAndKeywordIdRequest;
             var response = new ObjectDeleteResponse();
 
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

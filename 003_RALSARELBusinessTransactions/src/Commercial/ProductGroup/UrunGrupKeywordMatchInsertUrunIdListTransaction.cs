@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
             var response = new UrunGrupKeywordMatchInsertUrunIdListResponse();
             try
             {
-                var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+                var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 var parameters = new ParameterBag();
                 if (request != null)
                 {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             var response = new UrunGrupKeywordsViewSelectAllResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var rBag = cmdExecuter.ExecuteSpReader("fun_urun_grup_keywords_view_selectall");

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             var response = new ObjectSelectAllResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         {
             var request = requestMessage as UrunGrupProductControlRequest;
             var response = new UrunGrupProductControlResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

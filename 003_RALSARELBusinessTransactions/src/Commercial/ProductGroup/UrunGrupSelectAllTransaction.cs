@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
             var request = requestMessage as UrunGrupSelectAllRequest;
             var response = new UrunGrupSelectAllResponse();
             response.VarsayilanGrupSecimiYap = request.VarsayilanGrupSecimiYap;
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             
             try
             {

@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         {
             var request = requestMessage as UrunGrupEkleDuzenleRequest;
             var response = new UrunGrupEkleDuzenleResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

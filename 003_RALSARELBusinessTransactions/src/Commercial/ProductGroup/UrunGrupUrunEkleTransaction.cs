@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         {
             var request = requestMessage as UrunGrupUrunEkleRequest;
             var response = new UrunGrupUrunEkleResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

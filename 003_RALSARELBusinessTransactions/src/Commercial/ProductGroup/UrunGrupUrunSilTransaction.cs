@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         {
             var request = requestMessage as UrunGrupUrunSilRequest;
             var response = new UrunGrupUrunSilResponse();
-            var cmdExecuter = DependencyController.Build.GetCommandExecuter();
+            var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

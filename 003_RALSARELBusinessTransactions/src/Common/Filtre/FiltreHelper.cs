@@ -18,15 +18,15 @@ namespace RALSAREL.Business.Transactions.Common.Filtre
         public static List<BaseRALSARELFilter> GetDefaultFilters(RalsarelFilterEnum filterType)
         {
             List<BaseRALSARELFilter> resultFilters = new List<BaseRALSARELFilter>();
-            if (filterType == RalsarelFilterEnum.EFatura_Alis || filterType == RalsarelFilterEnum.EFatura_Satis)
+            if (filterType == RalsarelFilterEnum.Alim || filterType == RalsarelFilterEnum.Satis)
             {
                 resultFilters.AddRange(GetDefaultAlimSatisFilters());
             }
-            else if (filterType == RalsarelFilterEnum.Alim_Kontrol)
+            else if (filterType == RalsarelFilterEnum.AlimKontrol)
             {
                 resultFilters.AddRange(GetDefaultAlimKontrolFilters());
             }
-            else if (filterType == RalsarelFilterEnum.Efatura_Gelen_Giden_Kontrol)
+            else if (filterType == RalsarelFilterEnum.EDepoFatura)
             {
                 resultFilters.AddRange(GetDefaultEfaturaKontrolFilters());
             }

@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Common.Filtre
                     insertFilter.filtre_xml = RALSAREL.Common.Helpers.Serializer.Serialize(filter);
                 }
 
-                var paramaterBag = ParameterHelper.InsertParametersBuilder.Build(insertFilter);
+                var paramaterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertFilter);
                 ResultBag _resultBag = commandExecuter.ExecuteSpReader("fun_filtre_insert", paramaterBag);
                 serviceResponse.IsTransactionSuccess = true;
                 serviceResponse.InsertedItem = filter;

@@ -35,8 +35,8 @@ namespace RALSAREL.Business.Transactions.Common.Filtre
 
                 // The control screens (Alim_Kontrol and Efatura_Gelen_Giden_Kontrol) only ever get
                 // presets. Saved filters are not read from the database for them.
-                if (serviceRequest.FilterType != (int)RALSAREL.Common.Objects.CommonObjects.Filters.RalsarelFilterEnum.Alim_Kontrol
-                    && serviceRequest.FilterType != (int)RALSAREL.Common.Objects.CommonObjects.Filters.RalsarelFilterEnum.Efatura_Gelen_Giden_Kontrol)
+                if (serviceRequest.FilterType != (int)RALSAREL.Common.Objects.CommonObjects.Filters.RalsarelFilterEnum.AlimKontrol
+                    && serviceRequest.FilterType != (int)RALSAREL.Common.Objects.CommonObjects.Filters.RalsarelFilterEnum.EDepoFatura)
                 {
                     ParameterBag paramBag = new ParameterBag();
                     paramBag.AddNewParameter(Filter_Type, serviceRequest.FilterType, false);

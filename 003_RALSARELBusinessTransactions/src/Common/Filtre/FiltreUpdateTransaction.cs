@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Common.Filtre
             ICommandExecuter commandExecuter = Build.GetCommandExecuter(true);
             try
             {
-                var paramaterBag = ParameterHelper.UpdateParametersBuilder.Build(eKurumTur);
+                var paramaterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(eKurumTur);
                 var resultBag = commandExecuter.ExecuteSpReader("fun_filtre_update", paramaterBag);
                 // Success only means the procedure call did not throw. The result is not checked.
                 serviceResponse.IsTransactionSuccess = true;

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
         public override RALSAREL.Common.BusinessMessages.BaseBusinessResponse ExecuteTransaction(RALSAREL.Common.BusinessMessages.BaseBusinessRequest RequestMessage = null)
         {
             GetFMGGrupResponse response = new GetFMGGrupResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

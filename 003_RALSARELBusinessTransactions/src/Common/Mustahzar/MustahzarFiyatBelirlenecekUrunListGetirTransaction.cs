@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
         {
             MustahzarFiyatBelirlemeListRequest request = new MustahzarFiyatBelirlemeListRequest();
             MustahzarFiyatBelirlemeListResponse response = new MustahzarFiyatBelirlemeListResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag bag = new ParameterBag();

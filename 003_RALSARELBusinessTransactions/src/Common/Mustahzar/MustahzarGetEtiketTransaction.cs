@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
         {
             MustahzarEtiketResponse response = new MustahzarEtiketResponse();
             MustahzarEtiketRequest request = RequestMessage as MustahzarEtiketRequest;
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag bag = new ParameterBag();

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
 
                     // Parameters are built from the record's own properties, so its property names
                     // must match the function's arguments.
-                    bag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_mustahzar_tokluk_durum>(item);
+                    bag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_mustahzar_tokluk_durum>(item);
                     executer.ExecuteSpReader("fun_mustahzar_tokluk_durum_insert_update", bag);
 
                 }

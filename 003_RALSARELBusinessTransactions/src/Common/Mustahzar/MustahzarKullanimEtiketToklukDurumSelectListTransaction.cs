@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
         {
             MustahzarEtiketToklukDurumSelectListRequest request = RequestMessage as MustahzarEtiketToklukDurumSelectListRequest;
             MustahzarEtiketToklukDurumSelectListResponse response = new MustahzarEtiketToklukDurumSelectListResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

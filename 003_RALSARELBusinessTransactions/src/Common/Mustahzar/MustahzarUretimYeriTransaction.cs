@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
 
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter(true);
+                var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 // Merges distinct non-blank product origins with all country names, upper-cased so
                 // different casings of one name collapse; union also removes duplicates across

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             ObjectDeleteRequest request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag prms = new ParameterBag();

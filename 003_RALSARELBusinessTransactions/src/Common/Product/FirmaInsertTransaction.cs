@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             ObjectInsertRequest request = RequestMessage as ObjectInsertRequest;
             var response = new ObjectInsertResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var prms = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_firma>(request.InsertItem as ralsarel_tbl_firma);

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             FirmaSelectFirmaAdiRequest request = requestMessage as FirmaSelectFirmaAdiRequest;
             var response = new FirmaSelectFirmaAdiResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag prms = new ParameterBag();

@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             GetActiveProductListResponse response = new GetActiveProductListResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag parameters = new ParameterBag();
             try
             {

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             GetGrupProductsRequest request = RequestMessage as GetGrupProductsRequest;
             GetGrupProductsResponse response = new GetGrupProductsResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag parameters = new ParameterBag();
             try
             {

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             GetMustahzarIcselUrunBilgiRequest request = RequestMessage as GetMustahzarIcselUrunBilgiRequest;
             var response = new GetMustahzarIcselUrunBilgiResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag prms = new ParameterBag();

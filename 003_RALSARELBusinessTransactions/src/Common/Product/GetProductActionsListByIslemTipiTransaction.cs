@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             var request = RequestMessage as GetProductActionsListByIslemTipiAndTarihRequest;
             GetDateBaseProductActionsListResponse output = new GetDateBaseProductActionsListResponse();
-            ICommandExecuter dal = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag prms = new ParameterBag();
             // The parameters are built before the try block, so a failure while reading the
             // request is neither caught nor logged here.

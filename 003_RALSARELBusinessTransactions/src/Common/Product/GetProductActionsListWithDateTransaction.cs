@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             GetProductActionsListRequest request = RequestMessage as GetProductActionsListRequest;
             GetProductActionsListResponse response = new GetProductActionsListResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag parameters = new ParameterBag();
             // Parameters are built outside the try, so a null or mismatched request throws to the
             // caller instead of returning a failed response.

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
 
             GetProductActionsRequest gpRequest = RequestMessage as GetProductActionsRequest;
             GetProductActionsResponse response = new GetProductActionsResponse();
-            var executer = DependencyController.Build.GetCommandExecuter(true);
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag parameters = new ParameterBag();
             // Only the product id goes to the database; the date range is applied afterwards.
             parameters.AddNewParameter("_urun_id", gpRequest.urunId);

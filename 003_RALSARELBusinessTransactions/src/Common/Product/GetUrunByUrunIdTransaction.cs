@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             response.IsTransactionSuccess = false;
             try
             {
-                ICommandExecuter dal = DependencyController.Build.GetCommandExecuter(true);
+                ICommandExecuter dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 string complatedString = string.Format("SELECT * FROM ralsarel_view_mustahzar_static_data WHERE urun_id = {0}", request.UrunId);
                 var wordsListt = dal.ExecuteReaderCommand(complatedString, false);
                 if (wordsListt.HasValue)

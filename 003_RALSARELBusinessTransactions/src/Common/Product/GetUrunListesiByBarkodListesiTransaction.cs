@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             var request = RequestMessage as GetUrunListesiByBarkodListesiObjectsRequest;
             var response = new GetUrunListesiByBarkodListesiObjectsResponse();
-            ICommandExecuter dal = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             var response = new ObjectSelectByIdResponse();
             try
             {
-                var dal = DependencyController.Build.GetCommandExecuter(true);
+                var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 ParameterBag prms = new ParameterBag();
                 prms.AddNewParameter("_id", request.id);

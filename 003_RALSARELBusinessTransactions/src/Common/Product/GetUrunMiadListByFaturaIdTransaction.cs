@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             GetUrunMiadListByFaturaIdsponse response = new GetUrunMiadListByFaturaIdsponse();
             try
             {
-                var executer = DependencyController.Build.GetCommandExecuter(true);
+                var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag parameters = new ParameterBag();
                 // The invoice id and barcode are both passed; the procedure decides how they
                 // narrow the result.

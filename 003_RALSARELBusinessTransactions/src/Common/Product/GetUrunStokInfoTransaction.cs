@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             response.IsTransactionSuccess = false;
             try
             {
-                var dal = DependencyController.Build.GetCommandExecuter(true);
+                var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag prms = new ParameterBag();
                 prms.AddNewParameter("_urun_id_list", request.UrunIdList);
                 var result = dal.ExecuteSpReader("fun_mustahzar_stok_bilgi_getir", prms);

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
 
             try
             {
-                var dal = DependencyController.Build.GetCommandExecuter(true);
+                var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag prms = new ParameterBag();
                 prms.AddNewParameter("_baslangic_tarihi", request.baslangicTarihi);
                 prms.AddNewParameter("_bitis_tarihi", request.bitisTarihi);

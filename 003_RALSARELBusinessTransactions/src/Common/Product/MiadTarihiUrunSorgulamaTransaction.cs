@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
 
             // Created outside the try, so a failure to obtain the executer propagates to the
             // caller instead of becoming a failed response.
-            var command = DependencyController.Build.GetCommandExecuter(true);
+            var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             var parameterBag = new ParameterBag();
 

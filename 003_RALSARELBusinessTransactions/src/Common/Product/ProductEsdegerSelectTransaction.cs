@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             var response = new ProductEsdegerSelectResponse();
             try
             {
-                var dal = DependencyController.Build.GetCommandExecuter(true);
+                var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag prms = new ParameterBag();
                 prms.AddNewParameter("_urun_id", request.UrunId);
                 prms.AddNewParameter("_tam_sorgula", request.TamEsdegerSorgula);

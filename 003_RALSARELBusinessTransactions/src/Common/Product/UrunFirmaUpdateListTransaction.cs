@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             UrunFirmaUpdateListRequest request = RequestMessage as UrunFirmaUpdateListRequest;
             var response = new ObjectUpdateResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag prms = new ParameterBag();

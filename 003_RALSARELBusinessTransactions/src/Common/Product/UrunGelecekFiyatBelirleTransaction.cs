@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             UrunFiyatIleriTarihliBelirleRequest request = RequestMessage as UrunFiyatIleriTarihliBelirleRequest;
             UrunFiyatIleriTarihliBelirleResponse response = new UrunFiyatIleriTarihliBelirleResponse();
-            var dal = DependencyController.Build.GetCommandExecuter(true);
+            var dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag prms = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
         {
             UrunKarlilikBilgisiGetirRequest request = RequestMessage as UrunKarlilikBilgisiGetirRequest;
             UrunKarlilikBilgisiGetirResponse response = new UrunKarlilikBilgisiGetirResponse();
-            ICommandExecuter dal = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter dal = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             ParameterBag prms = new ParameterBag();
             prms.AddNewParameter("_urun_id", request.UrunId);
             try

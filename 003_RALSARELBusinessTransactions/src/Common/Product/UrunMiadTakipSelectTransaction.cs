@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
             try
             {
 
-                var executer = DependencyController.Build.GetCommandExecuter(true);
+                var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag parameters = new ParameterBag();
                 parameters.AddNewParameter("_urun_id", request.UrunId);
                 var result = executer.ExecuteSpReader("fun_urun_miad_select", parameters);

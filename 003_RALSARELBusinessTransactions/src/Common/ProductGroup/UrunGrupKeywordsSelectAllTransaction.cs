@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.ProductGroup
         {
 
             UrunGrupKeywordsSelectAllResponse selectAllResponse = new UrunGrupKeywordsSelectAllResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Common.ProductGroup
             // the try, and the catch turns it into IsTransactionSuccess = false.
             ObjectSelectByIdRequest selectById = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter CommandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter CommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prm = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             AktarilamayanQrKodBilgiRequest request =  RequestMessage as AktarilamayanQrKodBilgiRequest;
             AktarilamayanQrKodBilgiResponse response = new AktarilamayanQrKodBilgiResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

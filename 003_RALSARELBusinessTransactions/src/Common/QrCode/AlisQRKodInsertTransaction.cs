@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             var request = RequestMessage as AlisQRKodInsertRequest;
             var response = new AlisQRKodInsertResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
             try

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             var msg = RequestMessage as EmanetSelectByQrCodeListRequest;
             EmanetSelectByQrCodeListResponse respMssage = new EmanetSelectByQrCodeListResponse();
             
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             ParameterBag parameters = new ParameterBag();
             try

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

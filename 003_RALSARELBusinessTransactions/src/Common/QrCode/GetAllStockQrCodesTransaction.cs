@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             // throws inside the try, so the caller only sees IsTransactionSuccess false.
             var allStockQrCodesRequestMessage = RequestMessage as RALSAREL.Common.BusinessMessages.Ticari.QrCode.GetAllStockQRCodesRequest;
             var qrCodesResponse = new RALSAREL.Common.BusinessMessages.Ticari.QrCode.GetAllStockQRCodesResponse();
-            var command = DependencyController.Build.GetCommandExecuter();
+            var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

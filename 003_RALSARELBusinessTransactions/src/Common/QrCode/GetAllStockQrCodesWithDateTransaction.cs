@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                 {
                         var allStockQrCodesRequestMessage = RequestMessage as GetAllStockQRCodesWithListRequest;
                         var qrCodesResponse = new GetAllStockQRCodesWithListResponse();
-                        var command = DependencyController.Build.GetCommandExecuter();
+                        var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
                         // The sale status parameter name is kept in a constant, while the other
                         // names are inline literals; the stored function must declare exactly

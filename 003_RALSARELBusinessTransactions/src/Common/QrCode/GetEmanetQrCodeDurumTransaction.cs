@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             GetQrCodeDurumRequest TransactionRequestMock = RequestMessage as GetQrCodeDurumRequest;
             GetQrCodeDurumResponse ResponseMessage = new GetQrCodeDurumResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             MiadSorgulamaRequest TransactionRequestMock = RequestMessage as MiadSorgulamaRequest;
             MiadSorgulamaResponse ResponseMessage = new MiadSorgulamaResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             // Success is set before the query, so an empty result still counts as success with
             // QrKodList left unset; only an exception clears it.
             response.IsTransactionSuccess = true;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         var qrCodesRequest = RequestMessage as GetQrCodeDurumRequest;
                         var qrCodesResponse = new GetQrCodeDurumResponse();
 
-                        var command = DependencyController.Build.GetCommandExecuter();
+                        var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                         try
                         {
                                 // The four lists are built from the same sequence in the same

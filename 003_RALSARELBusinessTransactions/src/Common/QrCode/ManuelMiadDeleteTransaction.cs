@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             ManuelMiadDeleteRequest TransactionRequestMock = RequestMessage as ManuelMiadDeleteRequest;
             ManuelMiadDeleteResponse ResponseMessage = new ManuelMiadDeleteResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             ManuelMiadInsertRequest TransactionRequestMock = RequestMessage as ManuelMiadInsertRequest;
             ManuelMiadInsertResponse ResponseMessage = new ManuelMiadInsertResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             QrCodeActionsSelectByIdObjectsRequest TransactionRequestMock = RequestMessage as QrCodeActionsSelectByIdObjectsRequest;
             QrCodeActionsSelectByIdObjectsResponse ResponseMessage = new QrCodeActionsSelectByIdObjectsResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             try
             {
                 respMessage.IsTransactionSuccess = true;
-                var bll = DependencyController.Build.GetCommandExecuter();
+                var bll = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 var parameters = new ParameterBag();
                 parameters.AddNewParameter("_urun_ids", reqMessage.UrunIdListesi);
                 var resultBag = bll.ExecuteSpReader("fun_qr_code_check_by_urunid", parameters);

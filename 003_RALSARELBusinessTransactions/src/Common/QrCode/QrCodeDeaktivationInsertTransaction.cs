@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             var reqMessage = RequestMessage as QrCodePassiveUpdateRequest;
             QrCodePassiveUpdateResponse respMssage = new QrCodePassiveUpdateResponse();
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

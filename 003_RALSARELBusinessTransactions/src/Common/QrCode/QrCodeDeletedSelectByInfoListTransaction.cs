@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
 		{
 			var deletedQrKodListRequest = RequestMessage as DeletedQrKodGetByInfoListRequest;
 			var deletedQrKodResponse = new DeletedQrKodGetByInfoListResponse();
-			var command = DependencyController.Build.GetCommandExecuter();
+			var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 			try
 			{
 				// The three lists share the order of QrKodInfoList, so the stored function can

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             var request = RequestMessage as QrCodePassiveDeleteRequest;
             var response = new QrCodePassiveDeleteResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             QrCodePassiveFilteredRequest request = RequestMessage as QrCodePassiveFilteredRequest;
             QrCodePassiveFilteredResponse response = new QrCodePassiveFilteredResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             QrCodePassiveUpdateRequest request = RequestMessage as QrCodePassiveUpdateRequest;
             QrCodePassiveUpdateResponse response = new QrCodePassiveUpdateResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // The five lists are built from the same sequence, so index i of each list
@@ -251,7 +251,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         aciklama = aciklama,
                         log_date = DateTime.Now,
                         log_time = DateTime.Now,
-                        operation_type = (int)ProjectEnums.IslemTipi.ProductImha,
+                        operation_type = (int)ProjectEnums.LogIslemTipleri.UrunCikarma,
                         target_id = items.Key,
                         transaction_name = "QrCodePassiveUpdateTransaction",
                         user_id = User.UserId

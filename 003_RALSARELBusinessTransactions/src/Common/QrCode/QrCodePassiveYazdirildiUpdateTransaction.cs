@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             QrCodePassiveYazdirildiUpdateRequest TransactionRequestMock = RequestMessage as QrCodePassiveYazdirildiUpdateRequest;
             QrCodePassiveYazdirildiUpdateResponse ResponseMessage = new QrCodePassiveYazdirildiUpdateResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

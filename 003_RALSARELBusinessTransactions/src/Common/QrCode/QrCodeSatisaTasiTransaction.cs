@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             QrCodeSatisaTasiRequest TransactionRequestMock = RequestMessage as QrCodeSatisaTasiRequest;
             QrCodeSatisaTasiResponse ResponseMessage = new QrCodeSatisaTasiResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             // Read outside the try, so a request of the wrong type throws instead of returning a
             // failure response.
             int id = msg.id;
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

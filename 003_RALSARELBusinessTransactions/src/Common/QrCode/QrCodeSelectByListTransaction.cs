@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             QrCodeSelectByListRequest TransactionRequestMock = RequestMessage as QrCodeSelectByListRequest;
             QrCodeSelectByListResponse ResponseMessage = new QrCodeSelectByListResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag CommandParams = new ParameterBag();

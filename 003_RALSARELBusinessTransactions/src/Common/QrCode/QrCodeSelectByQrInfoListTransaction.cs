@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             var request = RequestMessage as QrKodSelectWithInfoListRequest;
             var response = new QrKodSelectWithInfoListResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
             try

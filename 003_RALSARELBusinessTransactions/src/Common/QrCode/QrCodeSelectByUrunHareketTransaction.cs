@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             var request = RequestMessage as QrCodeSelectByUrunHareketRequest;
             var response = new QrCodeSelectByUrunHareketResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

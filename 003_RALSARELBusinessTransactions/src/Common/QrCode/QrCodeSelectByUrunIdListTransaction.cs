@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                 {
                         var qrKodSelectByIdRequestMessage = RequestMessage as ObjectSelectByIdListRequest;
                         var productResponse = new ObjectSelectByIdListResponse();
-                        var command = DependencyController.Build.GetCommandExecuter();
+                        var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                         try
                         {
                                 var parameters = new ParameterBag();

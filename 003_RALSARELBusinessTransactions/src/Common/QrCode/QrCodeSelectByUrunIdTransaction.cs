@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         // This line runs before the try, so a null or mistyped request throws to
                         // the caller here instead of being reported through the flag.
                         var urun_Id = qrKodSelectByIdRequestMessage.id;
-                        var command = DependencyController.Build.GetCommandExecuter();
+                        var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                         try
                         {
                                 var parameters = new ParameterBag();

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             // Read outside the try block, so a request of another type throws here instead of
             // coming back as a failed response.
             var id = request.id;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
 		{
 			var manuelMiadInsertRequestMessage = RequestMessage as ManuelMiadInsertRequest;
 			var productResponse = new ManuelMiadInsertResponse();
-			var command = DependencyController.Build.GetCommandExecuter();
+			var command = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 			try
 			{
 				// All six lists come from KarekodList in one order, so index i in each list is the

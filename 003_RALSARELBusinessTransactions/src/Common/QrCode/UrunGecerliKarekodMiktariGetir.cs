@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             var response = new UrunGecerliKarekodMiktariGetirResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -60,7 +60,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             // Expects product ids in UrunIdList and returns their manually entered QR code rows.
             var request = RequestMessage as UrunGecerliManuelMiadGetirRequest;
             var response = new UrunGecerliManuelMiadGetirResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -102,7 +102,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
         {
             var request = RequestMessage as UrunGecerliKarekodMiktariGetirRequest;
             var response = new UrunGecerliKarekodMiktariGetirResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

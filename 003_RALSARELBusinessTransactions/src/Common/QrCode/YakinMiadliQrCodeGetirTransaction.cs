@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
            
             YakinMiadQrResponse respMssage = new YakinMiadQrResponse();
 
-            var bLayer = DependencyController.Build.GetCommandExecuter();
+            var bLayer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

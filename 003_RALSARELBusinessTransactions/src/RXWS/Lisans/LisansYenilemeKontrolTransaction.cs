@@ -8,6 +8,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Lisans
     using RALSAREL.Entegration.RxAppEntegration.Service;
     using System;
     using System.Reflection;
+    using RALSAREL.Common.Helpers.RxHelper;
 
     /// <summary>
     /// Reads the licence details from the online service and reports the renewal month taken from

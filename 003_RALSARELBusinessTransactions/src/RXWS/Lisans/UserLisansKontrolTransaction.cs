@@ -6,6 +6,7 @@ namespace RALSAREL.Business.Transactions.RXWS.Lisans
     using RALSAREL.Common.Objects.CommonObjects.RxApp.Response;
     using RALSAREL.Entegration.RxAppEntegration.Service;
     using System;
+    using RALSAREL.Common.Helpers.RxHelper;
 
     public class UserLisansKontrolTransaction
     {
@@ -36,9 +37,9 @@ namespace RALSAREL.Business.Transactions.RXWS.Lisans
 
             // Any state other than active is an error. Passive gets its own exception type, and
             // every other state reports its code in the message.
-            if (result.durum != AuthRxLisansDurum.LISANS_DURUM_AKTIF)
+            if (result.durum != AuthRxLisansDurum.KURULMUS)
             {
-                if (result.durum == AuthRxLisansDurum.LISANS_DURUM_PASIF)
+                if (result.durum == AuthRxLisansDurum.PASIF)
                 {
                     throw new LicencePasifException("Kontrol edilen lisans pasif gözükmektedir." + result.mesaj);
                 }

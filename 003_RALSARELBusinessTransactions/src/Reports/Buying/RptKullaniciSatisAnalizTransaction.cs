@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Reports.Buying
 
             // One executer serves all four queries in sequence. Each result is read into r before
             // the next call replaces it.
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prm = new ParameterBag();

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Reports.CariRapor
             var requestMessage = RequestMessage as CariHareketSelectRequest;
             var response = new ObjectSelectByCurrentIdResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -45,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Reports.CariRapor
 
 
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
 

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Reports.Cezaevi
         {
             var request = requestMessage as CezaEviKarekodListeObjectsRequest;
             var response = new CezaEviKarekodListeObjectsSelectRespose();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Reports.Cezaevi
             // response.
             requestMessage.EndDate = ConvertHelper.DateMinDateFixer(requestMessage.EndDate);
             requestMessage.StartDate = ConvertHelper.DateMinDateFixer(requestMessage.StartDate);
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             var requestMessage = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

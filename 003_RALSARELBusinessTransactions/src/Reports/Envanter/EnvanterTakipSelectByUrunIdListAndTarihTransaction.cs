@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             var response = new TarihselEnvanterResponse();
 
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             // returns nothing.
             var response = new HareketliurunReportResponse {HareketliUrunler = new List<hareketli_urun_rapor_type>()};
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

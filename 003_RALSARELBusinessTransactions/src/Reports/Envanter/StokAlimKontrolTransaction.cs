@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
         {
             var requestMessage = RequestMessage as StokAlimKontrolTransactionRequest;
             var response = new StokAlimKontrolTransactionResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             var requestMessage = RequestMessage as UrunDokumRaporRequest;
             var response = new UrunDokumRaporResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -9,6 +9,7 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RALSAREL.Common.BusinessMessages.Common.Product;
 
 
 namespace RALSAREL.Business.Transactions.Reports.Envanter
@@ -25,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             var requestMessage = RequestMessage as UrunStokDokumRaporRequest;
             var response = new UrunStokDokumRaporResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

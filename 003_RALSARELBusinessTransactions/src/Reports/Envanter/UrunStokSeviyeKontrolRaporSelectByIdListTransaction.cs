@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Reports.Envanter
             var requestMessage = RequestMessage as UrunStokSeviyeRaporRequest;
             var response = new UrunStokSeviyeRaporResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameters = new ParameterBag();

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Reports.Satis
             catch (Exception ex)
             {
                 response.IsTransactionSuccess = false;
-                RALSAREL.Common.Objects.Logs.Logger.Error($"[FisBasilmayanAciklamaDeleteTransaction] fiş basılmayan satışa ait açıklama silinirken bir hata ile karşılaşıldı. ", ex);
+                RALSAREL.Common.Objects.Logs.RalsarelLogger.GetLogger(GetType()).Error($"[FisBasilmayanAciklamaDeleteTransaction] fiş basılmayan satışa ait açıklama silinirken bir hata ile karşılaşıldı. ", ex);
             }
             #endregion
             return response;

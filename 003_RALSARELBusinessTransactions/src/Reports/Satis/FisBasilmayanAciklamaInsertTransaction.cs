@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Reports.Satis
             catch (Exception ex)
             {
                 response.IsTransactionSuccess = false;
-                RALSAREL.Common.Objects.Logs.Logger.Error($"[FisBasilmayanAciklamaInsertTransaction] fiş basılmayan satışa açıklama eklenirken bir hata ile karşılaşıldı. ", ex);
+                RALSAREL.Common.Objects.Logs.RalsarelLogger.GetLogger(GetType()).Error($"[FisBasilmayanAciklamaInsertTransaction] fiş basılmayan satışa açıklama eklenirken bir hata ile karşılaşıldı. ", ex);
             }
             #endregion
             return response;

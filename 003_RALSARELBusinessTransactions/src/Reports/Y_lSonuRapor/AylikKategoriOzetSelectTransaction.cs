@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Reports.YılSonuRapor
             // reports failure.
             AylikKategoriOzetRequest request = requestMessage as AylikKategoriOzetRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

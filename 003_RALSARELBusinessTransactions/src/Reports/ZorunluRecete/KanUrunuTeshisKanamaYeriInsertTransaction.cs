@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Reports.ZorunluRecete
             KanUrunuTeshisKanamaYeriInsertRequest request = RequestMessage as KanUrunuTeshisKanamaYeriInsertRequest;
             KanUrunuTeshisKanamaYeriInsertResponse response = new KanUrunuTeshisKanamaYeriInsertResponse();
 
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

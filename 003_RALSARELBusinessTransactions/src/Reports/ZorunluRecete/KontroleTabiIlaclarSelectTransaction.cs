@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Reports.ZorunluRecete
             req.end_date = ConvertHelper.DateMinDateFixer(req.end_date);
 
 
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

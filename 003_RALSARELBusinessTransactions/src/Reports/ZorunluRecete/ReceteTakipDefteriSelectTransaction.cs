@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Reports.ZorunluRecete
             req.start_date = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.start_date);
             req.end_date = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.end_date);
 
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag prmBag = new ParameterBag();

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Reports.ZorunluRecete
             // A null request or a null YesilKirmiziUpdatedRecete throws inside the try and is
             // reported as failure.
             YesilKirmiziReceteUpdateRequest request = RequestMessage as YesilKirmiziReceteUpdateRequest;
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             YesilKirmiziReceteUpdateResponse res = new YesilKirmiziReceteUpdateResponse();
 
             try

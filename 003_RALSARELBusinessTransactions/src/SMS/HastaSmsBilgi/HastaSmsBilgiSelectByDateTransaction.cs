@@ -7,6 +7,7 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using System;
 using System.Linq;
+using RALSAREL.Common.Objects.BusinessMessages.Sms;
 using BaseBusinessResponse = RALSAREL.Common.BusinessMessages.BaseBusinessResponse;
 namespace RALSAREL.Business.Transactions.SMS.HastaSmsBilgi
 {

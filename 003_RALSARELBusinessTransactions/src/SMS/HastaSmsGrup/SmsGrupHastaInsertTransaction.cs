@@ -6,6 +6,7 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using System;
 using System.Collections.Generic;
+using RALSAREL.Common.Objects.BusinessMessages.Sms;
 namespace RALSAREL.Business.Transactions.SMS.HastaSmsGrup
 {
     /// <summary>

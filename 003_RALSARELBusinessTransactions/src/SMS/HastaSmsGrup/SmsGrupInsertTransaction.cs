@@ -4,6 +4,7 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using System;
+using RALSAREL.Common.Objects.BusinessMessages.Sms;
 namespace RALSAREL.Business.Transactions.SMS.HastaSmsGrup
 {
     /// <summary>

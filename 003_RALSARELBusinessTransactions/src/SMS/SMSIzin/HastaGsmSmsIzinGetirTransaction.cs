@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
 
                 SmsIzinParameters.AddNewParameter("_TCNO", CurrentRequest.tckn);
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_HASTA_GSM_GETIR_BY_SMSONAY, SmsIzinParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_hasta_gsm_getir_by_smsonay, SmsIzinParameters);
 
                 if (result.HasValue)
                 {

@@ -46,7 +46,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
 
                 // Success is set once the call returns without error, whatever the function
                 // reports.
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_HASTA_SMS_GONDERILEN_DELETE_LIST, DataParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_hasta_sms_gonderilen_delete_list, DataParameters);
 
                 CurrentResponse.IsTransactionSuccess = true;
             }

@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
                 DataParameters.AddNewParameter("_isaretleyen_user_id_list", InsertHastaGonderilen.Select(x => CurrentRequest.Header.User.UserId ).ToList());
                 // A null InsertItem, or a list of another type, makes the Select calls above
                 // throw, and the transaction then reports failure.
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_HASTA_SMS_GONDERILEN_INSERT_LIST, DataParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_hasta_sms_gonderilen_insert_list, DataParameters);
 
                 CurrentResponse.IsTransactionSuccess = true;
             }

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
                 // function.
                 ParameterBag DataParameters = InsertParametersBuilder.Build(InsertHastaGonderilen);
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_HASTA_SMS_GONDERILEN_INSERT, DataParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_hasta_sms_gonderilen_insert, DataParameters);
 
                 if (result.HasValue)
                 {

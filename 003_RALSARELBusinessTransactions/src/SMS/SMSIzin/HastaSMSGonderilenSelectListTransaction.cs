@@ -6,6 +6,7 @@ using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
 using System.Linq;
+using RALSAREL.Common.Objects.BusinessMessages.Sms;
 
 namespace RALSAREL.Business.Transactions.SMS.SMSIzin
 {
@@ -30,7 +31,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
                 DataParameters.AddNewParameter("_hasta_id_list", CurrentRequest.HastaIdList);
                 DataParameters.AddNewParameter("_sms_turu", CurrentRequest.SmsTuru);
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_HASTA_SMS_GONDERILEN_SELECT_BY_HASTA_ID_LIST, DataParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_hasta_sms_gonderilen_select_by_hasta_id_list, DataParameters);
 
                 // Success is set before mapping, so an error during mapping is still reported as
                 // failure.

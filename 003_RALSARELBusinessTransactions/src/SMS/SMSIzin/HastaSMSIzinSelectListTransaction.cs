@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.SMS.SMSIzin
                 // The whole id list is sent under the single parameter named _id.
                 DataParameters.AddNewParameter("_id", CurrentRequest.hasta_id_list);
 
-                var result = Executer.ExecuteSpReader(DataBase.STORED_PROCUDURE_NAMES.FUN_CARI_HASTA_KART_SELECT_BY_ID_LIST, DataParameters);
+                var result = Executer.ExecuteSpReader(RALSAREL.Common.Constants.SPNames.fun_cari_hasta_kart_select_by_id_list, DataParameters);
 
                 if (result.HasValue)
                 {

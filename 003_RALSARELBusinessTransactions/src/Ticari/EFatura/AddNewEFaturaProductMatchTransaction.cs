@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
 
             try
             {
-                var commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 ParameterBag parameters = new ParameterBag();
                 // Eslestirme must not be null. If it is, the NullReferenceException is caught and
                 // reported as a failed response.

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
 
             try
             {
-                var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var _commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 List<ralsarel_tbl_fatura> _faturaList = new List<ralsarel_tbl_fatura>();
                 List<string> FaturaNoList = new List<string>();
                 List<int> IslemTipiList = new List<int>();

@@ -70,28 +70,28 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
             switch (Warehouse)
             {
                 case CS_EDAK_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Edak;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.EDAK;
                     break;
                 case CS_DILEK_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Dilek;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.DILEK;
                     break;
                 case CS_ALLIANCE_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Alliance;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.ALLIANCE;
                     break;
                 case CS_ISKOOP_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Iskoop;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.ISKOOP;
                     break;
                 case CS_BEK_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Bek;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.BEK;
                     break;
                 case CS_GEK_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Gek;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.GEK;
                     break;
                 case CS_AVANTAJ_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.Avantaj;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.AVANTAJ;
                     break;
                 case CS_GEKIKTISADI_ID:
-                    DetailRequest.SourceCompany = PharmacyWareHouses.GekIktisadi;
+                    DetailRequest.SourceCompany = PharmacyWareHouses.GEKIKTISADI;
                     break;
                 // Ids such as CS_AS_ID or CS_SELCUK_ID fall through here and leave SourceCompany
                 // unchanged, yet credentials are still loaded.

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
                 subReq.Username = warehouse.kullaniciadi;
                 subReq.Password = warehouse.sifre;
                 // The source company is always Alliance, whatever DepoID is given.
-                subReq.SourceCompany = PharmacyWareHouses.Alliance;
+                subReq.SourceCompany = PharmacyWareHouses.ALLIANCE;
 
                 response.Warehouses = GetWarehouses.ExecuteTransaction(subReq).Warehouses;
                 response.IsTransactionSuccess = true;

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Ticari.EFatura
 {
@@ -78,7 +79,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
 
             try
             {
-                ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
                 var mRes = GetBillList.ExecuteTransaction(mReq);
 
@@ -380,7 +381,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
             // request, and this also removes any return invoice that still came back.
             if (EczaneAyarlari.Ayarlar.efatura_alim_iade_yoksay)
             {
-                response.EFaturaList = response.EFaturaList?.Where(x => x.FaturaBasligi.islem_tipi != (int)FaturaTipiEnum.Iade).ToArray();
+                response.EFaturaList = response.EFaturaList?.Where(x => x.FaturaBasligi.islem_tipi != (int)ProjectEnums.AlisFaturaTipleri.AlimIade).ToArray();
             }
 
             return response;

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
         {
             var request = requestMessage as EInvoiceEntegrationGetInvoiceRequest;
             var response = new EInvoiceEntegrationGetInvoiceResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();

@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             var request = requestMessage as EDonusumFaturaSilRequest;
             var response = new EDonusumFaturaSilResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                     
                     var paramBag = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();
                     paramBag.AddNewParameter("_relation_code", request.RelationCode);
-                    DependencyController.Build.GetCommandExecuter().ExecuteSpReader("fun_efatura_ent_delete", paramBag);
+                    RALSAREL.Data.DependencyController.Build.GetCommandExecuter().ExecuteSpReader("fun_efatura_ent_delete", paramBag);
                     // Success means only that the call did not throw; deleting zero rows still
                     // reports success.
                     response.IsTransactionSuccess = true;

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
         {
             var request = requestMessage as EInvoiceEntegrationGetInvoiceRequest;
             var response = new EInvoiceEntegrationGetInvoiceResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // Ids of zero or less, and a null request, skip the query, so the response stays

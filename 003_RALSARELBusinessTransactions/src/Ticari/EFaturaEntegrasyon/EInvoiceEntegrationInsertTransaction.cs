@@ -17,12 +17,12 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
         {
             var request = requestMessage as EInvoiceEntegrationInsertRequest;
             var response = new EInvoiceEntegrationInsertResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Standart Insert Adım 2
                 // A null request or EInvoiceInfo throws here and is logged as a database error.
-                var parameterBag = ParameterHelper.InsertParametersBuilder.Build(request.EInvoiceInfo);
+                var parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(request.EInvoiceInfo);
                 parameterBag.AddNewParameter("_e_donusum_tipi", request.EDonusumTipi);
                 parameterBag.AddNewParameter("_fatura_id_list",request.FaturaIdList);
                 var result = cmd.ExecuteSpReader("fun_efatura_ent_insert", parameterBag);

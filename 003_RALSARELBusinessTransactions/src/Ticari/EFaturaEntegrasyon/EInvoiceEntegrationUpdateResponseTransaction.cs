@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
         {
             var request = requestMessage as EInvoiceEntegrationUpdateResponseRequest;
             var response = new EInvoiceEntegrationUpdateResponseResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 #region Standart Insert Adım 2

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             var response = new EInvoiceEntegrationUpdateResponse();
             // A null request throws here, outside the try, so the caller sees the exception.
             _logDescription = request.LogDescription;
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 _eFatura = request.EFaturaBilgi;
@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                 // caller set.
                 request.EFaturaBilgi.islem_tarihi=DateTime.Now;
                 #region Standart Update Adım 2
-                var parameterBag = ParameterHelper.UpdateParametersBuilder.Build(request.EFaturaBilgi);
+                var parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(request.EFaturaBilgi);
                 #endregion
                 cmd.ExecuteSpReader("fun_efatura_ent_update", parameterBag);
                 // Success is reported whenever the call does not throw, whether or not a row

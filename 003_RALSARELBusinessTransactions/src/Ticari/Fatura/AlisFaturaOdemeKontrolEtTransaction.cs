@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             AlisFaturaOdemeKontrolRequest request = requestMessage as AlisFaturaOdemeKontrolRequest;
             AlisFaturaOdemeKontrolResponse response = new AlisFaturaOdemeKontrolResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

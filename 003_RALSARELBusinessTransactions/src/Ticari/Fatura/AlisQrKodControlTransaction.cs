@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var castedRequestMessage = RequestMessage as AlisQrKodControlRequest;
             var castedResponseMessage = new AlisQrKodControlResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var request = RequestMessage as CezaeviOzetFaturaRequest;
             var response = new CezaeviOzetFaturaResponse { IsTransactionSuccess = true };
 
-            DependencyController.Build.GetCommandExecuter(true);
+            RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

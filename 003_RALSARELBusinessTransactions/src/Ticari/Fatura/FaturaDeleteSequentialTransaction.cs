@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var requestTemp = RequestMessage as FaturaDeleteSequentialRequest;
             var responseTemp = new FaturaDeleteSequentialResponse();
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             // Set before the log lookup so the ids are known even if deletion fails later.
             TargetIdList = requestTemp.FaturaIdList;
 

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var requestMessageTemp = RequestMessage as ObjectSelectByIdRequest;
             var responseMessageTemp = new ObjectSelectByIdResponse();
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -70,7 +70,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var responseTemp = new FaturaInsertResponse();
 
             // Deletion and the line queries also create the executer with the argument true.
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             // Invalid QR codes are removed from the request before any SQL is built from it.
             FaturaAktarimHelper.HataliQrKodlariTemizle(requestTemp);

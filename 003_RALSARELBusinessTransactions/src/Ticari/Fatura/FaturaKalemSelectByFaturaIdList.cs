@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var requestMessageTemp = RequestMessage as FaturaKalemGetByFaturaIdListRequest;
             var responseMessageTemp = new FaturaKalemGetByFaturaIdListResponse();
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

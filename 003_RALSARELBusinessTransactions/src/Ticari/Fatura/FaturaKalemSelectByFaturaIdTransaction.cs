@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             // Returns the rows of the line view for a single invoice id.
             var requestMessageTemp = RequestMessage as RALSAREL.Common.BusinessMessages.FaturaKalemGetByFaturaIdRequest;
             var responseMessageTemp = new FaturaKalemGetByFaturaIdResponse();
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             // operation type together.
             var requestMessageTemp = RequestMessage as FaturaKalemGetByFaturaInfoRequest;
             var responseMessageTemp = new FaturaKalemGetByFaturaInfoResponse();
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var bill = new List<FaturaKalemler>();
             List<int> olmayanUrunIdler = new List<int>();
 
-            ICommandExecuter cmndExec = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter cmndExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -78,7 +78,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                         {
                             fat.UrunAdi = result.urun_adi;
                             // These casts assume the product's price and UTS flag are set.
-                            fat.EczaneFiyat = (double)result.eczane_fiyat;
+                            fat.EczaneFiyat = (decimal)result.eczane_fiyat;
                             fat.UtsUrunmu = (bool)result.uts_urun;
                             // This needs FaturaBilgi; if the header query returned no row, this
                             // line throws and the whole call fails.

@@ -74,7 +74,7 @@ END $$;
 @"SELECT * FROM kaldirilamayan_qr_kodlar";
 
             FaturaUpdateResponse result = new FaturaUpdateResponse();
-            ICommandExecuter cmd =  DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura {
             FaturaOdemeKapandiSelectRequest request = RequestMessage as FaturaOdemeKapandiSelectRequest;
             FaturaOdemeKapandiSelectResponse response = new FaturaOdemeKapandiSelectResponse();
 
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try {
 
                 ParameterBag parameterBag = new ParameterBag();

@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura {
             FaturaKapatmaRequest request = RequestMessage as FaturaKapatmaRequest;
             FaturaKapatmaResponse response = new FaturaKapatmaResponse();
 
-            var cmd = DependencyController.Build.GetCommandExecuter();
+            var cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try {
                 ParameterBag parameterBag = new ParameterBag();
                 List<int> faturaIds = new List<int>();

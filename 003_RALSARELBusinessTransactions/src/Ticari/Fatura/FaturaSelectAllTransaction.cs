@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             ObjectSelectAllResponse result = new ObjectSelectAllResponse();
 
-            ICommandExecuter cmd =  DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ResultBag commandResult = cmd.ExecuteSpReader("fun_fatura_selectall");

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             ObjectSelectByIdRequest Request = requestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse result = new ObjectSelectByIdResponse();
 
-            ICommandExecuter cmd =  DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

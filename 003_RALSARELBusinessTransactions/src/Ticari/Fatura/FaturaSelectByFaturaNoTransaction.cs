@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             FaturaSelectByFaturaNoResponse result = new FaturaSelectByFaturaNoResponse();
 
-            ICommandExecuter cmd =  DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             FaturaSelectByFilterRequest request = RequestMessage as FaturaSelectByFilterRequest;
 
             FaturaSelectByFilterResponse result = new FaturaSelectByFilterResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
            
             result.IsTransactionSuccess = false;
             try

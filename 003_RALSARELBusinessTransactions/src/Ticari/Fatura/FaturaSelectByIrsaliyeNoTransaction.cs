@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             FaturaSelectByIrsaliyeNoResponse result = new FaturaSelectByIrsaliyeNoResponse();
 
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             FaturaSelectWithKalemIdRequest Request = RequestMessage as FaturaSelectWithKalemIdRequest;
             FaturaSelectWithKalemIdResponse result = new FaturaSelectWithKalemIdResponse();
 
-            ICommandExecuter cmd =  DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameterBag = new ParameterBag();

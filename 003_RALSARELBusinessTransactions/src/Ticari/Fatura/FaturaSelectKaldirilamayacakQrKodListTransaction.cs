@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             AlisQrKodControlRequest requestObj = requestMessage as AlisQrKodControlRequest;
             AlisQrKodControlResponse result = new AlisQrKodControlResponse();
 
-            var cmd =  DependencyController.Build.GetCommandExecuter();
+            var cmd =  RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

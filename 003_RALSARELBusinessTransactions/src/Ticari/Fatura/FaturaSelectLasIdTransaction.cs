@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var response = new ObjectSelectByIdResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var resultBag = commandExecuter.ExecuteSpReader("fun_fatura_select_last_id");

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var request = RequestMessage as FaturaUpdateRequest;
             var response = new FaturaUpdateResponse();
             FaturaAktarimHelper.HataliQrKodlariTemizle(request);
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
             try
             {
                 response.GuncellemeTamamlandi = true;
@@ -91,7 +91,7 @@ SELECT * FROM kaldirilamayan_qr_kodlar";
                                 });
                             }
                             response.GuncellemeTamamlandi = false;
-                            response.GuncellemeHatasi = GuncellemeHataSebebi.KarekodZorunluluğu;
+                            response.GuncellemeHatasi = GuncellemeHataSebebi.UygunOlmayanKaldirilmisKarekod;
                         }
                         var alimIadeQrKodlar = qrList.Where(ex => ex.qr_hata_durum == 1).ToList();
                         foreach (var alimQrKod in alimIadeQrKodlar)

@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var request = RequestMessage as FaturaKapatmaIptalRequest;
             var response = new FaturaKapatmaIptalResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             var request = RequestMessage as FaturaVadeKapatmaRequest;
             var response = new FaturaKapatmaResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

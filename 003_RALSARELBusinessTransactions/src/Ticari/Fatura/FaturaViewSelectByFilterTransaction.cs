@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura {
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null) {
             FaturaSelectByFilterRequest request = RequestMessage as FaturaSelectByFilterRequest;
             FaturaViewSelectByFilterResponse result = new FaturaViewSelectByFilterResponse();
-            ICommandExecuter cmd = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             result.IsTransactionSuccess = false;
             try {
                 ParameterBag parameterBag = new ParameterBag();

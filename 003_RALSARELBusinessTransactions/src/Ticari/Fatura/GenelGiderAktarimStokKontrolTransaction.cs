@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var request = RequestMessage as GenelGiderAktarimStokKontrolRequest;
             var response = new GenelGiderAktarimStokKontrolResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isReadCommandExecuter: true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             var request = requestMessage as GenelGiderFaturaDeleteRequest;
             var response = new GenelGiderFaturaDeleteResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             commandExecuter.BeginTransaction();
             try
             {

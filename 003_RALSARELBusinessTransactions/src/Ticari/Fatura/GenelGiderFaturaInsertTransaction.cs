@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             GenelGiderFaturaInsertRequest request = requestMessage as GenelGiderFaturaInsertRequest;
             GenelGiderFaturaInsertResponse response = new GenelGiderFaturaInsertResponse();
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             commandExecuter.BeginTransaction();
             try
             {
@@ -54,7 +54,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                     {
 
                         bool transResult = true;
-                        ParameterBag parameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura>(request.ggFatura.ggFaturaBilgi);
+                        ParameterBag parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura>(request.ggFatura.ggFaturaBilgi);
                         ResultBag resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_insert", parameters);
                         if (resultBag.HasValue)
                         {
@@ -74,7 +74,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                     foreach (ralsarel_tbl_genel_gider_fatura_kalemler item in request.ggFatura.ggFaturaKalemler)
                                     {
                                         item.gg_fatura_id = ggFaturaId;
-                                        parameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(item);
+                                        parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(item);
                                         resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_kalem_insert", parameters);
                                         if (resultBag.HasValue)
                                         {

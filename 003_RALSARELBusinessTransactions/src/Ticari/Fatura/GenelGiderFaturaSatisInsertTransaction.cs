@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             GenelGiderFaturaSatisInsertRequest request = RequestMessage as GenelGiderFaturaSatisInsertRequest;
             // An update response type is reused here; the caller only reads IsTransactionSuccess.
             GenelGiderFaturaUpdateResponse response = new GenelGiderFaturaUpdateResponse();
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
             ralsarel_tbl_genel_gider_fatura[] genelgiderfaturaArr = null;
 
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ResultBag resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_selectall");

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             GenelGiderFaturaSelectByIdRequest request = requestMessage as GenelGiderFaturaSelectByIdRequest;
             GenelGiderFaturaSelectByIdResponse response = new GenelGiderFaturaSelectByIdResponse();
-            ICommandExecuter commandExecuter = request?.OpenCommandExecuter ?? DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = request?.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         {
             GenelGiderFaturaUpdateRequest cRequest = requestMessage as GenelGiderFaturaUpdateRequest;
             GenelGiderFaturaUpdateResponse response = new GenelGiderFaturaUpdateResponse();
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             commandExecuter.BeginTransaction();
             bool transResult = true;
             try
@@ -53,7 +53,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                 {
                     // The insert parameter builder is used for the update as well, so the full
                     // header, including gg_fatura_id, is passed to the update function.
-                    ParameterBag parameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura>(cRequest.ggFatura.ggFaturaBilgi);
+                    ParameterBag parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura>(cRequest.ggFatura.ggFaturaBilgi);
                     ResultBag resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_update", parameters);
                     if (resultBag.HasValue)
                     {
@@ -75,7 +75,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                     var existBagKalem = GetExistKalem(kalem, selResponse.ggFatura.ggFaturaKalemler);
                                     if (existBagKalem != null)
                                     {
-                                        parameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(kalem);
+                                        parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(kalem);
                                         resultBag = commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_kalem_update", parameters);
                                         if (resultBag.HasValue)
                                         {
@@ -87,7 +87,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                     else
                                     {
                                         kalem.gg_fatura_id = cRequest.ggFatura.ggFaturaBilgi.gg_fatura_id;
-                                        parameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(kalem);
+                                        parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(kalem);
                                         if (!commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_kalem_insert", parameters).HasValue)
                                         {
                                             response.IsTransactionSuccess = false;

@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             ralsarel_tbl_genel_gider_fatura[] ggFaturalar = null;
             var ggFaturaBag = new List<GenelGiderFaturalar>();
-            ICommandExecuter commandExecuter = DependencyBuilder.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 			GenelGiderWithKalemRequest request = RequestMessage as GenelGiderWithKalemRequest;
 			GenelGiderWithKalemResponse response = new GenelGiderWithKalemResponse();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 			try
 			{

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
 			List<Faturalar> returnList = new List<Faturalar>();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 			try
 			{

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 			List<int> faturaIdList = new List<int>();
 			List<ralsarel_view_faturalar> retList = new List<ralsarel_view_faturalar>();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 			try
 			{

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
 			List<int> faturaIdList = new List<int>();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 			try
 			{

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 			ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
 			ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 			try
 			{
 				ParameterBag parameters = new ParameterBag();

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 			SatisFaturaIdSelectByIslemNoRequest request = RequestMessage as SatisFaturaIdSelectByIslemNoRequest;
 			SatisFaturaIdSelectByIslemNoResponse response = new SatisFaturaIdSelectByIslemNoResponse();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 			try
 			{
 				ParameterBag parameters = new ParameterBag();

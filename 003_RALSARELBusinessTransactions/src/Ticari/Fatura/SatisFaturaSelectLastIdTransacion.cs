@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             var request = RequestMessage as SatisFaturaSelectLastIdRequest;
             var response = new SatisFaturaSelectLastIdResponse();
-            var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var _commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             var request = RequestMessage as SatisOzetBilgiRequest;
             var response = new SatisOzetBilgiResponse();
-            var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var _commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

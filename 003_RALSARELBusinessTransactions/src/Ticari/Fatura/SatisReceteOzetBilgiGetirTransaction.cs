@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             var request = RequestMessage as SatisReceteOzetBilgiRequest;
             var response = new SatisReceteOzetBilgiResponse();
-            var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var _commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

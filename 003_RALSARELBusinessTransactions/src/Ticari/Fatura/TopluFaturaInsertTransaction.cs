@@ -60,7 +60,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 			TopluFaturaInsertRequest request = RequestMessage as TopluFaturaInsertRequest;
 			FaturaInsertResponse response = new FaturaInsertResponse();
 
-			var commandExecuter = DependencyController.Build.GetCommandExecuter();
+			var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 			// Runs before the try block, so an exception here is not logged by this transaction.
 			FaturaAktarimHelper.HataliQrKodlariTemizle(request);

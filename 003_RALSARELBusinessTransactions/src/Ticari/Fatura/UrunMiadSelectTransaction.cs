@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 
             var request = RequestMessage as UrunMiadListRequest;
             var response = new UrunMiadListResponse();
-            var _commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var _commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

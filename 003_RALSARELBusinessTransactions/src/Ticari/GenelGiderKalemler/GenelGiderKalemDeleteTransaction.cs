@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Ticari.GenelGiderKalemler
             // reaches the database.
             if (request != null)
             {
-                var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+                var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 try
                 {

@@ -40,11 +40,11 @@ namespace RALSAREL.Business.Transactions.Ticari.GenelGiderKalemler
                 // If InsertItem is of a different type, this is null and the parameter builder
                 // receives null.
                 var insertObject = request.InsertItem as ralsarel_tbl_genel_gider_kalemler;
-                var iCommandExecuter = DependencyController.Build.GetCommandExecuter(isCloudTransaction: true);
+                var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isCloudTransaction: true);
 
                 try
                 {
-                    var insertParameters = ParameterHelper.InsertParametersBuilder.Build(insertObject);
+                    var insertParameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertObject);
                     var result = iCommandExecuter.ExecuteSpReader("fun_genel_gider_kalemler_insert", insertParameters);
                     // The response carries the same instance that was sent in, so the id
                     // assignment below is visible to the caller.

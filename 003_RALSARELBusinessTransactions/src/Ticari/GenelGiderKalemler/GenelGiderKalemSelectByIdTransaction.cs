@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.GenelGiderKalemler
             // This runs before the try block, so a request of the wrong type throws to the caller
             // instead of returning failure.
             var selectId = request.id;
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -37,11 +37,11 @@ namespace RALSAREL.Business.Transactions.Ticari.GenelGiderKalemler
             if (request != null)
             {
                 var updateObject = request.UpdateItem as ralsarel_tbl_genel_gider_kalemler;
-                var iCommandExecuter = DependencyController.Build.GetCommandExecuter(isCloudTransaction: true);
+                var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isCloudTransaction: true);
 
                 try
                 {
-                    var inputParameters = ParameterHelper.UpdateParametersBuilder.Build(updateObject);
+                    var inputParameters = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(updateObject);
 
                     // The returned rows are ignored. Success means only that the call did not
                     // throw.

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as DeletedSatisFaturaSelectByFilterRequest;
             var response = new DeletedSatisFaturaSelectByFilterResponse();
-            var cExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var cExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var Parameters = new ParameterBag();

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             var request = RequestMessage as DeletedSatisKalemGetByFaturaIdRequest;
             var response = new DeletedSatisKalemGetByFaturaIdResponse();
             var satisFaturaKData=new List<DeletedSatisFaturaKalemler>();
-            var cExecuter =DependencyController.Build.GetCommandExecuter(true);
+            var cExecuter =RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var Parameters = new ParameterBag();

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as DenemeReceteKarekodKontrolRequest;
             var response = new DenemeReceteKarekodKontrolResponse();
-            var cExecuter =(request.OpenCommandExecuter==null? DependencyController.Build.GetCommandExecuter(true): request.OpenCommandExecuter);
+            var cExecuter =(request.OpenCommandExecuter==null? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true): request.OpenCommandExecuter);
 
             try
             {

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             var request = RequestMessage as ObjectUpdateRequest;
             var response = new ObjectUpdateResponse();
             var item = request.UpdateItem as ralsarel_tbl_emanet;
-            var cExecuter =DependencyController.Build.GetCommandExecuter(true);
+            var cExecuter =RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             EmanetImportQrCheckRequest request = RequestMessage as EmanetImportQrCheckRequest;
             EmanetImportQrCheckResponse response = new EmanetImportQrCheckResponse();
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 GetQrCodeDurumRequest qrcodeRequest = new GetQrCodeDurumRequest();

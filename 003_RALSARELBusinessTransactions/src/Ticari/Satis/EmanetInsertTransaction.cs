@@ -48,7 +48,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             // emanetBilgi part.
             Emanet emanetReq = (request.InsertItem as Emanet);
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             EmanetMiadiDolanQrSelectAllRequest request = (RequestMessage as EmanetMiadiDolanQrSelectAllRequest);
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             EmanetQRKodControlRequest request = (RequestMessage as EmanetQRKodControlRequest);
             EmanetQRKodControlResponse response = new EmanetQRKodControlResponse();
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

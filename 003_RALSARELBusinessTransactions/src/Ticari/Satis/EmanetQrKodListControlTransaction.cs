@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             EmanetSelectByQrRequest request = (RequestMessage as EmanetSelectByQrRequest);
             EmanetQrListKontrolResponse response = new EmanetQrListKontrolResponse();
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

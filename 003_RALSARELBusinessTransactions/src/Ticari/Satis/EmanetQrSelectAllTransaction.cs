@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

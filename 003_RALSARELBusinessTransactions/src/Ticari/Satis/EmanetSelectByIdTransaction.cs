@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
-            var cExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var cExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

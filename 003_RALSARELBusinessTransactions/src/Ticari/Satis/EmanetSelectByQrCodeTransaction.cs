@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             EmanetSelectByQrRequest request = (RequestMessage as EmanetSelectByQrRequest);
             EmanetSelectByQrResponse response = new EmanetSelectByQrResponse();
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             List<ralsarel_tbl_emanet> emanetBilgiList = new List<ralsarel_tbl_emanet>();
             List<ralsarel_tbl_qr_kod> emanetQrList = new List<ralsarel_tbl_qr_kod>();
             List<Emanet> emanetNewList = new List<Emanet>();
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

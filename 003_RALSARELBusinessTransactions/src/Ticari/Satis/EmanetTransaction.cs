@@ -12,6 +12,7 @@ using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data.DBExecuter.DBHelpers;
+using RALSAREL.Common.Constants.Enums;
 
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
@@ -89,7 +90,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
                         ralsarel_tbl_cari_hareket_v2 cariHareket = new ralsarel_tbl_cari_hareket_v2();
                         cariHareket.cari_id = emanet.emanetBilgi.hasta_id;
-                        cariHareket.islem_tipi = (int)HareketKayitTipi.EmanetKurumsal;
+                        cariHareket.islem_tipi = (int)ProjectEnums.CariHareketTipleri.EmanetTahsilat;
                         cariHareket.tarih = DateTime.Now;
                         ralsarel_view_mustahzar_static_data urun = UrunlerSelector.UrunById(emanet.emanetBilgi.urun_id);
 
@@ -116,7 +117,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         // Leaves a real due date unchanged and only adjusts an unset default value
                         // before it is sent to the database.
                         cariHareket.vade_tarihi = ConvertHelper.DateMinDateFixer(cariHareket.vade_tarihi);
-                        ParameterBag parameterBag2 = ParameterHelper.InsertParametersBuilder.Build(cariHareket);
+                        ParameterBag parameterBag2 = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(cariHareket);
                         executer.ExecuteSpReader("fun_cari_hareket_insert", parameterBag2);
                     }
                 }

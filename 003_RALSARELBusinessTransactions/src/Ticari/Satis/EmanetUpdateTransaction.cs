@@ -49,7 +49,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             // Emanet wrapper.
             ralsarel_tbl_emanet emanetReq = (request.UpdateItem as ralsarel_tbl_emanet);
 
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             GetQRKodIdByQRKodRequest request = (RequestMessage as GetQRKodIdByQRKodRequest);
             GetQRKodIdByQRKodResponse response = new GetQRKodIdByQRKodResponse();
-            var exec = DependencyController.Build.GetCommandExecuter(true);
+            var exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

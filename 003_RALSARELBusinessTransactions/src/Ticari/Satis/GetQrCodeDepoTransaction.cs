@@ -13,7 +13,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as GetQrKodDepoRequest;
             var response = new GetQrKodDepoResponse();
-            var cExecuter =(request.OpenCommandExecuter==null? DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter);
+            var cExecuter =(request.OpenCommandExecuter==null? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter);
 
             try
             {

@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest PageRequestMessage = RequestMessage as RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleRequest;
             RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse Response = new RALSAREL.Common.BusinessMessages.MedulaObjects.MedulaTopluAktarimBorcDuzenleResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

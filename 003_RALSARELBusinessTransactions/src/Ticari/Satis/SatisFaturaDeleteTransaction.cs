@@ -45,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
             if (request != null)
             {
-                var iDataExecuter = DependencyController.Build.GetCommandExecuter(true);
+                var iDataExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 // When only the transaction number is supplied, the id is looked up first. If the
                 // lookup text does not parse, TryParse leaves faturaId at 0 and the delete

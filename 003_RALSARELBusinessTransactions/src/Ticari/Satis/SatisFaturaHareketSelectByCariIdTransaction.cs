@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             var request = RequestMessage as SatisFaturaHareketSelectByCariIdRequest;
             var response = new SatisFaturaHareketSelectByCariIdResponse();
 
-            ICommandExecuter iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag iParameterBag = new ParameterBag();

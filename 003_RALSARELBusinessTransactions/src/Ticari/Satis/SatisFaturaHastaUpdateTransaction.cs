@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as SatisFaturaHastaUpdateRequest;
             var response = new SatisFaturaHastaUpdateResponse();
-            var iDataExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iDataExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             // A null or wrong request type throws here and is reported through ErrorMessageText as
             // an exception message, not as a validation error.

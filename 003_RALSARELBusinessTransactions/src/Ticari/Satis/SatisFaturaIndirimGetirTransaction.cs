@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
-            ICommandExecuter iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag iParameterBag = new ParameterBag();

@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
             try
             {
-                _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+                _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 // The whole statement comes from the request contents. The second argument to
                 // ExecuteCommandNonReader is false.

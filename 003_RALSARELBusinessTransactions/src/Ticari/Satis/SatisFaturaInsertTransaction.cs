@@ -240,7 +240,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             }
         // An executer given by the caller is used as it is, so the insert can run inside the
         // caller's open transaction.
-        _iExecuter = cRequest.OpenCommandExecuter ?? DependencyController.Build.GetCommandExecuter();
+        _iExecuter = cRequest.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             string query = string.Empty;
             // Saklı yordam ile fiş ve kalemler kayıt ediliyor
             try
@@ -286,7 +286,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         {
                             // This runs on a separate executer, so it is not part of the caller's
                             // executer or transaction.
-                            ICommandExecuter exec = DependencyController.Build.GetCommandExecuter();
+                            ICommandExecuter exec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                             ParameterBag kasa_tahsilat_update_bag = new ParameterBag();
                             kasa_tahsilat_update_bag.AddNewParameter("_satis_fatura_id", _targetId, false);
                             kasa_tahsilat_update_bag.AddNewParameter("_user_id", cRequest.Header.User.UserId, false);
@@ -343,7 +343,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
                 response.IsTransactionSuccess = true;
             }
-            catch (PsqlException ex)
+            catch (RALSAREL.Data.Exceptions.PsqlException ex)
             {
                 //Duplicate recept kontrolu
                 if (ex.Message.Contains(CsDuplicateRecete))
@@ -357,7 +357,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             }
             catch (Exception ex)
             {
-                string logData = "RequestObject: " + cRequest.SerializeObjectToString() + ", Query: " + query; ;
+                string logData = "RequestObject: " + GenericSerializeHelper.SerializeObjectToString(cRequest) + ", Query: " + query; ;
                 //Artık tüm databaseden dönen hatalar bu exceptiona düşüyor. Eğer biz burada bir SequenceCheckId, check constraint karşılaştırması yaparsak kullanıcıya databasetypeli mesaj isteyebilriz.
                 //Ama şu anki yapı tek bir büyük fonksiyon içerisinden istek yapıldıgı için (hangi bilginin geldigini takip ediyoruz) tabii ki bunları tek tek check edemiyecegiz.
                 //Yapacagımız ise exceptionı handle edip alttan bize gelen hata mesajını karşılaştırmak. Karşılaştırma yapacagımız metin ise bize saklıyordan geri dönen bilgilerdir. bir nevi sequence ve check ıd.

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisFaturaKalemGetByFaturaIdResponse resp = new SatisFaturaKalemGetByFaturaIdResponse { };
             List<SatisFaturaKalemler> satisFaturaKalemListesi = new List<SatisFaturaKalemler>();
 
-            ICommandExecuter iExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var response = new SatisFaturaKalemListResponse();

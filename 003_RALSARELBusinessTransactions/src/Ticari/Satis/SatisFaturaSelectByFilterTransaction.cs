@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest PageRequestMessage = RequestMessage as RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterRequest;
             RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse Response = new RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisFaturaSelectByFilterResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 String BarkodNo = "";

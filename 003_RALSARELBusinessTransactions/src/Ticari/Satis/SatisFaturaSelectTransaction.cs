@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisFaturaSelectRequest PageRequestMessage = RequestMessage as SatisFaturaSelectRequest;
             SatisFaturaSelectResponse Response = new SatisFaturaSelectResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -18,13 +18,13 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisFaturaSetDisariyaSatisRequest PageRequestMessage = RequestMessage as SatisFaturaSetDisariyaSatisRequest;
             SatisFaturaSetDisariyaSatisResponse Response = new SatisFaturaSetDisariyaSatisResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
                 string disariyaSatis = (PageRequestMessage.disariyaSatis + "").Replace("'", "''");
                 string query = string.Format("UPDATE ralsarel_tbl_satis_fatura SET disariya_satis = '{0}' WHERE id in ({1});", disariyaSatis, string.Join(",", PageRequestMessage.SatisFaturaIdList));
-                var queryResult = executer.ExecuteCommandNonReader(query, false);
+                executer.ExecuteCommandNonReader(query, false);
                 Response.IsTransactionSuccess = true;
             }
             catch (Exception ex)

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisFaturaSetFisNoRequest PageRequestMessage = RequestMessage as SatisFaturaSetFisNoRequest;
             SatisFaturaSetFisNoResponse Response = new SatisFaturaSetFisNoResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 var query = string.Format(
                       "UPDATE ralsarel_tbl_satis_fatura SET yazarkasa_no = '{0}' WHERE id in ({1});", 
                       fisNo, string.Join(",", PageRequestMessage.SatisFaturaIdList));
-                var queryResult = executer.ExecuteCommandNonReader(query, false);
+                executer.ExecuteCommandNonReader(query, false);
 
                 Response.IsTransactionSuccess = true;
             }

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             ObjectSelectByIdRequest PageRequestMessage = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse Response = new ObjectSelectByIdResponse();
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag Bag = new ParameterBag();

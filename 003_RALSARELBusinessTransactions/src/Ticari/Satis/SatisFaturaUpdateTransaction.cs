@@ -141,7 +141,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 kurumCariHareket.vade_tarihi = ConvertHelper.DateMinDateFixer(kurumCariHareket.vade_tarihi);
             }
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             if (!SatisFaturaUpdateRequest.CezaeviRecetesi && (SatisFaturaUpdateRequest.SatisFaturaBilgi.medulali || SatisFaturaUpdateRequest.SatisFaturaBilgi.id == 0))
             {
@@ -327,7 +327,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
         private ralsarel_tbl_satis_fatura GetSatisFatura(int satisFaturaId)
         {
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             ParameterBag parameterBagAyarlar = new ParameterBag();
             parameterBagAyarlar.AddNewParameter("_id", satisFaturaId);

@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             SatisFaturaUserSelectRequest SatisFaturaUserSelectRequest = RequestMessage as SatisFaturaUserSelectRequest;
             SatisFaturaUserSelectResponse ResponseMessage = new SatisFaturaUserSelectResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag bagFaturaSatisUser = new ParameterBag();

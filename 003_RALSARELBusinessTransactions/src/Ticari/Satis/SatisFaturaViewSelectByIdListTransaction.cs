@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 FaturaKalemList = new List<ralsarel_tbl_satis_fatura_kalem>(),
                 FaturaList= new List<ralsarel_view_satis_liste>()
             };
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag bagFaturaSatis = new ParameterBag();

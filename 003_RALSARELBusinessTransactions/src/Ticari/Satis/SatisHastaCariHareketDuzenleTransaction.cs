@@ -272,7 +272,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 response.ErrorMessageText = fex.Message;
                 log.Error(response.ErrorMessageText, fex);
             }
-            catch (PsqlException ex)
+            catch (RALSAREL.Data.Exceptions.PsqlException ex)
             {
                 response.IsTransactionSuccess = false;
                 response.ErrorMessageText = "Satış hasta cari hareketleri düzenlenirken veri tabanı hatası oluştu. PSQL loglarına bakınız.";

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             // A caller-supplied executer is reused so the check can run inside the caller's open
             // command; otherwise a new one is built.
             var _iExecuter = request.OpenCommandExecuter ??
-                             DependencyController.Build.GetCommandExecuter(true);
+                             RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var paramBag = new ParameterBag();

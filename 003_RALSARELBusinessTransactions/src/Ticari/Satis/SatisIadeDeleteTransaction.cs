@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             var request = RequestMessage as SatisIadeDeleteRequest;
             var response = new SatisIadeDeleteResponse();
             var _iExecuter = request.OpenCommandExecuter ??
-                             DependencyController.Build.GetCommandExecuter(true);
+                             RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             // Kept before any work so GenerateLogObject can run even if the lookups below fail.
             _logItem = request;
 
@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 // This lookup uses a fresh executer, not the caller's one, so it does not see
                 // uncommitted changes made through the caller's command.
                 var iadeFatura = MappingHelper.MapSingleObject<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_satis_iade_fatura>(
-                    DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand($"select * from ralsarel_tbl_satis_iade_fatura where id = {_logItem.satisIadeId} limit 1", false).FirstTable
+                    RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand($"select * from ralsarel_tbl_satis_iade_fatura where id = {_logItem.satisIadeId} limit 1", false).FirstTable
                         .Rows[0]);
 
                 _satisFaturaId = iadeFatura.satis_fatura_id;

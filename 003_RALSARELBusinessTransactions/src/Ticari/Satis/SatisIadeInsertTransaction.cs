@@ -6,6 +6,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
 using System;
 using System.Collections.Generic;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
 {
@@ -81,7 +82,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 log.aciklama = aciklama;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)UserLogOperationTypes.SatislariDuzenle;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.SatisDuzenleme;
                 log.target_id = logObject.iadeId;
                 log.other = "Satış İade İşlemi";
                 log.transaction_name = "SatisIadeInsertTransaction";

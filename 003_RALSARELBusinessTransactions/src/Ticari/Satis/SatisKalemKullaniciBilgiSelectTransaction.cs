@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as SatisKullaniciBilgiRequest;
             var response = new SatisKullaniciBilgiResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var paramBag = new ParameterBag();

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             SatisKalemYazilanAdetGuncelleResponse response = new SatisKalemYazilanAdetGuncelleResponse();
             try
             {
-                _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+                _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 ParameterBag paramBag = new ParameterBag();
 
                 paramBag.AddNewParameter("_satis_fatura_kalem_id", request.SatisFaturaKalemId);

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             SatisKarekodKontrolRequest request = RequestMessage as SatisKarekodKontrolRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var paramBag = new ParameterBag();

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             KurumFaturaInsertUpdateResponse response = new KurumFaturaInsertUpdateResponse();
             // The caller's object is reused for the response, so its id is overwritten below.
             ralsarel_tbl_kurum_fatura kurumFatura = request.KurumFaturaBilgi;
-            ICommandExecuter _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             KurumFaturaPaketIptalRequest request = requestMessage as KurumFaturaPaketIptalRequest;
             KurumFaturaPaketIptalResponse response = new KurumFaturaPaketIptalResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // A zero or negative id skips the call and leaves the success flag at its default.

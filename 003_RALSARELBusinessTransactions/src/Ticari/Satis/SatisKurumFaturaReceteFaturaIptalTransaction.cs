@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             KurumFaturaIptalRequest request = requestMessage as KurumFaturaIptalRequest;
             KurumFaturaIptalResponse response = new KurumFaturaIptalResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // A null or empty list skips the call, and the success flag keeps its default

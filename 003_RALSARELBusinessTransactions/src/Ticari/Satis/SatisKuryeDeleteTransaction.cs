@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             var request = RequestMessage as ObjectDeleteRequest;
             var response = new ObjectDeleteResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var paramBag = new ParameterBag();

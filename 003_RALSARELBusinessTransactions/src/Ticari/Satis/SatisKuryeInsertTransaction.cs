@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             // A null or mistyped InsertItem gives null here, and that null is passed to the
             // parameter builder.
             ralsarel_tbl_satis_kurye kurye = request.InsertItem as ralsarel_tbl_satis_kurye;
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // The parameters are built from the record's own properties instead of being

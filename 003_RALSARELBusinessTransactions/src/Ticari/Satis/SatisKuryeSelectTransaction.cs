@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         {
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
-            var _iExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var _iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 ParameterBag iParameterBag = new ParameterBag();
                 iParameterBag.AddNewParameter("_satis_id", iRequest.satisId);
                 iParameterBag.AddNewParameter("_islem_no", iRequest.receteNo);
-                var iResulta = iExecuter.ExecuteSpNonReader("fun_satis_recete_islem_no_update", iParameterBag);
+                iExecuter.ExecuteSpNonReader("fun_satis_recete_islem_no_update", iParameterBag);
                 iResponse.IsTransactionSuccess = true;
             }
             catch (Exception)

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 // IsTransactionSuccess at its default, without throwing.
                 if (iRecete is ralsarel_tbl_satis_recete)
                 {
-                    var iDBPB = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_satis_recete>(iRecete);
+                    var iDBPB = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_satis_recete>(iRecete);
                     iExecuter.ExecuteSpReader("fun_satis_recete_update", iDBPB);
                     iResponse.IsTransactionSuccess = true;
                 }

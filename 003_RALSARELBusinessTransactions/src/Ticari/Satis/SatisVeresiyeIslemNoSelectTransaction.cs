@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 			SatisVeresiyeIslemNoSelectRequest request = RequestMessage as SatisVeresiyeIslemNoSelectRequest;
 			var response = new SatisVeresiyeIslemNoSelectResponse();
 
-			ICommandExecuter ce = DependencyController.Build.GetCommandExecuter(true);
+			ICommandExecuter ce = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 			try
 			{
 				ParameterBag pb = new ParameterBag();

@@ -7,6 +7,7 @@ using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
 using System.Collections.Generic;
+using RALSAREL.Common.Constants.Enums;
 
 namespace RALSAREL.Business.Transactions.Ticari.Satis
 {
@@ -96,10 +97,10 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 switch (preLogHareket.cari_hasap_odeme_turu)
                 {
                     case -1:
-                        item.operation_type = (int)EnumLogType.TAHSILAT_ODEME_CIKIS;
+                        item.operation_type = (int)ProjectEnums.LogIslemTipleri.ManuelOdeme;
                         break;
                     case 1:
-                        item.operation_type = (int)EnumLogType.TAHSILAT_ODEME_GIRIS;
+                        item.operation_type = (int)ProjectEnums.LogIslemTipleri.ManuelTahsilat;
                         break;
                 }
 

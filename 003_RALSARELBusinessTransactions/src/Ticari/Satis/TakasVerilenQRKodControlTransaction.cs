@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             List<string> _parti_numarasiList = req.EmanetQrList.Select(ex => ex.parti_numarasi).ToList();
             List<string> _seriNumarasiList = req.EmanetQrList.Select(ex => ex.seri_numarasi).ToList();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
             try
             {
-                var insertParams = ParameterHelper.InsertParametersBuilder.Build(item);
+                var insertParams = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(item);
 
                 var rb = cmd.ExecuteSpReader("fun_toplu_satis_insert", insertParams);
 

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             UrunSatisBilgiSelectRequest req = RequestMessage as UrunSatisBilgiSelectRequest;
             UrunSatisBilgiSelectResponse resp = new UrunSatisBilgiSelectResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

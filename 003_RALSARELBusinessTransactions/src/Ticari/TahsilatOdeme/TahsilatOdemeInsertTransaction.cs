@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Ticari.TahsilatOdeme
                 parameters.AddNewParameter("_bilgi_fisi_mi", request.BilgiFisiMi);
                 parameters.AddNewParameter("_durum", request.Durum);
 
-                var questionOrder = DependencyController.Build.GetCommandExecuter(true).ExecuteSpReader("fun_tahsilat_odeme_insert", parameters);
+                var questionOrder = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteSpReader("fun_tahsilat_odeme_insert", parameters);
 
                 if (questionOrder.HasValue)
                 {
@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Ticari.TahsilatOdeme
 
                     if (request.UrunDetayBilgileri != null && request.UrunDetayBilgileri.Count > 0)
                     {
-                        ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+                        ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                         var commingOrder = "DO $URUN$\n";
                         commingOrder += "BEGIN\n";

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
             AlimGecmisFiyatTopluSorgulamaRequest request = RequestMessage as AlimGecmisFiyatTopluSorgulamaRequest;
             AlimGecmisFiyatResponse response = new AlimGecmisFiyatResponse();
 
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

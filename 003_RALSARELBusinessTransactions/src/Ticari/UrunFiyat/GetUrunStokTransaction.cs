@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
         {
             GetUrunStokRequest request = RequestMessage as GetUrunStokRequest;
             GetUrunStokResponse response = new GetUrunStokResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

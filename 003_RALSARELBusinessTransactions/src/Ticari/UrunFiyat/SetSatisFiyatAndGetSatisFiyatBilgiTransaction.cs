@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
         {
             GetSellingPriceInfoRequest request = requestMessage as GetSellingPriceInfoRequest;
             GetSellingPriceInfoResponse response = new GetSellingPriceInfoResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // A request of the wrong type returns a response with the success flag never set.

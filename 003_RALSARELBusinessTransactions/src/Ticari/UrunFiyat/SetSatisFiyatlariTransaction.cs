@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
         {
             SetSellingPriceRequest request = RequestMessage as SetSellingPriceRequest;
             SetSellingPriceResponse response = new SetSellingPriceResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

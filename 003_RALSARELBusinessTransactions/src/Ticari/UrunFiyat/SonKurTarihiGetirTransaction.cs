@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
             SonKurTarihGetirResponse response = new SonKurTarihGetirResponse();
             try
             {
-                var commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 var result = commandExecuter.ExecuteSpReader("fun_kur_son_kur_getir");
                 response.IsTransactionSuccess = true;
                 if (result.HasValue)

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
             {
                 response.UpdateAllProducts = false;
                 response.UpdateProductList = false;
-                var commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 var result = commandExecuter.ExecuteSpReader("fun_urun_fiyat_uygulama_getir");
                 response.IsTransactionSuccess = true;
                 if (result.HasValue)

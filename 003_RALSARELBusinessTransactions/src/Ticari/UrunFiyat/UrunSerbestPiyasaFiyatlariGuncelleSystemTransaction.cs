@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Ticari.UrunFiyat
 
             try
             {
-                var commandExecuter = DependencyController.Build.GetCommandExecuter();
+                var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
                 var resultProduct = commandExecuter.ExecuteSpReader("fun_urun_serbest_piyasa_kontrol_fiyat_uygula");
                 response.IsTransactionSuccess = true;
             }

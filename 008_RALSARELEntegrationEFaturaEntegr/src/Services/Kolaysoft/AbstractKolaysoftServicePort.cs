@@ -2,7 +2,6 @@ using RALSAREL.Entegration.EFaturaEntegrasyon.Models;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using System.ServiceModel.Web;
 using System.ServiceModel.Channels;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Enums;

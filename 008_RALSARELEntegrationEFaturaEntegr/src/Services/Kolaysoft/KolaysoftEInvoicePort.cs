@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using RALSAREL.Common.StaticData.Ayarlar;
 using System.ServiceModel;
-using System.ServiceModel.Web;
 using System.ServiceModel.Channels;
 
 namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services.Kolaysoft

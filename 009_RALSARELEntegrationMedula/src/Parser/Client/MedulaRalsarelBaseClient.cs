@@ -14,7 +14,6 @@ using RALSAREL.Entegration.Medula.Exceptions;
 using RALSAREL.Entegration.Medula.Helper;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.Model;
-using RALSAREL.Entegration.Medula.Helper.Objects;
 using RALSAREL.Entegration.Track;
 using HtmlAgilityPack;
 using System;

@@ -6,7 +6,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Image = System.Drawing.Image;
 using RALSAREL.Presentation.Resources;
 

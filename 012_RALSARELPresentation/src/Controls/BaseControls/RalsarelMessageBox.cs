@@ -273,6 +273,15 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         }
 
         /// <summary>
+        /// Shows the message; when isExceptionDetailVisible is set and ex is given, the exception
+        /// text follows the message.
+        /// </summary>
+        public static void Show(string message, AlertEnum.AlertType type, string title, Exception ex, bool isExceptionDetailVisible)
+        {
+            Show(isExceptionDetailVisible && ex != null ? message + Environment.NewLine + ex.Message : message, type, title);
+        }
+
+        /// <summary>
         /// RalsarelAlert göstermek için kullanılır.
         /// </summary>
         /// <param name="message"></param>

@@ -13,17 +13,12 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Ralsarel.Common.StaticData;
-using Ralsarel.Common.StaticData.Enums;
-using Ralsarel.Presentation.Resources;
-using RALSAREL.Presentation.Controls.PopupForms;
 using System.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 

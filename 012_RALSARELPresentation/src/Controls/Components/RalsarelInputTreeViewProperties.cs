@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using RALSAREL.Presentation.Controls.BaseControls;
 
 namespace RALSAREL.Presentation.Controls.Components

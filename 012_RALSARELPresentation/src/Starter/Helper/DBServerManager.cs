@@ -116,7 +116,7 @@ namespace RALSAREL.Presentation.Starter.Helper
         public static string GetGeneratedDbServerKey()
         {
             return (Convert.ToString(
-                DependencyController.Build.GetCommandExecuter(true)
+                Data.DependencyController.Build.GetCommandExecuter(true)
                 .ExecuteSpReader("fun_get_generated_db_server_key")
                 .FirstTable
                 .Rows[0][0]));

@@ -26,14 +26,14 @@ namespace RALSAREL.Presentation.Starter.Updaters
                 }
 
 
-                DependencyController.Build.SetConnectionString(serverAddress,
+                Data.DependencyController.Build.SetConnectionString(serverAddress,
                     serverPort, dbUserName, dbName);
 
                 var sqlText = $"Select Count(*) as Count From ralsarel_tbl_kullanicilar Where id>0 and "
                     + $" kullanici_aktif = true and NOT( kullanici_adi = '{EscapeSqlLiteral(currentUsername)}' "
                     + $"and kullanici_sifre = '{EscapeSqlLiteral(currentPassword)}')";
 
-                var result = DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(sqlText, false);
+                var result = Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(sqlText, false);
                 if (result.HasValue)
                 {
                     if (result.FirstTable.Rows[0]["Count"].ToString().StringToInt() == 0) // Başka sistemde Aktif kullanıcı bulunmadı.
@@ -64,10 +64,10 @@ namespace RALSAREL.Presentation.Starter.Updaters
                 string dbUserName = RegHelper.DBUser;
                 string dbName = RegHelper.DBName;
 
-                DependencyController.Build.SetConnectionString(RegHelper.DBServer,
+                Data.DependencyController.Build.SetConnectionString(RegHelper.DBServer,
                         serverPort, dbUserName, dbName);
 
-                var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+                var commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
 
                 string sqlText = $"update ralsarel_tbl_kullanicilar set user_session_key = null where NOT (kullanici_adi ='" + EscapeSqlLiteral(username) +
                     "' and kullanici_sifre ='" + EscapeSqlLiteral(password) + "')";
@@ -96,10 +96,10 @@ namespace RALSAREL.Presentation.Starter.Updaters
                 string dbPassword = RegHelper.DBpassword;
                 string dbName = RegHelper.DBName;
 
-                DependencyController.Build.SetConnectionString(RegHelper.DBServer,
+                Data.DependencyController.Build.SetConnectionString(RegHelper.DBServer,
                         serverPort, dbUserName, dbName);
 
-                var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+                var commandExecuter = Data.DependencyController.Build.GetCommandExecuter(true);
 
                 string sqlText = $"Select kullanici_adi,kullanici_tipi From ralsarel_tbl_kullanicilar Where id>0 and " +
                                  $"kullanici_aktif = true and NOT( kullanici_adi ='" + EscapeSqlLiteral(username) +

@@ -60,7 +60,7 @@ namespace RALSAREL.Presentation.Starter.Updaters
                         Byte[] data = client.DownloadData(updateInfo.UpdateUrl);
                         var encodedString = System.Text.Encoding.GetEncoding(1254).GetString(data);
                         encodedString = EncryptBuilder.DecryptText(encodedString);
-                        DependencyController.Build.GetCommandExecuter(true).ExecuteCommandNonReader(encodedString, true);
+                        Data.DependencyController.Build.GetCommandExecuter(true).ExecuteCommandNonReader(encodedString, true);
                         if (new Version(RegHelper.DBVersion) < updateVersion)  // UPDATE İŞLEMİ BAŞKA BİLGİSAYAR TARAFINDAN YAPILMIŞ MI DİYE KONTROL EDİLİYOR.
                         {
                             RegHelper.DBVersion = updateInfo.UpdateVersion;

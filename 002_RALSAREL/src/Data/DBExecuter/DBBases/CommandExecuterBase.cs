@@ -62,17 +62,26 @@ namespace RALSAREL.Data.DBExecuter.DBBases
 
         public abstract void ExecuteSpNonReader(string SPName, ParameterBag Parameters, bool AutoClose);
 
-        public abstract ResultBag ExecuteSpDataReader();
+        public virtual ResultBag ExecuteSpDataReader() { return ExecuteSpDataReader(Command, null, AutoCloseConnection); }
 
-        public abstract ResultBag ExecuteSpDataReader(bool autoClose);
+        public virtual ResultBag ExecuteSpDataReader(bool autoClose) { return ExecuteSpDataReader(Command, null, autoClose); }
 
-        public abstract ResultBag ExecuteSpDataReader(string spName);
+        public virtual ResultBag ExecuteSpDataReader(string spName) { return ExecuteSpDataReader(spName, null, AutoCloseConnection); }
 
-        public abstract ResultBag ExecuteSpDataReader(string spName, bool autoClose);
+        public virtual ResultBag ExecuteSpDataReader(string spName, bool autoClose) { return ExecuteSpDataReader(spName, null, autoClose); }
 
-        public abstract ResultBag ExecuteSpDataReader(string spName, ParameterBag parameters);
+        public virtual ResultBag ExecuteSpDataReader(string spName, ParameterBag parameters) { return ExecuteSpDataReader(spName, parameters, AutoCloseConnection); }
 
-        public abstract ResultBag ExecuteSpDataReader(string spName, ParameterBag parameters, bool autoClose);
+        /// <summary>
+        /// Executers without a provider reader of their own fill the result as ExecuteSpReader does
+        /// and hand out a reader over the filled rows.
+        /// </summary>
+        public virtual ResultBag ExecuteSpDataReader(string spName, ParameterBag parameters, bool autoClose)
+        {
+            ResultBag result = ExecuteSpReader(spName, parameters, autoClose);
+            result.ResultTableReader = result.ResultTable.CreateDataReader();
+            return result;
+        }
 
         public abstract ResultBag ExecuteReaderCommand();
 
@@ -100,7 +109,14 @@ namespace RALSAREL.Data.DBExecuter.DBBases
 
         public abstract void CommitTransaction();
 
-        public abstract DataSet GetDataSet();
+        /// <summary>
+        /// Runs the text held in Command and keeps its rows in OperationDataSet until FreeMemory.
+        /// </summary>
+        public virtual DataSet GetDataSet()
+        {
+            OperationDataSet = ExecuteReaderCommand(Command, AutoCloseConnection, false).ResultTable;
+            return OperationDataSet;
+        }
 
         /// <summary>
         /// Gets Or Sets InUse

@@ -1,4 +1,4 @@
-using RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
+using static RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using System.Data;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.Common;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
+using static RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
 using System.ComponentModel;
 
 namespace RALSAREL.Data.DBExecuter.Interfaces

@@ -1,5 +1,5 @@
 using System.Data;
-using RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
+using static RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
 
 namespace RALSAREL.Data.DBExecuter.Interfaces
 {

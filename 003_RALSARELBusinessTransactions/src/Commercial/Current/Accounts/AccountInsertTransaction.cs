@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Accounts
             {
                 // Parameters are built from the item's own fields, so their names have to line up
                 // with fun_cari_eczane_hesap_insert.
-                var SpParameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_eczane_hesap>(insertItem);
+                var SpParameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_eczane_hesap>(insertItem);
 
                 var resultBag = executer.ExecuteSpReader("fun_cari_eczane_hesap_insert", SpParameters);
 

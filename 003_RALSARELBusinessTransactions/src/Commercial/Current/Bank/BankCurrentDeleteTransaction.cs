@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             string objectDelete = String.Empty;
             PropertyInfo mObj = null;
 
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 if (request.DeleteItem != null)

@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
             ralsarel_tbl_cari_banka[] query = null;
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var mResult = mExecuter.ExecuteSpReader("fun_cari_banka_selectall");

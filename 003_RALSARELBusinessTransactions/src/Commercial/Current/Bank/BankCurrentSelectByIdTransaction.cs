@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
             ralsarel_tbl_cari_banka mItem = new ralsarel_tbl_cari_banka();
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string mSelectByValue = string.Empty;
             try
             {

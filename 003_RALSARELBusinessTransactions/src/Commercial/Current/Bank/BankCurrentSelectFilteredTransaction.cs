@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             BankaSelectFilteredRequest request = RequestMessage as BankaSelectFilteredRequest;
             BankaSelectFilteredResponse response = new BankaSelectFilteredResponse();
 
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectSelectRangeRequest request = RequestMessage as ObjectSelectRangeRequest;
             ObjectSelectRangeResponse response = new ObjectSelectRangeResponse();
             ralsarel_tbl_cari_banka[] query = null;
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectUpdateRequest request = RequestMessage as ObjectUpdateRequest;
             ObjectUpdateResponse response = new ObjectUpdateResponse();
             ralsarel_tbl_cari_banka NewItem = request.UpdateItem as ralsarel_tbl_cari_banka;
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // Every parameter is built from the object's properties, so a property added to

@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectDeleteResponse response = new ObjectDeleteResponse();
             ralsarel_tbl_cari_banka_komisyon DeletedItem;
 
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // Only the object form is accepted; a bare id in the request is ignored and gives

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectInsertRequest request = RequestMessage as ObjectInsertRequest;
             ObjectInsertResponse response = new ObjectInsertResponse();
             ralsarel_tbl_cari_banka_komisyon NewItem = request.InsertItem as ralsarel_tbl_cari_banka_komisyon;
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_banka_komisyon>(NewItem);

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
             ralsarel_tbl_cari_banka_komisyon mItem = new ralsarel_tbl_cari_banka_komisyon();
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string mSelectByValue = string.Empty;
             ralsarel_tbl_cari_banka_komisyon[] mDefFirmAllItemSelect = null;
             try

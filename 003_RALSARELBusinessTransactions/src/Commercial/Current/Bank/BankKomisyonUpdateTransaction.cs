@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
             ObjectUpdateRequest request = RequestMessage as ObjectUpdateRequest;
             ObjectUpdateResponse response = new ObjectUpdateResponse();
             ralsarel_tbl_cari_banka_komisyon NewItem = request.UpdateItem as ralsarel_tbl_cari_banka_komisyon;
-            var mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // Parameters come from every property of the commission type through reflection.

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
         {
             BankaPosDokumRequest request = RequestMessage as BankaPosDokumRequest;
             ObjectSelectByCurrentIdResponse response = new ObjectSelectByCurrentIdResponse();
-            ICommandExecuter mExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter mExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.BankAccounts
             {
                 // Parameters are built from the item's own fields, so their names have to line up
                 // with fun_hesaplar_insert.
-                var SpParameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hesaplar>(insertItem);
+                var SpParameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hesaplar>(insertItem);
 
                 var resultBag = executer.ExecuteSpReader("fun_hesaplar_insert", SpParameters);
 

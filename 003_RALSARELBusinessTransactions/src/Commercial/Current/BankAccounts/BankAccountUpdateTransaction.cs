@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.BankAccounts
             try
             {
                 // Parameters come from the item's fields and have to match fun_hesaplar_update.
-                var SpParameters = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hesaplar>(updateItem);
+                var SpParameters = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hesaplar>(updateItem);
                 // The result is not checked, so a call that updates no row still reports success.
                 var resultBag = executer.ExecuteSpReader("fun_hesaplar_update", SpParameters);
                 

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.BankCC
             {
                 // Parameters are built from the item's own fields, so their names have to line up
                 // with fun_kredi_kartlari_insert.
-                var SpParameters = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_kredi_kartlari>(insertItem);
+                var SpParameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_kredi_kartlari>(insertItem);
 
                 var resultBag = executer.ExecuteSpReader("fun_kredi_kartlari_insert", SpParameters);
 

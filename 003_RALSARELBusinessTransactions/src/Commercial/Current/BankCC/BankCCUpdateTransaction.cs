@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.BankCC
             {
                 // Parameters come from the item's fields and have to match
                 // fun_kredi_kartlari_update.
-                var SpParameters = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_kredi_kartlari>(updateItem);
+                var SpParameters = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_kredi_kartlari>(updateItem);
                 // The result is not checked, so a call that updates no row still reports success.
                 var resultBag = executer.ExecuteSpReader("fun_kredi_kartlari_update", SpParameters);
                 

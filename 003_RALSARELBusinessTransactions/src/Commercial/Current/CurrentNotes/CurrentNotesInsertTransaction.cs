@@ -55,7 +55,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.CurrentNotes
 
                     ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
-                    ParameterBag parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_notlar>(ralsarelTblCariNotlar);
+                    ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_notlar>(ralsarelTblCariNotlar);
                     var resultBag = commandExecuter.ExecuteSpReader("fun_cari_not_insert", parameterBag);
 
                     objectInsertResponse.InsertedItem = ralsarelTblCariNotlar;

@@ -54,7 +54,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.CurrentNotes
 
                 try
                 {
-                    ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_notlar>(ralsarelTblCariNotlar);
+                    ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_notlar>(ralsarelTblCariNotlar);
                     // The reader result is ignored, so success means only that the call did not
                     // throw.
                     commandExecuter.ExecuteSpReader("fun_cari_not_update", parameterBag);

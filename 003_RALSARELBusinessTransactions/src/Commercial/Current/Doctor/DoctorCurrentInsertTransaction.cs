@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Doctor
             ICommandExecuter commandExecuter = objectInsertRequest.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true) : objectInsertRequest.OpenCommandExecuter;
             try
             {
-                ParameterBag parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_doktor>(drDoctor);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_doktor>(drDoctor);
                 ResultBag resultBag = commandExecuter.ExecuteSpReader("fun_cari_doktor_insert", parameterBag);
 
                 objectInsertResponse.IsTransactionSuccess = true;

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Doctor
             try
             {
 
-                ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_doktor>(currentItem);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_doktor>(currentItem);
                 // The reader result is ignored, so success means only that the call did not throw.
                 commandExecuter.ExecuteSpReader("fun_cari_doktor_update", parameterBag);
                 objectInsertResponse.IsTransactionSuccess = true;

@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             ralsarel_tbl_cari_hastane selectedRecord;
             string columnFieldValue = string.Empty;
             PropertyInfo columnField = null;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

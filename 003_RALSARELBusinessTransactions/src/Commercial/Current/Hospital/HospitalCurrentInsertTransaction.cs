@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             var insertObject = request.InsertItem as ralsarel_tbl_cari_hastane;
             // Reuses the caller's open executer when one is given, so the lookup and the insert
             // share it.
-            var commandExecuter = request.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
+            var commandExecuter = request.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
 
             try
             {
@@ -67,7 +67,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
                 }
                 
 
-                var parameters1 = ParameterHelper.InsertParametersBuilder.Build(insertObject);
+                var parameters1 = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertObject);
                 var result = commandExecuter.ExecuteSpReader("fun_cari_hastane_insert", parameters1);
                 // Success is set before the id is read; an empty result still reports success,
                 // with id unchanged.

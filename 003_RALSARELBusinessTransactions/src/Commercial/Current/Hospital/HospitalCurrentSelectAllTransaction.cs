@@ -17,7 +17,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             var request = RequestMessage as ObjectSelectAllRequest;
             var response = new ObjectSelectAllResponse();
             ralsarel_tbl_cari_hastane[] records = null;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

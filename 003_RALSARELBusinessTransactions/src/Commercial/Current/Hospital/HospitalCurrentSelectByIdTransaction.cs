@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
             ralsarel_tbl_cari_hastane selectedRecord = new ralsarel_tbl_cari_hastane();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string columnFieldValue = string.Empty;
 
             try

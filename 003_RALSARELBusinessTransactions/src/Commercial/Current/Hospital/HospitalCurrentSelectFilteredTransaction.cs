@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
         {
             var request = RequestMessage as HastaneSelectFilteredRequest;
             var response = new HastaneSelectFilteredResponse();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             var response = new HospitalListByTesisNoResponse();
             // Reuses the caller's open executer when one is given, so this call can run on the
             // caller's connection.
-            ICommandExecuter commandExecuter = request.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = request.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true) : request.OpenCommandExecuter;
 
             try
             {

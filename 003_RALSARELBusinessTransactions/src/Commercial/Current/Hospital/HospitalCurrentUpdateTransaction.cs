@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
             try
             {
 
-                ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_hastane>(hastane);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_hastane>(hastane);
                 // The reader result is ignored, so success means only that the call did not throw,
                 // whether or not any row changed.
                 commandExecuter.ExecuteSpReader("fun_cari_hastane_update", parameterBag);

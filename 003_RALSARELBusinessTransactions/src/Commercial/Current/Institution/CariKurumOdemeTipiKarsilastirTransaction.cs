@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
         {
             var request = requestMessage as CariKurumOdemeTipiKarsilastirRequest;
             var response = new CariKurumOdemeTipiKarsilastirResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
             ralsarel_tbl_cari_kurum selectedRecord;
             string columnFieldValue = string.Empty;
             PropertyInfo columnField = null;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

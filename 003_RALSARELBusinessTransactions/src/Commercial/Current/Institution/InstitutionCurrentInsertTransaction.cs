@@ -34,11 +34,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
             var request = RequestMessage as ObjectInsertRequest;
             var response = new ObjectInsertResponse();
             var insertObject = request.InsertItem as ralsarel_tbl_cari_kurum;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
-                var parameters = ParameterHelper.InsertParametersBuilder.Build(insertObject);
+                var parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertObject);
                 var result = commandExecuter.ExecuteSpReader("fun_cari_kurum_insert", parameters);
                 // InsertedItem is the caller's own object, so setting id below also changes the
                 // request's InsertItem.

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
             var request = RequestMessage as ObjectSelectAllRequest;
             var response = new ObjectSelectAllResponse();
             ralsarel_tbl_cari_kurum[] records = null;
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
             var request = RequestMessage as ObjectSelectByIdRequest;
             var response = new ObjectSelectByIdResponse();
             ralsarel_tbl_cari_kurum selectedRecord = new ralsarel_tbl_cari_kurum();
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string columnFieldValue = string.Empty;
 
             try

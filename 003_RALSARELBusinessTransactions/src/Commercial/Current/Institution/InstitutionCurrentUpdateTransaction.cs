@@ -32,11 +32,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
             var request = RequestMessage as ObjectUpdateRequest;
             var response = new ObjectUpdateResponse();
             var updateObject = request.UpdateItem as ralsarel_tbl_cari_kurum;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
-                var parameters = ParameterHelper.UpdateParametersBuilder.Build(updateObject);
+                var parameters = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(updateObject);
                 commandExecuter.ExecuteSpReader("fun_cari_kurum_update", parameters);
                 // Success means only that the call did not throw; the returned result and any
                 // affected-row count are not checked.

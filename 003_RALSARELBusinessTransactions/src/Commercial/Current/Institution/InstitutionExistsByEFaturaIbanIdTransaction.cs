@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
                 // what limits the value to digits and a sign.
                 string query = string.Format(CultureInfo.InvariantCulture, "select exists(select 1 from ralsarel_tbl_cari_kurum etck where etck.efatura_iban_id = {0});", ibanId);
 
-                var select = DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(query, false);
+                var select = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(query, false);
 
                 if (select.HasValue)
                 {

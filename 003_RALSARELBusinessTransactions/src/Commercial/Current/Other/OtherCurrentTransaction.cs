@@ -34,10 +34,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
          ObjectInsertRequest _request = RequestMessage as ObjectInsertRequest;
          ObjectInsertResponse _response = new ObjectInsertResponse();
          ralsarel_tbl_cari_other _insertItem = _request.InsertItem as ralsarel_tbl_cari_other;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
-            ParameterBag _parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_other>(_insertItem);
+            ParameterBag _parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_cari_other>(_insertItem);
             ResultBag resultBag = _executer.ExecuteSpReader("fun_cari_other_insert", _parameterBag);
             _response.IsTransactionSuccess = true;
             _response.InsertedItem = _insertItem;
@@ -70,7 +70,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
       {
          ObjectSelectAllResponse _response = new ObjectSelectAllResponse();
          ralsarel_tbl_cari_other[] _selectedAllItem = null;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
             ResultBag resultBag = _executer.ExecuteSpReader("fun_cari_other_selectall");
@@ -104,7 +104,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
          ObjectSelectRangeRequest _request = RequestMessage as ObjectSelectRangeRequest;
          ObjectSelectRangeResponse _response = new ObjectSelectRangeResponse();
          ralsarel_tbl_cari_other[] _selectedByRangeItem = null;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
             ParameterBag ResultParams = new ParameterBag();
@@ -153,7 +153,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
          ralsarel_tbl_cari_other _deleteObject;
          string _entryValue = string.Empty;
          PropertyInfo _property = null;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
             // A supplied DeleteItem takes precedence over request.id even if both are set.
@@ -209,7 +209,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
          ObjectSelectByIdRequest _request = RequestMessage as ObjectSelectByIdRequest;
          ObjectSelectByIdResponse _response = new ObjectSelectByIdResponse();
          ralsarel_tbl_cari_other _selectObject = new ralsarel_tbl_cari_other();
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          string _entryValue = string.Empty;
          try
          {
@@ -260,10 +260,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
          ObjectUpdateRequest _request = RequestMessage as ObjectUpdateRequest;
          ObjectUpdateResponse _response = new ObjectUpdateResponse();
          ralsarel_tbl_cari_other _updateItem = _request.UpdateItem as ralsarel_tbl_cari_other;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
-            ParameterBag _parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_other>(_updateItem);
+            ParameterBag _parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_other>(_updateItem);
             _executer.ExecuteSpReader("fun_cari_other_update", _parameterBag);
             _response.IsTransactionSuccess = true;
             _response.UpdatedItem = _updateItem;

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             ralsarel_tbl_cari_doktor DoctorCurrentTO = new ralsarel_tbl_cari_doktor();
 
-            ICommandExecuter commandExecuter = DoctorByTescilNoRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : DoctorByTescilNoRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = DoctorByTescilNoRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : DoctorByTescilNoRqMessage.OpenCommandExecuter;
             try
             {
 

@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
          var _response = new ObjectSelectByIdResponse();
          // Uses the caller's open executer when present so the read can share the caller's
          // connection.
-         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
          try
          {

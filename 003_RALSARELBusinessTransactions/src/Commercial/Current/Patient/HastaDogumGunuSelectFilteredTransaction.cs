@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
       {
          var _request = RequestMessage as HastaDogumGunuSelectFilteredRequest;
          var _response = new HastaDogumGunuSelectFilteredResponse();
-         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
          try
          {

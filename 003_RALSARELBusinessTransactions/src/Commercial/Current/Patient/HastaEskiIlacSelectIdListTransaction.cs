@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
       {
          var _request = RequestMessage as HastaEskiIlacSelectIdListRequest;
          var _response = new HastaEskiIlacSelectIdListResponse();
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
          try
          {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
         {
             var _request = RequestMessage as HastaEskiIlacSgkKontrolRequest;
             var _response = new HastaEskiIlacSgkKontrolResonse();
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
         {
             var _request = RequestMessage as ObjectSelectByIdRequest;
             var _response = new ObjectSelectAllResponse();
-            ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var parameterBag = new ParameterBag();

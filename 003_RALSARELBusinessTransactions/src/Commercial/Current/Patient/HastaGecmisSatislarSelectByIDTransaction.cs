@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             HastaGecmisSatislarSelectByIdRequest hastaListRqMessage = RequestMessage as HastaGecmisSatislarSelectByIdRequest;
             HastaGecmisSatislarSelectByIdResponse hastaListResultMessage = new HastaGecmisSatislarSelectByIdResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag SpParameter = new ParameterBag();

@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             var hastane = new ralsarel_tbl_cari_hastane();
             // An executer supplied on the request is reused, so this lookup can run on the
             // caller's open connection.
-            var executer = req.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
+            var executer = req.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
 
             try
             {

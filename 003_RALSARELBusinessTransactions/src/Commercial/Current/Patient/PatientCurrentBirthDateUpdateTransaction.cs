@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             // fails in the try block.
             ralsarel_tbl_cari_hasta Patient = PatientUpdateRqMessage.UpdateItem as ralsarel_tbl_cari_hasta;
 
-            ICommandExecuter commandExecuter = PatientUpdateRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : PatientUpdateRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = PatientUpdateRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : PatientUpdateRqMessage.OpenCommandExecuter;
             try
             {
                 ParameterBag SpParameter = new ParameterBag();

@@ -53,7 +53,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             ralsarel_tbl_cari_hasta dItem;
             string val = string.Empty;
             System.Reflection.PropertyInfo fieldInfo = null;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

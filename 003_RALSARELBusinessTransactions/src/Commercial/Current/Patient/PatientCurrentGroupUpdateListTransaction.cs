@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             PatientCurrentGroupUpdateListRequest insertRqMessage = RequestMessage as PatientCurrentGroupUpdateListRequest;
             PatientCurrentGroupUpdateListResponse insertRsMessage = new PatientCurrentGroupUpdateListResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             var gsmGrup = new ralsarel_tbl_hasta_cari_grup();
 
-            ICommandExecuter commandExecuter = selectByIdRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : selectByIdRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = selectByIdRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : selectByIdRqMessage.OpenCommandExecuter;
 
             try
             {

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             // The birth date goes through DateMinDateFixer before any parameter is built from the
             // item.
             iItem.dogum_tarihi = ConvertHelper.DateMinDateFixer(iItem.dogum_tarihi);
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -58,7 +58,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                     // trim it, so the stored and searched values match.
                     iItem.tckn = iItem.tckn?.Trim();
 
-                    var pBag = ParameterHelper.InsertParametersBuilder.Build(iItem);
+                    var pBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(iItem);
 
                     var result = executer.ExecuteSpReader("fun_cari_hasta_insert", pBag);
                     res.InsertedItem = iItem;

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
         {
             // No request is read here, so the method lists every patient with no filter.
             var res = new ObjectSelectAllResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             // Reusing an open executer lets this lookup share the caller's connection and
             // transaction.
-            ICommandExecuter commandExecuter = PatientSelectByIdListRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : PatientSelectByIdListRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = PatientSelectByIdListRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : PatientSelectByIdListRqMessage.OpenCommandExecuter;
             try
             {
                 ParameterBag SpParameter = new ParameterBag();

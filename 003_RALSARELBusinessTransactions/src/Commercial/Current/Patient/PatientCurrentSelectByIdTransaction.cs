@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             var hasta = new ralsarel_tbl_cari_hasta();
             // An executer supplied on the request is reused, so this read can take part in the
             // caller's open work.
-            var executer = req.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
+            var executer = req.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
 
             try
             {

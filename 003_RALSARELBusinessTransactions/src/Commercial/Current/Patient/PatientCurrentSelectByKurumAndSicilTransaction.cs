@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             ralsarel_tbl_cari_hasta PatientCurrentTO = new ralsarel_tbl_cari_hasta();
 
-            ICommandExecuter commandExecuter = PatientByKurumAndSicilRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : PatientByKurumAndSicilRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = PatientByKurumAndSicilRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : PatientByKurumAndSicilRqMessage.OpenCommandExecuter;
             try
             {
 

@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             var res = new PatientBtTCKNResponse();
             var hasta = new ralsarel_tbl_cari_hasta();
-            var executer = req.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
+            var executer = req.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
 
             try
             {

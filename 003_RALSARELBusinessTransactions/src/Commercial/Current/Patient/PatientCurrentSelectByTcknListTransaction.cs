@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             ralsarel_tbl_cari_hasta PatientCurrentTO = new ralsarel_tbl_cari_hasta();
 
-            ICommandExecuter commandExecuter = PatientByTCKNRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : PatientByTCKNRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = PatientByTCKNRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : PatientByTCKNRqMessage.OpenCommandExecuter;
             try
             {
 

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             HastaSelectFilteredRequest selectAllRqMessage = RequestMessage as HastaSelectFilteredRequest;
             HastaSelectFilteredResponse selectAllRsMessage = new HastaSelectFilteredResponse();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             CurrentResponse.unmatched_list = new List<string>();
             var PatientCurrentTOList = new List<ralsarel_tbl_cari_hasta>();
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag SpParameter = new ParameterBag();

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
 
             var res = new ObjectSelectRangeResponse();
             ralsarel_tbl_cari_hasta[] dArray = null;
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -51,14 +51,14 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             var res = new ObjectUpdateResponse();
             // A request of another type or a null UpdateItem throws here, outside the try block.
             var uItem = req.UpdateItem as ralsarel_tbl_cari_hasta;
-            var executer = req.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
+            var executer = req.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : req.OpenCommandExecuter;
 
             try
             {
                 // The ID is trimmed so it matches how insert stores it and how the lookup by ID
                 // searches for it.
                 uItem.tckn = uItem.tckn?.Trim();
-                var pBag = ParameterHelper.UpdateParametersBuilder.Build(uItem);
+                var pBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(uItem);
                 var result = executer.ExecuteSpReader("fun_cari_hasta_update", pBag);
 
                 // Success is reported once the procedure returns; the returned result is not

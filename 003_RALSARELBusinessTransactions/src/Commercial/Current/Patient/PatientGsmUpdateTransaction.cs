@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             PatientGsmUpdateRequest gsmUpdateRqMessage = RequestMessage as PatientGsmUpdateRequest;
             PatientGsmUpdateResponse gsmUpdateRsMessage = new PatientGsmUpdateResponse();
             // An open executer from the caller is reused so the update joins its transaction.
-            ICommandExecuter commandExecuter = gsmUpdateRqMessage.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter() : gsmUpdateRqMessage.OpenCommandExecuter;
+            ICommandExecuter commandExecuter = gsmUpdateRqMessage.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter() : gsmUpdateRqMessage.OpenCommandExecuter;
             try
             {
 

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             var req = RequestMessage as PatientReportSelectFilteredRequest;
             var res = new PatientReportSelectFilteredResponse();
             List<ralsarel_view_rpt_hasta_rapor_liste_for_report> mappedResult = new List<ralsarel_view_rpt_hasta_rapor_liste_for_report>();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             // The local list is never handed to the response on its own, so raporList keeps its
             // default when nothing comes back.
             List<ralsarel_tbl_hasta_raporlar> mappedResult = new List<ralsarel_tbl_hasta_raporlar>();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

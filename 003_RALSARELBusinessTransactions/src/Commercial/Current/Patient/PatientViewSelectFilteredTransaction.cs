@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             // are built, which the catch reports as a failure.
             var req = requestMessage as HastaListeFilteredRequest;
             var res = new HastaListeFilteredResponse();
-            var executer = DependencyController.Build.GetCommandExecuter();
+            var executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             ObjectSelectAllResponse selectAllRsMessage = new ObjectSelectAllResponse();
             ralsarel_view_cari_hasta_liste[] selectAllItem = null;
 
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

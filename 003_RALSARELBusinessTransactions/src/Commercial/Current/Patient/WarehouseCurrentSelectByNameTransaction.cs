@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             try
             {
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter(IdentifyColumnField, tRequestMessage.kurumAdi, useInMainFunction: false);
+                tSpParameters.AddNewParameter(IdentifyColumnField, tRequestMessage.kurumAdi, false);
 
                 //Execute sp
                 var tSqlResultBag = tCommandExecuter.ExecuteSpReader("fun_cari_kurum_selectbyname", tSpParameters);

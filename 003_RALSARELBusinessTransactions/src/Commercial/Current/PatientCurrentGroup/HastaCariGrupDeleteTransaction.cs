@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
             string IdentifyValue = string.Empty;
             PropertyInfo IdentifyColumnProperty = null;
 
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -32,10 +32,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
             if (RequestObject!=null)
             {
                 var DataBaseObject = RequestObject.InsertItem as ralsarel_tbl_hasta_cari_grup;
-                ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+                ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 try
                 {
-                    ParameterBag InsertParameter = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_cari_grup>(DataBaseObject);
+                    ParameterBag InsertParameter = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_cari_grup>(DataBaseObject);
                     ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_cari_grup_insert", InsertParameter);
                     // Success is set before the id is read, so a missing result row still reports
                     // success, with the id left unchanged.

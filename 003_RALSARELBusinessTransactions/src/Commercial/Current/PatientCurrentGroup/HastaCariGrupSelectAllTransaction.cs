@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse ResponseObject = new ObjectSelectAllResponse();
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
             ObjectSelectByIdRequest RequestObject = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse ResponseObject = new ObjectSelectByIdResponse();
             ralsarel_tbl_hasta_cari_grup DataBaseObject = new ralsarel_tbl_hasta_cari_grup();
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string IdentifyValue = string.Empty;
 
             try

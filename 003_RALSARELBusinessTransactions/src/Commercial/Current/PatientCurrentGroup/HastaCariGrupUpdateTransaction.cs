@@ -36,13 +36,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
             ObjectUpdateResponse ResponseObject = new ObjectUpdateResponse();
 
             ralsarel_tbl_hasta_cari_grup DataBaseObject = RequestObject.UpdateItem as ralsarel_tbl_hasta_cari_grup;
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
                 // The parameters are derived from the entity's properties, whose names must match
                 // the database function.
-                ParameterBag InsertParameter = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_cari_grup>(DataBaseObject);
+                ParameterBag InsertParameter = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_cari_grup>(DataBaseObject);
                 ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_cari_grup_update", InsertParameter);
 
 

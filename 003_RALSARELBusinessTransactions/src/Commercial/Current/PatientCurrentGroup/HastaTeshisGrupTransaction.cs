@@ -44,10 +44,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
          ralsarel_tbl_hasta_teshis_grup _insertItem = _request.InsertItem as ralsarel_tbl_hasta_teshis_grup;
          // Reusing the request's open executer lets this insert run inside a caller's ongoing
          // database work; otherwise a fresh executer is built.
-         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = _request.OpenCommandExecuter != null ? _request.OpenCommandExecuter : RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
-            ParameterBag _parameterBag = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup>(_insertItem);
+            ParameterBag _parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup>(_insertItem);
             ResultBag resultBag = _executer.ExecuteSpReader("fun_hasta_teshis_grup_insert", _parameterBag);
             _response.IsTransactionSuccess = true;
             _response.InsertedItem = _insertItem;
@@ -81,7 +81,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
       {
          ObjectSelectAllResponse _response = new ObjectSelectAllResponse();
          ralsarel_tbl_hasta_teshis_grup[] _selectedAllItem = null;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          try
          {
             ResultBag resultBag = _executer.ExecuteSpReader("fun_hasta_teshis_grup_selectall");
@@ -120,7 +120,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
          ObjectSelectByIdRequest _request = RequestMessage as ObjectSelectByIdRequest;
          ObjectSelectByIdResponse _response = new ObjectSelectByIdResponse();
          ralsarel_tbl_hasta_teshis_grup _selectObject = new ralsarel_tbl_hasta_teshis_grup();
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
          string _entryValue = string.Empty;
 
          try
@@ -174,11 +174,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientCurrentGroup
          ObjectUpdateRequest _request = RequestMessage as ObjectUpdateRequest;
          ObjectUpdateResponse _response = new ObjectUpdateResponse();
          ralsarel_tbl_hasta_teshis_grup _updateItem = _request.UpdateItem as ralsarel_tbl_hasta_teshis_grup;
-         ICommandExecuter _executer = DependencyController.Build.GetCommandExecuter();
+         ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
          try
          {
-            ParameterBag _parameterBag = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup>(_updateItem);
+            ParameterBag _parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup>(_updateItem);
             _executer.ExecuteSpReader("fun_hasta_teshis_grup_update", _parameterBag);
             _response.IsTransactionSuccess = true;
             _response.UpdatedItem = _updateItem;

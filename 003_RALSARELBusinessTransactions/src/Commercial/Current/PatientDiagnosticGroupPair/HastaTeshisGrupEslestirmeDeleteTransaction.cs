@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
             string IdentifyValue = string.Empty;
             PropertyInfo IdentifyColumnProperty = null;
 
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
             var DataBaseObject = RequestObject.InsertItem as ralsarel_tbl_hasta_teshis_grup_eslestirme[];
             // An executer supplied on the request is reused, so the inserts can share the caller's
             // open connection.
-            ICommandExecuter MyExecuter = RequestObject.OpenCommandExecuter == null ? DependencyController.Build.GetCommandExecuter(true) : RequestObject.OpenCommandExecuter;
+            ICommandExecuter MyExecuter = RequestObject.OpenCommandExecuter == null ? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true) : RequestObject.OpenCommandExecuter;
        try
             {
 
@@ -46,7 +46,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
                 // and the catch reports failure for the whole batch.
                 foreach (var variable in DataBaseObject)
                 {
-                    ParameterBag InsertParameter = ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup_eslestirme>(variable);
+                    ParameterBag InsertParameter = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup_eslestirme>(variable);
                     ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_insert", InsertParameter);
 
                     if (TransactionResult.HasValue)

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
         {
             ObjectSelectAllResponse ResponseObject = new ObjectSelectAllResponse();
             ralsarel_tbl_hasta_teshis_grup[] DataBaseObject = null;
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
             ObjectSelectByIdRequest RequestObject = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse ResponseObject = new ObjectSelectByIdResponse();
             ralsarel_tbl_hasta_teshis_grup_eslestirme[] DataBaseObject = null;
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string IdentifyValue = string.Empty;
 
             try

@@ -35,13 +35,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
             ObjectUpdateResponse ResponseObject = new ObjectUpdateResponse();
 
             ralsarel_tbl_hasta_teshis_grup_eslestirme DataBaseObject = RequestObject.UpdateItem as ralsarel_tbl_hasta_teshis_grup_eslestirme;
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
                 // The parameters are built from every property of the entity, so its property
                 // names must match the function's parameters.
-                ParameterBag InsertParameter = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup_eslestirme>(DataBaseObject);
+                ParameterBag InsertParameter = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_hasta_teshis_grup_eslestirme>(DataBaseObject);
                 ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_update", InsertParameter);
 
                 // Success is set whenever no exception occurs; affected rows are not checked.

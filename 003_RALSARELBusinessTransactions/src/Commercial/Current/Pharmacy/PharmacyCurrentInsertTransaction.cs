@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             {
 
 
-                ParameterBag parameterbag = ParameterHelper.InsertParametersBuilder.Build(insertItem);
+                ParameterBag parameterbag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertItem);
 
                 /*Maps cari_eczane.id property*/
                 var ret = commandExecuter.ExecuteSpReader("fun_cari_eczane_insert", parameterbag);

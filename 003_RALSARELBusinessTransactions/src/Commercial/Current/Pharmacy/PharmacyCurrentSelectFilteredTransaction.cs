@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
              
             EczaneSelectFilteredResponse ResponseObject = new EczaneSelectFilteredResponse();
           
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

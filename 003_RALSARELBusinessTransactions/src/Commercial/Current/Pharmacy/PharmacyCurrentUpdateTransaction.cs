@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
-                ParameterBag parameterbag = ParameterHelper.UpdateParametersBuilder.Build(updateItem);
+                ParameterBag parameterbag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(updateItem);
 
                 commandExecuter.ExecuteSpReader("fun_cari_eczane_update", parameterbag);
 

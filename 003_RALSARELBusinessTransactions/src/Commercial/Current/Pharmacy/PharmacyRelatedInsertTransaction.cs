@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             {
 
 
-                ParameterBag parameterbag = ParameterHelper.InsertParametersBuilder.Build(insertItem);
+                ParameterBag parameterbag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertItem);
 
                 ResultBag resultbag = commandExecuter.ExecuteSpReader("fun_cari_eczane_ilgili_insert", parameterbag);
 

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             ObjectSelectByIdRequest RequestObject = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse ResponseObject = new ObjectSelectByIdResponse();
             ralsarel_tbl_cari_eczane_ilgili DataBaseObject = new ralsarel_tbl_cari_eczane_ilgili();
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             string IdentifyValue = string.Empty;
 
             try

@@ -37,13 +37,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             ObjectUpdateResponse ResponseObject = new ObjectUpdateResponse();
 
             ralsarel_tbl_cari_eczane_ilgili DataBaseObject = RequestObject.UpdateItem as ralsarel_tbl_cari_eczane_ilgili;
-            ICommandExecuter MyExecuter = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter MyExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
                 // All update parameters come from the entity's own properties, so the property
                 // names must match the database function's parameter names.
-                ParameterBag InsertParameter = ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_eczane_ilgili>(DataBaseObject);
+                ParameterBag InsertParameter = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<ralsarel_tbl_cari_eczane_ilgili>(DataBaseObject);
                 ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_cari_eczane_ilgili_update", InsertParameter);
                  
                 // Success is set as soon as the call returns without throwing; the result set is

@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Warehouse
             {
 
 
-                ParameterBag parameterbag = ParameterHelper.InsertParametersBuilder.Build(insertItem);
+                ParameterBag parameterbag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertItem);
 
                 var ret = commandExecuter.ExecuteSpReader("fun_cari_depo_insert", parameterbag);
 

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Warehouse
         {
             DepoSelectFilteredRequest request = RequestMessage as DepoSelectFilteredRequest;
             DepoSelectFilteredResponse response = new DepoSelectFilteredResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 ParameterBag parameters = new ParameterBag();

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Warehouse
             var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
-                ParameterBag parameterbag = ParameterHelper.UpdateParametersBuilder.Build(updateItem);
+                ParameterBag parameterbag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(updateItem);
 
                 // Any result set is ignored; success only means the call did not throw, not that a
                 // row matched.

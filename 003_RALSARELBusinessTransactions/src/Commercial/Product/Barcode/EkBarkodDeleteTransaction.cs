@@ -48,7 +48,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Barcode
 
             PropertyInfo IdentifyProperty = null;
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

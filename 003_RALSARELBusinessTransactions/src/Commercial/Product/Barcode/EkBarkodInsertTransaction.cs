@@ -40,11 +40,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Barcode
             ObjectInsertResponse Response = new ObjectInsertResponse();
             DataBaseTypes.ralsarel_tbl_ek_barkod InsertItem = RequestMetod.InsertItem as DataBaseTypes.ralsarel_tbl_ek_barkod;
 
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
-                ParameterBag parametreler = ParameterHelper.InsertParametersBuilder.Build<DataBaseTypes.ralsarel_tbl_ek_barkod>(InsertItem);
+                ParameterBag parametreler = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<DataBaseTypes.ralsarel_tbl_ek_barkod>(InsertItem);
                 Data.DBExecuter.DBBases.ResultBag resultbag = executer.ExecuteSpReader("fun_ek_barkod_insert", parametreler);
 
 

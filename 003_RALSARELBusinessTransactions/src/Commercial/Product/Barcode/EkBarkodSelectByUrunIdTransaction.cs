@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Barcode
             // A request of the wrong type throws here, outside the try, instead of returning a
             // failed response.
             int UrunId = RequestMetod.id;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
             

@@ -35,12 +35,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Barcode
             ObjectUpdateRequest RequestMetod = RequestMessage as ObjectUpdateRequest;
             ObjectUpdateResponse Response = new ObjectUpdateResponse();
             DataBaseTypes.ralsarel_tbl_ek_barkod UpdateItem = RequestMetod.UpdateItem as DataBaseTypes.ralsarel_tbl_ek_barkod;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
                // All parameters, the key included, come from the properties of UpdateItem.
-               Data.DBExecuter.DBHelpers.ParameterBag parametreler = ParameterHelper.UpdateParametersBuilder.Build<global::RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>(UpdateItem);
+               Data.DBExecuter.DBHelpers.ParameterBag parametreler = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<global::RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>(UpdateItem);
                Data.DBExecuter.DBBases.ResultBag resultbag = executer.ExecuteSpReader("fun_ek_barkod_update", parametreler);
 
 

@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             UrunSiparisDeleteByListRequest RequestMethod = RequestMessage as UrunSiparisDeleteByListRequest;
             ObjectDeleteResponse Response = new ObjectDeleteResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
             

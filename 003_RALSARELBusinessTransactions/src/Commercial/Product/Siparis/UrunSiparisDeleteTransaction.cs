@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             ObjectDeleteRequest RequestMetod = RequestMessage as ObjectDeleteRequest;
             ObjectDeleteResponse Response = new ObjectDeleteResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

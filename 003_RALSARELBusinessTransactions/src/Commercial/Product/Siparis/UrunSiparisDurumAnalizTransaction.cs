@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             UrunSiparisDurumAnalizRequest RequestMetod = RequestMessage as UrunSiparisDurumAnalizRequest;
             UrunSiparisDurumAnalizResponse Response = new UrunSiparisDurumAnalizResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

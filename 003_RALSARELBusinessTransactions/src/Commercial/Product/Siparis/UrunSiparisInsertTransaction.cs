@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
             ObjectInsertResponse Response = new ObjectInsertResponse();
             DataBaseTypes.ralsarel_tbl_urun_siparis InsertItem = RequestMetod.InsertItem as DataBaseTypes.ralsarel_tbl_urun_siparis;
             DataBaseTypes.ralsarel_tbl_urun_siparis InsertedItem = new global::RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_urun_siparis();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

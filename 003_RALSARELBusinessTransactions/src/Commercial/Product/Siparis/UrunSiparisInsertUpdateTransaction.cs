@@ -47,7 +47,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
             DataBaseTypes.ralsarel_tbl_urun_siparis InsertItem = RequestMetod.InsertItem as DataBaseTypes.ralsarel_tbl_urun_siparis;
           
           
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 // son_islem_tipi is forced to -1 before the parameters are built, so any value

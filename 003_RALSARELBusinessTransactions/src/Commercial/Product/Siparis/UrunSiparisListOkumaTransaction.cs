@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             SiparisListOkuRequest request = RequestMessage as SiparisListOkuRequest;
             SiparisListOkuResponse response = new SiparisListOkuResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             SiparisListYokListesiEkleRequest request = RequestMessage as SiparisListYokListesiEkleRequest;
             SiparisListYokListesiEkleResponse response = new SiparisListYokListesiEkleResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

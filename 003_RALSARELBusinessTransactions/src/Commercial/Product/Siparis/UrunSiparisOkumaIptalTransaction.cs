@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             SiparisOkuRequest request = RequestMessage as SiparisOkuRequest;
             SiparisOkuResponse response = new SiparisOkuResponse();
-            var commandExecuter = DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             UrunSiparisSelectByDateRequest RequestMetod = RequestMessage as UrunSiparisSelectByDateRequest;
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

@@ -45,7 +45,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectDeleteResponse Response = new ObjectDeleteResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
             

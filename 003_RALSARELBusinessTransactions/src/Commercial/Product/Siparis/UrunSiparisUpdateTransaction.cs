@@ -23,12 +23,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
             ObjectUpdateRequest RequestMetod = RequestMessage as ObjectUpdateRequest;
             ObjectUpdateResponse Response = new ObjectUpdateResponse();
             DataBaseTypes.ralsarel_tbl_urun_siparis UpdateItem = RequestMetod.UpdateItem as DataBaseTypes.ralsarel_tbl_urun_siparis;
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 
                 // The update builder takes every parameter, including the key, from UpdateItem.
-                ParameterBag parametreler = ParameterHelper.UpdateParametersBuilder.Build<global::RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_urun_siparis>(UpdateItem);
+                ParameterBag parametreler = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build<global::RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_urun_siparis>(UpdateItem);
                 ResultBag resultbag = executer.ExecuteSpReader("fun_urun_siparis_update", parametreler);
                 Response.UpdatedItem = UpdateItem;
 

@@ -40,7 +40,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         {
             SiparisYokListesiEkleRequest RequestMetod = RequestMessage as SiparisYokListesiEkleRequest;
             SiparisYokListesiEkleResponse Response = new SiparisYokListesiEkleResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
 

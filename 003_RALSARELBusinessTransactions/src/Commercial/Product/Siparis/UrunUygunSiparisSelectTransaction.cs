@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse Response = new ObjectSelectAllResponse();
-            ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+            ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 Stopwatch stopWatch = new Stopwatch();

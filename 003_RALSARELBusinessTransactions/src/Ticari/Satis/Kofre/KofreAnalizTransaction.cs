@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
 
             KofreAnalizResponse response = new KofreAnalizResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

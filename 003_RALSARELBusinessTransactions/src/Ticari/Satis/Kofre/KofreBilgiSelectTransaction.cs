@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
             KofreSelectRequest req = requestMessage as KofreSelectRequest;
             KofreSelectResponse res = new KofreSelectResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
 
             KofreDonemlikOzetBilgiResponse response = new KofreDonemlikOzetBilgiResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -46,7 +46,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
             KofreInsertResponse resp = new KofreInsertResponse();
 
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

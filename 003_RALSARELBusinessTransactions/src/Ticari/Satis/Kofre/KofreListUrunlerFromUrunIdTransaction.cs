@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
             ObjectSelectByIdRequest req = requestMessage as ObjectSelectByIdRequest;
             KofreListUrunlerFromBarkodResponse res = new KofreListUrunlerFromBarkodResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 KofreId = request.KofreId
             };
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreStokUpdateRequest kofreStokUpdateRequest = RequestMessage as KofreStokUpdateRequest;
             KofreStokUpdateResponse kofreStokUpdateResponse = new KofreStokUpdateResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

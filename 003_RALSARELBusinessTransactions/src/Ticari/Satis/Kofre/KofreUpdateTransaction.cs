@@ -44,12 +44,12 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreInsertRequest kofreInsertRequest = RequestMessage as KofreInsertRequest;
             KofreInsertResponse kofreInsertResponse = new KofreInsertResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
                 var insertItem = kofreInsertRequest.KofreBilgi;
-                var insertKofreParameters = ParameterHelper.InsertParametersBuilder.Build(insertItem);
+                var insertKofreParameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(insertItem);
                 var resultBag = iCommandExecuter.ExecuteSpReader("fun_kofre_bilgi_update", insertKofreParameters);
 
                 // If the header update returns no rows, the product list is not touched and

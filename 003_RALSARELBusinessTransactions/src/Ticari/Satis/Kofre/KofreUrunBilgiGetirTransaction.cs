@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreUrunBilgiGetirRequest request = requestMessage as KofreUrunBilgiGetirRequest;
             KofreUrunBilgiGetirResponse response = new KofreUrunBilgiGetirResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreUrunlerFromBarkodRequest kofreSelectRequest = RequestMessage as KofreUrunlerFromBarkodRequest;
             KofreUrunlerFromBarkodResponse kofreSelectResponse = new KofreUrunlerFromBarkodResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

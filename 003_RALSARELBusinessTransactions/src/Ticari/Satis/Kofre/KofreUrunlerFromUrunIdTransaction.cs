@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             ObjectSelectByIdRequest objectSelectByIdRequest = RequestMessage as ObjectSelectByIdRequest;
             KofreUrunlerFromBarkodResponse kofreSelectResponse = new KofreUrunlerFromBarkodResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -21,7 +21,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreUrunSelectRequest request = requestMessage as KofreUrunSelectRequest;
             KofreUrunSelectResponse response = new KofreUrunSelectResponse();
-            var iCommandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {

@@ -22,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.SatisIade
             SatisIadeKarekodSelectRequest req = RequestMessage as SatisIadeKarekodSelectRequest;
             SatisIadeKarekodSelectResponse res = new SatisIadeKarekodSelectResponse();
 
-            ICommandExecuter comExe = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter comExe = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

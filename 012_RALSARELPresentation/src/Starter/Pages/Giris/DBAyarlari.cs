@@ -38,11 +38,11 @@ namespace RALSAREL.Presentation.Starter.Pages.Giris
                 {
                     // The connection string is set before the executer is requested, so the test
                     // query runs against these values.
-                    DependencyController.Build.SetConnectionString("localhost", port, "ralsarel_admin", RegHelper.DBName);
+                    Data.DependencyController.Build.SetConnectionString("localhost", port, "ralsarel_admin", RegHelper.DBName);
                 }
                 else if (rbtnTerminal.Checked)
                 {
-                    DependencyController.Build.SetConnectionString(txtServer.Text, port, "ralsarel_admin", RegHelper.DBName);
+                    Data.DependencyController.Build.SetConnectionString(txtServer.Text, port, "ralsarel_admin", RegHelper.DBName);
                 }
                 else
                 {
@@ -54,7 +54,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Giris
                 {
                     // Any error from connecting or querying lands in the inner catch. There it is
                     // logged and Save stays disabled.
-                    ICommandExecuter executer = DependencyController.Build.GetCommandExecuter(true);
+                    ICommandExecuter executer = Data.DependencyController.Build.GetCommandExecuter(true);
                     string query = "SELECT COUNT(*) FROM ralsarel_sys_settings_keyvalue";
                     ResultBag result = executer.ExecuteReaderCommand(query, false);
                     if (result.HasValue)

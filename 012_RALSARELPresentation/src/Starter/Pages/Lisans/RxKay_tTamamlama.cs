@@ -10,22 +10,17 @@ using RALSAREL.Data;
 using RALSAREL.Entegration.UpdateServiceEntegration;
 using RALSAREL.Entegration.Track;
 using System.Management;
-using RALSAREL.Entegration.UpdateServiceEntegration.BusinessMessages;
 
 using ICSharpCode.SharpZipLib.Zip;
 using System.ServiceModel;
 using RALSAREL.Presentation.Starter.Properties;
 using RALSAREL.Common.Helpers;
-using RALSAREL.Presentation.Starter.BusinessRules;
 using System.ServiceProcess;
-using RxMediaPharma.Services;
 using RALSAREL.Entegration.RxAppEntegration;
 using RALSAREL.Common.Objects.CommonObjects.RxApp.Response;
 using RALSAREL.Common.Objects.CommonObjects.RxApp.Request;
 using RALSAREL.Common.Objects.Startup;
-using RALSAREL.Data.BaseClasses;
 
-using RALSAREL.Entegration.HardwareTracking;
 
 namespace RALSAREL.Presentation.Starter.Pages.Lisans
 {

@@ -2,7 +2,7 @@ using RALSAREL.Business.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBClasses.ConnectionBuilders;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
+using static RALSAREL.Data.DBExecuter.DBHelpers.DBEnums;
 using RALSAREL.Data.DBExecuter.Logger;
 using RALSAREL.Data.Exceptions;
 using Devart.Data.PostgreSql;
@@ -655,6 +655,22 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
         #endregion
 
         #region Updates on 25.08.2014
+
+        /// <summary>
+        /// Opens the shared connection if needed and starts a transaction on it; later calls on
+        /// this executer run inside it. Auto-close is turned off, because closing the connection
+        /// would roll the transaction back.
+        /// </summary>
+        public override void BeginTransaction()
+        {
+            if (DbConnectionBuilder.Connection.State != ConnectionState.Open)
+            {
+                DbConnectionBuilder.OpenConnection();
+            }
+            STransaction = DbConnectionBuilder.Connection.BeginTransaction();
+            IsTransaction = true;
+            AutoCloseConnection = false;
+        }
 
         /// <summary>
         /// Works only after BeginTransaction has set STransaction; otherwise it throws with the

@@ -321,29 +321,29 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
          public override ResultBag ExecuteReaderCommand()
         {
-            return ExecuteReaderCommand(Command, AutoCloseConnection);
+            return ExecuteReaderCommand(Command, AutoCloseConnection, false);
         }
 
          public override ResultBag ExecuteReaderCommand(bool autoClose)
         {
-            return ExecuteReaderCommand(Command, autoClose);
+            return ExecuteReaderCommand(Command, autoClose, false);
         }
 
-         public override ResultBag ExecuteReaderCommand(string commandString)
+         public override ResultBag ExecuteReaderCommand(string commandString, bool throwException = false)
         {
-            return ExecuteReaderCommand(commandString, AutoCloseConnection);
+            return ExecuteReaderCommand(commandString, AutoCloseConnection, throwException);
         }
 
-         public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose)
+         public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, bool throwException)
         {
-            return ExecuteReaderCommand(commandString, autoClose, null);
+            return ExecuteReaderCommand(commandString, autoClose, null, throwException);
         }
 
          /// <summary>
          /// Runs raw SQL text. Values must go through sParams rather than being concatenated into
          /// commandString.
          /// </summary>
-         public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<DbParameter> sParams)
+         public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<DbParameter> sParams, bool throwException)
         {
             if (DbConnectionBuilder.Connection != null)
             {
@@ -434,29 +434,29 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
          public override void ExecuteCommandNonReader()
         {
-            ExecuteCommandNonReader(Command, AutoCloseConnection);
+            ExecuteCommandNonReader(Command, AutoCloseConnection, false);
         }
 
          public override void ExecuteCommandNonReader(bool autoClose)
         {
-            ExecuteCommandNonReader(Command, autoClose);
+            ExecuteCommandNonReader(Command, autoClose, false);
         }
 
-         public override void ExecuteCommandNonReader(string commandString)
+         public override void ExecuteCommandNonReader(string commandString, bool throwException = false)
         {
-            ExecuteCommandNonReader(commandString, AutoCloseConnection);
+            ExecuteCommandNonReader(commandString, AutoCloseConnection, throwException);
         }
 
-         public override void ExecuteCommandNonReader(string commandString, bool autoClose)
+         public override void ExecuteCommandNonReader(string commandString, bool autoClose, bool throwException)
         {
-            ExecuteCommandNonReader(commandString, autoClose, null);
+            ExecuteCommandNonReader(commandString, autoClose, null, throwException);
         }
 
          /// <summary>
          /// This overload ends the non-query text chain. It opens the connection only when it is
          /// not already open.
          /// </summary>
-         public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<DbParameter> sParams)
+         public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<DbParameter> sParams, bool throwException)
         {
             if (DbConnectionBuilder.Connection != null)
             {
@@ -586,7 +586,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
              CommandType = CommandType.Text;
              // This call always closes the connection afterward, whatever AutoCloseConnection
              // says.
-             return ExecuteReaderCommand(sqlQuery, true, sFilter.QueryParams);
+             return ExecuteReaderCommand(sqlQuery, true, sFilter.QueryParams, false);
          }
 
         

@@ -260,25 +260,25 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
         public override ResultBag ExecuteReaderCommand()
         {
-            return ExecuteReaderCommand(Command, AutoCloseConnection);
+            return ExecuteReaderCommand(Command, AutoCloseConnection, false);
         }
 
         public override ResultBag ExecuteReaderCommand(bool autoClose)
         {
-            return ExecuteReaderCommand(Command, autoClose);
+            return ExecuteReaderCommand(Command, autoClose, false);
         }
 
-        public override ResultBag ExecuteReaderCommand(string commandString)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool throwException = false)
         {
-            return ExecuteReaderCommand(commandString, AutoCloseConnection);
+            return ExecuteReaderCommand(commandString, AutoCloseConnection, throwException);
         }
 
-        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, bool throwException)
         {
-            return ExecuteReaderCommand(commandString, autoClose, null);
+            return ExecuteReaderCommand(commandString, autoClose, null, throwException);
         }
 
-        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<System.Data.Common.DbParameter> sParams)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<System.Data.Common.DbParameter> sParams, bool throwException)
         {
             if (DbConnectionBuilder.Connection != null)
             {
@@ -354,25 +354,25 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
         public override void ExecuteCommandNonReader()
         {
-            ExecuteCommandNonReader(Command, AutoCloseConnection);
+            ExecuteCommandNonReader(Command, AutoCloseConnection, false);
         }
 
         public override void ExecuteCommandNonReader(bool autoClose)
         {
-            ExecuteCommandNonReader(Command, autoClose);
+            ExecuteCommandNonReader(Command, autoClose, false);
         }
 
-        public override void ExecuteCommandNonReader(string commandString)
+        public override void ExecuteCommandNonReader(string commandString, bool throwException = false)
         {
-            ExecuteCommandNonReader(commandString, AutoCloseConnection);
+            ExecuteCommandNonReader(commandString, AutoCloseConnection, throwException);
         }
 
-        public override void ExecuteCommandNonReader(string commandString, bool autoClose)
+        public override void ExecuteCommandNonReader(string commandString, bool autoClose, bool throwException)
         {
-            ExecuteCommandNonReader(commandString, autoClose, null);
+            ExecuteCommandNonReader(commandString, autoClose, null, throwException);
         }
 
-        public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<System.Data.Common.DbParameter> sParams)
+        public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<System.Data.Common.DbParameter> sParams, bool throwException)
         {
             // Unlike the other execute methods, an open failure here is not caught and reaches the
             // caller unwrapped.
@@ -442,7 +442,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 DbConnectionBuilder.Connection.Open();
             }
-            STransaction = DbConnectionBuilder.Connection.BeginTransaction() as SqlTransaction;
+            STransaction = DbConnectionBuilder.Connection.BeginTransaction();
             // Keeps the connection open between commands so that later commands run on the
             // connection the transaction was started on. Commit and rollback do not reset this, so
             // it stays false afterwards.
@@ -487,7 +487,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
             // This always closes the connection after the query, whatever AutoCloseConnection
             // holds.
-            return ExecuteReaderCommand(queryText, true, sFilter.QueryParams);
+            return ExecuteReaderCommand(queryText, true, sFilter.QueryParams, false);
         }
 
 

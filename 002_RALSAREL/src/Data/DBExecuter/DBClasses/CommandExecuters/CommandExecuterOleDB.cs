@@ -272,21 +272,21 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
         #region CommandExecute
         public override ResultBag ExecuteReaderCommand()
         {
-            return ExecuteReaderCommand(this.Command,AutoCloseConnection);
+            return ExecuteReaderCommand(this.Command, AutoCloseConnection, false);
         }
         public override ResultBag ExecuteReaderCommand(bool autoClose)
         {
-            return ExecuteReaderCommand(this.Command,AutoCloseConnection);
+            return ExecuteReaderCommand(this.Command, AutoCloseConnection, false);
         }
-        public override ResultBag ExecuteReaderCommand(string commandString)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool throwException = false)
         {
-            return ExecuteReaderCommand(commandString,AutoCloseConnection);
+            return ExecuteReaderCommand(commandString, AutoCloseConnection, throwException);
         }
-        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, bool throwException)
         {
-            return ExecuteReaderCommand(commandString,autoClose,null);            
+            return ExecuteReaderCommand(commandString, autoClose, null, throwException);            
         }
-        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<DbParameter> sParams)
+        public override ResultBag ExecuteReaderCommand(string commandString, bool autoClose, List<DbParameter> sParams, bool throwException)
         {
             Lock();
             
@@ -354,25 +354,25 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
         public override void ExecuteCommandNonReader()
         {
-            ExecuteCommandNonReader(this.Command,AutoCloseConnection);
+            ExecuteCommandNonReader(this.Command, AutoCloseConnection, false);
         }
 
         public override void ExecuteCommandNonReader(bool autoClose)
         {
-            ExecuteCommandNonReader(this.Command,autoClose);
+            ExecuteCommandNonReader(this.Command, autoClose, false);
         }
 
-        public override void ExecuteCommandNonReader(string commandString)
+        public override void ExecuteCommandNonReader(string commandString, bool throwException = false)
         {
-            ExecuteCommandNonReader(commandString,AutoCloseConnection);
+            ExecuteCommandNonReader(commandString, AutoCloseConnection, throwException);
         }
 
-        public override void ExecuteCommandNonReader(string commandString, bool autoClose)
+        public override void ExecuteCommandNonReader(string commandString, bool autoClose, bool throwException)
         {
-            ExecuteCommandNonReader(commandString,autoClose,null);
+            ExecuteCommandNonReader(commandString, autoClose, null, throwException);
         }
 
-        public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<DbParameter> sParams)
+        public override void ExecuteCommandNonReader(string commandString, bool autoClose, List<DbParameter> sParams, bool throwException)
         {
             Lock();
 
@@ -434,7 +434,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
             // Opening the connection first is required, because BeginTransaction fails on a closed
             // connection.
-            STransaction = DbConnectionBuilder.Connection.BeginTransaction() as SqlTransaction;
+            STransaction = DbConnectionBuilder.Connection.BeginTransaction();
             // Auto-close is turned off so that a later call does not close the connection in the
             // middle of the transaction.
             AutoCloseConnection = false;
@@ -478,7 +478,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
 
             // The filter values go in as parameters, separate from the SQL text.
-            return ExecuteReaderCommand(commandText,true,sFilter.QueryParams);
+            return ExecuteReaderCommand(commandText, true, sFilter.QueryParams, false);
         }
     }
 }

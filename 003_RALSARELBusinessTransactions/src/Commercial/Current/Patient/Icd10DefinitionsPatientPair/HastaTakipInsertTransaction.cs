@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
 
             try
             {
-                ParameterBag parameterBag = ParameterHelper.InsertParametersBuilder.Build(InsertObject);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(InsertObject);
                 var insert = Executor.ExecuteSpReader("fun_hasta_takip_insert", parameterBag);
                 // InsertedItem is the same instance that was passed in, so the id assignment below
                 // also changes the request's object.

@@ -41,7 +41,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
 
             try
             {
-                ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build(UpdateObject);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(UpdateObject);
                 Executor.ExecuteSpReader("fun_hasta_takip_update", parameterBag);
                 response.IsTransactionSuccess = true;
                 // Echoes back the caller's own instance, not values reread from the database.

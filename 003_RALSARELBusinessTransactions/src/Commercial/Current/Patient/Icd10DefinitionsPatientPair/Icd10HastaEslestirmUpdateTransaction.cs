@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
 
             try
             {
-                ParameterBag parameterBag = ParameterHelper.UpdateParametersBuilder.Build(UpdateObject);
+                ParameterBag parameterBag = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(UpdateObject);
                 Executor.ExecuteSpReader("fun_icd10_hasta_eslestirme_update", parameterBag);
                 response.IsTransactionSuccess = true;
                 // The echoed item is the caller's own object, not a reread from the database, so

@@ -71,7 +71,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
                 // Set sp parameters.
                 ParameterBag tSpParameters = new ParameterBag();
                 // For example, property id becomes parameter _id.
-                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, false);
 
                 //Execute sp
                 var tSqlResultBag = tCommandExecuter.ExecuteSpReader("fun_icd10_hasta_eslestirme_delete", tSpParameters);

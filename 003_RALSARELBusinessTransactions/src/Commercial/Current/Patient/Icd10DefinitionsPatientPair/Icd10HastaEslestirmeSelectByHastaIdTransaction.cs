@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
                 IdentifyFieldValue = tRequestMessage.id.ToString();
                 //Set sp parameters
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_" + IdentifyColumnField, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + IdentifyColumnField, IdentifyFieldValue, false);
 
                 //execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_icd10_hasta_eslestirme_selectbyhastaid", tSpParameters);

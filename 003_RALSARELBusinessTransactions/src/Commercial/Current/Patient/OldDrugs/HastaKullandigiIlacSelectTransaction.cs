@@ -30,10 +30,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.OldDrugs
             try
             {
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_hasta_id", tRequestMessage.id, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_hasta_id", tRequestMessage.id, false);
                 // Today's date with the time part removed is passed, so every call on the same day
                 // gives the same filter.
-                tSpParameters.AddNewParameter("_verilebilecegi_tarih", DateTime.Now.Date, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_verilebilecegi_tarih", DateTime.Now.Date, false);
 
                 //Execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_eski_ilac_selectbydate", tSpParameters);

@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientDiagn
 
                 //Set sp parameters
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, false);
 
                 //execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_teshis_grup_select_by_grup_ismi", tSpParameters);

@@ -36,7 +36,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientDiagn
                 IdentifyFieldValue = tRequestMessage.id.ToString();
                 //Set sp parameters
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, false);
                 //execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_selectbygrupid", tSpParameters);
                 // The default is a single empty pairing object, but when rows are found the value

@@ -75,7 +75,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
                 ParameterBag tSpParameters = new ParameterBag();
                 // The parameter name is the property name with a leading underscore, e.g. resim_id
                 // becomes _resim_id.
-                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + tPropInfo.Name, IdentifyFieldValue, false);
 
                 //Execute sp
                 var tSqlResultBag = tCommandExecuter.ExecuteSpReader("fun_hasta_resim_delete", tSpParameters);

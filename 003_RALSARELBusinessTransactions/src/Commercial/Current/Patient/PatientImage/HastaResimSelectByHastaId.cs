@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
                 string tColumnName = "hasta_id";
                 //Set sp parameters
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_" + tColumnName, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + tColumnName, IdentifyFieldValue, false);
 
                 //execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_resim_selectbyhastaid", tSpParameters);

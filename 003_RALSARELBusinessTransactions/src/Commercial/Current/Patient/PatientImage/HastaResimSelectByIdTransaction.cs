@@ -30,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
                 IdentifyFieldValue = tRequestMessage.id.ToString();
                 //Set sp parameters
                 ParameterBag tSpParameters = new ParameterBag();
-                tSpParameters.AddNewParameter("_" + IdentifyColumnField, IdentifyFieldValue, useInMainFunction: false);
+                tSpParameters.AddNewParameter("_" + IdentifyColumnField, IdentifyFieldValue, false);
                 //execute sp
                 var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_resim_selectbyresimid", tSpParameters);
                 // An empty image object is the default result, so callers get a non-null item even

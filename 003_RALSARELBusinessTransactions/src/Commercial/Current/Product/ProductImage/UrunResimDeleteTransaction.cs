@@ -43,7 +43,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
             string inValue = string.Empty;
 
             PropertyInfo identifyField = null;
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 

@@ -36,12 +36,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
             ObjectInsertResponse response = new ObjectInsertResponse();
             ralsarel_tbl_urun_resim targetItem = request.InsertItem as ralsarel_tbl_urun_resim;
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 
                 // Parameters are built from the item's properties by the insert builder.
-                ParameterBag parameters = ParameterHelper.InsertParametersBuilder.Build(targetItem);
+                ParameterBag parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build(targetItem);
 
                 RALSAREL.Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_urun_resim_insert", parameters);
 

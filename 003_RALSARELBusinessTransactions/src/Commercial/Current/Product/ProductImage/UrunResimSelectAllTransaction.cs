@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
         {
             ObjectSelectAllResponse response = new ObjectSelectAllResponse();
             ralsarel_tbl_urun_resim[] products = null;
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 

@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
             ObjectSelectByIdRequest request = RequestMessage as ObjectSelectByIdRequest;
             ObjectSelectByIdResponse response = new ObjectSelectByIdResponse();
             ralsarel_tbl_urun_resim selectOperation = new ralsarel_tbl_urun_resim();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             string inValue = string.Empty;
             try
             {

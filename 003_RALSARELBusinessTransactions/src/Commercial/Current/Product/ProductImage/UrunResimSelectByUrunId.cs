@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
         {
             ProductImageRequest request = RequestMessage as ProductImageRequest;
             ProductImageResponse response = new ProductImageResponse();
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             string inValue = string.Empty;
             try
             {

@@ -34,12 +34,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
             ObjectUpdateResponse response = new ObjectUpdateResponse();
             ralsarel_tbl_urun_resim targetItem = request.UpdateItem as ralsarel_tbl_urun_resim;
 
-            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = DependencyController.Build.GetCommandExecuter();
+            RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
 
                 // Parameters are built from the item's properties by the update builder.
-                RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag parameters = ParameterHelper.UpdateParametersBuilder.Build(targetItem);
+                RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag parameters = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(targetItem);
 
                 RALSAREL.Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_urun_resim_update", parameters);
 

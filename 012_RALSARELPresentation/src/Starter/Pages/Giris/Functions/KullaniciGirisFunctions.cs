@@ -29,7 +29,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Giris.Functions
 
         public void KullanicilariGetir()
         {
-            ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(); ;
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(); ;
             string query = "SELECT * FROM ralsarel_tbl_kullanicilar ;";
 
             ResultBag resultBag = commandExecuter.ExecuteReaderCommand(query);
@@ -46,7 +46,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Giris.Functions
         {
             try
             {
-                ICommandExecuter commandExecuter = DependencyController.Build.GetCommandExecuter(); ;
+                ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter(); ;
 
                 // Clears the active flag and session key of every user whose last activity is more
                 // than three minutes before the database's current time, using the database clock

@@ -1,0 +1,9 @@
+namespace RALSAREL.Utilities.MobileService.Objects
+{
+    public enum ResponseType
+    {
+        Succed,
+        NullData,
+        ServiceError
+    }
+}

@@ -1,0 +1,150 @@
+-- Core tables and functions that the starter's jobs read and write: users and user types, the
+-- user log, licence info of the computers, the key of the database server.
+
+create table if not exists ralsarel_tbl_kullanici_tipleri (
+    id         serial primary key,
+    isim       varchar(100) not null,
+    is_admin   boolean not null default false,
+    can_delete boolean not null default true,
+    is_deleted boolean not null default false
+);
+
+create table if not exists ralsarel_tbl_kullanicilar (
+    id                smallserial primary key,
+    kullanici_adi     varchar(100) not null,
+    kullanici_sifre   varchar(200) not null default '',
+    kullanici_tipi    integer not null default 0,
+    kullanici_aktif   boolean not null default false,
+    user_session_key  varchar(200) not null default '',
+    last_active_date  timestamp not null default now(),
+    is_deleted        boolean not null default false,
+    adi               varchar(100),
+    soyadi            varchar(100),
+    telefon           varchar(50),
+    gsm               varchar(50),
+    adres             text,
+    fotograf          text,
+    last_machine_name varchar(200)
+);
+
+create table if not exists ralsarel_tbl_user_log (
+    id               serial primary key,
+    user_id          integer,
+    log_date         timestamp not null default now(),
+    operation_type   integer,
+    target_id        integer,
+    transaction_name varchar(200),
+    aciklama         text,
+    log_time         timestamp not null default now(),
+    obj_name         text,
+    obj_price        numeric(18, 4),
+    other            text,
+    pasif            boolean not null default false
+);
+
+create table if not exists ralsarel_tbl_kullanici_lisans_bilgi (
+    id              serial primary key,
+    udid            text,
+    udid_key        text,
+    runtime_version text,
+    licence_key     text,
+    licence_count   integer not null default 0,
+    pc_name         varchar(200)
+);
+
+-- A key of this database server, stored by the starter in the registry on the first connection
+-- (DBServerManager.CheckDbServerKey): it changes when the client is pointed at another server.
+create or replace function fun_get_generated_db_server_key()
+returns table (server_key text)
+language sql stable
+as $$
+    select md5(system_identifier::text || ':' || current_database()) from pg_control_system();
+$$;
+
+create or replace function fun_kullanici_tipleri_selectall()
+returns setof ralsarel_tbl_kullanici_tipleri
+language sql stable
+as $$
+    select * from ralsarel_tbl_kullanici_tipleri where not is_deleted order by id;
+$$;
+
+create or replace function fun_kullanicilar_selectall()
+returns setof ralsarel_tbl_kullanicilar
+language sql stable
+as $$
+    select * from ralsarel_tbl_kullanicilar where not is_deleted order by id;
+$$;
+
+create or replace function fun_kullanicilar_selectbyid(_id integer)
+returns setof ralsarel_tbl_kullanicilar
+language sql stable
+as $$
+    select * from ralsarel_tbl_kullanicilar where id = _id;
+$$;
+
+-- KullanicilarInsertTransaction: every column of the row as "_" + name; the id is given by the
+-- table and returned.
+create or replace function fun_kullanicilar_insert(
+    _id smallint default null, _kullanici_adi text default null, _kullanici_sifre text default null,
+    _kullanici_tipi integer default null, _kullanici_aktif boolean default null,
+    _user_session_key text default null, _last_active_date timestamp default null,
+    _is_deleted boolean default null, _adi text default null, _soyadi text default null,
+    _telefon text default null, _gsm text default null, _adres text default null,
+    _fotograf text default null, _last_machine_name text default null)
+returns table (id smallint)
+language sql
+as $$
+    insert into ralsarel_tbl_kullanicilar (kullanici_adi, kullanici_sifre, kullanici_tipi, kullanici_aktif,
+        user_session_key, last_active_date, is_deleted, adi, soyadi, telefon, gsm, adres, fotograf, last_machine_name)
+    values (_kullanici_adi, coalesce(_kullanici_sifre, ''), coalesce(_kullanici_tipi, 0), coalesce(_kullanici_aktif, false),
+        coalesce(_user_session_key, ''), coalesce(_last_active_date, now()), coalesce(_is_deleted, false),
+        _adi, _soyadi, _telefon, _gsm, _adres, _fotograf, _last_machine_name)
+    returning ralsarel_tbl_kullanicilar.id;
+$$;
+
+-- KullanicilarUpdateTransaction sends every column, KullaniciBilgiGuncelleTransaction only some:
+-- a column whose parameter is not given keeps its value.
+create or replace function fun_kullanicilar_update(
+    _id smallint default null, _kullanici_adi text default null, _kullanici_sifre text default null,
+    _kullanici_tipi integer default null, _kullanici_aktif boolean default null,
+    _user_session_key text default null, _last_active_date timestamp default null,
+    _is_deleted boolean default null, _adi text default null, _soyadi text default null,
+    _telefon text default null, _gsm text default null, _adres text default null,
+    _fotograf text default null, _last_machine_name text default null)
+returns void
+language sql
+as $$
+    update ralsarel_tbl_kullanicilar set
+        kullanici_adi = coalesce(_kullanici_adi, kullanici_adi),
+        kullanici_sifre = coalesce(_kullanici_sifre, kullanici_sifre),
+        kullanici_tipi = coalesce(_kullanici_tipi, kullanici_tipi),
+        kullanici_aktif = coalesce(_kullanici_aktif, kullanici_aktif),
+        user_session_key = coalesce(_user_session_key, user_session_key),
+        last_active_date = coalesce(_last_active_date, last_active_date),
+        is_deleted = coalesce(_is_deleted, is_deleted),
+        adi = coalesce(_adi, adi), soyadi = coalesce(_soyadi, soyadi),
+        telefon = coalesce(_telefon, telefon), gsm = coalesce(_gsm, gsm),
+        adres = coalesce(_adres, adres), fotograf = coalesce(_fotograf, fotograf),
+        last_machine_name = coalesce(_last_machine_name, last_machine_name)
+    where id = _id;
+$$;
+
+-- KullanicilarDeleteTransaction: the id comes as text; without the permanent flag the row is
+-- only marked deleted.
+create or replace function fun_kullanicilar_delete(_id text, _delete_permenantly boolean default false)
+returns void
+language plpgsql
+as $$
+begin
+    if _delete_permenantly then
+        delete from ralsarel_tbl_kullanicilar where id = _id::smallint;
+    else
+        update ralsarel_tbl_kullanicilar set is_deleted = true where id = _id::smallint;
+    end if;
+end;
+$$;
+
+insert into ralsarel_tbl_kullanici_tipleri (id, isim, is_admin, can_delete)
+values (1, 'Yönetici', true, false), (2, 'Personel', false, true)
+on conflict (id) do nothing;
+select setval(pg_get_serial_sequence('ralsarel_tbl_kullanici_tipleri', 'id'), 2);
