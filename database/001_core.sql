@@ -82,15 +82,15 @@ as $$
     select * from ralsarel_tbl_kullanicilar where id = _id;
 $$;
 
--- KullanicilarInsertTransaction: every column of the row as "_" + name; the id is given by the
--- table and returned.
+-- KullanicilarInsertTransaction: every column of the row, in the row's order (the data layer
+-- passes parameters by position); the id is given by the table and returned.
 create or replace function fun_kullanicilar_insert(
-    _id smallint default null, _kullanici_adi text default null, _kullanici_sifre text default null,
-    _kullanici_tipi integer default null, _kullanici_aktif boolean default null,
-    _user_session_key text default null, _last_active_date timestamp default null,
-    _is_deleted boolean default null, _adi text default null, _soyadi text default null,
-    _telefon text default null, _gsm text default null, _adres text default null,
-    _fotograf text default null, _last_machine_name text default null)
+    _id smallint, _kullanici_adi text, _kullanici_sifre text,
+    _kullanici_tipi integer, _kullanici_aktif boolean,
+    _user_session_key text, _last_active_date timestamp,
+    _is_deleted boolean, _adi text, _soyadi text,
+    _telefon text, _gsm text, _adres text,
+    _fotograf text, _last_machine_name text)
 returns table (id smallint)
 language sql
 as $$
@@ -102,30 +102,21 @@ as $$
     returning ralsarel_tbl_kullanicilar.id;
 $$;
 
--- KullanicilarUpdateTransaction sends every column, KullaniciBilgiGuncelleTransaction only some:
--- a column whose parameter is not given keeps its value.
+-- KullanicilarUpdateTransaction: every column of the row, in the row's order.
 create or replace function fun_kullanicilar_update(
-    _id smallint default null, _kullanici_adi text default null, _kullanici_sifre text default null,
-    _kullanici_tipi integer default null, _kullanici_aktif boolean default null,
-    _user_session_key text default null, _last_active_date timestamp default null,
-    _is_deleted boolean default null, _adi text default null, _soyadi text default null,
-    _telefon text default null, _gsm text default null, _adres text default null,
-    _fotograf text default null, _last_machine_name text default null)
+    _id smallint, _kullanici_adi text, _kullanici_sifre text, _kullanici_tipi integer,
+    _kullanici_aktif boolean, _user_session_key text, _last_active_date timestamp,
+    _is_deleted boolean, _adi text, _soyadi text, _telefon text, _gsm text, _adres text,
+    _fotograf text, _last_machine_name text)
 returns void
 language sql
 as $$
     update ralsarel_tbl_kullanicilar set
-        kullanici_adi = coalesce(_kullanici_adi, kullanici_adi),
-        kullanici_sifre = coalesce(_kullanici_sifre, kullanici_sifre),
-        kullanici_tipi = coalesce(_kullanici_tipi, kullanici_tipi),
-        kullanici_aktif = coalesce(_kullanici_aktif, kullanici_aktif),
-        user_session_key = coalesce(_user_session_key, user_session_key),
-        last_active_date = coalesce(_last_active_date, last_active_date),
-        is_deleted = coalesce(_is_deleted, is_deleted),
-        adi = coalesce(_adi, adi), soyadi = coalesce(_soyadi, soyadi),
-        telefon = coalesce(_telefon, telefon), gsm = coalesce(_gsm, gsm),
-        adres = coalesce(_adres, adres), fotograf = coalesce(_fotograf, fotograf),
-        last_machine_name = coalesce(_last_machine_name, last_machine_name)
+        kullanici_adi = _kullanici_adi, kullanici_sifre = coalesce(_kullanici_sifre, ''),
+        kullanici_tipi = coalesce(_kullanici_tipi, 0), kullanici_aktif = coalesce(_kullanici_aktif, false),
+        user_session_key = coalesce(_user_session_key, ''), last_active_date = coalesce(_last_active_date, now()),
+        is_deleted = coalesce(_is_deleted, false), adi = _adi, soyadi = _soyadi, telefon = _telefon,
+        gsm = _gsm, adres = _adres, fotograf = _fotograf, last_machine_name = _last_machine_name
     where id = _id;
 $$;
 

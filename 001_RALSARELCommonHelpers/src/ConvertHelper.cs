@@ -15,7 +15,7 @@ namespace RALSAREL.Common.Helpers
         public static readonly DateTime EmptyDate = new DateTime(1980, 1, 1);
 
         /// <summary>"true"/"True"/"1" (also "evet") give true; null, empty and anything else false.</summary>
-        public static bool StringToBool(string value)
+        public static bool StringToBool(this string value)
         {
             if (string.IsNullOrWhiteSpace(value))
                 return false;
@@ -27,7 +27,7 @@ namespace RALSAREL.Common.Helpers
         }
 
         /// <summary>Integer text to int; "2.5", "abc", null or empty give 0.</summary>
-        public static int StringToInt(string value)
+        public static int StringToInt(this string value)
         {
             int result;
             return int.TryParse(value?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0;
@@ -37,7 +37,7 @@ namespace RALSAREL.Common.Helpers
         /// Amount text to decimal, read the same with either separator: "12.50", "12,50", "1.234,50"
         /// and "1,234.50" (the last separator is the decimal one). Unreadable text gives 0.
         /// </summary>
-        public static decimal StringToDecimal(string value)
+        public static decimal StringToDecimal(this string value)
         {
             if (string.IsNullOrWhiteSpace(value))
                 return 0;
@@ -59,7 +59,7 @@ namespace RALSAREL.Common.Helpers
             return decimal.TryParse(value?.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out result) ? result : 0;
         }
 
-        public static double StringToDouble(string value)
+        public static double StringToDouble(this string value)
         {
             return (double)StringToDecimal(value);
         }
@@ -79,13 +79,13 @@ namespace RALSAREL.Common.Helpers
         /// Date text (Turkish "dd.MM.yyyy [HH:mm:ss]" first, then invariant forms) to DateTime;
         /// null, empty or unreadable text gives 1980-01-01.
         /// </summary>
-        public static DateTime StringToDate(string value)
+        public static DateTime StringToDate(this string value)
         {
             return StringToDateNullable(value) ?? EmptyDate;
         }
 
         /// <summary>As StringToDate, but null for text that is not a date.</summary>
-        public static DateTime? StringToDateNullable(string value)
+        public static DateTime? StringToDateNullable(this string value)
         {
             if (string.IsNullOrWhiteSpace(value))
                 return null;
@@ -122,7 +122,7 @@ namespace RALSAREL.Common.Helpers
         }
 
         /// <summary>Upper case by Turkish rules ("i" gives "İ", "ı" gives "I"); null stays null.</summary>
-        public static string ToUpperCaseString(string value)
+        public static string ToUpperCaseString(this string value)
         {
             return value?.ToUpper(TrCulture);
         }

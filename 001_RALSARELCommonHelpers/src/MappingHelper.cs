@@ -9,9 +9,9 @@ using System.Text;
 
 namespace RALSAREL.Common.Helpers
 {
-    public class MappingHelper
+    public static class MappingHelper
     {
-        public static T MapSingleObject<T>(DataRow SourceRow)
+        public static T MapSingleObject<T>(this DataRow SourceRow)
         {
             T retVal = default(T);
             object RetValObj = null;
@@ -57,7 +57,7 @@ namespace RALSAREL.Common.Helpers
             return retVal;
         }
 
-        public static List<T> MapMultipleObject<T>(DataTable SourceTable)
+        public static List<T> MapMultipleObject<T>(this DataTable SourceTable)
         {
             List<T> RetVal = null;
 
@@ -75,7 +75,7 @@ namespace RALSAREL.Common.Helpers
             return RetVal;
         }
 
-        public static ObservableCollection<T> MapMultipleObjectToCollection<T>(DataTable SourceTable)
+        public static ObservableCollection<T> MapMultipleObjectToCollection<T>(this DataTable SourceTable)
         {
             ObservableCollection<T> RetVal = null;
 
@@ -93,7 +93,7 @@ namespace RALSAREL.Common.Helpers
             return RetVal;
         }
 
-        public static T[] MapMultipleObjectToArray<T>(DataTable SourceTable)
+        public static T[] MapMultipleObjectToArray<T>(this DataTable SourceTable)
         {
             T[] RetVal = null;
 

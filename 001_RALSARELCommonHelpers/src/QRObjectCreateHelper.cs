@@ -1,4 +1,5 @@
- using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Product;
 using RALSAREL.Common.Helpers.Extensions;
 using System;
 using System.Collections.Generic;
@@ -385,7 +386,7 @@ namespace RALSAREL.Common.Helpers
             }
             else if (input.Contains("9000999"))
             {
-                return CodeType.BarcodeKofre;
+                return CodeType.Kofre;
             }
             else
             {

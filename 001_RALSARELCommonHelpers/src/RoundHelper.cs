@@ -8,7 +8,7 @@ namespace RALSAREL.Common.Helpers
     /// </summary>
     public static class RoundHelper
     {
-        public static decimal RoundToDecimal(decimal value, int decimals)
+        public static decimal RoundToDecimal(this decimal value, int decimals)
         {
             return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
         }

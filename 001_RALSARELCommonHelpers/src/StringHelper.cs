@@ -66,7 +66,7 @@ namespace RALSAREL.Common.Helpers
             return TurkceKarakterToIngilizceKarakter(text);
         }
 
-        public static string ConvertToTitleCase(string text)
+        public static string ConvertToTitleCase(this string text)
         {
             if (text == null)
             {
@@ -79,6 +79,20 @@ namespace RALSAREL.Common.Helpers
                 .CurrentCulture
                 .TextInfo
                 .ToTitleCase(text.ToLower());
+        }
+
+        /// <summary>
+        /// Hides the middle of a text that leaves the program (e.g. for tracking): the first two and
+        /// last two characters stay, the rest become '*', so "eczane@mail.com" gives
+        /// "ec***********om". Texts of four characters or fewer are all '*'; null stays null.
+        /// </summary>
+        public static string StringHidden(this string text)
+        {
+            if (text == null)
+                return null;
+            if (text.Length <= 4)
+                return new string('*', text.Length);
+            return text.Substring(0, 2) + new string('*', text.Length - 4) + text.Substring(text.Length - 2);
         }
 
         public static string ConvertToPhoneNumber(string number)

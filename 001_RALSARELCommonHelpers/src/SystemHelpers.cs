@@ -23,7 +23,7 @@ namespace RALSAREL.Common.Helpers
             }
         }
 
-        public static void SaveExceptionLog(Exception exc, string filePrefix = "")
+        public static void SaveExceptionLog(this Exception exc, string filePrefix = "")
         {
             try
             {

@@ -124,11 +124,11 @@ namespace RALSAREL.Business.Transactions
             OnTransactionCompleted?.Invoke(this, e);
         }
 
-        protected void FireEvent(string message = "", object obj = null, int ratio = 0)
+        protected void FireEvent(string message = "", object obj = null, int progressValue = 0)
         {
             PartialResultEventHandler?.Invoke(this, new PartialResultEventArgs()
             {
-                CompleteRatio = ratio,
+                CompleteRatio = progressValue,
                 CustomMessage = message,
                 ResultObject = obj
             });

@@ -101,7 +101,7 @@ namespace RALSAREL.Common.StaticData
         /// </summary>
         public static ralsarel_tbl_kur[] GetDbKur()
         {
-            var resultBag = DependencyBuilder.Build.GetCommandExecuter(true).ExecuteReaderCommand("select * FROM ralsarel_tbl_kur");
+            var resultBag = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand("select * FROM ralsarel_tbl_kur");
             if (resultBag.HasValue)
             {
                 return resultBag.FirstTable.MapMultipleObjectToArray<ralsarel_tbl_kur>();

@@ -35,7 +35,7 @@ namespace RALSAREL.Common.StaticData
                 _FirmaList = new List<RalsarelFirma>();
             }
 
-            var cmdExecutor = DependencyBuilder.Build.GetCommandExecuter();
+            var cmdExecutor = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // Any exception is swallowed, leaving the list empty for that run.

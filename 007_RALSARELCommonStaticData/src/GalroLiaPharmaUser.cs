@@ -37,7 +37,7 @@ namespace RALSAREL.Common.StaticData
             try
             {
                 var query = "SELECT * FROM ralsarel_tbl_kullanici_lisans_bilgi";
-                var resultBag = DependencyBuilder.Build.GetCommandExecuter(true).ExecuteReaderCommand(query);
+                var resultBag = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(query);
                 if (resultBag.HasValue)
                 {
                     // Computed once before the loop so every row is checked against the same

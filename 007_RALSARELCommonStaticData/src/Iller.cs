@@ -30,7 +30,7 @@ namespace RALSAREL.Common.StaticData
                 _IlList = new List<ralsarel_stt_il>();
             }
 
-            var cmdExecutor = DependencyBuilder.Build.GetCommandExecuter();
+            var cmdExecutor = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 // Any exception is swallowed, leaving the list empty.

@@ -23,7 +23,7 @@ namespace RALSAREL.Common.StaticData
         {
             if (_readLogs != null && _readLogs.Count > 0)
             {
-                var cmd = DependencyController.Build.GetCommandExecuter(true);
+                var cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
                 try
                 {

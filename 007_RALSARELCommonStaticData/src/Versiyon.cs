@@ -6,7 +6,7 @@ namespace RALSAREL.Common.StaticData
     {
         public static void BuildData()
         {
-            var cmd = DependencyController.Build.GetCommandExecuter(true);
+            var cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var res = cmd.ExecuteSpReader("fun_updatelogs_selectversions");

@@ -40,7 +40,12 @@ namespace Devart.Data.PostgreSql
             return count;
         }
 
-        public override Type GetFieldType(int ordinal) => IsArray(ordinal) ? typeof(string) : reader.GetFieldType(ordinal);
+        /// <summary>A void function result (typed DBNull by Npgsql) becomes an object column.</summary>
+        public override Type GetFieldType(int ordinal)
+        {
+            Type type = reader.GetFieldType(ordinal);
+            return IsArray(ordinal) ? typeof(string) : type == typeof(DBNull) ? typeof(object) : type;
+        }
         public override string GetString(int ordinal) => IsArray(ordinal) ? (string)GetValue(ordinal) : reader.GetString(ordinal);
         public override object this[int ordinal] => GetValue(ordinal);
         public override object this[string name] => GetValue(GetOrdinal(name));

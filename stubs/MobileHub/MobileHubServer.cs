@@ -143,7 +143,8 @@ namespace MobileHub
             }
             catch (Exception ex)
             {
-                Console.Error.WriteLine("MobileHub: " + ex.Message);
+                if (listener.IsListening)
+                    Console.Error.WriteLine("MobileHub: " + ex.Message);
                 try { context.Response.Abort(); } catch (Exception) { }
             }
         }

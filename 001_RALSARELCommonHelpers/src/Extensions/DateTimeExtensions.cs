@@ -96,7 +96,7 @@ namespace RALSAREL.Common.Helpers.Extensions
             return lstData;
         }
 
-        public static DateTime GetDateFromDateFormat(string Value, string DateFormat = null)
+        public static DateTime GetDateFromDateFormat(this string Value, string DateFormat = null)
         {
             DateTime result = new DateTime();
 

@@ -5,7 +5,7 @@ namespace RALSAREL.Common.Helpers.Extensions
 {
     public static class SatisReceteExtentions
     {
-        public static int SonlandirmaDurumHesapla(this DataBaseTypes.ralsarel_tbl_satis_recete etsr, MedulaEnum.SonlandirmaDurum sonlandirmaDurumu)
+        public static int SonlandirmaDurumHesapla(this Objects.DataBaseTypes.ralsarel_tbl_satis_recete etsr, MedulaEnum.SonlandirmaDurum sonlandirmaDurumu)
         {
             int sonlandirilmaDurum = 0;
 

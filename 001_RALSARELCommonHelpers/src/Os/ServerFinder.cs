@@ -252,7 +252,7 @@ namespace RALSAREL.Common.Helpers.Os
 
                 // Reuses the shared command executer and changes its connection string to the
                 // probed host, so concurrent probes write to the same builder.
-                var executer = DependencyController.Build.GetCommandExecuter();
+                var executer = Data.DependencyController.Build.GetCommandExecuter();
                 executer.DbConnectionBuilder.ConnectionString = connString;
                 string prmQuery = $"SELECT db_server_key FROM ralsarel_sys_server_info where active = true;";
              

@@ -26,7 +26,7 @@ namespace RALSAREL.Common.Helpers.Repository
                 $"UPDATE ralsarel_sys_settings_keyvalue SET value='{EscapeSql(rxPortalSifre)}' WHERE key='rx_portal_sifre' ; " +
                 $" DELETE from ralsarel_tbl_kullanici_lisans_bilgi WHERE licence_key <> '{EscapeSql(licenceKey)}'; END $$;"
             ;
-            DependencyController.Build.GetCommandExecuter()
+            Data.DependencyController.Build.GetCommandExecuter()
                 .ExecuteCommandNonReader(query);
         }
         /// <summary>
@@ -44,7 +44,7 @@ else INSERT INTO ralsarel_tbl_kullanici_lisans_bilgi (udid,udid_key,licence_key,
 VALUES ('{0}','{1}','{2}','{3}',{4},'{5}');end if; END $$;", EscapeSql(rxUDID), EscapeSql(rxUDIDKey), EscapeSql(licenceKey), 
                 EscapeSql(runtimeVersion), userCount, EscapeSql(machineName));
 
-            DependencyController.Build.GetCommandExecuter()
+            Data.DependencyController.Build.GetCommandExecuter()
                 .ExecuteCommandNonReader(query);
         }
 
@@ -52,7 +52,7 @@ VALUES ('{0}','{1}','{2}','{3}',{4},'{5}');end if; END $$;", EscapeSql(rxUDID), 
             var result = new List<ralsarel_tbl_kullanici_lisans_bilgi>();
             var query = $@"SELECT * FROM ralsarel_tbl_kullanici_lisans_bilgi";
 
-            var resultValue = DependencyController.Build.GetCommandExecuter()
+            var resultValue = Data.DependencyController.Build.GetCommandExecuter()
                 .ExecuteReaderCommand(query);
 
             if (resultValue.HasValue) {
@@ -69,7 +69,7 @@ VALUES ('{0}','{1}','{2}','{3}',{4},'{5}');end if; END $$;", EscapeSql(rxUDID), 
           public static ralsarel_tbl_kullanici_lisans_bilgi GetAllLicenceInfoByComputerName(string computerName)  {
             var query = $@"SELECT * FROM ralsarel_tbl_kullanici_lisans_bilgi where pc_name='{EscapeSql(computerName)}' limit 1";
 
-            var resultValue = DependencyController.Build.GetCommandExecuter()
+            var resultValue = Data.DependencyController.Build.GetCommandExecuter()
                 .ExecuteReaderCommand(query);
 
             if(resultValue.HasValue)  {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             ObjectSelectAllResponse responseMessage = new ObjectSelectAllResponse();
-            var cmd = Build.GetCommandExecuter(true);
+            var cmd = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var executer = cmd.ExecuteSpReader("fun_coklu_kayit_doktor_select");

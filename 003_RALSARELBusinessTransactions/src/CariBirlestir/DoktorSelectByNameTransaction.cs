@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
         {
             DoktorSelectFilteredRequest req = RequestMessage as DoktorSelectFilteredRequest;
             ObjectSelectAllResponse responseMessage = new ObjectSelectAllResponse();
-            var cmd = Build.GetCommandExecuter(true);
+            var cmd = Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 ParameterBag selectParameters = new ParameterBag();

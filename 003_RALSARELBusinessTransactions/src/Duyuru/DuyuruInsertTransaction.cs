@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Duyuru
     /// Inserts an announcement and writes the id returned by the database back onto the caller's
     /// object.
     /// </summary>
-    public class DuyuruInsertTransaction : RALSAREL.Data.BaseBusinessTransaction
+    public class DuyuruInsertTransaction : RALSAREL.Business.Transactions.BaseBusinessTransaction
     {
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {

@@ -12,7 +12,7 @@ namespace RALSAREL.Business.Transactions.Duyuru
     /// <summary>
     /// Returns all announcements and ignores the request.
     /// </summary>
-    public class DuyuruSelectAllTransaction : RALSAREL.Data.BaseBusinessTransaction
+    public class DuyuruSelectAllTransaction : RALSAREL.Business.Transactions.BaseBusinessTransaction
     {
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {

@@ -29,9 +29,9 @@ namespace RALSAREL.Business.Transactions.ECP
 
             try
             {
-                clsReturnRecipeHead returnRecipeHead = ECPReceteGetter.GetReceipt(Ayarlar.ECPInfo._EOSID,
-                    Ayarlar.ECPInfo._EOSUser,
-                    Ayarlar.ECPInfo._EOSPassword,
+                clsReturnRecipeHead returnRecipeHead = ECPReceteGetter.GetReceipt(RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSID,
+                    RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSUser,
+                    RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSPassword,
                     RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.ecp_kullanici_adi,
                     RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.ecp_sifre,
                     request.SiteId,

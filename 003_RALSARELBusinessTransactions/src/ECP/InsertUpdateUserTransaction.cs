@@ -21,9 +21,9 @@ namespace RALSAREL.Business.Transactions.ECP
 
             try
             {
-                response.Message  = ECPReceteGetter.UserInsertUpdate(Ayarlar.ECPInfo._EOSID, 
-                    Ayarlar.ECPInfo._EOSUser, 
-                    Ayarlar.ECPInfo._EOSPassword, 
+                response.Message  = ECPReceteGetter.UserInsertUpdate(RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSID, 
+                    RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSUser, 
+                    RALSAREL.Common.StaticData.Ayarlar.ECPInfo._EOSPassword, 
                     request.UserName, 
                     request.Password);
 

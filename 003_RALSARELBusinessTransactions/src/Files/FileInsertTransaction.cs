@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Files
     /// 
     /// - Payload Objects -- [Response Object] | ObjectInsertResponse
     /// </summary>
-    public class FileInsertTransaction : RALSAREL.Data.BaseBusinessTransaction
+    public class FileInsertTransaction : RALSAREL.Business.Transactions.BaseBusinessTransaction
     {
         #region [Transaction Implementation]
         /// <summary>

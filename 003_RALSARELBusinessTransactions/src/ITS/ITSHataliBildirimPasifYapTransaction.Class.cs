@@ -21,8 +21,8 @@ namespace RALSAREL.Business.Transactions.ITS
                 ParameterBag pcb = new ParameterBag();
                 // GTIN and serial lists go to the function as separate JSON arrays and are
                 // presumably paired by position, so their order and length have to match.
-                pcb.AddNewParameterSpecialType("_global_ticaret_numarasi_list", request.barkodList, DBHelpers.SpecialTypes.JSON);
-                pcb.AddNewParameterSpecialType("_seri_numarasi_list", request.seriNoList, DBHelpers.SpecialTypes.JSON);
+                pcb.AddNewParameterSpecialType("_global_ticaret_numarasi_list", request.barkodList, SpecialTypes.JSON);
+                pcb.AddNewParameterSpecialType("_seri_numarasi_list", request.seriNoList, SpecialTypes.JSON);
 
                 var executer = cmd.ExecuteSpReader("fun_its_bildirim_pasiflestir", pcb);
                 var executeResult = executer.HasValue;

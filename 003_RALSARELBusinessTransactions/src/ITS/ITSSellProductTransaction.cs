@@ -6,7 +6,6 @@ using RALSAREL.Common.BusinessMessages.ITS;
 using RALSAREL.Entegration.ITS.Entegration;
 using RALSAREL.Common.Objects.SystemTypes;
 using RALSAREL.Common.Exceptions;
-using RALSAREL.Entegration.CommonObjects.Transaction;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.Helpers;
 namespace RALSAREL.Business.Transactions.ITS

@@ -12,9 +12,6 @@ using RALSAREL.Common.Objects.SystemTypes;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Entegration.ITS.Entegration;
-using RALSAREL.Entegration.ITS.Entegration.EntegrationClasses;
-using RALSAREL.Entegration.ITS.Entegration.EntegrationClasses.Integration;
-using RALSAREL.Entegration.ITS.Entegration.EntegrationClasses.Integration.Deactivate;
 
 namespace RALSAREL.Business.Transactions.ITS
 {
@@ -218,7 +215,7 @@ namespace RALSAREL.Business.Transactions.ITS
 
                 foreach (var item in itsGetDurumDogrulaList)
                 {
-                    qrCodeStr.AppendLine(QRObjectCreateHelper.QRObjectToCode(item, addFirstCharacter: false));
+                    qrCodeStr.AppendLine(QRObjectCreateHelper.QRObjectToCode(item));
                 }
 
                 var queryLog = new ralsarel_tbl_user_log()

@@ -85,7 +85,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 {
                     ParameterBag parametersGrup = new ParameterBag();
                     parametersGrup.AddNewParameter("_grup_adi", insertItem.adi);
-                    ResultBag resultGrup = commandExecuter.ExecuteSpReader("fun_kampanya_insert_kampanya_urun_grup", parametersGrup);
+                    Data.DBExecuter.DBBases.ResultBag resultGrup = commandExecuter.ExecuteSpReader("fun_kampanya_insert_kampanya_urun_grup", parametersGrup);
                     // If the group insert returns no rows, urun_grup_id keeps its prior value and
                     // no products are linked.
                     if (resultGrup.HasValue)

@@ -271,7 +271,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
                 // The same timestamp source fills both the date and the time fields of the entry.
                 uSerLogInsertRequestparamPeyLogProfile.log_date = System.DateTime.Now;
                 uSerLogInsertRequestparamPeyLogProfile.log_time = System.DateTime.Now;
-                uSerLogInsertRequestparamPeyLogProfile.operation_type = (int)RALSAREL.Common.Objects.Enums.HopiLogTipleri.KampanyaDuzenleme;
+                uSerLogInsertRequestparamPeyLogProfile.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KampanyaDuzenleme;
                 uSerLogInsertRequestparamPeyLogProfile.target_id = logObject.id;
                 uSerLogInsertRequestparamPeyLogProfile.obj_name = logObject.adi;
                 uSerLogInsertRequestparamPeyLogProfile.other = "Kampanya Düzenle";

@@ -11,7 +11,6 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Entegration.Bill.RxTransferServiceReference;
 using RALSAREL.Entegration.Mediclaim;
 using RALSAREL.Entegration.Mediclaim.MediclaimWebService;
 
@@ -43,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Mediclaim
                 {
                     string userName = x.FirstTable.Rows[0].Field<string>("kullanici_adi");
                     string password = x.FirstTable.Rows[0].Field<string>("sifre");
-                    recete = MediclaimReceteGetter.GetReceipt(Ayarlar.MediclaimInfo._EOSID, Ayarlar.MediclaimInfo._EOSUser, Ayarlar.MediclaimInfo._EOSPassword, userName, password, request.SiteId, request.StartDate, request.EndDate, request.ActionId);
+                    recete = MediclaimReceteGetter.GetReceipt(RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSID, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSUser, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSPassword, userName, password, request.SiteId, request.StartDate, request.EndDate, request.ActionId);
                     if (recete != null)
                     {
                         response.ReceteList = SatisIslemiYap(recete);

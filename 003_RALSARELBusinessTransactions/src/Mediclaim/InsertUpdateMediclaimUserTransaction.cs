@@ -6,7 +6,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Entegration.Bill.RxTransferServiceReference;
 using RALSAREL.Entegration.Mediclaim;
 using RALSAREL.Entegration.Mediclaim.MediclaimWebService;
 using RALSAREL.Common.StaticData;
@@ -27,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Mediclaim
             {
                 // The service reply is passed back as it is, so a refusal from the service can
                 // still come with success set to true.
-                response.Message = MediclaimReceteGetter.UserInsertUpdate(Ayarlar.MediclaimInfo._EOSID, Ayarlar.MediclaimInfo._EOSUser, Ayarlar.MediclaimInfo._EOSPassword, request.UserName, request.Password);
+                response.Message = MediclaimReceteGetter.UserInsertUpdate(RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSID, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSUser, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSPassword, request.UserName, request.Password);
             }
             catch
             {

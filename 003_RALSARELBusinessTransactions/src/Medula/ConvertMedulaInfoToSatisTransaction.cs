@@ -33,6 +33,7 @@ using static RALSAREL.Common.StaticData.MedulaStatic;
 using RALSAREL.Data.DBExecuter;
 using RALSAREL.Data.DBExecuter.DBBases;
 using RALSAREL.Data.DBExecuter.DBHelpers;
+using DBHelpers = RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DBExecuter.Interfaces;
 using RALSAREL.Data.DependencyController;
 using System;

@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // length and index-aligned.
                 foreach (var item in request.MedulaQrList)
                 {
-                    ralsarel_tbl_qr_kod qr_objesi = item.CodeToQRObject();
+                    ralsarel_tbl_qr_kod qr_objesi = QRObjectCreateHelper.CodeToQRObject(item);
                     if (qr_objesi != null)
                     {
                         GTINList.Add(qr_objesi.global_ticaret_numarasi);

@@ -29,10 +29,10 @@ namespace RALSAREL.Business.Transactions.Reports
                 return res;
             }
             //Tarih aralıkları fixleniyor
-            req.tarihBaslangic = RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.tarihBaslangic);
+            req.tarihBaslangic = req.tarihBaslangic.HasValue ? RALSAREL.Common.Helpers.ConvertHelper.DateMinDateFixer(req.tarihBaslangic.Value) : (DateTime?)null;
             // This changes the caller's request object, so the caller sees the adjusted dates
             // after the call.
-            req.tarihBitis = RALSAREL.Common.Helpers.ConvertHelper.DateMaxDateFixer(req.tarihBitis);
+            req.tarihBitis = req.tarihBitis.HasValue ? RALSAREL.Common.Helpers.ConvertHelper.DateMaxDateFixer(req.tarihBitis.Value) : (DateTime?)null;
 
             ICommandExecuter _executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try

@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimBilgiSelectByAltSayimIdRequest request = RequestMessage as AltSayimBilgiSelectByAltSayimIdRequest;
             AltSayimBilgiSelectByAltSayimIdResponse response = new AltSayimBilgiSelectByAltSayimIdResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             AltSayimBilgi obj = new AltSayimBilgi();
 

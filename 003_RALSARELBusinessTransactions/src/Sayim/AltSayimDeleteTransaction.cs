@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimDeleteRequest request = RequestMessage as AltSayimDeleteRequest;
             AltSayimDeleteResponse response = new AltSayimDeleteResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -32,7 +32,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimInsertRequest request = RequestMessage as AltSayimInsertRequest;
             AltSayimInsertResponse response = new AltSayimInsertResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var p = InsertParametersBuilder.Build<ralsarel_tbl_sayim_alt_sayim>(request.AltSayim);

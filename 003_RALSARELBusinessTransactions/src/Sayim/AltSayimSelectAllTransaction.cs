@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             AltSayimSelectAllResponse response = new AltSayimSelectAllResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimSelectByAnaSayimIdRequest request = RequestMessage as AltSayimSelectByAnaSayimIdRequest;
             AltSayimSelectByAnaSayimIdResponse response = new AltSayimSelectByAnaSayimIdResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

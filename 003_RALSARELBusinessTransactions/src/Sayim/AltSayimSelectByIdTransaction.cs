@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimSelectByIdRequest request = RequestMessage as AltSayimSelectByIdRequest;
             AltSayimSelectByIdResponse response = new AltSayimSelectByIdResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             AltSayimUpdateRequest request = RequestMessage as AltSayimUpdateRequest;
             AltSayimUpdateResponse response = new AltSayimUpdateResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

@@ -143,10 +143,10 @@ namespace RALSAREL.Business.Transactions.Sayim
                         // Stock QR codes for this product that the count did not scan. Codes in
                         // the TakasCik location or not in stock are left out, so only codes still
                         // expected on the shelf remain.
-                        List<ralsarel_tbl_qr_kod> sistemqList = SistemKarekodlar.Where(ex => ex.urun_id == urunId && !sayimKarekodIdList.Contains(ex.qr_code_id)  && ex.bulundugu_yer!=BulunulanYer.TakasCik &&ex.stokta_mi == true).ToList();
+                        List<ralsarel_tbl_qr_kod> sistemqList = SistemKarekodlar.Where(ex => ex.urun_id == urunId && !sayimKarekodIdList.Contains(ex.qr_code_id)  && ex.bulundugu_yer!=(int)RALSAREL.Common.Constants.Enums.ProjectEnums.QRKodBulunduguYer.Takas &&ex.stokta_mi == true).ToList();
                         // Unlike sistemqList, this list keeps scanned codes too. Its count is the
                         // product's total QR stock on record.
-                        List<ralsarel_tbl_qr_kod> qList = SistemKarekodlar.Where(ex => ex.urun_id == urunId && ex.bulundugu_yer != BulunulanYer.TakasCik && ex.stokta_mi == true).ToList();
+                        List<ralsarel_tbl_qr_kod> qList = SistemKarekodlar.Where(ex => ex.urun_id == urunId && ex.bulundugu_yer != (int)RALSAREL.Common.Constants.Enums.ProjectEnums.QRKodBulunduguYer.Takas && ex.stokta_mi == true).ToList();
                         ralsarel_tbl_sayim_urun_bilgi sayimUrun = UrunSayimBilgi.Where(ex => ex.urun_id == urunId).
                             GroupBy(ex => ex.urun_id).Select(z => new ralsarel_tbl_sayim_urun_bilgi
                             {

@@ -7,7 +7,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.Fiyatlandırma;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -31,7 +31,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             SayimDeleteRequest request = RequestMessage as SayimDeleteRequest;
             SayimDeleteResponse response = new SayimDeleteResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

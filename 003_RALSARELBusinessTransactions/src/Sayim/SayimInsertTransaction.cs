@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             SayimInsertRequest request = RequestMessage as SayimInsertRequest;
             SayimInsertResponse response = new SayimInsertResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var p = InsertParametersBuilder.Build<ralsarel_tbl_sayim_ana_sayim>(request.AnaSayim);

@@ -7,7 +7,6 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Enums;
-using RALSAREL.Common.Objects.Fiyatlandırma;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
@@ -75,7 +74,7 @@ namespace RALSAREL.Business.Transactions.Sayim
 
                 // Only a shelf count folds existing stock into the counted quantities. Other count
                 // types go straight to the inventory commands.
-                if (request.StokSayimTipi == SayimTipi.MustahzarRaf)
+                if (request.StokSayimTipi == ProjectEnums.SayimTipi.MustahzarRaf)
                 {
                     var urunIdList = request.UrunSayimBilgi.Select(ex => ex.UrunSayimBilgi.urun_id).Distinct().ToList();
 
@@ -217,7 +216,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                 #region raftanDüzelme-ÜrunIdList Joini ile
                 switch (request.StokSayimTipi)
                 {
-                    case SayimTipi.MustahzarRaf:
+                    case ProjectEnums.SayimTipi.MustahzarRaf:
                         // Empty shelf locations are left out, so only shelves that appear in the
                         // count are corrected.
                         List<string> raf_yeri = request.UrunSayimBilgi.Select(X => X.UrunSayimBilgi)
@@ -236,10 +235,10 @@ namespace RALSAREL.Business.Transactions.Sayim
 
                     // For a fullness count, every product not in the count has its stock reset by
                     // the queries built below.
-                    case SayimTipi.EczaneDoluluk:
+                    case ProjectEnums.SayimTipi.EczaneDoluluk:
                         var pbForReader = new ParameterBag();
                         pbForReader.AddNewParameter("sayim_id_list", update_urunId_list);
-                        ResultBag resultbagMustahzarHaricIdList = commandExecuter.ExecuteSpReader("fun_mustahzar_haric_id_list", pbForReader);
+                        Data.DBExecuter.DBBases.ResultBag resultbagMustahzarHaricIdList = commandExecuter.ExecuteSpReader("fun_mustahzar_haric_id_list", pbForReader);
                         List<int> urunIDsNoteInCounnt = new List<int>();
                         if (resultbagMustahzarHaricIdList.HasValue)
                         {

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             SayilmamisKarekodListesiResponse response = new SayilmamisKarekodListesiResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var p = new ParameterBag();

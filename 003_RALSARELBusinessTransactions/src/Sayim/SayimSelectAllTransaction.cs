@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             SayimSelectAllResponse response = new SayimSelectAllResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

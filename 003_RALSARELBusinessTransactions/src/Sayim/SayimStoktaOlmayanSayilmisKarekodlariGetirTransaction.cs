@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest requestMessage = null)
         {
             SayimStoktaOlmayanSayilmisKarekodlarResponse response = new SayimStoktaOlmayanSayilmisKarekodlarResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var p = new RALSAREL.Data.DBExecuter.DBHelpers.ParameterBag();

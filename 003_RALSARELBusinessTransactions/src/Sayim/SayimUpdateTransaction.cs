@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Sayim
         {
             SayimUpdateRequest request = RequestMessage as SayimUpdateRequest;
             SayimUpdateResponse response = new SayimUpdateResponse();
-            var commandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

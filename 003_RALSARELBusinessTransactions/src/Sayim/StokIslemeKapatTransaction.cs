@@ -7,7 +7,6 @@ using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.CariSelect;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
-using RALSAREL.Entegration.FarmaInbox.Entegration;
 using System;
 using System.Collections.Generic;
 

@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Settings
            
             try
             {
-                var result = cmdExecuter.ExecuteCommandNonReader(string.Format("update l_ralsarel_tbl_settings SET \"LabelPrinterName\" = '{0}',\"ReceiptPrinterName\" = '{1}', \"PrinterName\" = '{2}', \"LabelPrinterFontApplied\" = {3}, \"ReceiptPrinterFontApplied\" = {4}, \"ReceiptPrinterType\" = {5} , \"LabelPrinterType\" = {6} WHERE user_key = '{7}'",
+                cmdExecuter.ExecuteCommandNonReader(string.Format("update l_ralsarel_tbl_settings SET \"LabelPrinterName\" = '{0}',\"ReceiptPrinterName\" = '{1}', \"PrinterName\" = '{2}', \"LabelPrinterFontApplied\" = {3}, \"ReceiptPrinterFontApplied\" = {4}, \"ReceiptPrinterType\" = {5} , \"LabelPrinterType\" = {6} WHERE user_key = '{7}'",
                     EscapeSql(updateData.LocalSettings.LabelPrinterName), EscapeSql(updateData.LocalSettings.ReceiptPrinterName), EscapeSql(updateData.LocalSettings.PrinterName), updateData.LocalSettings.LabelPrinterFontApplied ? "TRUE":"FALSE", updateData.LocalSettings.ReceiptPrinterFontApplied ? "TRUE" : "FALSE", updateData.LocalSettings.ReceiptPrinterType, updateData.LocalSettings.LabelPrinterType, EscapeSql(RegHelper.UserLocalKey)),false);
                 if (updateData.LocalSettings.FisBastirilacaklar != null)
                 {

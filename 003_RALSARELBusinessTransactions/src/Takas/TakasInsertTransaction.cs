@@ -69,7 +69,7 @@ namespace RALSAREL.Business.Transactions.Takas
                         foreach (var qrItem in item.QRCodes)
                         {
                             qrItem.alis_fatura_kalem_id = 0;
-                            qrItem.bulundugu_yer = (int)BulunduguYer.AlinanTakasUrunleri;
+                            qrItem.bulundugu_yer = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.QRKodBulunduguYer.TakasAlinmis;
                             qrItem.stokta_mi = true;
                             qrItem.aktif = true;
                             qrItem.takas_id = takasId;

@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Users
                 paramBag.AddNewParameter("_gsm", request.GsmNo);
                 paramBag.AddNewParameter("_adres", request.Adres);
                 #endregion
-                var result = command.ExecuteSpNonReader("fun_kullanicilar_update", paramBag);
+                command.ExecuteSpNonReader("fun_kullanicilar_update", paramBag);
 
                 response.IsTransactionSuccess = true;
             }

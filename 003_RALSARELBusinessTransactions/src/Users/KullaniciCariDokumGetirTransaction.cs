@@ -2,6 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.Objects.BusinessMessages.Kullanici;
 using System;
+using System.Data;
 using System.Collections.Generic;
 using RALSAREL.Data;
 

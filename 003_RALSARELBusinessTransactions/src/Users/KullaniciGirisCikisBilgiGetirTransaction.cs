@@ -2,6 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.BusinessMessages.Kullanici;
 using System;
+using System.Data;
 using System.Collections.Generic;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace RALSAREL.Business.Transactions.Users
 {
-    public class KullaniciOzetBilgiGetirTransaction : RALSAREL.Common.BusinessMessages.BaseBusinessTransaction
+    public class KullaniciOzetBilgiGetirTransaction : RALSAREL.Business.Transactions.BaseBusinessTransaction
     {
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {

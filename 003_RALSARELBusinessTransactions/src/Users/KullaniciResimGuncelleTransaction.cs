@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Users
                 paramBag.AddNewParameter("_resim", request.Base64Image);
                
                 #endregion
-                var result = command.ExecuteSpNonReader("fun_kullanicilar_resim_update", paramBag);
+                command.ExecuteSpNonReader("fun_kullanicilar_resim_update", paramBag);
 
                 response.IsTransactionSuccess = true;
                 response.Base64Image = request.Base64Image;

@@ -74,6 +74,57 @@ namespace RALSAREL.Common.Exceptions
         }
     }
 
+    public class ForbiddenRestServiceException : RestServiceException
+    {
+        public ForbiddenRestServiceException()
+        {
+        }
+
+        public ForbiddenRestServiceException(string message)
+            : base(message)
+        {
+        }
+
+        public ForbiddenRestServiceException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
+    public class BadGatewayRestServiceException : RestServiceException
+    {
+        public BadGatewayRestServiceException()
+        {
+        }
+
+        public BadGatewayRestServiceException(string message)
+            : base(message)
+        {
+        }
+
+        public BadGatewayRestServiceException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
+    public class NotFoundRestServiceException : RestServiceException
+    {
+        public NotFoundRestServiceException()
+        {
+        }
+
+        public NotFoundRestServiceException(string message)
+            : base(message)
+        {
+        }
+
+        public NotFoundRestServiceException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
+
     /// <summary>
     /// Base of the REST status exceptions in this file. Handlers should catch the specific subtypes
     /// before this one.

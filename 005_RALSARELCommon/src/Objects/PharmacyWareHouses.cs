@@ -426,6 +426,31 @@ namespace RALSAREL.Common.Objects
         OZGUREGEDERM = 137,
         //162
         [EnumMember]
-        MERSIN = 138
+        MERSIN = 138,
+        // Suppliers the bill module selects by these names; appended after the numbered list.
+        [EnumMember]
+        EDAK = 139,
+        [EnumMember]
+        EGE = 140,
+        [EnumMember]
+        GAZIANTEP = 141,
+        [EnumMember]
+        SIMSEK = 142,
+        [EnumMember]
+        ELIF = 143,
+        [EnumMember]
+        DOGANLAR = 144,
+        [EnumMember]
+        SENTEZECZ = 145,
+        [EnumMember]
+        PAZARYERI = 146,
+        [EnumMember]
+        ERCANPAZARLAMA = 147,
+        [EnumMember]
+        GEKUTSEFATURA = 148,
+        [EnumMember]
+        ECZANEPARTICIPATIONS = 149,
+        [EnumMember]
+        MOCKEYS = 150
     }
 }

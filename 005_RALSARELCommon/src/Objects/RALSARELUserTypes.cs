@@ -18,6 +18,7 @@ namespace RALSAREL.Common.Objects
         KULLANICI_TEKNISYEN = 5,
         [EnumMember]
         KULLANICI_TEKNISYESN_YARD = 6,
+        Admin = YONETICI,
 
     }
 }

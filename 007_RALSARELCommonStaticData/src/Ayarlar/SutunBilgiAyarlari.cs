@@ -50,7 +50,7 @@ namespace RALSAREL.Common.StaticData.Ayarlar
         public static void BuildData()
         {
             aramaTipi = AramaTipi.Icerir;
-            var commandExecuter = DependencyController.Build.GetCommandExecuter(true);
+            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             try
             {
                 var parameterBag = new ParameterBag();

@@ -36,7 +36,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE urun_id = {urunId}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -62,7 +62,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT * FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE {barkodSorgu}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -89,7 +89,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_tbl_mustahzar_temel " +
                 $"WHERE urun_id = {urunId}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -116,7 +116,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_tbl_mustahzar_temel " +
                 $"WHERE urun_barkod LIKE '%{TirnakKacir(urunBarkod)}%'";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -143,7 +143,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE olcu = {olcu}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -169,7 +169,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT {secim}  FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE urun_id IN({String.Join(",", urunId.ToArray())})";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -195,7 +195,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT {secim}  FROM ralsarel_tbl_mustahzar_temel " +
                 $"WHERE urun_id IN({String.Join(",", urunId.ToArray())})";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -224,7 +224,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string limit = SelectQueryBuilder.LimitSorguGetir(currentPage, aramaDetay);
             string sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data WHERE {idSorgusu} {siralama} {limit}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -266,7 +266,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
         {
             string sql = $"SELECT COUNT(*) FROM ralsarel_view_mustahzar_static_data";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -299,7 +299,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE urun_id = {urunId}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -333,7 +333,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE urun_id = {urunId}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -376,7 +376,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             }
             string sql = "select * from ralsarel_view_mustahzar_static_data where ltrim(urun_barkod, '0') = '" + TirnakKacir(barkod) + "' OR urun_id in (SELECT barkod.urun_id FROM ralsarel_tbl_ek_barkod barkod WHERE ltrim(barkod.urun_barkod , '0') = '" + TirnakKacir(barkod) + "')" + ";";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var reader = commExec.ExecuteReaderCommand(sql);
@@ -420,7 +420,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data WHERE {barkodSorgusu} {satisSorgusu} {siralamaSorgusu} {limitSorgusu}";
 
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -470,7 +470,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string limitSorgusu = SelectQueryBuilder.LimitSorguGetir(currentPage, aramaDetay);
             string sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data WHERE {barkodSorgusu}  {siralamaSorgusu} {limitSorgusu}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -516,7 +516,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string limitSorgusu = SelectQueryBuilder.LimitSorguGetir(currentPage, aramaDetay);
             string sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data WHERE {hareketliUrunSorgusu} {siralamaSorgusu} {limitSorgusu}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -565,7 +565,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"WHERE {urunAdiSorgusu} " +
                 $"{siralamaSorgusu} {limitSorgusu}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -608,7 +608,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT * FROM ralsarel_view_mustahzar_static_data " +
                 $"WHERE firma_id = {firmaId}";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -633,7 +633,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
         {
             string sql = $"SELECT *  FROM ralsarel_view_mustahzar_static_data where sgketkinkod IN(select sgketkinkod from ralsarel_tbl_mustahzar_temel where urun_id = {urunid}) and sgketkinkod IN('SGKF5M','SGKFOA') and  kamu_fiyat >-1 ";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -658,7 +658,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             medulaTanim = Regex.Replace(medulaTanim, @"\s{2,}", @" ").Trim();
             var sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data WHERE medula_tanim = '{TirnakKacir(medulaTanim)}' OR urun_id = (SELECT ilac.urun_id FROM ralsarel_tbl_medula_ilac ilac WHERE ilac.medula_ilac_adi = '{TirnakKacir(medulaTanim)}') limit 1";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -690,7 +690,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
           $" WHERE  ((g.tarih <= now()  and length(g.esgrup) > 1 and g.esgrup is not null ) OR (t.sgketkinkod IN ('SGKF5M','SGKFOA'))) " +
           $" AND  (i.medula_ilac_adi IN ('{medulaIlacAdlariSql}') or t.medula_tanim IN ('{medulaIlacAdlariSql}'))";
 
-                ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
                 try
                 {
@@ -731,7 +731,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string limitSorgusu = SelectQueryBuilder.LimitSorguGetir(currentPage, aramaDetay);
             string sql = $"SELECT {secim} FROM ralsarel_view_mustahzar_static_data  {(!String.IsNullOrEmpty(genelAramaSorgusu) ? "WHERE" : "")} {genelAramaSorgusu} {satisSorgusu} {siralamaSorgusu} {limitSorgusu}    ";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -810,7 +810,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT urun_id , urun_barkod , urun_adi , eczane_fiyat, ilac_kdv_oran,kaynak, stok_miktari FROM ralsarel_tbl_mustahzar_temel " +
                 $" WHERE kaynak<>1 OR ruhsat_veren  > 1 OR SUBSTRING(oparams , 4,1) = '1' " +
                 $"OR SUBSTRING(uparams , 6,1) = '1' OR SUBSTRING(uparams ,8,1)  = '1' OR SUBSTRING(uparams, 11,1) = '1' ;";
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -835,7 +835,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                        $" WHERE alt_sayim_id  IN (SELECT id FROM ralsarel_tbl_gecmis_sayim_alt_sayim " +
                        $" WHERE sayim_id = {sayimId} ))";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -862,7 +862,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                        $" WHERE alt_sayim_id  IN (SELECT id FROM ralsarel_tbl_sayim_alt_sayim " +
                        $" WHERE sayim_id = {sayimId} ))";
 
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -1104,7 +1104,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
             string sql = $"SELECT *  FROM ralsarel_view_mustahzar_static_data where  (kaynak<>1  OR  ((ruhsat_veren  > 1 " +
                $"OR SUBSTRING(oparams , 4,1) = '1' OR SUBSTRING(uparams , 6,1) = '1' OR SUBSTRING(uparams ,8,1)  = '1' OR SUBSTRING(uparams, 11,1) = '1'   ) and ilac_tipi<>1) )" +
                $"{(stoktakilerGelsin ? " and stok_miktari>0" : "")} and ilac_kdv_oran<>1 and  ilac_kdv_oran={kdvOran.ToString()} ;";
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -1137,7 +1137,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                                     ((SUBSTRING(uparams , 1,1) = '1'   or SUBSTRING(uparams , 10,1) = '1')
                                     or (recete_tipi is not null and recete_tipi<>'N'  and recete_tipi<>'D'  and recete_tipi<>'E'  and recete_tipi<>'0'  and recete_tipi<>'A'  and recete_tipi<>'N' )))
                                     ) as x ; ";
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {
@@ -1170,7 +1170,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 JOIN public.ralsarel_tbl_ek_barkod e 
                 ON e.urun_id = m.urun_id
                 ) x;";
-            ICommandExecuter commExec = DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commExec = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
             try
             {

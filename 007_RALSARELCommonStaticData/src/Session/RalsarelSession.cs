@@ -133,7 +133,7 @@ namespace RALSAREL.Common.StaticData.Session
 
         public static bool SetRalsarelUserId()
         {
-            var res = DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(string.Format("SELECT id,kullanici_tipi,properties FROM ralsarel_tbl_kullanicilar WHERE kullanici_adi = '{0}' AND kullanici_sifre = '{1}' AND  ( is_deleted is null or  is_deleted = false );", EscapeSqlLiteral(_userName), EscapeSqlLiteral(_userPassword)), false);
+            var res = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteReaderCommand(string.Format("SELECT id,kullanici_tipi,properties FROM ralsarel_tbl_kullanicilar WHERE kullanici_adi = '{0}' AND kullanici_sifre = '{1}' AND  ( is_deleted is null or  is_deleted = false );", EscapeSqlLiteral(_userName), EscapeSqlLiteral(_userPassword)), false);
 
             if (res.HasValue)
             {
@@ -156,7 +156,7 @@ namespace RALSAREL.Common.StaticData.Session
 
         public static void SaveRalsarelUserProperties(UserProperties userProperties)
         {
-            var cmd = DependencyController.Build.GetCommandExecuter(true);
+            var cmd = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
             var userPropJson = JsonHelper.Serialize(userProperties);
             var sqlStr = string.Format("UPDATE ralsarel_tbl_kullanicilar SET properties = '{0}' WHERE id={1};",
                 EscapeSqlLiteral(userPropJson), _userId);

@@ -38,7 +38,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
             try
             {
                 LogHelper.SaveLogs(string.Format("F.Name : {0} , Params : {1}", "GetDailyCashier", startDate.ToString("dd-MM-yyyy") + " " + endDate.ToString("dd-MM-yyyy")));
-                var Executer = DependencyController.Build.GetCommandExecuter(true);
+                var Executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
                 var ParamBag = new ParameterBag();
                 ParamBag.AddNewParameter("_baslangic_tarih", startDate, false);
                 ParamBag.AddNewParameter("_bitis_tarih", endDate, false);

@@ -16,6 +16,17 @@ using RALSAREL.Common.Objects.Commercial.Bill.Requests;
 
 namespace RALSAREL.Entegration.Bill.BaseEntegration.StandIn
 {
+    /// <summary>
+    /// BillItem is a [DataContract] with one [DataMember]; the service sends every member.
+    /// </summary>
+    internal class AllMembersResolver : Newtonsoft.Json.Serialization.DefaultContractResolver
+    {
+        protected override IList<Newtonsoft.Json.Serialization.JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)
+        {
+            return base.CreateProperties(type, MemberSerialization.OptOut);
+        }
+    }
+
     public static class StandInWarehouseService
     {
         public static string BaseUrl { get; set; } = ConfigurationManager.AppSettings["BillWarehouseUrl"] ?? "http://127.0.0.1:18941/";
@@ -28,7 +39,7 @@ namespace RALSAREL.Entegration.Bill.BaseEntegration.StandIn
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 var json = client.DownloadString(BaseUrl.TrimEnd('/') + "/bills?company=" + Uri.EscapeDataString(company) + "&pharm=" + Uri.EscapeDataString(pharmCode ?? ""));
-                return JsonConvert.DeserializeObject<List<BillItem>>(json) ?? new List<BillItem>();
+                return JsonConvert.DeserializeObject<List<BillItem>>(json, new JsonSerializerSettings { ContractResolver = new AllMembersResolver() }) ?? new List<BillItem>();
             }
         }
 

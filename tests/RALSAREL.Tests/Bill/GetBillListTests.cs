@@ -29,6 +29,7 @@ namespace RALSAREL.Tests.Bill
                 Filter = new BillListRequestFilters { StartDate = new DateTime(2024, 3, 1), EndDate = new DateTime(2024, 3, 31) }
             });
 
+            Assert.False(response.HasServiceError, response.ServiceErrorText);
             Assert.Equal(new[] { "A1", "A2" }, response.Bills.Select(b => b.FaturaBasligi.fatura_no).ToArray());
         }
     }

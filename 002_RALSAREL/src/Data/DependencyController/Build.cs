@@ -89,7 +89,11 @@ namespace RALSAREL.Data.DependencyController
         }
 
         //this method open new connection not connection pool
-        public static ICommandExecuter GetCommandExecuter(bool autoClose = true)
+        // The named flags callers pass (read, cloud, rewrite, source-control, command, transaction, xaml)
+        // all get the same single-database executer here; none of them changes the connection.
+        public static ICommandExecuter GetCommandExecuter(bool autoClose = true, bool isReadCommandExecuter = false, bool isCloudTransaction = false,
+            bool isRewriteable = false, bool readFromSourceControl = false, bool IsCommand = false, bool transactionMode = false,
+            bool useTransaction = false, bool dontUseIndividiualTransaction = false, bool isXaml = false)
         {
             ICommandExecuter ExecuterTemp = new CommandExecuterDotConnect();
             ExecuterTemp.AutoCloseConnection = autoClose; // connection is automatically closed if autoClose is true

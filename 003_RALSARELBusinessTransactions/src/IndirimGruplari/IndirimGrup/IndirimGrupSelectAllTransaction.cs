@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.IndirimGruplari.IndirimGrup
 
             try
             {
-                ResultBag resultBag = transactionExecuter.ExecuteSpReader(
+                Data.DBExecuter.DBBases.ResultBag resultBag = transactionExecuter.ExecuteSpReader(
                     "fun_indirim_grup_selectall");
 
                 // SelectedAllItem stays null, not empty, when the function returns no rows.

@@ -218,7 +218,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                                     foreach (var item in response.ilacBilgi)
                                     {
                                         var r = new GetUrunByBarcodeRequest { Barcode = item.barkod };
-                                        var oo = new GetUrunByBarcodeTransaction().ExecuteTransaction(r) as GetUrunByBarcodeResponse;
+                                        var oo = new Common.GetUrunByBarcodeTransaction().ExecuteTransaction(r) as GetUrunByBarcodeResponse;
                                         // Returned barcodes that match no local product are
                                         // skipped silently.
                                         if (oo.SelectedUrun != null)

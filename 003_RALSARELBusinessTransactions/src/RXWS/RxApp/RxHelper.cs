@@ -42,6 +42,15 @@ namespace RALSAREL.Common.Helpers.RxHelper
             return string.Equals(Hash(licenceKey + "|" + udid), udidKey, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// The key of a licence on this machine, as CompareSifre expects it; the starter compares
+        /// it with the key the portal sends back on registration.
+        /// </summary>
+        public static string GenerateAnahtar(string licenceKey, int userCount, string udid)
+        {
+            return Hash(licenceKey + "|" + udid);
+        }
+
         internal static string Hash(string text)
         {
             using (var sha = SHA256.Create())

@@ -18,7 +18,7 @@ namespace RALSAREL.Business.Transactions.Sayim.Sayim
         {
             SayimSonlandirilmisReceteSelectAllResponse response = new SayimSonlandirilmisReceteSelectAllResponse();
                         
-            var _CommandExecuter = _CommandExecuterFactory.GetCommandExecuter();
+            var _CommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
             try
             {
                 var resultExecuter = _CommandExecuter.ExecuteSpReader("fun_satis_sonlandirilmamis_recete_select");

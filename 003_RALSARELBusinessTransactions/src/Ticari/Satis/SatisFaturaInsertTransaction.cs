@@ -218,7 +218,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 // Each line is replaced by a copy before the SQL is built, so the ids set later
                 // are written on the copy.
-                ralsarel_tbl_satis_fatura_kalem ralsarelTblSatisFaturaKalem = satisFaturaKalemler.SatisKalemBilgi.CopyToObject();
+                ralsarel_tbl_satis_fatura_kalem ralsarelTblSatisFaturaKalem = GenericFunctions.CopyToObject<ralsarel_tbl_satis_fatura_kalem>(satisFaturaKalemler.SatisKalemBilgi);
                 satisFaturaKalemler.SatisKalemBilgi = ralsarelTblSatisFaturaKalem;
             }
 

@@ -39,13 +39,14 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
             this.ReceteKayitlimi = ReceteKayitlimi;
         }
 
-        public MdlRenkUyari(string Renk, string Uyari, string ReceteNo, bool ReceteKayitlimi, string ReceteDurumu)
+        public MdlRenkUyari(string Renk, string Uyari, string ReceteNo, bool ReceteKayitlimi = false, string ReceteDurumu = null, string karekod = null)
         {
             this.Renk = Renk;
             this.ReceteNo = ReceteNo;
             this.Uyari = Uyari;
             this.ReceteKayitlimi = ReceteKayitlimi;
             this.ReceteDurumu = ReceteDurumu;
+            this.Karekod = karekod;
         }
 
         [DataMember]
@@ -71,6 +72,9 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
 
         [DataMember]
         public string Barkod { get; set; }
+
+        [DataMember]
+        public string Karekod { get; set; }
 
         [DataMember]
         public string Uyari { get; set; }

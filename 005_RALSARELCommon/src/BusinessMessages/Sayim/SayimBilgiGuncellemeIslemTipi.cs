@@ -9,6 +9,11 @@ namespace RALSAREL.Common.BusinessMessages.Sayim
         KarekodsuzInsert = 1,
         KarekodluGuncelleme = 2,
         KarekodsuzGuncelleme = 3,
-        KarekodKaldir = 4
+        KarekodKaldir = 4,
+        KAREKODLU_INSERT = KarekodluInsert,
+        KAREKODSUZ_INSERT = KarekodsuzInsert,
+        KAREKODLU_GUNCELLEME = KarekodluGuncelleme,
+        KAREKODSUZ_GUNCELLEME = KarekodsuzGuncelleme,
+        KAREKOD_KALDIRMA = KarekodKaldir
     }
 }

@@ -14,6 +14,8 @@ namespace RALSAREL.Common.Constants.Enums
         {
             Alim = 1,
             AlimIade = 4,
+            EDepoAlis = 5,
+            AllianceAlis = 6,
         }
         /// <summary>
         /// Positive members share their numbers with CariViewTipleri; the negative members are
@@ -230,6 +232,9 @@ namespace RALSAREL.Common.Constants.Enums
             Degismez = 0,
             Artar = 1,
             Azalır = 2,
+            Sabit = Degismez,
+            Yukseliyor = Artar,
+            Dusuyor = Azalır,
         }
         public enum GunSonuRaporOperationTypes
         {
@@ -541,6 +546,25 @@ namespace RALSAREL.Common.Constants.Enums
             KayitliDegil = 998,
             Hata = 999,
             ITSKullaniciBilgiHatasiHata = 9999,
+            // Inside this pharmacy (lower band).
+            Envanterde = 12,
+            SevkEdildi = 13,
+            SelfCheckoutSatilanlar = 14,
+            ImhaEdildi = 15,
+            // States the tracking service reports (upper band).
+            Bilinmiyor = 108,
+            Stokta = 109,
+            EczaneStoku = 110,
+            BaskaPaydasta = 111,
+            BaskaEczStk = 112,
+            Satildi = 113,
+            SatilmisEcz = 114,
+            SatlBaskaEcz = 115,
+            MalAlimi = 116,
+            MalDevriCikis = 117,
+            SKTGecmis = 118,
+            Deaktif = 119,
+            DeaktifeSarf = 120,
         }
 
         public enum QrKodTakasTipi
@@ -556,6 +580,7 @@ namespace RALSAREL.Common.Constants.Enums
             TakasAlinan = 3,
             TakasVerilen = 4,
             Emanet = 5,
+            OTOMASYON = 6,
         }
 
         public enum ReceteTipleri
@@ -569,7 +594,9 @@ namespace RALSAREL.Common.Constants.Enums
             Belirlenmemis = 0,
             PerakendeSatisFiyati = 1,
             KamuFiyati = 2,
-            KamuEsdegerKullan = 3
+            KamuEsdegerKullan = 3,
+            PerakendeFiyat = PerakendeSatisFiyati,
+            KamuEsdegeri = KamuEsdegerKullan
         }
         public enum RxCagriTipleri
         {
@@ -666,6 +693,9 @@ namespace RALSAREL.Common.Constants.Enums
             KismiUrunSayim = 0,
             RafSayim = 1,
             TamSayim = 2,
+            // A shelf count and a full (pharmacy fullness) count under the names the closing uses.
+            MustahzarRaf = RafSayim,
+            EczaneDoluluk = TamSayim,
         }
         public enum SilinenEmanetTipleri
         {

@@ -122,7 +122,7 @@ namespace RALSAREL.Common.Objects.Enums
         hasta_veresiye_ve_emanet_secenekleri = 53,
         /// <summary>
         /// New functions are appended with the next free number. The sequence has no gaps, running
-        /// from 0 to 58.
+        /// from 0 to 148.
         /// </summary>
         [EnumMember]
         geri_al = 54,
@@ -134,5 +134,190 @@ namespace RALSAREL.Common.Objects.Enums
         medula_recete_liste_filtre = 57,
         [EnumMember]
         eczacipos_islemleri = 58,
+        /// <summary>
+        /// None and NaN stand for no function assigned, the same as tanimsiz.
+        /// </summary>
+        None = tanimsiz,
+        NaN = tanimsiz,
+        [EnumMember]
+        BILLING = 59,
+        [EnumMember]
+        BTYS_Sistem = 60,
+        [EnumMember]
+        Cari = 61,
+        [EnumMember]
+        CariHareketIslemleri = 62,
+        [EnumMember]
+        CariHareketleriTakibi = 63,
+        [EnumMember]
+        Carikasa_Eft = 64,
+        [EnumMember]
+        CompanyDefinitions = 65,
+        [EnumMember]
+        Current = 66,
+        [EnumMember]
+        CurrentBankTransaction = 67,
+        [EnumMember]
+        CurrentDepo = 68,
+        [EnumMember]
+        DistanceSellingDelete = 69,
+        [EnumMember]
+        EczaneAyarlari = 70,
+        [EnumMember]
+        EmanetDelete = 71,
+        [EnumMember]
+        EmanetTransactions = 72,
+        [EnumMember]
+        Envanter = 73,
+        [EnumMember]
+        FATURALAR = 74,
+        [EnumMember]
+        FIRMA_MANAGEMENT = 75,
+        [EnumMember]
+        FIYATKAPAT = 76,
+        [EnumMember]
+        FarkliGrupProductInsert = 77,
+        [EnumMember]
+        Fatura = 78,
+        [EnumMember]
+        FunctionCariValueSave = 79,
+        [EnumMember]
+        GENEL_MIAD_GUNCELLEME = 80,
+        [EnumMember]
+        GenelGiderFaturasi = 81,
+        [EnumMember]
+        GenelIslemler = 82,
+        [EnumMember]
+        HS_PARAMETRE_AYARLARI = 83,
+        [EnumMember]
+        Hasta = 84,
+        [EnumMember]
+        Ilac_Secim_Ekrani = 85,
+        [EnumMember]
+        Invoice = 86,
+        [EnumMember]
+        IptalSatisInsert = 87,
+        [EnumMember]
+        KULLANICI_YETKILENDIRME = 88,
+        [EnumMember]
+        Kallanici_KofreBilgileri = 89,
+        [EnumMember]
+        Kampanya = 90,
+        [EnumMember]
+        KampanyaTanimlari = 91,
+        [EnumMember]
+        Kofreler = 92,
+        [EnumMember]
+        LISTELEME_OZELLIGI = 93,
+        [EnumMember]
+        MEDULA_ISLEMS_AL = 94,
+        [EnumMember]
+        MUDAVIM_FIRMA = 95,
+        [EnumMember]
+        MedulaSatisDuzenleme = 96,
+        [EnumMember]
+        Medula_Urun_Modulu = 97,
+        [EnumMember]
+        Mustahzar = 98,
+        [EnumMember]
+        MustahzarManagement = 99,
+        [EnumMember]
+        MustahzarTemelBilgiler = 100,
+        [EnumMember]
+        PatientInformation = 101,
+        [EnumMember]
+        Pos_Islemleri = 102,
+        [EnumMember]
+        Product = 103,
+        [EnumMember]
+        ProductAltGrupUpdateList = 104,
+        [EnumMember]
+        ProductCard = 105,
+        [EnumMember]
+        ProductPriceOperations = 106,
+        [EnumMember]
+        PromotionManagement = 107,
+        [EnumMember]
+        RALSAREL_MEDULA_WEB_SERVICE = 108,
+        [EnumMember]
+        SAGLIK_TESISI_ISLEMLERI = 109,
+        [EnumMember]
+        SATIS = 110,
+        [EnumMember]
+        SATIS_YAPMA = 111,
+        [EnumMember]
+        SAYIM_ISLEMLERI = 112,
+        [EnumMember]
+        SMS = 113,
+        [EnumMember]
+        Satis = 114,
+        [EnumMember]
+        SatisFaturaIslemleri = 115,
+        [EnumMember]
+        SatisIslemiModulu = 116,
+        [EnumMember]
+        SatislariDuzenle = 117,
+        [EnumMember]
+        Sayim = 118,
+        [EnumMember]
+        SayimEkranKontrol = 119,
+        [EnumMember]
+        SayimIslemleri = 120,
+        [EnumMember]
+        SayimKapat = 121,
+        [EnumMember]
+        SiparisKabulIptal = 122,
+        [EnumMember]
+        StokIslemleri = 123,
+        [EnumMember]
+        TAHSILAT = 124,
+        [EnumMember]
+        TAKAS_MANAGEMENT = 125,
+        [EnumMember]
+        TahsilatlarHizliTahsilatIslemleri = 126,
+        [EnumMember]
+        Takas = 127,
+        [EnumMember]
+        TakasMutabakat = 128,
+        [EnumMember]
+        TakasMutabakatIptal = 129,
+        [EnumMember]
+        Tanimlar_UrunBilesenTanimlari = 130,
+        [EnumMember]
+        Ticari = 131,
+        [EnumMember]
+        Urun = 132,
+        [EnumMember]
+        UrunGruplari = 133,
+        [EnumMember]
+        UrunSiparisIslemleri = 134,
+        [EnumMember]
+        Urun_Grup_Ekleme_Cikartma_Islemi = 135,
+        [EnumMember]
+        UserGrupDefinition = 136,
+        [EnumMember]
+        XFN_GENEL_GIDER_FATURA = 137,
+        [EnumMember]
+        YetkilendirmeFonksiyonIslemleri = 138,
+        [EnumMember]
+        basicdefinition = 139,
+        [EnumMember]
+        farma_firma_ilgili = 140,
+        [EnumMember]
+        hasta_cari_grubu = 141,
+        [EnumMember]
+        hasta_teshis_kodu_listesi = 142,
+        [EnumMember]
+        kampanya_list = 143,
+        [EnumMember]
+        mobile_servicestock = 144,
+        [EnumMember]
+        print_document_designer = 145,
+        [EnumMember]
+        purchase = 146,
+        [EnumMember]
+        ralsarel_tbl_cari_other = 147,
+        [EnumMember]
+        ralsarel_tbl_hasta_recete = 148,
     }
 }

@@ -18,5 +18,7 @@ namespace RALSAREL.Common.Objects.Enums
         genel_gider_filtre = 3,
         [EnumMember]
         genel_gider_liste = 4,
+        [EnumMember]
+        HiddenPage = 5,
     }
 }

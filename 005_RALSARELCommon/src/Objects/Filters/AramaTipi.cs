@@ -7,6 +7,7 @@ namespace RALSAREL.Common.Objects.Filters
     {
         Icerir=0,
         Baslar=1,
-        Biter=2
+        Biter=2,
+        IlkKelimeBasiylaAra=3
     }
 }

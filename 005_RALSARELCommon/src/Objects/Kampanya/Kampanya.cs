@@ -24,7 +24,15 @@ namespace RALSAREL.Common.Objects.Kampanya
             NONE,
             URUN_GRUBU,
             KAMPANYA_URUN_GRUBU,
-            YENI_KAMPANYA_URUN_GRUBU
+            YENI_KAMPANYA_URUN_GRUBU,
+            None = NONE,
+            SinifUrun,
+            HepsiUrun,
+            SeciliUrunGrup,
+            Manuel,
+            Paket,
+            Tumu,
+            Stok
         };
         [DataMember]
         public ObservableCollection<Promotion> PromosyonUrunleri { get; set; }

@@ -10,6 +10,11 @@ namespace RALSAREL.Common.Objects.SystemTypes
         eczane=2,
         hastane=3,
         gok=4,
-        eldensatis=5
+        eldensatis=5,
+        Eczane=eczane,
+        ECZANE=eczane,
+        User=eczane,
+        Sender=6,
+        TEST=7
     }
 }

@@ -6,6 +6,8 @@ namespace RALSAREL.Common.Objects.Yazarkasa
     public enum FisIslemTipi
     {
         Satis=1,
-        Tahsilat=2
+        Tahsilat=2,
+        SATIS=Satis,
+        SatisIptal=3
     }
 }

@@ -12,6 +12,17 @@ namespace RALSAREL.Common.Objects.Yazarkasa
         IKP=4,
         RKP=5,
         MKP=6,
-        EczaneFarki=7
+        EczaneFarki=7,
+        // Other spellings of the kinds above share their values.
+        Ikp=IKP,
+        ILAC_KATILIM_PAYI=IKP,
+        ReceteKatkıPayı=RKP,
+        RECETE_KATILIM_PAYI=RKP,
+        MuayeneUcreti=MKP,
+        MUA_KATILIM_PAYI=MKP,
+        RxFarki=FiyatFarki,
+        HASTA_FARK=FiyatFarki,
+        NotrUrun=EczaneFarki,
+        ESNAF_PSF=EczaneFarki
     }
 }

@@ -11,6 +11,17 @@ namespace RALSAREL.Common.Objects.Yazarkasa
         Veresiye=3,
         Senet=4,
         Puan=5,
-        Transfer=6
+        Transfer=6,
+        // Other spellings share the values above; the rest are appended.
+        NAKIT=Nakit,
+        KREDI_KARTI=KrediKarti,
+        Pos=KrediKarti,
+        VERESIYE=Veresiye,
+        Havale=Transfer,
+        CARI=7,
+        YEMEK_CEKI=8,
+        KREDI_KARTI_HAVALE=9,
+        Promosyon=10,
+        KalanBorc=11
     }
 }

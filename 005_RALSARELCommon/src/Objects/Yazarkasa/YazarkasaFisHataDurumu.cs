@@ -8,6 +8,12 @@ namespace RALSAREL.Common.Objects.Yazarkasa
         Uygun=0,
         FisBasilmis=1,
         FisLimitiAsildi=2,
-        TutarsizSatis=3
+        TutarsizSatis=3,
+        Default=Uygun,
+        RALSAREL_TARAFINDAN_FIS_KESILMEDI=Uygun,
+        FIS_KESILMIS_YAZARKASA_TARAFINDAN_BILDIRILMIS=FisBasilmis,
+        IptalEdilmisSatis=4,
+        GuncelleYRTest=5,
+        FATURA_ICERIK_OLMAMASI=6
     }
 }

@@ -11,5 +11,15 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItem
         public bool IsDisposed;
         public bool IsPaused;
         public EBrowserDownloadState State;
+
+        public long TotalBytesToDownload { get; set; }
+
+        public long CurrentSpeed { get; set; }
+
+        public long ReceivedBytes { get; set; }
+
+        public int PercentComplete { get; set; }
+
+        public System.DateTime StartTime { get; set; }
     }
 }

@@ -11,6 +11,26 @@ namespace RALSAREL.Data.DBExecuter.DBHelpers
         Text,
         Boolean,
         VarChar,
-        TimestampArray
+        TimestampArray,
+
+        // Names callers use for the same mappings. ParameterConverter knows only the five above,
+        // so each one shares a value with them: the array kinds infer the element type as NA does.
+        None = NA,
+        Array = NA,
+        array = NA,
+        ArrayType = NA,
+        ArrayNValues = NA,
+        ArrayTypeForPostgreSql = NA,
+        TableType = NA,
+        Int = NA,
+        StringPartType = NA,
+        medula_recete_no_list = NA,
+        String = VarChar,
+        StringList = VarChar,
+        StringArray = VarChar,
+        Varchar = VarChar,
+        MySqlText = Text,
+        JSON = Text,
+        DATETIMEARRAY = TimestampArray
     }
 }

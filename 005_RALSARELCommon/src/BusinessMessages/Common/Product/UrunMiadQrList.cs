@@ -25,6 +25,24 @@ namespace RALSAREL.Common.BusinessMessages.Common.Product
             set;
         }
 
+        /// <summary>
+        /// The product id under the name the bill builder matches on; the same value as UrunId.
+        /// </summary>
+        public int Urun
+        {
+            get { return UrunId; }
+            set { UrunId = value; }
+        }
+
+        /// <summary>
+        /// Expiry date shared by the codes in QrList.
+        /// </summary>
+        public System.DateTime Miad
+        {
+            get;
+            set;
+        }
+
         #endregion
 
     }

@@ -24,6 +24,17 @@ namespace RALSAREL.Common.BusinessMessages.ITS.Info
         /// <summary>
         /// Bu satış farklı bir paydaş tarafından bildirilmiş.
         /// </summary>
-        UrunBaskaPaydasTarafindanSatilmis = 60020
+        UrunBaskaPaydasTarafindanSatilmis = 60020,
+        /// <summary>
+        /// English names for the same codes, as the stock query uses them.
+        /// </summary>
+        Undefined = Tanimsiz,
+        OtherStock = BaskaPaydas,
+        ReceiveOutput = MalDevirDurumda,
+        NotReportedStock = ITSKayitliDegil,
+        OwnerStock = Kayitli,
+        OutOfDate = SonKullanmaTarihiGecmis,
+        YourOrganisationSold = UrunTarafinizdanSatilmis,
+        BeforeOwnerSold = UrunBaskaPaydasTarafindanSatilmis
     }
 }

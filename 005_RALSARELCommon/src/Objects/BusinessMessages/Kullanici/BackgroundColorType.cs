@@ -8,5 +8,8 @@ namespace RALSAREL.Common.Objects.BusinessMessages.Kullanici
         Red = 0,
         Green = 1,
         Blue = 2,
+        orta_mavi = 3,
+        yesil_turuncu = 4,
+        canli_mor = 5,
     }
 }

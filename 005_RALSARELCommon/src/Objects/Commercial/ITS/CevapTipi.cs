@@ -7,6 +7,9 @@ namespace RALSAREL.Common.Objects.Commercial.ITS
     {
         Hata = -1,
         Cevap = 0,
-        HataliCevap = 1
+        HataliCevap = 1,
+        Basarili = 2,
+        Hatali = 3,
+        Uyari = 4
     }
 }

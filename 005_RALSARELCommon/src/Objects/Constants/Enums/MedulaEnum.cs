@@ -53,7 +53,13 @@ namespace RALSAREL.Common.Objects.Constants.Enums
              /// space.
              /// </summary>
              [Description("ÜTS Bildirimi Yapılmamış ")]
-             UTSBildirimiYapilmamis = 2
+             UTSBildirimiYapilmamis = 2,
+             /// <summary>
+             /// Which finalization a prescription is checked for, as the bits of sonlandirilma_durum:
+             /// 2 handed to the patient, 1 finalized on Medula (see SonlandirmaDurumHesapla).
+             /// </summary>
+             hastaya_teslim = 2,
+             medula_journal = 1
         }
 
     }

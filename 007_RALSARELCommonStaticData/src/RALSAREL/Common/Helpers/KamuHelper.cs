@@ -14,7 +14,7 @@ namespace RALSAREL.Common.Helpers
     /// </summary>
     public static class KamuHelper
     {
-        private static ICommandExecuter iExecuter = DependencyController.Build.GetKamuFiyatExecuter();
+        private static ICommandExecuter iExecuter = RALSAREL.Data.DependencyController.Build.GetKamuFiyatExecuter();
 
         private static Mutex mut = new Mutex();
 
@@ -31,7 +31,7 @@ namespace RALSAREL.Common.Helpers
 
                 // The executer is rebuilt on every call while the mutex is held, so
                 // getmustkamuodenen always uses the instance set here.
-                iExecuter = DependencyController.Build.GetKamuFiyatExecuter();
+                iExecuter = RALSAREL.Data.DependencyController.Build.GetKamuFiyatExecuter();
 
                 DateTime dtt = DateTime.Now;
 

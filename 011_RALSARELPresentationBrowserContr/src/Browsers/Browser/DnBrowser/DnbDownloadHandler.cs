@@ -147,7 +147,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
                 fileSecurity.AddAccessRule(new FileSystemAccessRule(account, FileSystemRights.FullControl, AccessControlType.Allow));
                 info.SetAccessControl(fileSecurity);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 Log.Error("Dosya izni hatası", ex);
             }

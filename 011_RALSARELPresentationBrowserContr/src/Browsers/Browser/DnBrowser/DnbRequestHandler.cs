@@ -73,9 +73,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// Eklenecek header bilgisi yok ise request işlemi continue ediliyor.
         /// </summary>
         /// <returns></returns>
-        public Handler<StartTransactionParameters, StartTransactionResponse> CreateStartTransactionHandler()
+        public DotNetBrowser.Handlers.Handler<StartTransactionParameters, StartTransactionResponse> CreateStartTransactionHandler()
         {
-            return new Handler<StartTransactionParameters, StartTransactionResponse>(p =>
+            return new DotNetBrowser.Handlers.Handler<StartTransactionParameters, StartTransactionResponse>(p =>
             {
                 var headers = browser?.RequestHandler?.OnBeforeResourceLoadHeaders();
 
@@ -101,7 +101,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
 
                     return StartTransactionResponse.OverrideHeaders(merged);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     // On any failure the request goes ahead with its original headers instead of
                     // being blocked.
@@ -115,9 +115,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// Uygulama başlatılmadan önceki safhada yapılan request işlemlerindeki internet bağlantıları, dns bağlantıları ve zaman aşımı bağlantıgı konrol etmemizi sağlar
         /// </summary>
         /// <returns></returns>
-        public Handler<ShowNetErrorPageParameters, ShowNetErrorPageResponse> CreateNetErrorPageHandler()
+        public DotNetBrowser.Handlers.Handler<ShowNetErrorPageParameters, ShowNetErrorPageResponse> CreateNetErrorPageHandler()
         {
-            return new Handler<ShowNetErrorPageParameters, ShowNetErrorPageResponse>(p =>
+            return new DotNetBrowser.Handlers.Handler<ShowNetErrorPageParameters, ShowNetErrorPageResponse>(p =>
             {
                 // The network error is reported with its enum number as the code and its name as
                 // the message, and the default error page is still shown.
@@ -130,9 +130,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// Uygulama başlatılmadan önceki safhada yapılan request işlemlerindeki http kodlarını control etmemizi sağlar
         /// </summary>
         /// <returns></returns>
-        public Handler<ShowHttpErrorPageParameters, ShowHttpErrorPageResponse> CreateHttpErrorPageHandler()
+        public DotNetBrowser.Handlers.Handler<ShowHttpErrorPageParameters, ShowHttpErrorPageResponse> CreateHttpErrorPageHandler()
         {
-            return new Handler<ShowHttpErrorPageParameters, ShowHttpErrorPageResponse>(p =>
+            return new DotNetBrowser.Handlers.Handler<ShowHttpErrorPageParameters, ShowHttpErrorPageResponse>(p =>
             {
                 // The HTTP status number, such as 404, becomes the error code and its name the
                 // message. The default error page is still shown.

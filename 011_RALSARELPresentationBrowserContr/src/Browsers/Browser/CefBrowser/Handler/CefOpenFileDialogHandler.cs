@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CefSharp;
 using RALSAREL.Presentation.BrowserControls.Components.Browsers;
-using RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItems.EBrowserDialogItem;
+using static RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItems.EBrowserDialogItem;
 
 namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefBrowser.Handler
 {

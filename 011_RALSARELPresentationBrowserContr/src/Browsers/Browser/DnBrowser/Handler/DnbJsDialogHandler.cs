@@ -48,7 +48,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
             // Starts as Cancel, so if there is no browser view the confirm is cancelled.
             DialogResult res = DialogResult.Cancel;
             //UI Thread'e geçerek MessageBox göstermek için
-            BrowserView browserView = (Browser as DnBrowser.EDotNetBrowser).browserView;
+            BrowserView browserView = (Browser as EDotNetBrowser).browserView;
             if (browserView != null)
             {
                 // A box owned by the view must be shown on its thread. Invoke blocks until the

@@ -71,7 +71,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
                 {
                     new Common.Objects.DataBaseTypes.ralsarel_sys_settings_keyvalue() { key = "rx_portal_sifre", value = sifre }
                 });
-                    if(state.durum == AuthRxLisansDurum.Valid)
+                    if(state.durum == AuthRxLisansDurum.KURULMUS)
                     {
                         log.Info("Girilen portal şifresi doğrulandı ve kaydedildi.");
                         OnExit?.Invoke(null, null);

@@ -21,7 +21,8 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
     /// lblProgresInformation. When other users are still signed in, DbGuncellemeSayfasi asks first
     /// to end their sessions; either answer leads back to
     /// the login through OnUpdateWait. OnUpdateComplete follows the
-    /// last step, and also when the update server cannot be reached.
+    /// last step. When the update server cannot be reached, RuntimeUpdateErrorScreen is shown on
+    /// the page and its button leads back to the login through OnUpdateWait.
     /// </summary>
     public class GuncellemeSayfasi : RalsarelUserControl
     {
@@ -70,7 +71,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
             catch (Exception ex)
             {
                 log.Error("[GuncellemeSayfasi] Güncelleme bilgileri alınamadı.", ex);
-                Tamamla();
+                Invoke(new Action(HataGoster));
                 return;
             }
 
@@ -105,6 +106,16 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
             };
             RuntimeUpdater.OnRtUpdateComplete = (s, e) => Tamamla();
             DBSchemaUpdater.ProcessDbScemaUpdates(_schemaUpdates, this);
+        }
+
+        private void HataGoster()
+        {
+            lblProgresInformation.SetTextAsycControl = "Güncelleme sunucusuna ulaşılamadı";
+            progressBar.Visible = false;
+            var hataEkrani = new RuntimeUpdateErrorScreen { OnRtUpdateWait = (s, e) => OnUpdateWait?.Invoke(this, EventArgs.Empty) };
+            hataEkrani.Location = new Point(Math.Max(0, (Width - hataEkrani.Width) / 2), Math.Max(0, (Height - hataEkrani.Height) / 2));
+            Controls.Add(hataEkrani);
+            hataEkrani.BringToFront();
         }
 
         private void Tamamla()

@@ -1,2 +1,0 @@
-// Stand-in for CefSharp (not served): see README.
-namespace CefSharp { }

@@ -1,2 +1,0 @@
-// Stand-in for DotNetBrowser (not served): see README.
-namespace DotNetBrowser { }

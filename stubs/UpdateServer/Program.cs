@@ -1,0 +1,129 @@
+// Stands in for the RALSAREL update server (the "UpdateServiceUrl" appSetting), which can't be had.
+// Usage: UpdateServer.exe PORT FOLDER
+// FOLDER holds the updates as the server hands them out:
+//   schema/VERSION.upd   database schema scripts, data/VERSION.upd   database data scripts,
+//   both already encrypted with EncryptBuilder.EncryptText (the hex text the updaters decrypt);
+//   runtime/VERSION.zip  runtime packages (zip archives extracted over the program folder).
+// Listens on http://127.0.0.1:PORT/ and answers, under any path prefix (e.g. /update/):
+//   GET .../schema?version=V   {"DatabaseUpdateUrls":[{"UpdateVersion","UpdateUrl"},...]} newer than V, oldest first
+//   GET .../data?version=V     the same for the data scripts
+//   GET .../runtime?version=V  {"RuntimeUpdateVersion","RuntimeUpdateUrl"} of the newest package newer than V, or {}
+//   GET .../files/KIND/NAME    the file itself
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Web.Script.Serialization;
+
+namespace UpdateServer
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: UpdateServer PORT FOLDER");
+                return 2;
+            }
+
+            string folder = Path.GetFullPath(args[1]);
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{args[0]}/");
+            listener.Start();
+            Console.WriteLine($"Update server stand-in listening on 127.0.0.1:{args[0]}, serving {folder}");
+
+            while (true)
+            {
+                var context = listener.GetContext();
+                try
+                {
+                    Answer(context, folder);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex.Message);
+                    context.Response.StatusCode = 500;
+                }
+                context.Response.Close();
+            }
+        }
+
+        private static void Answer(HttpListenerContext context, string folder)
+        {
+            var url = context.Request.Url;
+            string path = url.AbsolutePath;
+            Console.WriteLine(context.Request.HttpMethod + " " + url.PathAndQuery);
+
+            int files = path.IndexOf("/files/", StringComparison.Ordinal);
+            if (files >= 0)
+            {
+                string file = Path.GetFullPath(Path.Combine(folder, Uri.UnescapeDataString(path.Substring(files + 7))));
+                if (!file.StartsWith(folder + Path.DirectorySeparatorChar) || !File.Exists(file))
+                {
+                    context.Response.StatusCode = 404;
+                    return;
+                }
+                Write(context, File.ReadAllBytes(file), "application/octet-stream");
+                return;
+            }
+
+            string kind = path.TrimEnd('/').Split('/').Last();
+            string baseUrl = url.GetLeftPart(UriPartial.Authority) + path.Substring(0, path.TrimEnd('/').Length - kind.Length) + "files/" + kind + "/";
+            Version from = ParseVersion(context.Request.QueryString["version"]) ?? new Version(0, 0);
+            object answer;
+            if (kind == "schema" || kind == "data")
+            {
+                answer = new Dictionary<string, object>
+                {
+                    ["DatabaseUpdateUrls"] = Newer(folder, kind, ".upd", from)
+                        .Select(u => new Dictionary<string, object> { ["UpdateVersion"] = u.Item1.ToString(), ["UpdateUrl"] = baseUrl + u.Item2 })
+                        .ToArray()
+                };
+            }
+            else if (kind == "runtime")
+            {
+                var newest = Newer(folder, kind, ".zip", from).LastOrDefault();
+                answer = newest == null ? new Dictionary<string, object>() : new Dictionary<string, object>
+                {
+                    ["RuntimeUpdateVersion"] = newest.Item1.ToString(),
+                    ["RuntimeUpdateUrl"] = baseUrl + newest.Item2
+                };
+            }
+            else
+            {
+                context.Response.StatusCode = 404;
+                return;
+            }
+            Write(context, Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(answer)), "application/json; charset=utf-8");
+        }
+
+        /// <summary>The files of FOLDER/KIND named VERSION+EXT whose version is above FROM, oldest first.</summary>
+        private static List<Tuple<Version, string>> Newer(string folder, string kind, string ext, Version from)
+        {
+            string dir = Path.Combine(folder, kind);
+            if (!Directory.Exists(dir))
+                return new List<Tuple<Version, string>>();
+            return Directory.GetFiles(dir, "*" + ext)
+                .Select(f => Tuple.Create(ParseVersion(Path.GetFileNameWithoutExtension(f)), Path.GetFileName(f)))
+                .Where(t => t.Item1 != null && t.Item1 > from)
+                .OrderBy(t => t.Item1)
+                .ToList();
+        }
+
+        private static Version ParseVersion(string text)
+        {
+            return Version.TryParse(text, out var version) ? version : null;
+        }
+
+        private static void Write(HttpListenerContext context, byte[] body, string contentType)
+        {
+            context.Response.StatusCode = 200;
+            context.Response.ContentType = contentType;
+            context.Response.ContentLength64 = body.Length;
+            context.Response.OutputStream.Write(body, 0, body.Length);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using MobileHub;
+using Newtonsoft.Json.Linq;
+using Npgsql;
+using RALSAREL.Utilities.MobileService.Helpers;
+using RALSAREL.Utilities.MobileService.Objects;
+using System;
+using System.Configuration;
+using System.Linq;
+using Xunit;
+
+namespace RALSAREL.Tests.MobileService
+{
+    /// <summary>
+    /// The mobile service connected to the stand-in hub (stubs/MobileHub) and to the test database
+    /// (PGHOST/PGPORT/PGUSER/PGPASSWORD/PGDATABASE), once for all tests of this file.
+    /// </summary>
+    public class MobileServiceFixture : IDisposable
+    {
+        public MobileHubServer Hub { get; }
+        public string ConnectionString { get; }
+
+        public MobileServiceFixture()
+        {
+            ConnectionString = string.Format("Host={0};Port={1};Username={2};Password={3};Database={4}",
+                TestSupport.Host, TestSupport.Port, TestSupport.User, TestSupport.Password, TestSupport.Database);
+            TestSupport.ConnectDatabase();
+
+            // HubHelper and this stand-in take the hub's address from appSettings MobileHubUrl (App.config).
+            var url = ConfigurationManager.AppSettings["MobileHubUrl"];
+            Assert.False(string.IsNullOrEmpty(url), "appSettings MobileHubUrl is missing from the tests' App.config");
+            Hub = new MobileHubServer(url);
+            Hub.Start();
+            HubHelper.Connect();
+            Assert.True(Hub.WaitConnected(TimeSpan.FromSeconds(30)));
+        }
+
+        public void Execute(string sql)
+        {
+            using (var connection = new NpgsqlConnection(ConnectionString))
+            {
+                connection.Open();
+                using (var command = new NpgsqlCommand(sql, connection))
+                    command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Calls a hub function through the hub and returns the service's answer.</summary>
+        public JToken Request(string method, params object[] args)
+        {
+            var guid = Hub.Send(method, args);
+            var answer = Hub.WaitAnswer(guid, TimeSpan.FromSeconds(30));
+            Assert.NotNull(answer);
+            return answer;
+        }
+
+        public void Dispose()
+        {
+            HubHelper.Connection.Stop();
+            Hub.Dispose();
+        }
+    }
+
+    public class MobileServiceTests : IClassFixture<MobileServiceFixture>
+    {
+        private readonly MobileServiceFixture service;
+
+        public MobileServiceTests(MobileServiceFixture service)
+        {
+            this.service = service;
+        }
+
+        [Fact]
+        public void SaleInformationAnswersTheSalesOfThePeriod()
+        {
+            service.Execute(@"delete from ralsarel_tbl_kasa_tahsilat where satis_fatura_id = 97001;
+                delete from ralsarel_tbl_satis_fatura where id = 97001; delete from ralsarel_tbl_cari_hasta where id = 97002;
+                insert into ralsarel_tbl_cari_hasta (id, adi, soyadi) values (97002, 'Deneme', 'Hasta');
+                insert into ralsarel_tbl_satis_fatura (id, islem_tipi, satis_tarih, hasta_id, toplam_brut_fiyat, hasta_payi)
+                values (97001, 1, '2001-02-03 10:00', 97002, 45.50, 40);
+                insert into ralsarel_tbl_kasa_tahsilat (satis_fatura_id, islem_tarihi, cari_hasap_odeme_turu, cari_hesap_tutar)
+                values (97001, '2001-02-03 10:01', 1, 40);");
+
+            var answer = service.Request("GetSaleInformation", new DateTime(2001, 2, 3), new DateTime(2001, 2, 3));
+
+            Assert.Equal((int)ResponseType.Succed, (int)answer["ResponseStatus"]);
+            var sale = answer["SatisBilgi"].Single();
+            Assert.Equal(97001, (int)sale["SatisFaturaId"]);
+            Assert.Equal("Deneme Hasta", (string)sale["HastaAdi"]);
+            Assert.Equal(45.50m, (decimal)sale["ToplamTutar"]);
+            Assert.Equal(40m, (decimal)sale["TahsilEdilenTutar"]);
+            Assert.Equal("Perakende Satış", (string)sale["SatisTipi"]);
+        }
+
+        [Fact]
+        public void SaleInformationAnswersNullDataForAPeriodWithoutSales()
+        {
+            var answer = service.Request("GetSaleInformation", new DateTime(1901, 1, 1), new DateTime(1901, 1, 2));
+
+            Assert.Equal((int)ResponseType.NullData, (int)answer["ResponseStatus"]);
+            Assert.True(answer["SatisBilgi"] == null || answer["SatisBilgi"].Type == JTokenType.Null);
+        }
+
+        [Fact]
+        public void InsertProductToShoppingCardAnswersServiceErrorWhenTheQueryFails()
+        {
+            // A basket line must name an existing product: the insert fails and the data layer throws.
+            var answer = service.Request("GetInsertProductToShoppingCard", -97001, 2);
+
+            Assert.Equal((int)ResponseType.ServiceError, (int)answer["ResponseStatus"]);
+        }
+    }
+}
