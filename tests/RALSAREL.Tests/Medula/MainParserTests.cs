@@ -20,8 +20,9 @@ namespace RALSAREL.Tests.Medula
             parser.StartInner(objects["rx_detail"] as catalog, true, false);
             var rx = parser.getRx();
 
-            Assert.Equal("2K7XY4P", rx.ReceteNo);
-            Assert.Equal("10000000146", rx.ReceteSahibiTC);
+            Func<string, string> value = name => rx.NvList.Find(nv => nv.Name == name)?.Value;
+            Assert.Equal("2K7XY4P", value("ReceteNo"));
+            Assert.Equal("10000000146", value("ReceteSahibiTC"));
             Assert.Equal("Normal", rx.ReceteTuru);
             Assert.Equal(2, rx.rp_ilacListesi.Count);
         }

@@ -26,6 +26,9 @@ namespace RALSAREL.Presentation.Controls.Components
         {
             // MultilineForm must be assigned through the internal setter before the button is
             // clicked, otherwise this throws NullReferenceException.
+            // Closed before disposal: Mono leaves the other windows disabled when a modal form
+            // is only disposed.
+            MultilineForm.Close();
             MultilineForm.Dispose();
         }
     }
