@@ -9,11 +9,14 @@
 //   GET .../data?version=V     the same for the data scripts
 //   GET .../runtime?version=V  {"RuntimeUpdateVersion","RuntimeUpdateUrl"} of the newest package newer than V, or {}
 //   GET .../files/KIND/NAME    the file itself
+// UpdateServer.exe encrypt SCRIPT.sql OUT.upd RALSAREL.dll  writes SCRIPT.sql encrypted with the
+// library's EncryptBuilder (loaded from RALSAREL.dll) as an update script file.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Web.Script.Serialization;
 
@@ -23,9 +26,17 @@ namespace UpdateServer
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 4 && args[0] == "encrypt")
+            {
+                var builder = Assembly.LoadFrom(args[3]).GetType("RALSAREL.Common.Helpers.Encryption.EncryptBuilder", true);
+                var text = (string)builder.GetMethod("EncryptText").Invoke(null, new object[] { File.ReadAllText(args[1], Encoding.UTF8) });
+                File.WriteAllText(args[2], text, Encoding.ASCII);
+                return 0;
+            }
+
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: UpdateServer PORT FOLDER");
+                Console.Error.WriteLine("usage: UpdateServer PORT FOLDER | UpdateServer encrypt SCRIPT.sql OUT.upd RALSAREL.dll");
                 return 2;
             }
 

@@ -80,7 +80,7 @@ namespace RALSAREL.Common.StaticData.Ayarlar
             sutunList?.Clear();
             if (_SutunBilgi != null && _SutunBilgi.view_name != null && _SutunBilgi.view_name != "")
             {
-                var nesne = _SutunBilgi.view_name.Deserialize(typeof(View)) as View;
+                var nesne = Serializer.Deserialize(_SutunBilgi.view_name, typeof(View)) as View;
 
                 foreach (var item in nesne.ViewName)
                 {

@@ -287,7 +287,21 @@ namespace RALSAREL.Entegration.RXWSEntegration.RXWS
 
     public class str_arr_str2_Response { public List<str_arr_str2> yanit { get; set; } = new List<str_arr_str2>(); }
 
-    public class mustahzar_recete_ozeldurumlar_Response { public List<str_arrstr> yanit { get; set; } = new List<str_arrstr>(); }
+    /// <summary>Special-case flags of a prescription's products: each tells whether the check found a hit of that kind.</summary>
+    public class mustahzar_recete_ozeldurumlar
+    {
+        public bool etkilesme_rapor { get; set; }
+        public bool endikasyontekrar_rapor { get; set; }
+        public bool kontrendikasyon_rapor { get; set; }
+        public bool onemli_uyarilar { get; set; }
+        public bool klinik_rapor_emzirme { get; set; }
+        public bool klinik_rapor_gebelik { get; set; }
+        public bool klinik_rapor_karaciger { get; set; }
+        public bool klinik_rapor_bobrek { get; set; }
+        public bool klinik_rapor_diyaliz { get; set; }
+    }
+
+    public class mustahzar_recete_ozeldurumlar_Response { public mustahzar_recete_ozeldurumlar yanit { get; set; } }
 
     public class sutanaliz_Response { public List<sutanaliz> yanit { get; set; } = new List<sutanaliz>(); }
 
