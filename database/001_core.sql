@@ -26,6 +26,8 @@ create table if not exists ralsarel_tbl_kullanicilar (
     fotograf          text,
     last_machine_name varchar(200)
 );
+-- KullaniciEkleme: a user name is taken once among the users not deleted (the insert fails on a second one).
+create unique index if not exists ux_kullanicilar_kullanici_adi on ralsarel_tbl_kullanicilar (kullanici_adi) where not is_deleted;
 
 create table if not exists ralsarel_tbl_user_log (
     id               serial primary key,

@@ -12,7 +12,7 @@ if ! pg_isready -h 127.0.0.1 -p 5432 -q; then
 fi
 su postgres -c "psql -q -c \"alter user postgres password 'postgres'\""
 export PGPASSWORD=postgres
-psql -q -h 127.0.0.1 -U postgres -d postgres -c "drop database if exists $DB" -c "create database $DB"
+psql -q -h 127.0.0.1 -U postgres -d postgres -c "drop database if exists $DB with (force)" -c "create database $DB"
 for f in *.sql; do
   [ -e "$f" ] || continue
   psql -q -h 127.0.0.1 -U postgres -d "$DB" -v ON_ERROR_STOP=1 -f "$f" >/dev/null

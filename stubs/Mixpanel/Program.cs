@@ -7,7 +7,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 
 namespace MixpanelStub
 {
@@ -38,7 +37,7 @@ namespace MixpanelStub
                 var data = body.StartsWith("data=") ? body.Substring(5) : body;
                 if (!data.TrimStart().StartsWith("{") && !data.TrimStart().StartsWith("["))
                 {
-                    data = HttpUtility.UrlDecode(data);
+                    data = Uri.UnescapeDataString(data.Replace('+', ' '));
                 }
 
                 lock (listener)

@@ -14,7 +14,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Web;
 
 namespace MobileHub
 {
@@ -129,7 +128,7 @@ namespace MobileHub
                         string body;
                         using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
                             body = reader.ReadToEnd();
-                        var invocation = JObject.Parse(HttpUtility.ParseQueryString(body)["data"]);
+                        var invocation = JObject.Parse(FormValue(body, "data"));
                         Reply(context, Invoke(invocation));
                         break;
                     case "abort":
@@ -209,6 +208,21 @@ namespace MobileHub
                 message["S"] = initialize.Value;
             message["M"] = new JArray(invocations.Cast<object>().ToArray());
             return message;
+        }
+
+        /// <summary>
+        /// A field of a form-encoded body (System.Web's HttpUtility would switch Mono's configuration
+        /// to the web one for the whole process).
+        /// </summary>
+        private static string FormValue(string body, string name)
+        {
+            foreach (var pair in body.Split('&'))
+            {
+                int i = pair.IndexOf('=');
+                if (i > 0 && Uri.UnescapeDataString(pair.Substring(0, i)) == name)
+                    return Uri.UnescapeDataString(pair.Substring(i + 1).Replace('+', ' '));
+            }
+            return null;
         }
 
         private static void Reply(HttpListenerContext context, JObject body, int status = 200)

@@ -2,6 +2,10 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 
+// The data layer's connection string, the registry and the configuration are process-wide:
+// the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RALSAREL.Tests
 {
     /// <summary>

@@ -1889,5 +1889,319 @@ END IF;
             command += "END $$; SELECT * FROM tmp_prim_analiz_veresiye; ";
             return command;
         }
+
+        /// <summary>
+        /// Per date range and product, the sales of the requested products (all sold products when
+        /// UrunIdList is empty), with the same invoice filters as GeneratePrimCiroAnalizCommand
+        /// (user log of operation type 7, UserIdList, MaxIskonto, SecenekTipi); segments joined with UNION.
+        /// </summary>
+        public static string GeneratePrimUrunAnalizCommand(PrimAnalizRequest request)
+        {
+            var segments = new List<string>();
+            foreach (var date in request.DateRanges ?? new List<KeyValuePair<DateTime, DateTime>>())
+            {
+                string bas = date.Key.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), bit = date.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                segments.Add($"(SELECT '{bas}'::date as baslangic, '{bit}'::date as bitis, CONCAT('{date.Key.ToShortDateString()}' || ' - ' || '{date.Value.ToShortDateString()}') as hedef_tarih, m.urun_id, m.urun_adi, m.stok_miktari, " +
+                    "COALESCE(SUM(k.verilen_adet),0)::bigint as toplam_satilan_adet, COALESCE(SUM(k.genel_iskonto_sonrasi_toplam_brut_tutar),0) as toplam_satilan_tutar, COALESCE(SUM(k.verilen_adet::numeric * k.donemsel_birim_maliyet),0) as toplam_birim_maliyet, " +
+                    "COALESCE(SUM(k.genel_iskonto_sonrasi_toplam_brut_tutar - k.verilen_adet::numeric * k.donemsel_birim_maliyet),0) as toplam_kar, COALESCE(SUM(k.toplam_iskontosuz_tutar),0) as toplam_iskontosuz_tutar, COALESCE(AVG(f.satis_oran_iskonto),0) as ortalama_iskonto, COUNT(DISTINCT f.id) as satis_adet " +
+                    "FROM ralsarel_tbl_mustahzar_temel m LEFT JOIN (ralsarel_tbl_satis_fatura_kalem k JOIN ralsarel_tbl_satis_fatura f ON f.id = k.satis_fatura_id " +
+                    $"AND f.satis_tarih::date BETWEEN '{bas}'::date AND '{bit}'::date AND f.satis_oran_iskonto BETWEEN -100 AND 100 {(request.MaxIskonto > 0 ? "AND f.satis_oran_iskonto <= " + request.MaxIskonto.ToString(CultureInfo.InvariantCulture) : "")} " +
+                    (request.SecenekTipi > 1 ? "AND f.islem_tipi = " + (request.SecenekTipi == 2 ? "1 " : "4 ") : "") +
+                    $"AND EXISTS (SELECT 1 FROM ralsarel_tbl_user_log l WHERE l.target_id = f.id AND l.operation_type = 7{(request.UserIdList?.Count > 0 ? " AND l.user_id IN (" + string.Join(",", request.UserIdList) + ")" : "")})) ON k.urun_id = m.urun_id " +
+                    (request.UrunIdList?.Count > 0 ? "WHERE m.urun_id IN (" + string.Join(",", request.UrunIdList) + ")" : "WHERE k.id IS NOT NULL") +
+                    " GROUP BY m.urun_id, m.urun_adi, m.stok_miktari)");
+            }
+            return string.Join(" UNION ", segments);
+        }
+
+        /// <summary>
+        /// Writes each prepared inventory tracking row (envanter_kayit, already set up by the caller
+        /// as a stock exit) into ralsarel_rpt_envanter_takip as a new row of its product.
+        /// </summary>
+        public static string SistemdenCikarilanUrunlerEnvanterOlustur(List<RALSAREL.Common.BusinessMessages.Ticari.QrCode.ProductPassiveCount> urunler)
+        {
+            string sql = string.Empty;
+            foreach (var urun in urunler)
+            {
+                sql += RowInsertSql(urun.envanter_kayit, new List<string>() { "urun_id" }, new List<object>() { urun.urun_id }) + ";\n";
+            }
+            return sql;
+        }
+
+        /// <summary>
+        /// "INSERT INTO table (columns) VALUES (...)" for a row object whose class names its table:
+        /// the columns in the order CommonCodeBuilderMethods writes the values, the key "id" as
+        /// DEFAULT unless given, and the given fields as raw SQL (variables of the surrounding block).
+        /// </summary>
+        private static string RowInsertSql(DataBaseTypes row, List<string> fields = null, List<object> values = null)
+        {
+            var columns = row.GetType().GetProperties().Where(x => x.PropertyType.Name != typeof(List<>).Name).OrderBy(x => x.MetadataToken).Select(x => x.Name);
+            var names = (fields ?? new List<string>()).ToList();
+            var raw = (values ?? new List<object>()).ToList();
+            if (!names.Contains("id"))
+            {
+                names.Add("id");
+                raw.Add("DEFAULT");
+            }
+            return $"INSERT INTO {row.GetType().Name} ({string.Join(",", columns)}) VALUES ({CommonCodeBuilderMethods.InsertItemParamaterGenerate(row, names, raw)})";
+        }
+
+        /// <summary>
+        /// Records a stock processing (ralsarel_tbl_urun_stok_isleme) and, for a QR count, its codes
+        /// (ralsarel_tbl_urun_stok_isleme_karekod); returns the new processing id as the only
+        /// column, which the caller hands to fun_mustahzar_stok_isle.
+        /// </summary>
+        public static string GenerateStokIslemeSql(RALSAREL.Common.BusinessMessages.Sayim.StokIslemeKapatRequest request)
+        {
+            string sql = "WITH isleme AS (INSERT INTO ralsarel_tbl_urun_stok_isleme (isleme_tarih, sayim_kullanici, urun_id, stok_miktar, karekodlu) " +
+                $"VALUES (now(), {request.Header?.User?.UserId ?? 0}, {request.UrunId}, {request.StokMiktar}, {request.KarekodluSayim}) RETURNING id)\n";
+            if (request.KarekodluSayim && request.KarekodListe != null && request.KarekodListe.Count > 0)
+            {
+                var values = request.KarekodListe.Select(q => $"({q.qr_code_id},'{EscapeSqlText(q.global_ticaret_numarasi)}',to_date('{q.miad.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)}','yyyy-MM-dd'),'{EscapeSqlText(q.parti_numarasi)}','{EscapeSqlText(q.seri_numarasi)}')");
+                sql += ", karekod AS (INSERT INTO ralsarel_tbl_urun_stok_isleme_karekod (stok_isleme_id, qr_kod_id, global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi) " +
+                    $"SELECT isleme.id, v.* FROM isleme, (VALUES {string.Join(",", values)}) AS v)\n";
+            }
+            return sql + "SELECT id FROM isleme;";
+        }
+
+        /// <summary>
+        /// Records a swap invoice (ralsarel_tbl_takas_fatura), its lines and one
+        /// ralsarel_tbl_takas_qr_code unit row per QR code or per unit without code, writes the QR
+        /// codes as TakasInsertTransaction does (fun_alinan_takas_qr_kod_insert /
+        /// fun_verilen_takas_qr_kod_insert), rebuilds the products' inventory and returns the new id.
+        /// </summary>
+        public static string GenerateTakasInsertCommand(RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas.TakasFaturaInsertUpdateRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            string sql = "DO " + bodyTag + "\nDECLARE _takas_fatura_id integer; _kalem_id integer; _qr_id integer;\nBEGIN\n";
+            sql += "DROP TABLE IF EXISTS tmp_takas_fatura_sonuc;\nCREATE TEMP TABLE tmp_takas_fatura_sonuc (id integer) ON COMMIT DROP;\n";
+            sql += RowInsertSql(request.TakasFatura) + " RETURNING id INTO _takas_fatura_id;\n";
+            sql += TakasKalemleriSql(request);
+            sql += "INSERT INTO tmp_takas_fatura_sonuc VALUES (_takas_fatura_id);\nEND " + bodyTag + ";\nSELECT id FROM tmp_takas_fatura_sonuc;";
+            return sql;
+        }
+
+        /// <summary>
+        /// Updates a swap invoice: raises TFIDNF when it was deleted, frees the QR codes and lines
+        /// the request no longer holds (settled unit rows stay), writes the lines again and returns
+        /// the freed QR codes as ralsarel_tbl_qr_kod rows.
+        /// </summary>
+        public static string GenerateTakasUpdateCommand(RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas.TakasFaturaInsertUpdateRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            int id = request.TakasFaturaId;
+            var kalemIds = request.TakasList.Where(x => x.takas_kalem_id > 0).Select(x => x.takas_kalem_id).ToList();
+            var qrIds = request.TakasList.Where(x => x.QrCodeList != null).SelectMany(x => x.QrCodeList).Select(x => x.qr_code_id).Where(x => x > 0).ToList();
+            string sql = "DO " + bodyTag + "\nDECLARE _takas_fatura_id integer; _kalem_id integer; _qr_id integer;\nBEGIN\n";
+            sql += $"IF NOT EXISTS (SELECT 1 FROM ralsarel_tbl_takas_fatura WHERE id = {id}) THEN RAISE EXCEPTION 'TFIDNF'; END IF;\n_takas_fatura_id := {id};\n";
+            sql += "DROP TABLE IF EXISTS tmp_takas_iptal_qr;\nCREATE TEMP TABLE tmp_takas_iptal_qr (qr_code_id integer) ON COMMIT DROP;\n";
+            sql += "INSERT INTO tmp_takas_iptal_qr SELECT t.qr_code_id FROM ralsarel_tbl_takas_qr_code t JOIN ralsarel_tbl_takas_fatura_kalem k ON k.id = t.takas_fatura_kalem_id " +
+                $"WHERE k.takas_fatura_id = {id} AND t.qr_code_id > 0 AND t.mutabakat_id = 0 AND NOT (t.qr_code_id = ANY({CommonCodeBuilderMethods.GetListString(qrIds)}));\n";
+            sql += "DELETE FROM ralsarel_tbl_takas_qr_code WHERE mutabakat_id = 0 AND qr_code_id IN (SELECT qr_code_id FROM tmp_takas_iptal_qr) " +
+                $"AND takas_fatura_kalem_id IN (SELECT id FROM ralsarel_tbl_takas_fatura_kalem WHERE takas_fatura_id = {id});\n";
+            sql += request.TakasFatura.takas_tipi == 1
+                ? "UPDATE ralsarel_tbl_qr_kod SET aktif = false, stokta_mi = false WHERE qr_code_id IN (SELECT qr_code_id FROM tmp_takas_iptal_qr);\n"
+                : "UPDATE ralsarel_tbl_qr_kod SET stokta_mi = true, bulundugu_yer = 1, takas_id = 0, takas_tipi = 0 WHERE qr_code_id IN (SELECT qr_code_id FROM tmp_takas_iptal_qr);\n";
+            string silinecekKalemler = $"SELECT id FROM ralsarel_tbl_takas_fatura_kalem WHERE takas_fatura_id = {id} AND NOT (id = ANY({CommonCodeBuilderMethods.GetListString(kalemIds)}))";
+            sql += $"DELETE FROM ralsarel_tbl_takas_qr_code WHERE takas_fatura_kalem_id IN ({silinecekKalemler});\nDELETE FROM ralsarel_tbl_takas_fatura_kalem WHERE id IN ({silinecekKalemler});\n";
+            var fatura = CommonCodeBuilderMethods.InsertItemParamaterGenerate(request.TakasFatura, new List<string>() { "id" }, new List<object>() { id });
+            sql += $"UPDATE ralsarel_tbl_takas_fatura SET ({string.Join(",", typeof(ralsarel_tbl_takas_fatura).GetProperties().OrderBy(x => x.MetadataToken).Select(x => x.Name))}) = ({fatura}) WHERE id = {id};\n";
+            sql += TakasKalemleriSql(request);
+            sql += "END " + bodyTag + ";\nSELECT * FROM ralsarel_tbl_qr_kod WHERE qr_code_id IN (SELECT qr_code_id FROM tmp_takas_iptal_qr);";
+            return sql;
+        }
+
+        /// <summary>
+        /// Block lines writing every line of a swap invoice into _kalem_id (update when the line has
+        /// an id) and its unit rows; used by the swap invoice insert and update builders.
+        /// </summary>
+        private static string TakasKalemleriSql(RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas.TakasFaturaInsertUpdateRequest request)
+        {
+            string sql = string.Empty;
+            var urunIds = new List<int>();
+            foreach (var t in request.TakasList)
+            {
+                int urunId = t.urun_id > 0 ? t.urun_id : t.UrunId;
+                urunIds.Add(urunId);
+                var kalem = new ralsarel_tbl_takas_fatura_kalem() { urun_id = urunId, adet = t.TakasAdet, mf_adet = t.TakasMfAdet, birim_tutar = t.TakasTutar, toplam_tutar = t.TakasToplamTutar, birim_depocu_fiyat = t.GecerliDepocuFiyat, birim_psf_tutar = t.GecerliPsfTutar, birim_kamu_fiyat = t.GecerliKamuFiyat ?? 0 };
+                if (t.takas_kalem_id > 0)
+                {
+                    var degerler = CommonCodeBuilderMethods.InsertItemParamaterGenerate(kalem, new List<string>() { "id", "takas_fatura_id" }, new List<object>() { t.takas_kalem_id, "_takas_fatura_id" });
+                    sql += $"_kalem_id := {t.takas_kalem_id};\nUPDATE ralsarel_tbl_takas_fatura_kalem SET ({string.Join(",", typeof(ralsarel_tbl_takas_fatura_kalem).GetProperties().OrderBy(x => x.MetadataToken).Select(x => x.Name))}) = ({degerler}) WHERE id = _kalem_id;\n";
+                }
+                else
+                {
+                    sql += RowInsertSql(kalem, new List<string>() { "takas_fatura_id" }, new List<object>() { "_takas_fatura_id" }) + " RETURNING id INTO _kalem_id;\n";
+                }
+                foreach (var qr in t.QrCodeList ?? new List<ralsarel_tbl_qr_kod>())
+                {
+                    if (request.TakasFatura.takas_tipi == 1 && qr.qr_code_id == 0)
+                    {
+                        sql += $"_qr_id := (SELECT fun_alinan_takas_qr_kod_insert({CommonCodeBuilderMethods.InsertItemParamaterGenerate(qr, new List<string>() { "alis_fatura_kalem_id", "urun_id", "takas_id", "takas_tipi", "stokta_mi", "bulundugu_yer", "aktif" }, new List<object>() { 0, urunId, "_kalem_id", 1, true, (int)RALSAREL.Common.Constants.Enums.ProjectEnums.QRKodBulunduguYer.TakasAlinmis, true })}));\n";
+                    }
+                    else
+                    {
+                        if (request.TakasFatura.takas_tipi == 2)
+                            sql += $"PERFORM fun_verilen_takas_qr_kod_insert({CommonCodeBuilderMethods.InsertItemParamaterGenerate(qr, new List<string>() { "takas_id" }, new List<object>() { "_kalem_id" })});\n";
+                        sql += $"_qr_id := {qr.qr_code_id};\n";
+                    }
+                    sql += "IF NOT EXISTS (SELECT 1 FROM ralsarel_tbl_takas_qr_code WHERE takas_fatura_kalem_id = _kalem_id AND qr_code_id = _qr_id) THEN\n\t" +
+                        RowInsertSql(new ralsarel_tbl_takas_qr_code() { urun_id = urunId }, new List<string>() { "takas_fatura_kalem_id", "qr_code_id" }, new List<object>() { "_kalem_id", "_qr_id" }) + ";\nEND IF;\n";
+                }
+                // Units without a QR code get unit rows with qr_code_id 0; settled ones are kept.
+                sql += "DELETE FROM ralsarel_tbl_takas_qr_code WHERE takas_fatura_kalem_id = _kalem_id AND qr_code_id = 0 AND mutabakat_id = 0;\n";
+                sql += $"INSERT INTO ralsarel_tbl_takas_qr_code (takas_fatura_kalem_id, urun_id, mutabakat_tipi, qr_code_id, mutabakat_id, mutabakat_fiyat_tipi) SELECT _kalem_id, {urunId}, 0, 0, 0, 0 " +
+                    $"FROM generate_series(1, {t.TakasAdet + t.TakasMfAdet - (t.QrCodeList?.Count ?? 0)} - (SELECT COUNT(*)::integer FROM ralsarel_tbl_takas_qr_code WHERE takas_fatura_kalem_id = _kalem_id AND qr_code_id = 0));\n";
+            }
+            if (urunIds.Count > 0)
+                sql += $"PERFORM rpt_fun_envanter_tekrar_olustur({CommonCodeBuilderMethods.GetListString(urunIds.Distinct().ToList())}, array_fill('1980-01-01'::date, ARRAY[{urunIds.Distinct().Count()}]));\n";
+            return sql;
+        }
+
+        /// <summary>
+        /// Settles the listed swap unit rows under a new reconciliation id (next after the highest
+        /// in ralsarel_tbl_takas_mutabakat_kalem): marks the unit rows, writes a reconciliation line
+        /// per unit, books the difference to the pharmacy's account (cari movement type 4, Takas)
+        /// when asked, and returns the id.
+        /// </summary>
+        public static string GenerateTakasMutabakatCommand(RALSAREL.Common.BusinessMessages.Ticari.Takas.TakasMutabikRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            string sql = "DO " + bodyTag + "\nDECLARE _mutabakat_id integer;\nBEGIN\n";
+            sql += "DROP TABLE IF EXISTS tmp_takas_mutabakat_sonuc;\nCREATE TEMP TABLE tmp_takas_mutabakat_sonuc (id integer) ON COMMIT DROP;\n";
+            sql += "_mutabakat_id := (SELECT COALESCE(MAX(mutabakat_id), 0) + 1 FROM ralsarel_tbl_takas_mutabakat_kalem);\n";
+            foreach (var t in request.TakasList)
+            {
+                sql += $"UPDATE ralsarel_tbl_takas_qr_code SET mutabakat_id = _mutabakat_id, mutabakat_tipi = {request.MutabakatTipi}, mutabakat_fiyat_tipi = {t.mutabakat_fiyat_tipi} WHERE id = {t.id};\n";
+            }
+            sql += "INSERT INTO ralsarel_tbl_takas_mutabakat_kalem (mutabakat_id, takas_qr_code_id, urun_id, takas_tipi) SELECT _mutabakat_id, t.id, t.urun_id, f.takas_tipi FROM ralsarel_tbl_takas_qr_code t " +
+                "JOIN ralsarel_tbl_takas_fatura_kalem k ON k.id = t.takas_fatura_kalem_id JOIN ralsarel_tbl_takas_fatura f ON f.id = k.takas_fatura_id " +
+                $"WHERE t.id = ANY({CommonCodeBuilderMethods.GetListString(request.TakasList.Select(x => x.id).ToList())});\n";
+            if (request.FarkiCariyeKaydet && request.Fark != 0)
+            {
+                var hareket = new ralsarel_tbl_cari_hareket_v2() { cari_id = request.EczaneId, tarih = DateTime.Now, islem_tarihi = DateTime.Now, vade_tarihi = DateTime.Now, islem_tipi = 4, borc = request.Fark > 0 ? request.Fark : 0, alacak = request.Fark < 0 ? -request.Fark : 0, tutar = Math.Abs(request.Fark), odeme_tipi = (int)CariDefines.eCariOdemeTipi.Acik, aciklama = "Takas Mütabakat Farkı", user_id = request.UserId };
+                sql += $"PERFORM fun_cari_hareket_insert({CommonCodeBuilderMethods.InsertItemParamaterGenerate(hareket, new List<string>() { "islem_id" }, new List<object>() { "_mutabakat_id" })});\n";
+            }
+            sql += "INSERT INTO tmp_takas_mutabakat_sonuc VALUES (_mutabakat_id);\nEND " + bodyTag + ";\nSELECT id FROM tmp_takas_mutabakat_sonuc;";
+            return sql;
+        }
+
+        /// <summary>
+        /// Keeps a sale cancelled before it was saved among the deleted sales
+        /// (ralsarel_tbl_satis_fatura_silinenler and ralsarel_tbl_satis_fatura_kalem_silinenler),
+        /// under an id from the sales invoice sequence, with the user of each line in
+        /// ralsarel_tbl_satis_kullanici_bilgi.
+        /// </summary>
+        public static string GenerateSatisIptalCommand(RALSAREL.Common.BusinessMessages.Ticari.Satis.IptalSatisInsertRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            var kalemler = request.SatisFaturaKalemler ?? new List<ralsarel_tbl_satis_fatura_kalem>();
+            var fatura = new ralsarel_tbl_satis_fatura_silinenler() { islem_tipi = request.SatisTipi, satis_tarih = request.AcilmaTarih, hasta_id = request.HastaId, silme_tarihi = DateTime.Now, aciklama = "İptal Satış", iskontosuz_tutar = kalemler.Sum(x => x.toplam_iskontosuz_tutar), toplam_brut_fiyat = kalemler.Sum(x => x.genel_iskonto_sonrasi_toplam_brut_tutar), toplam_net_fiyat = kalemler.Sum(x => x.genel_iskonto_sonrasi_toplam_net_tutar), hasta_payi = kalemler.Sum(x => x.hasta_payi_tutar), kurum_payi = kalemler.Sum(x => x.kurum_payi_tutar), toplam_fark = kalemler.Sum(x => x.toplam_fark) };
+            fatura.kdv_tutar = fatura.toplam_brut_fiyat - fatura.toplam_net_fiyat;
+            string sql = "DO " + bodyTag + "\nDECLARE _iptal_id integer; _kalem_id integer;\nBEGIN\n";
+            sql += "_iptal_id := nextval(pg_get_serial_sequence('ralsarel_tbl_satis_fatura', 'id'));\n";
+            sql += RowInsertSql(fatura, new List<string>() { "id" }, new List<object>() { "_iptal_id" }) + ";\n";
+            foreach (var kalem in kalemler)
+            {
+                // The line is written by column name: the deleted lines table has the sale line's columns.
+                sql += "_kalem_id := nextval(pg_get_serial_sequence('ralsarel_tbl_satis_fatura_kalem', 'id'));\n";
+                sql += "INSERT INTO ralsarel_tbl_satis_fatura_kalem_silinenler SELECT * FROM jsonb_populate_record(NULL::ralsarel_tbl_satis_fatura_kalem_silinenler, " +
+                    $"'{EscapeSqlText(JsonConvert.SerializeObject(kalem))}'::jsonb || jsonb_build_object('id', _kalem_id, 'satis_fatura_id', _iptal_id));\n";
+                sql += RowInsertSql(new ralsarel_tbl_satis_kullanici_bilgi() { urun_id = kalem.urun_id, urun_adet = kalem.verilen_adet, kullanici_id = request.KullaniciId }, new List<string>() { "satis_fatura_id", "satis_fatura_kalem_id" }, new List<object>() { "_iptal_id", "_kalem_id" }) + ";\n";
+            }
+            sql += "END " + bodyTag + ";";
+            return sql;
+        }
+
+        /// <summary>
+        /// Writes the discount and amount fields of a saved sale and of its saved lines again
+        /// (fun_satis_fatura_update, fun_satis_fatura_kalem_update) and recomputes the invoice's net
+        /// total and VAT from its lines, as GenerateSatisFaturaUpdateSql ends.
+        /// </summary>
+        public static string GenerateFaturaMaliyetDuzenleme(SatisFaturaInsertRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            int faturaId = request.SatisFaturaBilgi.id;
+            string sql = "DO " + bodyTag + "\nBEGIN\n";
+            sql += $"PERFORM fun_satis_fatura_update({CommonCodeBuilderMethods.InsertItemParamaterGenerate(request.SatisFaturaBilgi)});\n";
+            foreach (var kalem in (request.SatisKalemler ?? new List<SatisFaturaKalemler>()).Where(x => x.SatisKalemBilgi != null && x.SatisKalemBilgi.id > 0))
+            {
+                sql += $"PERFORM fun_satis_fatura_kalem_update({CommonCodeBuilderMethods.InsertItemParamaterGenerate(kalem.SatisKalemBilgi, new List<string>() { "satis_fatura_id" }, new List<object>() { faturaId })});\n";
+            }
+            sql += $"UPDATE ralsarel_tbl_satis_fatura SET toplam_net_fiyat = (SELECT SUM(genel_iskonto_sonrasi_toplam_net_tutar) FROM ralsarel_tbl_satis_fatura_kalem WHERE satis_fatura_id = {faturaId}) WHERE id = {faturaId};\n";
+            sql += $"UPDATE ralsarel_tbl_satis_fatura SET kdv_tutar = (toplam_brut_fiyat - toplam_net_fiyat) WHERE id = {faturaId};\n";
+            sql += "END " + bodyTag + ";";
+            return sql;
+        }
+
+        /// <summary>
+        /// Records a sales return: the return invoice (ralsarel_tbl_satis_iade_fatura, linked to the
+        /// returned sale), a line per returned product with its QR codes
+        /// (ralsarel_tbl_satis_iade_qr_kod), puts those codes back in stock, books the return's
+        /// account movements (fun_cari_hareket_insert) and returns the return invoice id.
+        /// </summary>
+        public static string GenerateSatisIadeCommand(RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisIadeFaturaInsertRequest request)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            string sql = "DO " + bodyTag + "\nDECLARE _iade_id integer; _kalem_id integer;\nBEGIN\n";
+            sql += "DROP TABLE IF EXISTS tmp_satis_iade_sonuc;\nCREATE TEMP TABLE tmp_satis_iade_sonuc (id integer) ON COMMIT DROP;\n";
+            sql += RowInsertSql(request.IadeFatura, new List<string>() { "satis_fatura_id" }, new List<object>() { request.satis_fatura_id > 0 ? request.satis_fatura_id : request.IadeFatura.satis_fatura_id }) + " RETURNING id INTO _iade_id;\n";
+            foreach (var kalem in request.SatisIadeKalemler ?? new List<RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisIadeFaturaKalemBilgi>())
+            {
+                var qrList = kalem.KalemQrKodList ?? new List<ralsarel_tbl_satis_iade_qr_kod>();
+                int adet = Math.Max(qrList.Count, kalem.UrunSatisBilgiList?.Where(x => x.selected).Sum(x => x.adet) ?? 0);
+                sql += $"INSERT INTO ralsarel_tbl_satis_iade_fatura_kalem (satis_iade_fatura_id, urun_id, adet, birim_fiyat) VALUES (_iade_id, {kalem.FaturaKalemBilgi.urun_id}, {adet}, {kalem.SeciliFiyat.ToString(CultureInfo.InvariantCulture)}) RETURNING id INTO _kalem_id;\n";
+                foreach (var qr in qrList)
+                {
+                    sql += RowInsertSql(qr, new List<string>() { "satis_iade_kalem_id" }, new List<object>() { "_kalem_id" }) + ";\n";
+                }
+                if (qrList.Count > 0)
+                    sql += $"UPDATE ralsarel_tbl_qr_kod SET stokta_mi = true, bulundugu_yer = 1 WHERE qr_code_id = ANY({CommonCodeBuilderMethods.GetListString(qrList.Select(x => x.qr_code_id).ToList())});\n";
+            }
+            foreach (var hareket in request.IadeCariHareket ?? new List<ralsarel_tbl_cari_hareket_v2>())
+            {
+                sql += $"PERFORM fun_cari_hareket_insert({CommonCodeBuilderMethods.InsertItemParamaterGenerate(hareket, "islem_id", "_iade_id")});\n";
+            }
+            sql += "INSERT INTO tmp_satis_iade_sonuc VALUES (_iade_id);\nEND " + bodyTag + ";\nSELECT id FROM tmp_satis_iade_sonuc;";
+            return sql;
+        }
+
+        /// <summary>
+        /// Applies one general discount rate to every listed sale: each line's after-general-discount
+        /// amounts become its amounts after all line discounts less the rate, and the invoice's
+        /// rate, discount amount, totals and VAT are summed again from its lines.
+        /// </summary>
+        public static string GenerateTopluFaturaIskontoAyarla(RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisTopluFaturaIskontoUygulaRequest request)
+        {
+            string idList = CommonCodeBuilderMethods.GetListString(request.SatisFaturaIdList ?? new List<int>());
+            string oran = request.IskontoOran.ToString(CultureInfo.InvariantCulture);
+            string sql = $"UPDATE ralsarel_tbl_satis_fatura_kalem SET genel_iskonto_sonrasi_toplam_brut_tutar = ROUND(kalem_tum_iskontolar_sonrasi_brut_tutar * (100 - {oran}) / 100, 2), " +
+                $"genel_iskonto_sonrasi_toplam_net_tutar = ROUND(kalem_tum_iskontolar_sonrasi_net_tutar * (100 - {oran}) / 100, 2) WHERE satis_fatura_id = ANY({idList});\n";
+            sql += $"UPDATE ralsarel_tbl_satis_fatura f SET satis_oran_iskonto = {oran}, satis_tutar_iskonto = k.iskontosuz - k.brut, toplam_brut_fiyat = k.brut, toplam_net_fiyat = k.net, kdv_tutar = k.brut - k.net " +
+                "FROM (SELECT satis_fatura_id, SUM(kalem_tum_iskontolar_sonrasi_brut_tutar) AS iskontosuz, SUM(genel_iskonto_sonrasi_toplam_brut_tutar) AS brut, SUM(genel_iskonto_sonrasi_toplam_net_tutar) AS net " +
+                $"FROM ralsarel_tbl_satis_fatura_kalem WHERE satis_fatura_id = ANY({idList}) GROUP BY satis_fatura_id) k WHERE f.id = k.satis_fatura_id;\n";
+            return sql;
+        }
+
+        /// <summary>
+        /// Rewrites the prescribed drugs of one e-prescription in ralsarel_tbl_medula_recete_bilgi
+        /// (recete_no, urun_id, yazilan_adet), which the sale builders read back as orj_adet.
+        /// Barcodes unknown to fun_urunid_from_barcod are skipped.
+        /// </summary>
+        public static string GenerateReceteDetayKayitCommand(RALSAREL.Common.BusinessMessages.MedulaObjects.EreceteDetay receteDetay)
+        {
+            string bodyTag = NewDollarQuoteTag();
+            string receteNo = EscapeSqlText(receteDetay.EReceteNo);
+            string sql = "DO " + bodyTag + "\nBEGIN\n";
+            sql += $"DELETE FROM ralsarel_tbl_medula_recete_bilgi WHERE recete_no = '{receteNo}';\n";
+            foreach (var ilac in receteDetay.YazilanIlaclar)
+            {
+                int adet;
+                int.TryParse(ilac.Adet, out adet);
+                sql += $"INSERT INTO ralsarel_tbl_medula_recete_bilgi (recete_no, urun_id, yazilan_adet) SELECT '{receteNo}', u.id, {adet} FROM (SELECT fun_urunid_from_barcod('{EscapeSqlText(ilac.Barkod)}') AS id) u WHERE u.id > 0;\n";
+            }
+            sql += "END " + bodyTag + ";";
+            return sql;
+        }
     }
 }

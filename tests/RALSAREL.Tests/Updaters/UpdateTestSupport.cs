@@ -10,6 +10,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace RALSAREL.Tests.Updaters
@@ -65,8 +66,9 @@ namespace RALSAREL.Tests.Updaters
         private static Control _uiThread;
 
         /// <summary>
-        /// Shows PAGE in a window on the tests' UI thread (one for all tests, as Mono's WinForms wants)
-        /// and calls START there with the callback that ends the run; true when the callback came within a minute.
+        /// Shows PAGE in a window on the tests' UI thread (one for all tests, as Mono's WinForms wants),
+        /// then calls START off that thread, as the page itself starts the updaters, with the callback
+        /// that ends the run; true when the callback came within a minute.
         /// </summary>
         public static bool OnPage(Func<GuncellemeSayfasi> page, Action<GuncellemeSayfasi, Action> start)
         {
@@ -78,13 +80,13 @@ namespace RALSAREL.Tests.Updaters
                 var control = page();
                 control.Dock = DockStyle.Fill;
                 form.Controls.Add(control);
+                form.Show();
                 Action finish = () => { done.Set(); form.BeginInvoke(new Action(form.Close)); };
-                form.Shown += (s, e) =>
+                Task.Run(() =>
                 {
                     try { start(control, finish); }
                     catch (Exception ex) { error = ex; finish(); }
-                };
-                form.Show();
+                });
             }));
             bool finished = done.Wait(TimeSpan.FromMinutes(1));
             if (error != null)

@@ -99,17 +99,17 @@ namespace RALSAREL.Tests.Updaters
             };
             Assert.True(UpdateRun.OnPage(newPage, (page, finish) =>
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
+                for (int i = 0; i < 250 && !completed; i++)
                 {
-                    var errorScreen = page.Controls.OfType<RuntimeUpdateErrorScreen>().FirstOrDefault();
-                    if (errorScreen == null && !completed)
-                        return;
-                    timer.Stop();
-                    errorScreen?.Controls.OfType<Button>().Single().PerformClick();
-                    finish();
-                };
-                timer.Start();
+                    var errorScreen = (RuntimeUpdateErrorScreen)page.Invoke(new Func<RuntimeUpdateErrorScreen>(() => page.Controls.OfType<RuntimeUpdateErrorScreen>().FirstOrDefault()));
+                    if (errorScreen != null)
+                    {
+                        page.Invoke(new Action(() => errorScreen.Controls.OfType<Button>().Single().PerformClick()));
+                        break;
+                    }
+                    Thread.Sleep(200);
+                }
+                finish();
             }));
 
             Assert.True(wentBackToLogin);

@@ -18,7 +18,10 @@ namespace RALSAREL.Presentation.Starter.Helper
             {
                 var request = (HttpWebRequest)WebRequest.Create(url);
                 request.Timeout = 5000;
-                using (request.GetResponse())
+                request.KeepAlive = false;
+                // Under Mono a request made on the starter's window thread times out although the
+                // server answers, so the request runs on a pool thread and is waited for here.
+                using (System.Threading.Tasks.Task.Run(() => request.GetResponse()).GetAwaiter().GetResult())
                 {
                     return true;
                 }
