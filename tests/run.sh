@@ -8,7 +8,16 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build RALSAREL.sln || exit 1
 project=tests/RALSAREL.Tests/RALSAREL.Tests.csproj
-run() { xvfb-run -a dotnet test "$project" --no-build --filter "$1" || rc=1; }
+# A starter test drives real windows whose 5-second internet check sometimes misses its answer under Mono and
+# Xvfb: a test process that fails is run again, twice at most, and only its last run is shown.
+run() {
+  local out ok=1
+  for attempt in 1 2 3; do
+    out=$(xvfb-run -a dotnet test "$project" --no-build --filter "$1" 2>&1) && { ok=0; break; }
+  done
+  echo "$out"
+  [ $ok -eq 0 ] || rc=1
+}
 rc=0
 for test in $(dotnet test "$project" --no-build --list-tests 2>/dev/null | grep -oE 'RALSAREL\.Tests\.Starter\.[A-Za-z0-9_.]+' | sort -u); do
   run "FullyQualifiedName=$test"

@@ -46,6 +46,11 @@ namespace RALSAREL.Tests
         public static void StartServer(Func<string[], int> main, int port, params string[] args)
         {
             new Thread(() => main(args)) { IsBackground = true }.Start();
+            WaitForPort(port);
+        }
+
+        public static void WaitForPort(int port)
+        {
             for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) return; }

@@ -33,9 +33,13 @@ namespace RALSAREL.Tests.Starter
                 "the tests' App.config is not read: " + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " keys " + string.Join(",", System.Configuration.ConfigurationManager.AppSettings.AllKeys));
             // As Program.Main sets it before it opens the main window.
             System.Net.ServicePointManager.DefaultConnectionLimit = 9999;
-            // The stand-in answers from this process's thread pool while the window thread waits on it.
-            System.Threading.ThreadPool.SetMinThreads(64, 64);
-            TestSupport.StartServer(LicenceServerStub.Program.Main, LicencePort, LicencePort.ToString());
+            // The stand-in runs as a process of its own, as it does beside the program: in this process it would
+            // answer from the thread pool that the window thread's waits hold.
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenceServerStub.exe") + "\" " + LicencePort) { UseShellExecute = false });
+            AppDomain.CurrentDomain.ProcessExit += (sender, args) => { try { server.Kill(); } catch (Exception) { } };
+            AppDomain.CurrentDomain.DomainUnload += (sender, args) => { try { server.Kill(); } catch (Exception) { } };
+            TestSupport.WaitForPort(LicencePort);
             // The first HTTP answer of a fresh listener can take longer than the starter's 5-second internet check.
             using (var client = new System.Net.WebClient())
                 client.DownloadString("http://127.0.0.1:" + LicencePort + "/");
