@@ -1809,7 +1809,7 @@ END IF;
             return query;
         }
 
-        private static string EscapeSqlText(string value)
+        internal static string EscapeSqlText(string value)
         {
             return value?.Replace("'", "''").Replace("\\", "'||chr(92)||'").Replace("$", "'||chr(36)||'");
         }

@@ -63,7 +63,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
         {
             var bulunanlar = request.UrunSayimBilgi.Select(x => x.UrunSayimBilgi)
                 .Where(ex => ex.stok_adet > 0 && !string.IsNullOrEmpty(ex.raf_yeri)).ToList();
-            string rafYerleri = string.Join(",", bulunanlar.Select(ex => "'" + EscapeSqlText(ex.raf_yeri) + "'"));
+            string rafYerleri = string.Join(",", bulunanlar.Select(ex => "'" + CommandBuilderHelper.EscapeSqlText(ex.raf_yeri) + "'"));
             return string.Format("UPDATE ralsarel_tbl_mustahzar_temel m SET raf_yeri = s.raf_yeri FROM unnest({0}, ARRAY[{1}]::varchar[]) AS s(urun_id, raf_yeri) WHERE m.urun_id = s.urun_id;",
                 CommonCodeBuilderMethods.GetListString(bulunanlar.Select(ex => ex.urun_id).ToList()), rafYerleri);
         }
@@ -116,9 +116,9 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
         /// </summary>
         private static string KarekodInsertKoduOlustur(ralsarel_tbl_sayim_karekod_bilgi karekod, int urunId)
         {
-            string gtin = EscapeSqlText(karekod.global_ticaret_numarasi);
-            string parti = karekod.parti_numarasi == null ? "NULL" : "'" + EscapeSqlText(karekod.parti_numarasi) + "'";
-            string seri = EscapeSqlText(karekod.seri_numarasi);
+            string gtin = CommandBuilderHelper.EscapeSqlText(karekod.global_ticaret_numarasi);
+            string parti = karekod.parti_numarasi == null ? "NULL" : "'" + CommandBuilderHelper.EscapeSqlText(karekod.parti_numarasi) + "'";
+            string seri = CommandBuilderHelper.EscapeSqlText(karekod.seri_numarasi);
             string command = string.Format("IF (SELECT COUNT(*) FROM ralsarel_tbl_sayim_karekod_bilgi WHERE global_ticaret_numarasi = '{0}' AND seri_numarasi = '{1}') > 0 THEN\n", gtin, seri);
             command += string.Format("\tINSERT INTO karekod_eslesme_bilgi VALUES (-1, {0}, '{1}', sayim_urun_bilgi_id, {2});\nELSE\n", parti, seri, urunId);
             command += string.Format("\tsayim_karekod_id := (SELECT fun_sayim_sayim_karekod_bilgi_insert(0,{0},sayim_urun_bilgi_id, {1}, '{2}', to_date('{3}','yyyy-MM-dd'), {4} , '{5}',{6}, {7}, {8}));\n",
@@ -140,11 +140,6 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 result.Add(idList.Skip(i).Take(CS_LIST_SIZE).ToList());
             }
             return result;
-        }
-
-        private static string EscapeSqlText(string value)
-        {
-            return value?.Replace("'", "''").Replace("\\", "'||chr(92)||'").Replace("$", "'||chr(36)||'");
         }
     }
 }
