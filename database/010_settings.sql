@@ -1,10 +1,3 @@
--- Pharmacy settings as key/value pairs: read by EczaneAyarlari.GetValue / GenelAyarlarGetir and
--- every property of RalsarelAyarlarKeyValue, written by EczaneAyarlari.Kaydet.
-create table if not exists ralsarel_sys_settings_keyvalue (
-    key   varchar(200) primary key,
-    value text
-);
-
 -- EczaneAyarlari.Kaydet: the two arrays go pairwise; a key already stored gets the new value,
 -- a new key is added.
 create or replace function fun_ayarlar_kaydet(_ayarlar_key_list text[], _ayarlar_value_list text[])
