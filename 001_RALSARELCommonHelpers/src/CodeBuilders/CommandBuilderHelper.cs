@@ -1828,7 +1828,7 @@ END IF;
                     command += $"(SELECT (SELECT COUNT(*) FROM ralsarel_tbl_satis_fatura WHERE satis_tarih::date BETWEEN '{date.Key.ToString()}'::date AND '{date.Value.ToString()}'::date {(request.MaxIskonto > 0 ? " AND satis_oran_iskonto<=" + request.MaxIskonto.ToString() : "")}) as satis_adet, '{date.Key.ToString()}'::date as baslangic, '{date.Value.ToString()}'::date as bitis, CONCAT('{date.Key.ToShortDateString()}' || ' - ' || '{date.Value.ToShortDateString()}') as hedef_tarih, SUM((SELECT sum(genel_iskonto_sonrasi_toplam_brut_tutar)  FROM ralsarel_tbl_satis_fatura_kalem    WHERE ralsarel_tbl_satis_fatura_kalem.satis_fatura_id = ralsarel_tbl_satis_fatura.id)) as toplam_tutar" + "," + "COUNT(*) as toplam_adet, AVG(satis_oran_iskonto) as ortalama_iskonto, SUM((SELECT sum(ralsarel_tbl_satis_fatura_kalem.genel_iskonto_sonrasi_toplam_brut_tutar) - sum(ralsarel_tbl_satis_fatura_kalem.verilen_adet::numeric * ralsarel_tbl_satis_fatura_kalem.donemsel_birim_maliyet)         FROM ralsarel_tbl_satis_fatura_kalem         WHERE ralsarel_tbl_satis_fatura_kalem.satis_fatura_id = ralsarel_tbl_satis_fatura.id))  as toplam_kar " + "," +
                         "SUM((SELECT sum(verilen_adet)  FROM ralsarel_tbl_satis_fatura_kalem    WHERE ralsarel_tbl_satis_fatura_kalem.satis_fatura_id = ralsarel_tbl_satis_fatura.id))::integer as satilan_urun_adet," +
                         "  SUM((SELECT sum(ralsarel_tbl_satis_fatura_kalem.verilen_adet::numeric * ralsarel_tbl_satis_fatura_kalem.donemsel_birim_maliyet)          FROM ralsarel_tbl_satis_fatura_kalem         WHERE ralsarel_tbl_satis_fatura_kalem.satis_fatura_id = ralsarel_tbl_satis_fatura.id)) AS toplam_maliyet " +
-                        " FROM ralsarel_tbl_satis_fatura right join ralsarel_tbl_user_log on ralsarel_tbl_user_log.target_id = ralsarel_tbl_satis_fatura.id WHERE ralsarel_tbl_satis_fatura.satis_oran_iskonto between -100 and 100 AND ralsarel_tbl_user_log.operation_type = 7";
+                        " FROM ralsarel_tbl_satis_fatura right join ralsarel_tbl_user_log on ralsarel_tbl_user_log.target_id = ralsarel_tbl_satis_fatura.id WHERE ralsarel_tbl_satis_fatura.satis_oran_iskonto between -100 and 100 AND ralsarel_tbl_user_log.operation_type = 7 ";
                     // SecenekTipi 0 or 1 adds no sale-type filter. 2 filters islem_tipi = 1, and
                     // any higher value filters islem_tipi = 4.
                     command += request.SecenekTipi > 1 ? "AND ralsarel_tbl_satis_fatura.islem_tipi = " + (request.SecenekTipi == 2 ? "1" : "4") : "";
@@ -1838,7 +1838,7 @@ END IF;
                     // This closes the parenthesis opened at the start of the segment. The range
                     // filter and the optional MaxIskonto cap are repeated here for the outer
                     // query. MaxIskonto of zero or less means no cap.
-                    command += $"AND ralsarel_tbl_satis_fatura.satis_tarih::date BETWEEN '{date.Key.ToString("yyy-MM-dd")}'::date AND '{date.Value.ToString("yyy-MM-dd")}'::date {(request.MaxIskonto > 0 ? "AND satis_oran_iskonto <=" + request.MaxIskonto.ToString() : "")}) ";
+                    command += $" AND ralsarel_tbl_satis_fatura.satis_tarih::date BETWEEN '{date.Key.ToString("yyy-MM-dd")}'::date AND '{date.Value.ToString("yyy-MM-dd")}'::date {(request.MaxIskonto > 0 ? "AND satis_oran_iskonto <=" + request.MaxIskonto.ToString() : "")}) ";
                     command += " UNION ";
                 }
             }

@@ -126,6 +126,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                             UrunToplamMaliyet = urunToplamMaliyet,
                             BirimSatisMaliyeti = satisBirimTutar,
                             ToplamSatisMaliyeti = satisToplamTutar,
+                            IslemSonrasiToplamEnvanter = envanterTutari,
                             Karlilik = IslemSonrasiKarlilik,
                             FiiliStok = fiiliStok,
                             EnvanterStok = envanterStok,

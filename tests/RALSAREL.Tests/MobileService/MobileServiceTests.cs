@@ -92,6 +92,20 @@ namespace RALSAREL.Tests.MobileService
         }
 
         [Fact]
+        public void ProductActionAnswersTheInventoryValueAfterEachMovement()
+        {
+            service.Execute(@"delete from ralsarel_rpt_envanter_takip where urun_id = 97101;
+                insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, urun_miktar, urun_birim_maliyet, urun_toplam_maliyet,
+                    islem_sonrasi_toplam_envanter_adet, islem_sonrasi_toplam_envanter_tutar, islem_tarihi, envanter_stok, fiili_stok)
+                values (97101, 0, 21, 25, 525, 21, 525, '2001-03-01', 21, 21), (97101, 10, 1, 25, 25, 20, 500, '2001-03-02', 20, 20);");
+
+            var answer = service.Request("GetProductAction", 97101, new DateTime(2001, 3, 1), new DateTime(2001, 3, 3));
+
+            Assert.Equal((int)ResponseType.Succed, (int)answer["ResponseStatus"]);
+            Assert.Equal(new[] { 525m, 500m }, answer["HareketBilgi"].Select(x => (decimal)x["IslemSonrasiToplamEnvanter"]).ToArray());
+        }
+
+        [Fact]
         public void SaleInformationAnswersNullDataForAPeriodWithoutSales()
         {
             var answer = service.Request("GetSaleInformation", new DateTime(1901, 1, 1), new DateTime(1901, 1, 2));
