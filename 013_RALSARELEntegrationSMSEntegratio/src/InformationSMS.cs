@@ -75,8 +75,8 @@ namespace RALSAREL.Entegration.SMSEntegration
             SMSResult result = new SMSResult();
             try
             {
-                // The balance endpoint URL is fixed in code, not taken from settings.
-                SmsApi.Messenger messenger = new SmsApi.Messenger(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi, RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre, "http://gw.sms.mobilisim.com/xml/syncreply/GetBalance");
+                // The balance endpoint is the MobilisimSmsApi setting's service, or the provider's own.
+                SmsApi.Messenger messenger = new SmsApi.Messenger(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi, RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre, (System.Configuration.ConfigurationManager.AppSettings["MobilisimSmsApi"] ?? "http://gw.sms.mobilisim.com/xml/syncreply/") + "GetBalance");
                 SmsApi.Types.Header header = new SmsApi.Types.Header();
 
                 header.From = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kanal_kodu;
@@ -208,7 +208,7 @@ namespace RALSAREL.Entegration.SMSEntegration
                         RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre)
                 };
                 ReturnValue _returnValue =
-                    _smsBusiness.DoPost("https://api.mesajpaneli.com/json_api/login/", true, true);
+                    _smsBusiness.DoPost((System.Configuration.ConfigurationManager.AppSettings["MesajPaneliSmsApi"] ?? "https://api.mesajpaneli.com/json_api/") + "login/", true, true);
                 if (_returnValue.status)
                 {
                     result.StatusCode = 0;
@@ -238,7 +238,7 @@ namespace RALSAREL.Entegration.SMSEntegration
             SMSResult result = new SMSResult();
             try
             {
-                string smsApiLink = "https://smsportal.turkhost.net.tr/index.php/?app=ws";
+                string smsApiLink = System.Configuration.ConfigurationManager.AppSettings["TurkHostSmsApi"] ?? "https://smsportal.turkhost.net.tr/index.php/?app=ws";
                 string u = "&u=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi;
                 string p = "&p=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre;
                 string h = "";

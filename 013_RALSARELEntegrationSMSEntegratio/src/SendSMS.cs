@@ -104,7 +104,7 @@ namespace RALSAREL.Entegration.SMSEntegration
             JetSMSSender.SMSResult result = new JetSMSSender.SMSResult();
             try
             {
-                string TurkHostLink = "https://smsportal.turkhost.net.tr/index.php/?app=ws";
+                string TurkHostLink = System.Configuration.ConfigurationManager.AppSettings["TurkHostSmsApi"] ?? "https://smsportal.turkhost.net.tr/index.php/?app=ws";
                 string TunnrkHostUserName = "&u=" + EczaneAyarlari.Ayarlar.sms_kullanici_adi;
                 string TunnrkHostPassword = "&p=" + EczaneAyarlari.Ayarlar.sms_sifre;
                 string TurkHostToken = "";
@@ -212,7 +212,7 @@ namespace RALSAREL.Entegration.SMSEntegration
                 msgPnl.user = new MesajPaneli.Models.JsonPostModels.UserInfo(
                            EczaneAyarlari.Ayarlar.sms_kullanici_adi,
                            EczaneAyarlari.Ayarlar.sms_sifre);
-                MesajPaneli.Models.ReturnValue response = msgPnl.DoPost("https://api.mesajpaneli.com/json_api/login/", true, true);
+                MesajPaneli.Models.ReturnValue response = msgPnl.DoPost((System.Configuration.ConfigurationManager.AppSettings["MesajPaneliSmsApi"] ?? "https://api.mesajpaneli.com/json_api/") + "login/", true, true);
                 // With no channel code set, the first sender title from the login response is
                 // used, which fails if the account returns none.
                 msgPnl.msgBaslik = EczaneAyarlari.Ayarlar.sms_kanal_kodu == null ? response.userData.basliklar[0] : EczaneAyarlari.Ayarlar.sms_kanal_kodu;
@@ -235,7 +235,7 @@ namespace RALSAREL.Entegration.SMSEntegration
                     msgPnl.msgData.Add(new MesajPaneli.Models.JsonPostModels.msgdata(Tel, mesajList[i]));
                 }
                 msgPnl.tr = true;
-                MesajPaneli.Models.ReturnValue message = msgPnl.DoPost("https://api.mesajpaneli.com/json_api/", true, true);
+                MesajPaneli.Models.ReturnValue message = msgPnl.DoPost(System.Configuration.ConfigurationManager.AppSettings["MesajPaneliSmsApi"] ?? "https://api.mesajpaneli.com/json_api/", true, true);
                 if (!message.status)
                 {
                     result.StatusCode = -1; 
@@ -363,7 +363,8 @@ namespace RALSAREL.Entegration.SMSEntegration
             {
                 var msg = new SmsApi.Messenger(
                     EczaneAyarlari.Ayarlar.sms_kullanici_adi,
-                    EczaneAyarlari.Ayarlar.sms_sifre);
+                    EczaneAyarlari.Ayarlar.sms_sifre,
+                    System.Configuration.ConfigurationManager.AppSettings["MobilisimSmsApi"] ?? SmsApi.Messenger.DefaultUrl);
 
                 var header = new SmsApi.Types.Header
                 {

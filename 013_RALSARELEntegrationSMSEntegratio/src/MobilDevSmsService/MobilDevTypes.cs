@@ -32,9 +32,36 @@ namespace RALSAREL.Entegration.SMSEntegration.MobilDevSmsService
         public string StatusText { get; set; }
     }
 
+    /// <summary>
+    /// What SendSMS.MobilDevGetSmsList returns: the report's status and one ReportInfo per sent message.
+    /// </summary>
     [DataContract(Name = "ReportResult", Namespace = "http://tempuri.org/")]
     public class ReportResult
     {
+        [DataMember(IsRequired = true)]
+        public int Status { get; set; }
+
+        [DataMember(EmitDefaultValue = false)]
+        public string StatusString { get; set; }
+
+        [DataMember(EmitDefaultValue = false, Order = 2)]
+        public ReportInfo[] ReportInfos { get; set; }
+    }
+
+    [DataContract(Name = "ReportInfo", Namespace = "http://tempuri.org/")]
+    public class ReportInfo
+    {
+        [DataMember(EmitDefaultValue = false)]
+        public string TimerID { get; set; }
+
+        [DataMember(EmitDefaultValue = false, Order = 1)]
+        public string GSMNo { get; set; }
+
+        [DataMember(EmitDefaultValue = false, Order = 2)]
+        public string StatusCode { get; set; }
+
+        [DataMember(EmitDefaultValue = false, Order = 3)]
+        public string StatusText { get; set; }
     }
 
     [DataContract(Name = "AccountInfo", Namespace = "http://tempuri.org/")]

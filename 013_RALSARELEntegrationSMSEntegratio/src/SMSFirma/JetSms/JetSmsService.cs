@@ -9,7 +9,7 @@ namespace RALSAREL.Entegration.SMSEntegration.SMSFirma.JetSms
     /// </summary>
     public class JetSmsService : ISmsServices
     {
-        public string baseURL { get; set; } = "https://ws.jetsms.com.tr/api/";
+        public string baseURL { get; set; } = System.Configuration.ConfigurationManager.AppSettings["JetSmsApi"] ?? "https://ws.jetsms.com.tr/api/";
         /// <summary>
         /// numberList and messageList are paired by index; messageList must be at least as long as
         /// numberList.
