@@ -4,6 +4,11 @@
 -- key. Value-type columns are not null with a zero default, as the row types always carry a value.
 -- Columns that the code reads beyond the row type follow at the end.
 
+-- The account cards of every kind (bank, warehouse, pharmacy, hospital, patient, institution, doctor, other)
+-- take their ids from one sequence: the code finds an account by its id alone (cari_id, ralsarel_view_cari).
+-- Ids under 100 are the pharmacy warehouses that the code knows by their account id (EFaturaHelper).
+create sequence if not exists ralsarel_seq_cari_id start 100;
+
 create table if not exists beko_queue_list (
     id               serial primary key,
     operation        text,
@@ -200,7 +205,7 @@ create table if not exists ralsarel_tbl_appointment_kullanici (
     kullanici_notu           text
 );
 create table if not exists ralsarel_tbl_cari_banka (
-    id           serial primary key,
+    id           integer primary key default nextval('ralsarel_seq_cari_id'),
     bankaadi     text,
     tel          text,
     fax          text,
@@ -227,7 +232,7 @@ create table if not exists ralsarel_tbl_cari_data_update (
     update_date    timestamp
 );
 create table if not exists ralsarel_tbl_cari_depo (
-    id                   serial primary key,
+    id                   integer primary key default nextval('ralsarel_seq_cari_id'),
     depoadi              varchar(250) not null default '',
     adres                text,
     tel1                 text,
@@ -263,7 +268,7 @@ create table if not exists ralsarel_tbl_cari_depo (
     uts_kurum_kodu       text
 );
 create table if not exists ralsarel_tbl_cari_doktor (
-    id                       serial primary key,
+    id                       integer primary key default nextval('ralsarel_seq_cari_id'),
     adi                      text,
     doktor_diploma_tescil_no text,
     doktor_tipi              text,
@@ -282,7 +287,7 @@ create table if not exists ralsarel_tbl_cari_doktor (
     search_text              text
 );
 create table if not exists ralsarel_tbl_cari_eczane (
-    id               serial primary key,
+    id               integer primary key default nextval('ralsarel_seq_cari_id'),
     eczaneadi        text,
     eczanekodu       text,
     iletisim         boolean not null default false,
@@ -518,7 +523,7 @@ create table if not exists ralsarel_tbl_cari_hareket_v2 (
     user_id              integer not null default 0
 );
 create table if not exists ralsarel_tbl_cari_hasta (
-    id                     serial primary key,
+    id                     integer primary key default nextval('ralsarel_seq_cari_id'),
     tckn                   varchar(11),
     unvani                 varchar(250),
     hasta_cari_grup_id     integer not null default 0,
@@ -593,7 +598,7 @@ create table if not exists ralsarel_tbl_cari_hasta_veresiye_satis (
     toplam_borc     numeric(18, 4) not null default 0
 );
 create table if not exists ralsarel_tbl_cari_hastane (
-    id                serial primary key,
+    id                integer primary key default nextval('ralsarel_seq_cari_id'),
     hastaneno         text,
     hastaneadi        text,
     basamak           integer not null default 0,
@@ -626,7 +631,7 @@ create table if not exists ralsarel_tbl_cari_hastane_yedek (
     ilgilitel         text
 );
 create table if not exists ralsarel_tbl_cari_kurum (
-    id                               serial primary key,
+    id                               integer primary key default nextval('ralsarel_seq_cari_id'),
     kurumkodu                        varchar(50),
     kurumadi                         varchar(250) not null default '',
     vergidairesi                     text,
@@ -670,7 +675,7 @@ create table if not exists ralsarel_tbl_cari_notlar (
     uyari_not    boolean not null default false
 );
 create table if not exists ralsarel_tbl_cari_other (
-    id                serial primary key,
+    id                integer primary key default nextval('ralsarel_seq_cari_id'),
     cariadi           text,
     tel               text,
     fax               text,
@@ -1670,7 +1675,8 @@ create table if not exists ralsarel_tbl_mustahzar_fiyat_belirleme_yapilacak (
     islem_tarih timestamp
 );
 create table if not exists ralsarel_tbl_mustahzar_fmg (
-    olcu integer not null default 0
+    olcu  integer not null default 0,
+    duzey text
 );
 create table if not exists ralsarel_tbl_mustahzar_para_birim (
     id         serial primary key,
@@ -2080,7 +2086,8 @@ create table if not exists ralsarel_tbl_satis_fatura_kalem (
     kalem_tum_iskontolar_sonrasi_net_tutar  numeric(18, 4) not null default 0,
     kalem_tum_iskontolar_sonrasi_brut_tutar numeric(18, 4) not null default 0,
     rapor_no                                text,
-    eczane_farki                            numeric(18, 4) not null default 0
+    eczane_farki                            numeric(18, 4) not null default 0,
+    emanet_id                               integer not null default 0
 );
 create table if not exists ralsarel_tbl_satis_fatura_kalem_silinenler (
     id                                      integer not null default 0,
@@ -2174,7 +2181,8 @@ create table if not exists ralsarel_tbl_satis_fatura_silinenler (
     yazarkasa_no         text,
     kurum_fatura_id      integer not null default 0,
     toplu_satis_id       integer not null default 0,
-    durum                integer not null default 0
+    durum                integer not null default 0,
+    user_id              integer not null default 0
 );
 create table if not exists ralsarel_tbl_satis_iade_fatura (
     id                serial primary key,
@@ -2189,7 +2197,11 @@ create table if not exists ralsarel_tbl_satis_iade_fatura (
     durum             integer not null default 0
 );
 create table if not exists ralsarel_tbl_satis_iade_fatura_kalem (
-    urun_id integer not null default 0
+    id                   serial primary key,
+    urun_id              integer not null default 0,
+    satis_iade_fatura_id integer not null default 0,
+    adet                 integer not null default 0,
+    birim_fiyat          numeric(18, 4) not null default 0
 );
 create table if not exists ralsarel_tbl_satis_iade_qr_kod (
     id                      serial primary key,
@@ -2373,7 +2385,8 @@ create table if not exists ralsarel_tbl_sayim_urun_bilgi (
     stok_adet        integer not null default 0,
     son_kullanici_id integer not null default 0,
     raf_yeri         text,
-    karekodlu_sayim  boolean not null default false
+    karekodlu_sayim  boolean not null default false,
+    sistem_stok_adet integer
 );
 create table if not exists ralsarel_tbl_silinen_emanetler (
     id                   integer not null default 0,
@@ -2520,7 +2533,8 @@ create table if not exists ralsarel_tbl_takas_mutabakat_kalem (
     mutabakat_id     integer not null default 0,
     takas_qr_code_id integer not null default 0,
     urun_id          integer not null default 0,
-    takas_tipi       integer not null default 0
+    takas_tipi       integer not null default 0,
+    mutabakat_tarihi timestamp not null default now()
 );
 create table if not exists ralsarel_tbl_takas_qr_code (
     id                    serial primary key,
@@ -2555,7 +2569,7 @@ create table if not exists ralsarel_tbl_takvim_appointment (
     is_checked         boolean not null default false,
     cek_senet_uyarisi  boolean not null default false,
     islem_tipi         integer not null default 0,
-    id                 serial primary key,
+    id                 integer not null default 0,
     emanet_uyarisi     boolean not null default false,
     gorev_tipi         integer not null default 0,
     aktif_mi           boolean not null default false,
@@ -2722,7 +2736,8 @@ create table if not exists ralsarel_tbl_user_log (
     obj_name         text,
     obj_price        numeric(18, 4),
     other            text,
-    pasif            boolean not null default false
+    pasif            boolean not null default false,
+    computer_name    text
 );
 create table if not exists ralsarel_tbl_user_menu_function (
     id           serial primary key,
@@ -2862,4 +2877,112 @@ create table if not exists ralsarel_tbl_medula_ilac (
     id              serial primary key,
     urun_id         integer not null,
     medula_ilac_adi text not null
+);
+
+-- Tables, columns and keys that no row type gives, written from what the code reads and writes there.
+
+-- The promotion products of a campaign (fun_kampanya_insert_promotion, ralsarel_view_mustahzar_temel_promotion).
+create table if not exists ralsarel_tbl_promosyon_urunleri (
+    id          serial primary key,
+    kampanya_id integer not null default 0,
+    urun_id     integer not null default 0,
+    adet        integer not null default 0,
+    iskorn      numeric(18, 4) not null default 0
+);
+
+-- The count state that the bill and sale SQL of
+-- CommandBuilderHelper declares (s_kontrol sayim_kontrol), the receipts of the cash registers
+-- (fun_ralsarel_tbl_fis_insert) and the documents of the register models (OKCDeviceModelInfo).
+do $$
+begin
+    if to_regtype('sayim_kontrol') is null then
+        create type sayim_kontrol as (stok_duzenleme_yap boolean, sayim_duzenleme_yap boolean);
+    end if;
+end;
+$$;
+
+create table if not exists ralsarel_tbl_fis (
+    id          serial primary key,
+    fis_no      integer not null default 0,
+    z_no        integer not null default 0,
+    fis_tarihi  timestamp,
+    fis_turu    integer not null default 0,
+    okc_id      integer not null default 0,
+    islem_id    integer not null default 0,
+    islem_tipi  integer not null default 0
+);
+
+create table if not exists ralsarel_tbl_okc_device_model_document (
+    id            serial primary key,
+    device_mark   text,
+    model         text,
+    document_info text
+);
+
+-- The notes written on sales whose receipt is not printed yet (FisBasilmayanAciklamaInsert/Delete), one a
+-- record and record type.
+create table if not exists ralsarel_tbl_fis_basilmayan_aciklama (
+    id           serial primary key,
+    islem_id     integer not null,
+    islem_turu   integer not null default 0,
+    aciklama     text,
+    islem_tarihi timestamp not null default localtimestamp
+);
+create unique index if not exists ralsarel_tbl_fis_basilmayan_aciklama_islem on ralsarel_tbl_fis_basilmayan_aciklama (islem_id, islem_turu);
+-- The sales taken out of the list of receipts to print because their receipt was printed outside the
+-- program (YazarKasaFisBasimCikarma; HariciFisBasilmadiOlarakIsaretle puts them back).
+create table if not exists ralsarel_tbl_harici_fis_basilan (
+    id              serial primary key,
+    satis_fatura_id integer not null,
+    islem_tarihi    timestamp not null default localtimestamp
+);
+create unique index if not exists ralsarel_tbl_harici_fis_basilan_satis on ralsarel_tbl_harici_fis_basilan (satis_fatura_id);
+
+-- One permission row per user type (YetkilendirmeFonksiyon* read and write it by user_type); an appointment is
+-- keyed by its appointment_id (a Guid text, the id the Takvim transactions give and delete by), while its id
+-- column holds the id of the record a warning belongs to (a cheque, a bond or an item in trust), so id repeats.
+create unique index if not exists ralsarel_tbl_yetkilendirme_fonksiyon_user_type_key on ralsarel_tbl_yetkilendirme_fonksiyon (user_type);
+create unique index if not exists ralsarel_tbl_takvim_appointment_appointment_id_key on ralsarel_tbl_takvim_appointment (appointment_id);
+
+-- The products that RXWS lists under the SUT special cases (InitSutOzelDurumlarTransaction).
+create table if not exists ralsarel_tbl_sut_ozel_durum_urun (
+    urun_id integer primary key
+);
+
+-- The drug lines the distribution service returns for a notice
+-- (fun_farmainbox_bildirim_kalem_insert), the deleted e-prescriptions (fun_silinen_erecete_insert),
+-- the e-prescription number prefixes (fun_erecete_sorgu_prefix_select) and the claims-service users
+-- by provision code (fun_provizyon_kullanici_bilgileri_*).
+create table if not exists ralsarel_tbl_farmainbox_bildirim_kalem (
+    id                     serial primary key,
+    farmainbox_bildirim_id integer not null default 0,
+    urun_id                integer not null default 0,
+    urun_adet              integer not null default 0,
+    urun_barkod            text,
+    bildirim_tutar         numeric(18, 4) not null default 0
+);
+create table if not exists ralsarel_tbl_silinen_erecete (
+    id             serial primary key,
+    islem_no       text,
+    silinme_tarihi timestamp not null default now()
+);
+create table if not exists ralsarel_tbl_erecete_sorgu_prefix (
+    id     serial primary key,
+    prefix text
+);
+create table if not exists ralsarel_tbl_provizyon_kullanici_bilgileri (
+    id             serial primary key,
+    provizyon_kodu text not null unique,
+    kullanici_adi  text,
+    sifre          text
+);
+
+-- The invoices an e-invoice record (ralsarel_tbl_efatura_entegration) was made for: EInvoiceEntegrationInsert
+-- gives the record, its kind (e_donusum_tipi) and the invoice ids; the e-transformation look-ups go back
+-- from an invoice and its kind to the record.
+create table if not exists ralsarel_tbl_edonusum_fatura (
+    id             serial primary key,
+    edonusum_id    integer not null,
+    fatura_id      integer not null,
+    e_donusum_tipi integer not null default 0
 );

@@ -16,15 +16,15 @@ namespace RALSAREL.Common.Helpers
         private static readonly System.Reflection.MethodInfo CloneMethod = typeof(Object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
         /// <summary>
-        /// Creates a new T and copies every public property of T from the source by reflection; the
-        /// source must expose the same properties or GetValue throws.
+        /// Creates a new T and copies every public property of T from the source's property of the
+        /// same name by reflection; a property the source lacks is left at its default.
         /// </summary>
         public static T CopyToObject<T>(object parentObject)
         {
             var toObj = Activator.CreateInstance(typeof(T));
             foreach (var prop in typeof(T).GetProperties())
             {
-                prop.SetValue(toObj, prop.GetValue(parentObject));
+                prop.SetValue(toObj, parentObject.GetType().GetProperty(prop.Name)?.GetValue(parentObject));
             }
             return (T)toObj;
         }

@@ -40,6 +40,12 @@ namespace RALSAREL.Business.Transactions
         /// </summary>
         protected List<ralsarel_tbl_user_log> TransactionLogs;
 
+        /// <summary>
+        /// Set by the first ExecutePostOperations, so a transaction that runs its own post-operations
+        /// is not logged again by the caller that runs it.
+        /// </summary>
+        private bool postOperationsDone;
+
         #region EventHandlers
 
         public delegate void TransactionCompleted(object sender, TransactionCompletedEventArgs e);
@@ -90,6 +96,9 @@ namespace RALSAREL.Business.Transactions
         public static OnPostTransactionResponse ExecutePostOperations(BaseBusinessRequest baseRequest, BaseBusinessTransaction baseTransaction, BaseBusinessResponse baseResponse)
         {
             var response = new OnPostTransactionResponse();
+            if (baseTransaction.postOperationsDone)
+                return response;
+            baseTransaction.postOperationsDone = true;
             baseTransaction.GenerateLogObject();
             baseTransaction.SaveLogMessage();
             baseTransaction.ExecutePostTransactionOperations(baseRequest, baseResponse);

@@ -54,14 +54,14 @@ namespace Devart.Data.PostgreSql
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return new PgSqlDataReader(ToNpgsql().ExecuteReader(behavior & ~CommandBehavior.SequentialAccess));
+            return new PgSqlDataReader(PgSqlException.Run(() => ToNpgsql().ExecuteReader(behavior & ~CommandBehavior.SequentialAccess)));
         }
 
         public override int ExecuteNonQuery()
         {
             using (var command = ToNpgsql())
             {
-                return command.ExecuteNonQuery();
+                return PgSqlException.Run(command.ExecuteNonQuery);
             }
         }
 

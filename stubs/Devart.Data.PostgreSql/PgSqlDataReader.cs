@@ -72,8 +72,8 @@ namespace Devart.Data.PostgreSql
         public override string GetName(int ordinal) => reader.GetName(ordinal);
         public override int GetOrdinal(string name) => reader.GetOrdinal(name);
         public override bool IsDBNull(int ordinal) => reader.IsDBNull(ordinal);
-        public override bool NextResult() => reader.NextResult();
-        public override bool Read() => reader.Read();
+        public override bool NextResult() => PgSqlException.Run(reader.NextResult);
+        public override bool Read() => PgSqlException.Run(reader.Read);
         public override void Close() => reader.Close();
         public override DataTable GetSchemaTable() => reader.GetSchemaTable();
         public override IEnumerator GetEnumerator() => new DbEnumerator(this);

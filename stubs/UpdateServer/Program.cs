@@ -1,18 +1,25 @@
 // Stands in for the RALSAREL update server (the "UpdateServiceUrl" appSetting), which can't be had.
-// Usage: UpdateServer.exe PORT FOLDER
+// Usage: UpdateServer.exe PORT FOLDER [MAILFILE]
 // FOLDER holds the updates as the server hands them out:
 //   schema/VERSION.upd   database schema scripts, data/VERSION.upd   database data scripts,
 //   both already encrypted with EncryptBuilder.EncryptText (the hex text the updaters decrypt);
-//   runtime/VERSION.zip  runtime packages (zip archives extracted over the program folder).
+//   runtime/VERSION.zip  runtime packages (zip archives extracted over the program folder);
+//   announcements/announcements.json  the announcements: [{"AnnouncementId","AnnouncementType",
+//   "AnnouncementUrl" (a page of announcements/ or an absolute address),"AnnouncementDate","ShowType","ExternalUrl"}].
 // Listens on http://127.0.0.1:PORT/ and answers, under any path prefix (e.g. /update/):
 //   GET .../schema?version=V   {"DatabaseUpdateUrls":[{"UpdateVersion","UpdateUrl"},...]} newer than V, oldest first
 //   GET .../data?version=V     the same for the data scripts
 //   GET .../runtime?version=V  {"RuntimeUpdateVersion","RuntimeUpdateUrl"} of the newest package newer than V, or {}
 //   GET .../files/KIND/NAME    the file itself
+//   GET .../announcements?version=V&licence=L&lastDate=D  {"AnnouncementList":[...]} dated after D, oldest first
+//   POST .../mail {eposta,fileName,content,subject,body}, POST .../mail/system {eposta,type}: the mail relay;
+//   appends each mail as a JSON line to MAILFILE (default mails.log): the address, subject, body and
+//   attachment name and size, or the system mail's type; answers true, false for an address without "@".
 // UpdateServer.exe encrypt SCRIPT.sql OUT.upd RALSAREL.dll  writes SCRIPT.sql encrypted with the
 // library's EncryptBuilder (loaded from RALSAREL.dll) as an update script file.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -41,6 +48,7 @@ namespace UpdateServer
             }
 
             string folder = Path.GetFullPath(args[1]);
+            _mailFile = args.Length > 2 ? args[2] : "mails.log";
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{args[0]}/");
             listener.Start();
@@ -85,7 +93,15 @@ namespace UpdateServer
             string baseUrl = url.GetLeftPart(UriPartial.Authority) + path.Substring(0, path.TrimEnd('/').Length - kind.Length) + "files/" + kind + "/";
             Version from = ParseVersion(context.Request.QueryString["version"]) ?? new Version(0, 0);
             object answer;
-            if (kind == "schema" || kind == "data")
+            if (context.Request.HttpMethod == "POST" && (kind == "mail" || path.TrimEnd('/').EndsWith("/mail/system")))
+            {
+                answer = Mail(context);
+            }
+            else if (kind == "announcements")
+            {
+                answer = new Dictionary<string, object> { ["AnnouncementList"] = Announcements(folder, baseUrl, context.Request.QueryString["lastDate"]) };
+            }
+            else if (kind == "schema" || kind == "data")
             {
                 answer = new Dictionary<string, object>
                 {
@@ -109,6 +125,44 @@ namespace UpdateServer
                 return;
             }
             Write(context, Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(answer)), "application/json; charset=utf-8");
+        }
+
+        private static string _mailFile;
+
+        /// <summary>Records the mail sent to the relay in the mail file; false for an address without "@".</summary>
+        private static bool Mail(HttpListenerContext context)
+        {
+            Dictionary<string, object> mail;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                mail = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
+            if (!(mail.TryGetValue("eposta", out var eposta) && Convert.ToString(eposta).Contains("@")))
+                return false;
+            if (mail.TryGetValue("content", out var content))
+            {
+                mail.Remove("content");
+                mail["size"] = content == null ? 0 : Convert.FromBase64String((string)content).Length;
+            }
+            File.AppendAllText(_mailFile, new JavaScriptSerializer().Serialize(mail) + Environment.NewLine, new UTF8Encoding(false));
+            return true;
+        }
+
+        /// <summary>The announcements of FOLDER/announcements/announcements.json dated after LASTDATE, oldest first.</summary>
+        private static object[] Announcements(string folder, string baseUrl, string lastDate)
+        {
+            string file = Path.Combine(folder, "announcements", "announcements.json");
+            if (!File.Exists(file))
+                return new object[0];
+            DateTime after = DateTime.TryParse(lastDate, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? date : DateTime.MinValue;
+            return new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(File.ReadAllText(file, Encoding.UTF8))
+                .Select(a => new { a, date = DateTime.Parse(Convert.ToString(a["AnnouncementDate"]), CultureInfo.InvariantCulture) })
+                .Where(a => a.date > after)
+                .OrderBy(a => a.date)
+                .Select(a => new Dictionary<string, object>(a.a)
+                {
+                    ["AnnouncementUrl"] = Uri.IsWellFormedUriString(Convert.ToString(a.a["AnnouncementUrl"]), UriKind.Absolute) ? a.a["AnnouncementUrl"] : baseUrl + a.a["AnnouncementUrl"],
+                    ["AnnouncementDate"] = a.date.ToString("s")
+                })
+                .ToArray();
         }
 
         /// <summary>The files of FOLDER/KIND named VERSION+EXT whose version is above FROM, oldest first.</summary>

@@ -6,6 +6,14 @@ using System.Threading;
 // the test classes run one after another.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace RALSAREL.Tests
 {
     /// <summary>
@@ -13,6 +21,17 @@ namespace RALSAREL.Tests
     /// </summary>
     public static class TestSupport
     {
+        /// <summary>
+        /// Under Mono the first HttpUtility call (the Medula and bill clients make them) looks up its encoder in
+        /// the web configuration and so puts Mono's web configuration system in place of the program's: every
+        /// later App.config read of the test process comes back empty. An encoder set first keeps App.config.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepAppConfig()
+        {
+            System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+        }
+
         static string Env(string name, string fallback) => Environment.GetEnvironmentVariable(name) ?? fallback;
 
         public static string Host => Env("PGHOST", "127.0.0.1");

@@ -625,7 +625,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 cRequest.Header = new BusinessRequestHeader(){User = new Common.Objects.SystemTypes.RALSARELUser(){UserId = 1}};
 
 
-            return string.Format(command, cRequest.Header.User.UserId, DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), 1, "faturaId", "FaturaInsertTransaction", Middle, DateTime.Now.ToShortTimeString(), computerName);
+            return string.Format(command, cRequest.Header.User.UserId, DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), 1, "faturaId", "FaturaInsertTransaction", Middle, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), computerName);
         }
 
         public static string GetUpdateFaturaLog(FaturaUpdateRequest cRequest)
@@ -660,7 +660,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             if (cRequest.Header == null)
                 cRequest.Header = new BusinessRequestHeader() { User = new Common.Objects.SystemTypes.RALSARELUser() { UserId = 1 } };
 
-            return string.Format(command, cRequest.Header.User.UserId, DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), 2, "mevcut_fatura_id", "FaturaUpdateTransaction", Middle, DateTime.Now.ToShortTimeString(), computerName);
+            return string.Format(command, cRequest.Header.User.UserId, DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), 2, "mevcut_fatura_id", "FaturaUpdateTransaction", Middle, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), computerName);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 {
                     TransactionLogs = new List<ralsarel_tbl_user_log>();
                     ralsarel_tbl_user_log log = new ralsarel_tbl_user_log();
-                    log.aciklama = string.Format("Yetki güncelleme - {0}", ktSelRes.SelectedByIdItem as ralsarel_tbl_kullanici_tipleri);
+                    log.aciklama = string.Format("Yetki güncelleme - {0}", (ktSelRes.SelectedByIdItem as ralsarel_tbl_kullanici_tipleri).isim);
                     log.log_date = DateTime.Now;
                     log.log_time = DateTime.Now;
                     log.operation_type = 44;

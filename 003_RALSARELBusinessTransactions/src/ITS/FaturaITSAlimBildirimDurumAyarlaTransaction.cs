@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 // With a null request both parameters become null and the database function
                 // receives nulls rather than this code rejecting the request.
                 prm.AddNewParameter("_fatura_id_list", request?.FaturaIdList);
-                prm.AddNewParameter("_alim_bildirim_durum", request?.FaturaDurumList);
+                prm.AddNewParameterSpecialType("_alim_bildirim_durum", request?.FaturaDurumList, RALSAREL.Data.DBExecuter.DBHelpers.SpecialTypes.Boolean);
                 cmdExecuter.ExecuteSpNonReader("fun_fatura_alim_bildirim_durum_ayarla", prm);
                 
             }

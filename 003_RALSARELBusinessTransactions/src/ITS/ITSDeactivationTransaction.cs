@@ -214,9 +214,7 @@ namespace RALSAREL.Business.Transactions.ITS
             try
             {
                 TransactionLogs = new List<ralsarel_tbl_user_log>();
-                // The status is an int, so its text is "0", never "00000"; as written, this filter
-                // matches no code.
-                var succeededCodes = _logItem.Where(x => x.karekod_durum.ToString().Equals("00000")).ToList();
+                var succeededCodes = _logItem.Where(x => x.karekod_durum == 0).ToList();
                 var des = new StringBuilder();
                 foreach (var code in succeededCodes)
                 {

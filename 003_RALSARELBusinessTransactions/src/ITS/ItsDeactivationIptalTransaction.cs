@@ -208,9 +208,7 @@ namespace RALSAREL.Business.Transactions.ITS
             try
             {
                 TransactionLogs = new List<ralsarel_tbl_user_log>();
-                // karekod_durum is an int, so its ToString never has leading zeros and this
-                // comparison to "00000" never matches; the log text then lists no codes.
-                var itsGetDurumDogrulaList = _logItem.Where(x => x.karekod_durum.ToString().Equals("00000")).ToList();
+                var itsGetDurumDogrulaList = _logItem.Where(x => x.karekod_durum == 0).ToList();
                 var qrCodeStr = new StringBuilder();
 
                 foreach (var item in itsGetDurumDogrulaList)

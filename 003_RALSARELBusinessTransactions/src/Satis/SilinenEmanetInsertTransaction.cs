@@ -107,7 +107,7 @@ namespace RALSAREL.Business.Transactions.Satis
             var transaction = new ProductEnvanterBirimMaliyetSelectTransaction();
             var req = new ObjectSelectByIdRequest { id = urunId };
             var result = transaction.ExecuteTransaction(req) as ObjectSelectByIdResponse;
-            if (result != null && result.IsTransactionSuccess)
+            if (result != null && result.IsTransactionSuccess && result.SelectedByIdItem != null)
             {
                 return result.SelectedByIdItem as ralsarel_rpt_envanter_takip;
             }

@@ -17,6 +17,7 @@ namespace RALSAREL.Business.Transactions.Settings
             try
             {
                 commandExecuter.ExecuteSpReader("fun_sys_backup_auto_completed");
+                response.IsTransactionSuccess = true;
             }
             catch (Exception e)
             {

@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Users
                             Aciklama = dr.Field<String>("islem_aciklama"),
                             Bakiye = dr.Field<decimal>("bakiye"),
                             IslemTutar = dr.Field<decimal>("islem_tutar"),
-                            IslemTipi = (RALSAREL.Common.Constants.Enums.ProjectEnums.PersonelCariHareketTipi)dr.Field<int>("islem_tutar")
+                            IslemTipi = (RALSAREL.Common.Constants.Enums.ProjectEnums.PersonelCariHareketTipi)dr.Field<int>("islem_tipi")
                         });
                     }
                 }

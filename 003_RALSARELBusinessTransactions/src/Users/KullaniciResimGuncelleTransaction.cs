@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Users
             {
                 #region Parameter Settings
                 ParameterBag paramBag = new ParameterBag();
-                paramBag.AddNewParameter("_id", 6);
+                paramBag.AddNewParameter("_id", request.KullaniciId);
                 paramBag.AddNewParameter("_resim", request.Base64Image);
                
                 #endregion

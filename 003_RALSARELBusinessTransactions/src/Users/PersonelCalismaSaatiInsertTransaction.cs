@@ -23,7 +23,7 @@ namespace RALSAREL.Business.Transactions.Users
                 bag.AddNewParameter("_baslangic_saati", request.CalismaSaatiBilgi.Select(x => x.baslangic_saati).ToList());
                 bag.AddNewParameter("_bitis_saati", request.CalismaSaatiBilgi.Select(x => x.bitis_saati).ToList());
                 bag.AddNewParameter("_guncelleme_tarih", request.CalismaSaatiBilgi.Select(x => x.guncelleme_tarih).ToList());
-                bag.AddNewParameter("_aktif", request.CalismaSaatiBilgi.Select(x => x.aktif).ToList());
+                bag.AddNewParameterSpecialType("_aktif", request.CalismaSaatiBilgi.Select(x => x.aktif).ToList(), RALSAREL.Data.DBExecuter.DBHelpers.SpecialTypes.Boolean);
 
                 executer.ExecuteSpNonReader("fun_personel_calisma_saati_list_insert", bag);
                 response.IsTransactionSuccess = true;

@@ -11,43 +11,43 @@ namespace RALSAREL.Entegration.EfaturaEDM.EDMWebService
     [XmlSerializerFormat(SupportFaults = true)]
     public interface EFaturaEDMPort
     {
-        [OperationContract(Action = "Login", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "Login", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "Login", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "Login", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         LoginResponse Login(LoginRequest LoginRequest);
 
-        [OperationContract(Action = "SendInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "SendInvoice", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "SendInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "SendInvoice", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         SendInvoiceResponse SendInvoice(SendInvoiceRequest SendInvoiceRequest);
 
-        [OperationContract(Action = "LoadInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "LoadInvoice", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "LoadInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "LoadInvoice", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         LoadInvoiceResponse LoadInvoice(LoadInvoiceRequest LoadInvoiceRequest);
 
-        [OperationContract(Action = "CancelInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CancelInvoice", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "CancelInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CancelInvoice", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         CancelInvoiceResponse CancelInvoice(CancelInvoiceRequest CancelInvoiceRequest);
 
-        [OperationContract(Action = "CheckUser", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CheckUser", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "CheckUser", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CheckUser", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         [return: XmlArray("CheckUserResponse"), XmlArrayItem("USER")]
         GIBUSER[] CheckUser(CheckUserRequest CheckUserRequest);
 
-        [OperationContract(Action = "GetInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoice", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "GetInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoice", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         [return: XmlArray("GetInvoiceResponse"), XmlArrayItem("INVOICE")]
         INVOICE[] GetInvoice(GetInvoiceRequest GetInvoiceRequest);
 
-        [OperationContract(Action = "GetEnvelope", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetEnvelope", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "GetEnvelope", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetEnvelope", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         [return: XmlArray("GetEnvelopeResponse"), XmlArrayItem("InvoiceEnvelopeActivityListEntity")]
         InvoiceEnvelopeActivityListEntity[] GetEnvelope(GetEnvelopeRequest GetEnvelopeRequest);
 
-        [OperationContract(Action = "CheckCounter", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CheckCounter", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "CheckCounter", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "CheckCounter", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         CheckCounterResponse CheckCounter(CheckCounterRequest CheckCounterRequest);
 
-        [OperationContract(Action = "GetInvoiceStatus", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoiceStatus", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "GetInvoiceStatus", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoiceStatus", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         GetInvoiceStatusResponse GetInvoiceStatus(GetInvoiceStatusRequest GetInvoiceStatusRequest);
 
-        [OperationContract(Action = "GetInvoiceSerial", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoiceSerial", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "GetInvoiceSerial", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "GetInvoiceSerial", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         GetInvoiceSerialResponse GetInvoiceSerial(GetInvoiceSerialRequest GetInvoiceSerialRequest);
 
-        [OperationContract(Action = "SendInvoiceResponseWithServerSign", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "SendInvoiceResponseWithServerSign", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "SendInvoiceResponseWithServerSign", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "SendInvoiceResponseWithServerSign", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         SendInvoiceResponseWithServerSignResponse SendInvoiceResponseWithServerSign(SendInvoiceResponseWithServerSignRequest SendInvoiceResponseWithServerSignRequest);
 
-        [OperationContract(Action = "MarkInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "MarkInvoice", Name = "REQUEST_ERROR")]
+        [OperationContract(Action = "MarkInvoice", ReplyAction = "*"), FaultContract(typeof(REQUEST_ERRORType), Action = "MarkInvoice", Name = "REQUEST_ERROR"), XmlSerializerFormat(SupportFaults = true)]
         MarkInvoiceResponse MarkInvoice(MarkInvoiceRequest MarkInvoiceRequest);
     }
 
@@ -92,10 +92,11 @@ namespace RALSAREL.Entegration.EfaturaEDM.EDMWebService
         public string COMPRESSED { get; set; }
     }
 
+    [System.Runtime.Serialization.DataContract(Name = "REQUEST_ERROR", Namespace = "http://tempuri.org/")]
     public class REQUEST_ERRORType
     {
-        public int ERROR_CODE { get; set; }
-        public string ERROR_LONG_DES { get; set; }
+        [System.Runtime.Serialization.DataMember] public int ERROR_CODE { get; set; }
+        [System.Runtime.Serialization.DataMember] public string ERROR_LONG_DES { get; set; }
     }
 
     public class REQUEST_RETURNType

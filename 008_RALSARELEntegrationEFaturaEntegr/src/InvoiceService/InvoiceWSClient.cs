@@ -11,39 +11,39 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.InvoiceService
     [XmlSerializerFormat(SupportFaults = true)]
     public interface InvoiceWS
     {
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse[] sendInvoice([XmlElement(Form = XmlSchemaForm.Unqualified)] InputDocument[] inputDocumentList);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse[] updateInvoice([XmlElement(Form = XmlSchemaForm.Unqualified)] InputDocument[] inputDocumentList);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse cancelInvoice([XmlElement(Form = XmlSchemaForm.Unqualified)] string invoiceUuid);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         UserQueryResponse getCustomerGBList();
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         CreditInfo getCustomerCreditCount([XmlElement(Form = XmlSchemaForm.Unqualified)] string vkn_tckn);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse setDocumentFlag([XmlElement(Form = XmlSchemaForm.Unqualified)] flagSetter flagSetter);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse sendAppResponse([XmlElement(Form = XmlSchemaForm.Unqualified)] string documentUUID, [XmlElement(Form = XmlSchemaForm.Unqualified)] string responseCode, [XmlElement(Form = XmlSchemaForm.Unqualified)] string explanation);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         EntResponse GetDraftDocumentPreview([XmlElement(Form = XmlSchemaForm.Unqualified)] string xmlContent, [XmlElement(Form = XmlSchemaForm.Unqualified)] string previewType, [XmlElement(Form = XmlSchemaForm.Unqualified)] bool addDraftWatermark);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse getPrefixList();
     }

@@ -11,39 +11,39 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.QueryDocumentService
     [XmlSerializerFormat(SupportFaults = true)]
     public interface QueryDocumentWS
     {
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         UserQueryResponse QueryUsers([XmlElement(Form = XmlSchemaForm.Unqualified)] string startDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string finishDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string vkn_tckn);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         UserQueryResponse GetPKList([XmlElement(Form = XmlSchemaForm.Unqualified)] string vkn_tckn);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse GetLastInvoiceIdAndDate([XmlElement(Form = XmlSchemaForm.Unqualified)] string sourceId, [XmlElement(Form = XmlSchemaForm.Unqualified)] string[] documentIdPrefix);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryInboxDocument([XmlElement(Form = XmlSchemaForm.Unqualified)] string paramType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string parameter, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryOutboxDocument([XmlElement(Form = XmlSchemaForm.Unqualified)] string paramType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string parameter, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryInboxDocumentsWithDocumentDate([XmlElement(Form = XmlSchemaForm.Unqualified)] string startDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string endDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string documentType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string queried, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML, [XmlElement(Form = XmlSchemaForm.Unqualified)] string takenFromEntegrator, [XmlElement(Form = XmlSchemaForm.Unqualified)] string minRecordId);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryInboxDocumentsWithReceivedDate([XmlElement(Form = XmlSchemaForm.Unqualified)] string startDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string endDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string documentType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string queried, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML, [XmlElement(Form = XmlSchemaForm.Unqualified)] string takenFromEntegrator, [XmlElement(Form = XmlSchemaForm.Unqualified)] string minRecordId);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryOutboxDocumentsWithDocumentDate([XmlElement(Form = XmlSchemaForm.Unqualified)] string startDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string endDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string documentType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string queried, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML, [XmlElement(Form = XmlSchemaForm.Unqualified)] string minRecordId);
 
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         DocumentQueryResponse QueryOutboxDocumentsWithReceivedDate([XmlElement(Form = XmlSchemaForm.Unqualified)] string startDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string endDate, [XmlElement(Form = XmlSchemaForm.Unqualified)] string documentType, [XmlElement(Form = XmlSchemaForm.Unqualified)] string queried, [XmlElement(Form = XmlSchemaForm.Unqualified)] string withXML, [XmlElement(Form = XmlSchemaForm.Unqualified)] string minRecordId);
     }

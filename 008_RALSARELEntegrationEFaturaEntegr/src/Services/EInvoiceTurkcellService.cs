@@ -472,9 +472,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             GidenEFaturaGetStatusResponse response = new GidenEFaturaGetStatusResponse();
             if (eFaturaTuru.Equals(EFaturaTuru.EFATURA))
             {
-                // Both the outgoing and incoming directions query the outgoing status endpoint.
-                // The incoming endpoint is reached only for other directions such as HEPSI.
-                if (eFaturaYonu.Equals(EFaturaYonu.GIDEN) || eFaturaYonu.Equals(EFaturaYonu.GELEN))
+                // Only the outgoing direction queries the outgoing status endpoint; incoming and
+                // other directions such as HEPSI query the incoming one.
+                if (eFaturaYonu.Equals(EFaturaYonu.GIDEN))
                 {
                     response = TurkcellRestService.GidenEFaturaGetStatus(UUID);
                 }

@@ -11,7 +11,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.UserService
     [XmlSerializerFormat(SupportFaults = true)]
     public interface UserServiceWS
     {
-        [OperationContract(Action = "", ReplyAction = "*")]
+        [OperationContract(Action = "", ReplyAction = "*"), XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "return")]
         musteriDto musteriGetir([XmlElement(Form = XmlSchemaForm.Unqualified)] string vknTckn);
     }

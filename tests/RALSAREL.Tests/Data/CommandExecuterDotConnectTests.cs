@@ -116,14 +116,14 @@ namespace RALSAREL.Tests.Data
             // Text command: reported in the ResultBag, or thrown as PsqlException when asked.
             var result = executer.ExecuteReaderCommand("select * from " + table + "_yok", false);
             Assert.False(result.IsValid);
-            Assert.Contains("42P01", result.ErrorMessage); // undefined_table
+            Assert.Contains(table + "_yok", result.ErrorMessage); // the server's text: relation ... does not exist
             var thrown = Assert.Throws<PsqlException>(() => executer.ExecuteCommandNonReader("insert into " + table + " (ad) values (null)", true));
-            Assert.StartsWith("23502", thrown.InnerException.Message); // not_null_violation
+            Assert.Equal("23502", ((Devart.Data.PostgreSql.PgSqlException)thrown.InnerException).Code); // not_null_violation
 
             // Stored function: a plain Exception with the server's message in Source and HelpLink.
             var spError = Assert.Throws<Exception>(() => executer.ExecuteSpReader(function + "_yok", new ParameterBag()));
             Assert.StartsWith("There is an error while connection open or execute operation.", spError.Source);
-            Assert.StartsWith("42883", spError.HelpLink); // undefined_function
+            Assert.Contains(function + "_yok", spError.HelpLink); // the server's text: function ... does not exist
         }
     }
 }

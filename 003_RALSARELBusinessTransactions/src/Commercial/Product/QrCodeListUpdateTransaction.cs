@@ -24,10 +24,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             ICommandExecuter executer = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(isRewriteable: true);
             try
             {
-                var @params = RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(_item);
-                // The reader result is not inspected, so success means only that no exception was
-                // thrown.
-                var result = executer.ExecuteSpReader("fun_qr_kod_update", @params);
+                // One call a QR code of the list, with its row's columns. The reader result is not
+                // inspected, so success means only that no exception was thrown.
+                foreach (var qrKod in _item)
+                    executer.ExecuteSpReader("fun_qr_kod_update", RALSAREL.Common.Helpers.ParameterHelper.UpdateParametersBuilder.Build(qrKod));
                 response.IsTransactionSuccess = true;
 
             }

@@ -4,6 +4,7 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
+using System.Linq;
 
 namespace RALSAREL.Business.Transactions.Common.Mustahzar
 {
@@ -27,8 +28,8 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
                 if (result.HasValue)
                 {
                     response.IsTransactionSuccess = true;
-                    // Each row is mapped to a single string.
-                    response.Barkodlar = MappingHelper.MapMultipleObjectToArray<string>(result.FirstTable);
+                    // Each row gives one barcode, its first column.
+                    response.Barkodlar = result.FirstTable.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
                 }
             }
             catch (Exception)

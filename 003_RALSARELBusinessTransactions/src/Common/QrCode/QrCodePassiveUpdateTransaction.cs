@@ -262,8 +262,8 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
             }
         }
         /// <summary>
-        /// Reads the product's latest inventory row with unit cost; on failure it returns an empty
-        /// record, so all totals start from zero.
+        /// Reads the product's latest inventory row with unit cost; on failure or when the product has
+        /// no row it returns an empty record, so all totals start from zero.
         /// </summary>
         private ralsarel_rpt_envanter_takip GetEnvanterTakip(int urunId)
         {
@@ -273,7 +273,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                 id = urunId
             };
             RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse response = transaction.ExecuteTransaction(request) as RALSAREL.Common.BusinessMessages.CommonMessages.ObjectSelectByIdResponse;
-            if (response != null && response.IsTransactionSuccess)
+            if (response != null && response.IsTransactionSuccess && response.SelectedByIdItem != null)
             {
                 return response.SelectedByIdItem as ralsarel_rpt_envanter_takip;
             }

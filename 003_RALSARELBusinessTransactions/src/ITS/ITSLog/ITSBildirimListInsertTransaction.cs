@@ -29,7 +29,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
                 parameters.AddNewParameterSpecialType("_global_ticaret_numarasi_list", myRequest.barkodList, SpecialTypes.Varchar);
                 parameters.AddNewParameterSpecialType("_seri_numarasi_list", myRequest.seriNoList, SpecialTypes.Varchar);
                 parameters.AddNewParameterSpecialType("_durum_list", myRequest.durumList, SpecialTypes.Varchar);
-                parameters.AddNewParameterSpecialType("_succeed_list", myRequest.succeedList, SpecialTypes.Int);
+                parameters.AddNewParameterSpecialType("_succeed_list", myRequest.succeedList, SpecialTypes.Boolean);
                 parameters.AddNewParameter("_bildirim_tipi", myRequest.bildirimTipi);
                 parameters.AddNewParameter("_bildirim_tarih", myRequest.bildirimTarihi);
                 parameters.AddNewParameter("_bildirim_tr_no", myRequest.bildirim_tr_no);
@@ -38,7 +38,7 @@ namespace RALSAREL.Business.Transactions.ITS.ITSLog
                 parameters.AddNewParameter("_satis_id_list", myRequest.satisIdList);
                 parameters.AddNewParameter("_eczane_kodu", myRequest.eczaneKodu);
                 parameters.AddNewParameterSpecialType("_parti_numarasi_list", myRequest.partiNoList, SpecialTypes.Varchar);
-                parameters.AddNewParameterSpecialType("_manuel_bildirim_list", myRequest.manuelBildirimList, SpecialTypes.Int);
+                parameters.AddNewParameterSpecialType("_manuel_bildirim_list", myRequest.manuelBildirimList, SpecialTypes.Boolean);
                 parameters.AddNewParameter("_hasta_tckn", myRequest.hastaTckn);
 
 

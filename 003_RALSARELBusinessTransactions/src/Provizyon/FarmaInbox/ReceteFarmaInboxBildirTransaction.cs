@@ -176,7 +176,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                                         break;
                                 }
 
-                                string linkReceteData = $"http://tevzi2.teb.org.tr/recete_yaz.php?rid={response.ReceteId}&roda={EczaneAyarlari.Ayarlar.oda_no}";
+                                string linkReceteData = $"{System.Configuration.ConfigurationManager.AppSettings["FarmaInboxTevziLinki"] ?? "http://tevzi2.teb.org.tr/"}recete_yaz.php?rid={response.ReceteId}&roda={EczaneAyarlari.Ayarlar.oda_no}";
                                 string receteBilgisi;
                                 // Failing to fetch the prescription text never aborts the
                                 // transaction; a fixed error text is stored in its place.

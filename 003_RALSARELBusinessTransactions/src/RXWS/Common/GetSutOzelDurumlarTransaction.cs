@@ -66,7 +66,8 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
                 }
 
                 // Results build up in the shared static list across calls, which is what
-                // InitSutOzelDurumlarTransaction later reads.
+                // InitSutOzelDurumlarTransaction later reads; the first call starts it.
+                SutOzelDurumUrunler.OzelUrunList = SutOzelDurumUrunler.OzelUrunList ?? new List<ml_sonuc>();
                 SutOzelDurumUrunler.OzelUrunList.AddRange(response.OzelUrunList ?? new List<ml_sonuc>());
                 // Distinct uses ml_sonuc's own equality, so entries drop out as duplicates only if
                 // that type defines it.

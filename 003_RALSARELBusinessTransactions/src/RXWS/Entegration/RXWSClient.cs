@@ -66,6 +66,15 @@ namespace RALSAREL.Entegration.RXWSEntegration
                 if (ServiceAddress.StartsWith("https", StringComparison.OrdinalIgnoreCase))
                     binding.Security.Mode = BasicHttpSecurityMode.Transport;
                 factory = new ChannelFactory<RXWSPortType>(binding, new EndpointAddress(ServiceAddress));
+                // Mono reads [XmlSerializerFormat] on the operations only: give each the XmlSerializer the contract asks for.
+                foreach (var description in factory.Endpoint.Contract.Operations)
+                {
+                    if (description.Behaviors.Find<System.ServiceModel.Description.XmlSerializerOperationBehavior>() == null)
+                    {
+                        description.Behaviors.Remove<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
+                        description.Behaviors.Add(new System.ServiceModel.Description.XmlSerializerOperationBehavior(description));
+                    }
+                }
             }
 
             var channel = factory.CreateChannel();
@@ -79,6 +88,8 @@ namespace RALSAREL.Entegration.RXWSEntegration
             catch
             {
                 client.Abort();
+                // Under Mono an aborted channel closes its factory: the next call opens a new one.
+                factory = null;
                 throw;
             }
         }

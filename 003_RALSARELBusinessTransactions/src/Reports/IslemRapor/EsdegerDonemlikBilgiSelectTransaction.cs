@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Raporlar.IslemRaporlari;
 using RALSAREL.Common.Helpers;
@@ -26,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Reports.IslemRapor
                 // Dates are passed as received, without the min/max fixers other reports use.
                 PBag.AddNewParameter("_start_date", RequestMsg.StartDate);
                 PBag.AddNewParameter("_end_date", RequestMsg.EndDate);
-                PBag.AddNewParameter("_urun_id_list", RequestMsg.UrunListesi);
+                PBag.AddNewParameter("_urun_id_list", RequestMsg.UrunListesi?.Select(x => x.urun_id).ToList());
                 PBag.AddNewParameter("_esgrup_list", RequestMsg.EsGrupList);
                 var RBag = DbExecuter.ExecuteSpReader("rpt_fun_esdeger_donemlik_bilgi", PBag);
 

@@ -81,6 +81,7 @@ END $$;
                 // The rows mapped below are read from FirstTable as kaldirilamayan_qr_kod records,
                 // so the column names of the temp table must match that type.
                 ResultBag commandResult = cmd.ExecuteReaderCommand(updateCommands, true);
+                result.IsTransactionSuccess = true;
                 if (commandResult.HasValue)
                 {
                     List<kaldirilamayan_qr_kod> kaldirilamayacaklar =

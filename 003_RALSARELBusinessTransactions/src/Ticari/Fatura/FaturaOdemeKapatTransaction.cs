@@ -26,6 +26,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura {
                 }
                 parameterBag.AddNewParameter("_fatura_id_list", faturaIds, false);
                 cmd.ExecuteSpNonReader("fun_fatura_borc_kapat", parameterBag);
+                response.IsTransactionSuccess = true;
 
             }
             catch (Exception ex) {

@@ -71,7 +71,7 @@ BEGIN
 PERFORM fun_qr_code_delete(array(SELECT qr_code_id FROM kaldirilamayan_qr_kodlar WHERE qr_hata_durum <> 0),array(SELECT fatura_id FROM kaldirilamayan_qr_kodlar WHERE qr_hata_durum <> 0));
 END$$;
 SELECT * FROM kaldirilamayan_qr_kodlar";
-                    var result = commandExecuter.ExecuteReaderCommand(query);
+                    var result = commandExecuter.ExecuteReaderCommand(query, true);
                     if (result.HasValue)
                     {
                         var qrList = MappingHelper.MapMultipleObject<kaldirilamayan_qr_kod>(result.FirstTable);

@@ -106,7 +106,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
 									"SELECT * FROM fatura_kalem_id_list";
 
 
-					var dataTable = commandExecuter.ExecuteReaderCommand(commandText);
+					var dataTable = commandExecuter.ExecuteReaderCommand(commandText, true);
 
 					// The item ids must be written back into the request before FaturaListesi is
 					// copied into the response.

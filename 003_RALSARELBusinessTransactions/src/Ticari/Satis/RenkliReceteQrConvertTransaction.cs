@@ -44,7 +44,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             catch (System.Exception ex)
             {
                 response.IsTransactionSuccess = false;
-                Logger.Error("[RenkliReceteQrConvertTransaction] Karekodların sistemde olup olmadığı kontrol edilirken bir hata ile karşılaşıldı. ex: {0}", ex);
+                Logger?.Error("[RenkliReceteQrConvertTransaction] Karekodların sistemde olup olmadığı kontrol edilirken bir hata ile karşılaşıldı. ex: {0}", ex);
             }
             return response;
         }

@@ -256,7 +256,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 query = CommandBuilderHelper.GenerateSatisFaturaInsertSql(cRequest, cariAlacakBilgi);
                 // Each returned row holds: id, table type (0 invoice, 1 line, 2 prescription),
                 // product id and quantity.
-                foreach (DataRow dr in _iExecuter.ExecuteReaderCommand(query).ResultTable.Tables[0].Rows)
+                foreach (DataRow dr in _iExecuter.ExecuteReaderCommand(query, true).ResultTable.Tables[0].Rows)
                 {
                     int.TryParse(dr[0].ToString(), out int returnId);
                     int.TryParse(dr[1].ToString(), out int tableType);

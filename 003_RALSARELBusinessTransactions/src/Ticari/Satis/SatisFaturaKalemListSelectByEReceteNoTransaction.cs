@@ -71,7 +71,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 resp.HasErrorMessage = true;
                 resp.IsTransactionSuccess = false;
                 resp.ErrorMessageText = ex.Message;
-                Logger.Error("[SatisFaturaKalemListSelectByEReceteNoTransaction]: erecete_no({0}) ve recete_no({1}) bilgisine göre satış bilgileri getirilirken bir hata ile karşılaşıldı:{2}", req.EReceteNoList[0], req.EReceteNoList[1], ex);
+                Logger?.Error("[SatisFaturaKalemListSelectByEReceteNoTransaction]: erecete_no({0}) ve recete_no({1}) bilgisine göre satış bilgileri getirilirken bir hata ile karşılaşıldı:{2}", req.EReceteNoList[0], req.EReceteNoList[1], ex);
             }
 
             return resp;

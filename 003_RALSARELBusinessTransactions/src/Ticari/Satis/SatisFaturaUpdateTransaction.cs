@@ -159,7 +159,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     {
                         parameterBagCheck.ParameterSet[0].ParameterValue = SatisFaturaUpdateRequest.SatisRecete.erecete_no;
                         resultBagCheck = commandExecuter.ExecuteSpReader("fun_medula_fatura_check", parameterBagCheck);
-                        Logger.Info("[UpdateTransaction] Özel Sigorta: İşlem numarasına(recete_no:{0}) numarasına göre kayıt bulunamadığı için provizyon numarasına(erecete_no:{1}) göre işlem yapıldı.", SatisFaturaUpdateRequest.SatisRecete.islem_no, SatisFaturaUpdateRequest.SatisRecete.erecete_no);
+                        Logger?.Info("[UpdateTransaction] Özel Sigorta: İşlem numarasına(recete_no:{0}) numarasına göre kayıt bulunamadığı için provizyon numarasına(erecete_no:{1}) göre işlem yapıldı.", SatisFaturaUpdateRequest.SatisRecete.islem_no, SatisFaturaUpdateRequest.SatisRecete.erecete_no);
                     }
                     
                     if (resultBagCheck.HasValue)
@@ -185,7 +185,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         else
                         {
                             string logMessage = $"-----StackTrace \n{Environment.StackTrace}\n-----Request Nesnesi\n{SerializeRequestForLog(SatisFaturaUpdateRequest)}\n------";
-                            Logger.Error(logMessage);
+                            Logger?.Error(logMessage);
                         }
                     }
                     
@@ -202,7 +202,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 else
                 {
                     string logMessage = $"-----StackTrace \n{Environment.StackTrace}\n-----Request Nesnesi\n{SerializeRequestForLog(SatisFaturaUpdateRequest)}\n------";
-                    Logger.Error(logMessage);
+                    Logger?.Error(logMessage);
                     ResponseMessage.HasErrorMessage = true;
                     ResponseMessage.ErrorMessageText = "Satış kaydı sırasında bir problem oluştu ve satış kaydedilemedi. Satış işlemini tekrar gerçekleştiriniz ve problemin incelenmesi için lütfen teknik destek ekibine hatayı bildiriniz. \nHata kodu #SIDH0002";
                     ResponseMessage.IsTransactionSuccess = false;
@@ -251,7 +251,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                             if (id == -100 && ic2 == -100)
                             {
                                 string logMessage = $"-----StackTrace \n{Environment.StackTrace}\n-----Request Nesnesi\n{SerializeRequestForLog(SatisFaturaUpdateRequest)}\n------Uretilmis Sorgu\n{updateQuery}";
-                                Logger.Error(logMessage);
+                                Logger?.Error(logMessage);
                                 ResponseMessage.HasErrorMessage = true;
                                 ResponseMessage.ErrorMessageText = "Satış işleminde cari hareket problemi oluşmuştur. \nLütfen destek ekibi ile iletişime geçiniz.";
                             }
@@ -296,11 +296,11 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 ResponseMessage.IsTransactionSuccess = false;
                 ResponseMessage.ErrorMessageText = psqlEx.Message;
-                Logger.Error("Satış fatura güncellenirken veritabanı hatası oluştu. PSQL loglarına bakınız.", psqlEx);
+                Logger?.Error("Satış fatura güncellenirken veritabanı hatası oluştu. PSQL loglarına bakınız.", psqlEx);
             }
             catch (Exception exception)
             {
-                Logger.Error("Satış fatura güncellenirken hata oluştu.", exception);
+                Logger?.Error("Satış fatura güncellenirken hata oluştu.", exception);
                 ResponseMessage.IsTransactionSuccess = false;
             }
 

@@ -62,7 +62,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 Response.IsTransactionSuccess = false;
                 Response.ErrorMessageText = iEx.Message;
-                Logger.Error("[SatisQrKodControlTransaction] Uygun olmayan karekodlar sorgulanırken bir hata ile karşılaşıldı:",iEx);
+                Logger?.Error("[SatisQrKodControlTransaction] Uygun olmayan karekodlar sorgulanırken bir hata ile karşılaşıldı:",iEx);
             }
             
             return Response;

@@ -8,7 +8,8 @@ namespace RALSAREL.Common.TransactionHelper.BaseHelpers
 {
     /// <summary>
     /// Runs a business transaction of type T for the screens and integrations: first the
-    /// permission pre-check of BaseBusinessTransaction, then the transaction itself.
+    /// permission pre-check of BaseBusinessTransaction, then the transaction itself, then its
+    /// post-operations (the user log).
     /// </summary>
     public static class TransactionHelper
     {
@@ -64,7 +65,7 @@ namespace RALSAREL.Common.TransactionHelper.BaseHelpers
         private static BaseBusinessResponse Run(BaseBusinessTransaction transaction, BaseBusinessRequest transactionRequest)
         {
             var pre = BaseBusinessTransaction.ExecutePreOperations(transactionRequest, transaction);
-            if (!pre.TransactionAvailable)
+            if (pre != null && !pre.TransactionAvailable)
             {
                 return new BaseBusinessResponse
                 {
@@ -73,7 +74,16 @@ namespace RALSAREL.Common.TransactionHelper.BaseHelpers
                     ErrorMessageText = pre.ErrorMessage
                 };
             }
-            return transaction.ExecuteTransaction(transactionRequest);
+            var response = transaction.ExecuteTransaction(transactionRequest);
+            // Like SaveLogMessage, a failure while writing the log never fails the transaction.
+            try
+            {
+                BaseBusinessTransaction.ExecutePostOperations(transactionRequest, transaction, response);
+            }
+            catch
+            {
+            }
+            return response;
         }
     }
 }

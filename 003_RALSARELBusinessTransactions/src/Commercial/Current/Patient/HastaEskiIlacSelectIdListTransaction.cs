@@ -33,9 +33,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
             if (resultBag.HasValue)
             {
                _response.IsTransactionSuccess = true;
-               // Each row is mapped to an int, so the first table is expected to hold a single id
-               // column.
-               _response.IlacIdList = MappingHelper.MapMultipleObjectToArray<int>(resultBag.FirstTable).ToList();
+               // The first table holds a single id column; each row's first value is the id.
+               _response.IlacIdList = resultBag.FirstTable.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
             }
          }
          catch (Exception)

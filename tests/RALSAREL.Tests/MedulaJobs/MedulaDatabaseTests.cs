@@ -1,0 +1,228 @@
+using Npgsql;
+using RALSAREL.Business.Transactions.Medula;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.BusinessMessages.MedulaObjects;
+using RALSAREL.Common.BusinessMessages.Ticari.Satis;
+using RALSAREL.Common.Objects.BusinessMessages.MedulaObjects;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.DataBaseTypes.CustomTypes;
+using RALSAREL.Common.TransactionHelper.BaseHelpers;
+using RALSAREL.Entegration.Medula.Parser.Client;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace RALSAREL.Tests.MedulaJobs
+{
+    /// <summary>
+    /// The part 003 Medula transactions on the database, as the Medula screens call them.
+    /// </summary>
+    public class MedulaDatabaseTests
+    {
+        static int _sayac;
+
+        public MedulaDatabaseTests()
+        {
+            TestSupport.ConnectDatabase();
+        }
+
+        static string Benzersiz(string onEk)
+        {
+            return onEk + DateTime.Now.ToString("HHmmssfff") + (++_sayac);
+        }
+
+        internal static object Sql(string sql, params object[] degerler)
+        {
+            using (var baglanti = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
+            {
+                baglanti.Open();
+                var komut = new NpgsqlCommand(sql, baglanti);
+                for (int i = 0; i < degerler.Length; i++)
+                {
+                    komut.Parameters.AddWithValue("p" + i, degerler[i]);
+                }
+                return komut.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// A prescription stored as a sale: patient, product, invoice, prescription and one line.
+        /// </summary>
+        static int SatisEkle(string receteNo, string barkod)
+        {
+            int hastaId = Convert.ToInt32(Sql("insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi, borc_bakiye) values (@p0, 'MJ', @p1, 15) returning id", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0'), receteNo));
+            int urunId = Convert.ToInt32(Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, atc) values (@p0, @p1, 'N02BE01') returning urun_id", barkod, "MJ URUN " + barkod));
+            int faturaId = Convert.ToInt32(Sql("insert into ralsarel_tbl_satis_fatura (islem_tipi, cari_id, hasta_id, receteli, medulali) values (4, @p0, @p0, true, true) returning id", hastaId));
+            Sql("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, islem_no, erecete_no, medula_fatura_tipi, recete_tarihi, ilac_alim_tarihi, islem_tarihi) values (@p0, @p1, @p2, @p3, 'A Grubu', '2024-03-12', '2024-03-13', '2024-03-13')",
+                faturaId, hastaId, receteNo, "E" + receteNo);
+            Sql("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, yazilan_adet, verilen_adet, doz, doz_miktar) values (@p0, @p1, 1, 1, 2, 1.5)", faturaId, urunId);
+            return faturaId;
+        }
+
+        [Fact]
+        public void APrescriptionThatCouldNotBeTakenIsKeptUpdatedAndDeleted()
+        {
+            string receteNo = Benzersiz("MJN");
+            TransactionHelper.Execute<MedulaAktarilayanReceteInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_aktarilamayan_recete { user_id = 7, recete_no = receteNo, tekrar_sayisi = 1, aktarim_deneme_tarihi = DateTime.Now } });
+
+            Func<List<ralsarel_tbl_medula_aktarilamayan_recete>> oku = () => (TransactionHelper.Execute<MedulaAktarilayanReceteSelectByReceteNumarasiTransaction>(
+                new MedulaAktarilmayanReceteSelectByUserIdRequest { ReceteNo = receteNo }) as MedulaAktarilmayanReceteSelectByUserIdResponse).ReceteList;
+            var kayit = Assert.Single(oku());
+            Assert.Equal(1, kayit.tekrar_sayisi);
+            Assert.Contains((TransactionHelper.Execute<MedulaAktarilayanReceteSelectByUserIdTransaction>(new MedulaAktarilmayanReceteSelectByUserIdRequest { UserId = 7 }) as MedulaAktarilmayanReceteSelectByUserIdResponse).ReceteList, r => r.recete_no == receteNo);
+
+            kayit.tekrar_sayisi = 2;
+            TransactionHelper.Execute<MedulaAktarilayanReceteUpdeteTransaction>(new ObjectUpdateRequest { UpdateItem = kayit });
+            Assert.Equal(2, Assert.Single(oku()).tekrar_sayisi);
+
+            // The same number again updates its row instead of adding one.
+            TransactionHelper.Execute<MedulaAktarilayanReceteInsertUpdateTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_aktarilamayan_recete { user_id = 7, recete_no = receteNo, tekrar_sayisi = 3, aktarim_deneme_tarihi = DateTime.Now } });
+            Assert.Equal(3, Assert.Single(oku()).tekrar_sayisi);
+
+            TransactionHelper.Execute<MedulaAktarilamayanReceteDeleteTransaction>(new ObjectDeleteRequest { DeleteItem = new ralsarel_tbl_medula_aktarilamayan_recete { recete_no = receteNo } });
+            Assert.Empty(oku());
+        }
+
+        [Fact]
+        public void APrescriptionsNoteAndApprovalAreSavedListedAndCancelled()
+        {
+            string receteNo = Benzersiz("MJT");
+            TransactionHelper.Execute<MedulaReceteNotuInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_recete_notu { recete_id = 5, recete_no = receteNo, recete_notu = "ilk not", atanan_kullanici = "admin", islem_tarihi = DateTime.Now } });
+            var notlar = (TransactionHelper.Execute<MedulaReceteNotListSelectByReceteNoTransaction>(new MedulaReceteNotSelectByReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteNotListSelectByReceteNoResponse).ReceteNotListesi;
+            Assert.Equal("ilk not", Assert.Single(notlar).recete_notu);
+
+            var not = notlar[0];
+            not.recete_notu = "kontrol edildi";
+            not.kontrol_edildi = true;
+            Assert.True(TransactionHelper.Execute<MedulaReceteNotuInsertUpdateTransaction>(new ObjectInsertRequest { InsertItem = not }).IsTransactionSuccess);
+            var tek = (TransactionHelper.Execute<MedulaReceteNotSelectByReceteNoTransaction>(new MedulaReceteNotSelectByReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteNotSelectByReceteNoResponse).ReceteNotu;
+            Assert.Equal(not.id, tek.id);
+            Assert.True(tek.kontrol_edildi);
+
+            int kullaniciId = Convert.ToInt32(Sql("select coalesce(min(id), 0) from ralsarel_tbl_kullanicilar"));
+            TransactionHelper.Execute<MedulaReceteOnayInsertTransaction>(new MedulaReceteOnayInsertRequest { ReceteId = 5, ReceteNo = receteNo, KullaniciId = kullaniciId, IslemTarihi = DateTime.Now });
+            Func<ReceteNotOnay> notOnay = () => (TransactionHelper.Execute<MedulaReceteNotOnaySelectByReceteNoTransaction>(new MedulaReceteNotSelectByReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteNotOnaySelectByReceteNoResponse).receteNotOnayBilgisi;
+            Assert.Equal("kontrol edildi", notOnay().recete_notu);
+            Assert.True(notOnay().recete_onayi);
+
+            var onay = Assert.Single((TransactionHelper.Execute<MedulaReceteOnayListesiSelectByReceteNoTransaction>(new MedulaReceteReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteKontroluListSelectByReceteNoResponse).MedulaReceteOnayListesi);
+            Assert.Equal(kullaniciId, onay.kullanici_id);
+            TransactionHelper.Execute<MedulaReceteOnayIptalTarihiUpdateTransaction>(new MedulaReceteOnayIptalInsertRequest { IdList = new List<int> { onay.id }, OnayiIptalEdenKullaniciId = kullaniciId });
+            Assert.False(notOnay().recete_onayi);
+        }
+
+        [Fact]
+        public void AReportNoteIsAddedThenUpdatedUnderItsId()
+        {
+            string raporNo = Benzersiz("R");
+            var not = new ralsarel_tbl_medula_rapor_notu { recete_no = "MJ-RN", rapor_no = raporNo, rapor_notu = "doz raporu", rapor_not_tipi = 2 };
+            TransactionHelper.Execute<MedulaRaporNotuInsertUpdateTransaction>(new ObjectInsertRequest { InsertItem = not });
+            Assert.NotEqual(0, not.id);
+
+            not.rapor_notu = "doz raporu yenilendi";
+            TransactionHelper.Execute<MedulaRaporNotuInsertUpdateTransaction>(new ObjectInsertRequest { InsertItem = not });
+            var notlar = (TransactionHelper.Execute<MedulaRaporNotSelectByRaporNoTransaction>(new MedulaRaporNotSelectByRaporNoRequest { RaporNoList = new List<string> { raporNo } }) as MedulaRaporNotSelectByRaporNoResponse).RaporNotu;
+            Assert.Equal("doz raporu yenilendi", Assert.Single(notlar).rapor_notu);
+        }
+
+        [Fact]
+        public void QrCodesReadForAPrescriptionAreKeptListedAndDeleted()
+        {
+            string receteNo = Benzersiz("MJQ");
+            TransactionHelper.Execute<MedulaQrInsertTransaction>(new MedulaQRInsertRequest
+            {
+                MedulaQrList = new List<ralsarel_tbl_medula_qr>
+                {
+                    new ralsarel_tbl_medula_qr { global_ticaret_numarasi = "08699546090117", seri_numarasi = "S1", parti_numarasi = "P1", miad = new DateTime(2026, 6, 30), recete_no = receteNo },
+                    // Without a prescription number a code is not kept.
+                    new ralsarel_tbl_medula_qr { global_ticaret_numarasi = "08699546090117", seri_numarasi = "S2", parti_numarasi = "P1", miad = new DateTime(2026, 6, 30), recete_no = "" }
+                }
+            });
+
+            var kod = Assert.Single((TransactionHelper.Execute<MedulaQrSelectTransaction>(new MedulaQRSelectRequest { ReceteNo = receteNo }) as MedulaQRSelectResponse).MedulaQrList);
+            Assert.Equal("S1", kod.seri_numarasi);
+            Assert.Contains((TransactionHelper.Execute<MedulaQrSelectAllTransaction>(new ObjectSelectAllRequest()) as ObjectSelectAllResponse).SelectedAllItem.Cast<ralsarel_tbl_medula_qr>(), q => q.id == kod.id);
+
+            TransactionHelper.Execute<MedulaQrDeleteTransaction>(new ObjectDeleteRequest { id = kod.id });
+            Assert.Null((TransactionHelper.Execute<MedulaQrSelectTransaction>(new MedulaQRSelectRequest { ReceteNo = receteNo }) as MedulaQRSelectResponse).MedulaQrList);
+        }
+
+        [Fact]
+        public void ADeletedPrescriptionWaitsUntilItIsMarkedDone()
+        {
+            string receteNo = Benzersiz("MJS");
+            TransactionHelper.Execute<MedulaSilinenReceteInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_silinen_recete { user_id = 3, islem_no = receteNo, silme_deneme_tarihi = DateTime.Now } });
+
+            Func<object> bul = () => (TransactionHelper.Execute<MedulaSilinenReceteSelectByReceteNoTransaction>(new SatisFaturaIdSelectByIslemNoRequest { ReceteNo = receteNo }) as ObjectSelectByIdResponse).SelectedByIdItem;
+            Assert.Equal(receteNo, (bul() as ralsarel_tbl_medula_silinen_recete).islem_no);
+            Assert.Contains((TransactionHelper.Execute<MedulaSilinemeyenReceteSelectAllTransaction>(new ObjectSelectAllRequest()) as ObjectSelectAllResponse).SelectedAllItem.Cast<ralsarel_tbl_medula_silinen_recete>(), s => s.islem_no == receteNo);
+
+            Assert.True(RalsarelMedulaHelper.CheckAndDeletedReceipt(receteNo));
+            Assert.Null(bul());
+        }
+
+        [Fact]
+        public void AStoredPrescriptionIsFoundByItsNumberWithItsState()
+        {
+            string receteNo = Benzersiz("MJK");
+            SatisEkle(receteNo, Benzersiz("86"));
+
+            var uyarilar = (TransactionHelper.Execute<GetFaturaUyariTransaction>(new MedulaFaturaUyariRequest { ReceteNoList = new List<string> { receteNo, "YOK" + receteNo } }) as MedulaFaturaUyariResponse).RenkUyariList;
+            Assert.Equal(new[] { "Reçete Kayıtlı!", "Reçete Kayıtlı Değil!" }, uyarilar.Select(u => u.Uyari));
+            Assert.True(uyarilar[0].ERecete);
+
+            Func<string, bool> aktarildi = no => (TransactionHelper.Execute<MedulaReceteAktarimKontrolTransaction>(new MedulaReceteAktarimKontrolRequest { ReceteNo = no }) as MedulaReceteAktarimKontrolResponse).Result;
+            Assert.True(aktarildi(receteNo));
+            Assert.False(aktarildi("YOK" + receteNo));
+
+            TransactionHelper.Execute<ReceteSeriNoUpdateTransaction>(new ReceteSeriNoRequest { ReceteNo = receteNo, SeriNo = "SR-7" });
+            Assert.Equal("SR-7", (TransactionHelper.Execute<ReceteSeriNoSelectTransaction>(new ReceteSeriNoSelectRequest { ReceteNo = receteNo }) as ReceteSeriNoSelectResponse).SeriNo);
+
+            TransactionHelper.Execute<MedulaReceteKontrolEdildiUpdateTransaction>(new MedulaReceteKontrolEdildiRequest { ReceteNo = receteNo, KontrolEdildi = true });
+            var liste = (TransactionHelper.Execute<GetMedulaReceteListeTransaction>(new MedulaReceteListeRequest { ReceteNoList = new List<string> { receteNo } }) as MedulaReceteListeResponse).ResultList;
+            var kontrol = Assert.Single(liste);
+            Assert.True(kontrol.kontrol_edildi);
+            Assert.Equal("A Grubu", kontrol.fatura_turu);
+            Assert.Equal(15m, kontrol.borc_bakiye);
+
+            var tarihle = (TransactionHelper.Execute<GetMedulaReceteListeTransaction>(new MedulaReceteListeRequest { SatisBaslangicTarihi = new DateTime(2024, 3, 13), SatisBitisTarihi = new DateTime(2024, 3, 13), FaturaTuru = "A Grubu" }) as MedulaReceteListeResponse).ResultList;
+            Assert.Contains(tarihle, r => r.recete_no == receteNo);
+        }
+
+        [Fact]
+        public void AStoredPrescriptionsLinesAndSummaryAreRead()
+        {
+            string receteNo = Benzersiz("MJL");
+            string barkod = Benzersiz("86");
+            int faturaId = SatisEkle(receteNo, barkod);
+
+            var kalem = Assert.Single((TransactionHelper.Execute<GetMedulaReceteKalemlerTransaction>(new ObjectSelectByIdRequest { id = faturaId }) as ObjectSelectAllResponse).SelectedAllItem.Cast<ralsarel_view_medula_recete_kalem>());
+            Assert.Equal(barkod, kalem.urun_barkod);
+            Assert.Equal(2, kalem.doz);
+            Assert.Equal(1.5m, kalem.doz_miktar);
+
+            var ozet = (TransactionHelper.Execute<MedulaReceteOzetSelectTransaction>(new MedulaReceteOzetSelectRequest { ReceteNo = receteNo }) as MedulaReceteOzetSelectResponse).ReceteOzet;
+            Assert.Equal(faturaId, ozet.fatura_id);
+            Assert.Equal("MJ " + receteNo, ozet.hasta_adi_soyadi);
+            var ozetKalem = Assert.Single((TransactionHelper.Execute<MedulaReceteOzetKalemSelectTransaction>(new MedulaReceteOzetKalemSelectRequest { FaturaId = faturaId.ToString() }) as MedulaReceteOzetKalemSelectResponse).ReceteKalemList);
+            Assert.Equal("MJ URUN " + barkod, ozetKalem.urun_adi);
+        }
+
+        [Fact]
+        public void AMedulaDrugNameIsStoredUnderTheProductOfItsBarcode()
+        {
+            string barkod = Benzersiz("86");
+            string ad = "MJ MEDULA ADI " + barkod;
+            Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'MJ TANIM URUNU')", barkod);
+            var istek = new MedulaTanimRequest { BarkodListesi = new List<string> { barkod }, MedulaTanimListesi = new List<string> { ad } };
+
+            Func<List<MedulaTanimBilgi>> olmayanlar = () => (TransactionHelper.Execute<NoExistMedulaTanimSelectTransaction>(istek) as MedulaTanimResponse).medulaTanimBilgiListesi;
+            Assert.Equal(ad, Assert.Single(olmayanlar()).medula_tanim);
+
+            Assert.Equal(barkod, Assert.Single((TransactionHelper.Execute<NoExistMedulaTanimUpdateTransaction>(istek) as MedulaTanimResponse).medulaTanimBilgiListesi).barkod);
+            Assert.Empty(olmayanlar());
+        }
+    }
+}

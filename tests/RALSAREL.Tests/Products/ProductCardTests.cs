@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RALSAREL.Business.Transactions.Commercial.Product;
+using RALSAREL.Business.Transactions.Commercial.Product.Barcode;
+using RALSAREL.Business.Transactions.Common.Mustahzar;
+using RALSAREL.Business.Transactions.Urun;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.Common.Product;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.BusinessMessages.Mustahzar;
+using RALSAREL.Common.Objects.Authentication;
+using RALSAREL.Common.Objects.BusinessMessages.Commercial.Product;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.StaticData;
+using RALSAREL.Common.TransactionHelper.BaseHelpers;
+using Xunit;
+
+namespace RALSAREL.Tests.Products
+{
+    /// <summary>Product cards, their extra barcodes and merging two cards, through the transactions.</summary>
+    public class ProductCardTests
+    {
+        public ProductCardTests()
+        {
+            ProductsSupport.Reset();
+        }
+
+        private static ralsarel_tbl_mustahzar_temel Card(int id)
+        {
+            var response = (ObjectSelectByIdResponse)new MustahzarSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = id });
+            return response.IsTransactionSuccess ? (ralsarel_tbl_mustahzar_temel)response.SelectedByIdItem : null;
+        }
+
+        [Fact]
+        public void ACardIsAddedReadEditedAndDeleted()
+        {
+            var card = new ralsarel_tbl_mustahzar_temel { urun_adi = " i29 krem " + ProductsSupport.Run, urun_barkod = "869" + ProductsSupport.Run + "001", ilac_tipi = 2, eczane_fiyat = 12.5m, stok_miktari = 4 };
+            var inserted = (ObjectInsertResponse)new ProductInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = card });
+            Assert.True(inserted.IsTransactionSuccess);
+            int id = ((ralsarel_tbl_mustahzar_temel)inserted.InsertedItem).urun_id;
+            Assert.True(id > 1000000 && id != 10000000, "a pharmacy card takes an id above the Rx and retail lists: " + id);
+
+            var read = Card(id);
+            Assert.Equal("I29 KREM " + ProductsSupport.Run, read.urun_adi);
+            Assert.Equal("00869" + ProductsSupport.Run + "001", read.urun_barkod);
+            Assert.Equal(12.5m, read.eczane_fiyat);
+
+            read.urun_adi = "i29 krem 2 " + ProductsSupport.Run;
+            read.eczane_fiyat = 14m;
+            read.stok_miktari = 99;
+            var updated = (ProductUpdateResponse)new ProductUpdateTransaction().ExecuteTransaction(new ProductUpdateRequest { UpdateItem = read });
+            Assert.True(updated.IsTransactionSuccess);
+            var edited = Card(id);
+            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, edited.urun_adi);
+            Assert.Equal(14m, edited.eczane_fiyat);
+            Assert.Equal(4, edited.stok_miktari);
+
+            var available = (ProductIsAvailableForDeleteResponse)new ProductIsAvailableForDeleteTransaction().ExecuteTransaction(new ProductIsAvailableForDeleteRequest { productId = id });
+            Assert.True(available.isAvailable);
+            var deleted = new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = edited });
+            Assert.True(deleted.IsTransactionSuccess);
+            Assert.Null(Card(id));
+            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, ProductsSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
+        }
+
+        [Fact]
+        public void AUsedBarcodeIsRefusedAndACardWithMovementsStays()
+        {
+            string barkod = "0869" + ProductsSupport.Run + "0002";
+            ProductsSupport.Product(290101, "I29 SERUM", barkod, stock: 3);
+            ProductsSupport.Movement(290101, 0, 3, 5m, new DateTime(2020, 1, 1));
+
+            var twin = new ralsarel_tbl_mustahzar_temel { urun_adi = "I29 SERUM TWIN", urun_barkod = barkod.TrimStart('0'), ilac_tipi = 2 };
+            Assert.False(new ProductInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = twin }).IsTransactionSuccess);
+            var others = (ObjectSelectAllResponse)new MustahzarSelectByBarkodTransaction().ExecuteTransaction(new ObjectSelectByBarkodRequest { barkod = barkod, id = 0 });
+            Assert.Equal(290101, ((ralsarel_view_mustahzar_static_data)Assert.Single(others.SelectedAllItem)).urun_id);
+            var self = (ObjectSelectAllResponse)new MustahzarSelectByBarkodTransaction().ExecuteTransaction(new ObjectSelectByBarkodRequest { barkod = barkod, id = 290101 });
+            Assert.Null(self.SelectedAllItem);
+
+            var rx = (ProductIsAvailableForDeleteResponse)new ProductIsAvailableForDeleteTransaction().ExecuteTransaction(new ProductIsAvailableForDeleteRequest { productId = 290101 });
+            Assert.False(rx.isAvailable);
+            Assert.Contains("RxMediaPharma", rx.errorText);
+            Assert.False(new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = Card(290101) }).IsTransactionSuccess);
+            Assert.NotNull(Card(290101));
+        }
+
+        [Fact]
+        public void ExtraBarcodesAreAddedListedEditedAndDeleted()
+        {
+            ProductsSupport.Product(290111, "I29 SURUP", "869" + ProductsSupport.Run + "0111");
+            ProductsSupport.Product(290112, "I29 DAMLA", "869" + ProductsSupport.Run + "0112");
+            string ek = "869" + ProductsSupport.Run + "0911";
+
+            var inserted = (ObjectInsertResponse)new EkBarkodInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_ek_barkod { urun_id = 290111, urun_barkod = ek, aktif = true } });
+            Assert.True(inserted.IsTransactionSuccess);
+            int id = ((ralsarel_tbl_ek_barkod)inserted.InsertedItem).id;
+            Assert.True(id > 0);
+
+            var list = (ObjectSelectByIdResponse)new EkBarkodSelectByUrunIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290111 });
+            Assert.Equal(ek, Assert.Single((ralsarel_tbl_ek_barkod[])list.SelectedByIdItem).urun_barkod);
+            var barcodes = (BarkodGetByUrunIdResponse)new BarkodGetByUrunTransaction().ExecuteTransaction(new BarkodGetByUrunIdRequest { urun_id = 290111 });
+            Assert.True(barcodes.IsTransactionSuccess);
+            Assert.Equal(new[] { "869" + ProductsSupport.Run + "0111", ek }, barcodes.Barkodlar);
+            var byExtra = (UrunIdFromBarcodResponse)new UrunIdFromBarcodTransaction().ExecuteTransaction(new UrunIdFromBarcodRequest { Barcod = "0" + ek });
+            Assert.Equal(290111, byExtra.UrunId);
+
+            // The other card's own barcode is not taken as an extra barcode.
+            var taken = new EkBarkodInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_ek_barkod { urun_id = 290111, urun_barkod = "869" + ProductsSupport.Run + "0112" } });
+            Assert.False(taken.IsTransactionSuccess);
+
+            Assert.True(new EkBarkodUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_ek_barkod { id = id, urun_id = 290111, urun_barkod = ek + "9", aktif = false } }).IsTransactionSuccess);
+            Assert.Equal(ek + "9", ProductsSupport.Scalar<string>("select urun_barkod from ralsarel_tbl_ek_barkod where id = @p0", id));
+            Assert.True(new EkBarkodDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = id }).IsTransactionSuccess);
+            var none = (ObjectSelectByIdResponse)new EkBarkodSelectByUrunIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290111 });
+            Assert.False(none.IsTransactionSuccess);
+        }
+
+        [Fact]
+        public void AnEditWithoutTheUpdatePermissionLeavesTheCard()
+        {
+            ProductsSupport.Product(290121, "I29 LOSYON", "869" + ProductsSupport.Run + "0121");
+            var card = Card(290121);
+            card.urun_adi = "I29 LOSYON YENI";
+            var previous = UserAuthentication.PageFunctionList;
+            try
+            {
+                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false } };
+                // The refusal's text names the permission through Tipler.YetkilendirmeSayfaTipleri,
+                // which has no entry for this function type, so the helper throws there; either way
+                // the update does not run.
+                try
+                {
+                    Assert.False(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).AuthenticationSuccess);
+                }
+                catch (KeyNotFoundException)
+                {
+                }
+                Assert.Equal("I29 LOSYON", Card(290121).urun_adi);
+
+                UserAuthentication.PageFunctionList[0].OpUpdate = true;
+                Assert.True(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).IsTransactionSuccess);
+                Assert.Equal("I29 LOSYON YENI", Card(290121).urun_adi);
+            }
+            finally
+            {
+                UserAuthentication.PageFunctionList = previous;
+            }
+        }
+
+        [Fact]
+        public void TwoCardsAreMergedWithTheirMovementsStockAndBarcode()
+        {
+            string eskiBarkod = "869" + ProductsSupport.Run + "0132";
+            ProductsSupport.Product(290131, "I29 KALAN", "869" + ProductsSupport.Run + "0131", stock: 2, cost: 10);
+            ProductsSupport.Product(290132, "I29 ESKI", eskiBarkod, stock: 3, cost: 20);
+            ProductsSupport.Movement(290131, 0, 2, 10m, new DateTime(2020, 1, 1));
+            ProductsSupport.Movement(290132, 0, 3, 20m, new DateTime(2020, 1, 2));
+
+            var kalan = Card(290131);
+            kalan.raf_yeri = "A1";
+            var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = kalan, EskiUrun = Card(290132) });
+
+            Assert.True(response.IsTransactionSuccess);
+            Assert.Null(Card(290132));
+            var merged = Card(290131);
+            Assert.Equal("A1", merged.raf_yeri);
+            Assert.Equal(5, merged.stok_miktari);
+            Assert.Equal(16m, merged.karliliga_tabi_birim_maliyet);
+            Assert.Equal(2, ProductsSupport.Scalar<int>("select count(*) from ralsarel_rpt_envanter_takip where urun_id = 290131 and islem_tipi = 0"));
+            var byOldBarcode = (UrunIdFromBarcodResponse)new UrunIdFromBarcodTransaction().ExecuteTransaction(new UrunIdFromBarcodRequest { Barcod = eskiBarkod });
+            Assert.Equal(290131, byOldBarcode.UrunId);
+
+            // Two cards of the Rx list are not merged.
+            ProductsSupport.Product(290133, "I29 RX 1", "869" + ProductsSupport.Run + "0133", kaynak: 1);
+            ProductsSupport.Product(290134, "I29 RX 2", "869" + ProductsSupport.Run + "0134", kaynak: 1);
+            var refused = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = Card(290133), EskiUrun = Card(290134) });
+            Assert.True(refused.HasErrorMessage);
+            Assert.NotNull(Card(290134));
+        }
+    }
+}

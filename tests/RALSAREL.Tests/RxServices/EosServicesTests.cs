@@ -1,0 +1,55 @@
+using RALSAREL.Business.Transactions.ECP;
+using RALSAREL.Business.Transactions.Mediclaim;
+using RALSAREL.Common.BusinessMessages.ECP;
+using RALSAREL.Common.BusinessMessages.Provizyon;
+using Xunit;
+
+namespace RALSAREL.Tests.RxServices
+{
+    /// <summary>The ECP and Mediclaim prescription services (stand-in): their users and the ECP prescription list.</summary>
+    public class EosServicesTests
+    {
+        public EosServicesTests()
+        {
+            RxServicesSupport.Start();
+            // The conversion maps the site to an insurer by the static lists the program builds at start.
+            if (RALSAREL.Common.StaticData.Tipler.KurumEsleme.Count == 0)
+                RALSAREL.Common.StaticData.Tipler.BuildData();
+        }
+
+        [Fact]
+        public void AUserIsAddedThenUpdatedAtEachService()
+        {
+            string user = "ecp" + RxServicesSupport.Run;
+            var ecp = new InsertUpdateUserTransaction().ExecuteTransaction(new ECPUserRequest { UserName = user, Password = "1" }) as ECPUserResponse;
+            Assert.True(ecp.IsTransactionSuccess);
+            Assert.Equal("Kullanıcı eklendi.", ecp.Message);
+            ecp = new InsertUpdateUserTransaction().ExecuteTransaction(new ECPUserRequest { UserName = user, Password = "2" }) as ECPUserResponse;
+            Assert.Equal("Kullanıcı güncellendi.", ecp.Message);
+
+            // The Mediclaim service keeps its own users: the same name is new there.
+            var mediclaim = new InsertUpdateMediclaimUserTransaction().ExecuteTransaction(new MediclaimUserRequest { UserName = user, Password = "1" }) as MediclaimUserResponse;
+            Assert.True(mediclaim.IsTransactionSuccess);
+            Assert.Equal("Kullanıcı eklendi.", mediclaim.Message);
+        }
+
+        [Fact]
+        public void ThePrescriptionsOfTheSiteComeAsSalesForAKnownUserOnly()
+        {
+            RxServicesSupport.ProductId();
+            string user = "rx" + RxServicesSupport.Run;
+            var request = new ECPGetReceteRequest { SiteId = "TOBB", StartDate = RxServicesSupport.EcpDate.Date, EndDate = RxServicesSupport.EcpDate.Date };
+            RxServicesSupport.SaveSettings("ecp_kullanici_adi", user, "ecp_sifre", "s39");
+
+            var unknown = new GetReceteListTransaction().ExecuteTransaction(request) as ECPGetReceteResponse;
+            Assert.True(unknown.IsTransactionSuccess);
+            Assert.Empty(unknown.ReceteList);
+
+            new InsertUpdateUserTransaction().ExecuteTransaction(new ECPUserRequest { UserName = user, Password = "s39" });
+            var list = new GetReceteListTransaction().ExecuteTransaction(request) as ECPGetReceteResponse;
+            Assert.True(list.IsTransactionSuccess);
+            var recete = Assert.Single(list.ReceteList, r => r.SatisRequest.SatisRecete.islem_no == RxServicesSupport.EcpActionId.ToString());
+            Assert.Equal("P" + RxServicesSupport.Run, recete.SatisRequest.SatisRecete.protokol_no);
+        }
+    }
+}

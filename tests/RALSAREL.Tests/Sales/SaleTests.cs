@@ -1,0 +1,171 @@
+using RALSAREL.Business.Transactions.Ticari.Satis;
+using RALSAREL.Common.BusinessMessages;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
+using RALSAREL.Common.BusinessMessages.Ticari.Satis;
+using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Filters;
+using RALSAREL.Common.Objects.BusinessMessages.Ticari.Satis;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using static RALSAREL.Tests.Sales.SalesSupport;
+
+namespace RALSAREL.Tests.Sales
+{
+    /// <summary>Recording, listing, editing and deleting sales.</summary>
+    public class SaleTests
+    {
+        public SaleTests() => Connect();
+
+        [Fact]
+        public void ARetailSaleIsRecordedListedAndDeleted()
+        {
+            int urunA = NewProduct(10), urunB = NewProduct(5), hasta = NewPatient();
+            var qr = NewQr(urunA);
+            var request = PerakendeSatis(hasta, Kalem(urunA, 2, 25m, qr.qr_code_id), Kalem(urunB, 1, 40m));
+
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(request);
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+            int satisId = saved.SatisFaturaId;
+            Assert.True(satisId > 0);
+            Assert.All(request.SatisKalemler, k => Assert.True(k.SatisKalemBilgi.id > 0));
+            Assert.Equal(8, Stock(urunA));
+            Assert.Equal(4, Stock(urunB));
+
+            var listed = Run<SatisFaturaListSelectByIdListResponse, SatisFaturaListSelectByIdListTransaction>(new SatisFaturaListSelectByIdListRequest { SatisFaturaIdList = new List<int> { satisId } });
+            Assert.True(listed.IsTransactionSuccess);
+            Assert.Equal(90m, listed.FaturaList.Single().toplam_brut_fiyat);
+            Assert.Equal(new[] { urunA, urunB }, listed.FaturaKalemList.Select(k => k.urun_id));
+
+            var filtered = Run<SatisFaturaSelectByFilterResponse, SatisFaturaSelectByFilterTransaction>(new SatisFaturaSelectByFilterRequest
+            {
+                Filtre = new FaturaListesiFiltresi { CariAdiKodu = hasta, FaturaTarihBaslangic = DateTime.Today, FaturaTarihBitis = DateTime.Today }
+            });
+            var satir = filtered.FilteredList.Single();
+            Assert.Equal(satisId, satir.id);
+            Assert.Equal("Perakende Satış", satir.satis_tip_aciklama);
+            Assert.Equal("Veresiye", satir.veresiye);
+            Assert.False(satir.karekod_bilgi);
+
+            var kalemler = Run<SatisFaturaKalemGetByFaturaIdResponse, SatisFaturaKalemListSelectByIdListTransaction>(new SatisFaturaListSelectByIdListRequest { SatisFaturaIdList = new List<int> { satisId } });
+            Assert.Equal(qr.seri_numarasi, kalemler.SatisFaturaKalemler.Single(k => k.SatisKalemBilgi.urun_id == urunA).QrCodeList.Single().seri_numarasi);
+            Assert.Equal(0, Int("select count(*) from ralsarel_tbl_qr_kod where qr_code_id = @p0 and stokta_mi", qr.qr_code_id));
+
+            var deleted = Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { faturaId = satisId });
+            Assert.True(deleted.IsTransactionSuccess, deleted.ErrorMessageText);
+            Assert.Equal(10, Stock(urunA));
+            Assert.Equal(5, Stock(urunB));
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_qr_kod where qr_code_id = @p0 and stokta_mi and satis_fatura_kalem_id = 0", qr.qr_code_id));
+
+            var silinen = Run<ObjectSelectByIdResponse, SilinenSatisFaturaSelectByFaturaId>(new ObjectSelectByIdRequest { id = satisId });
+            Assert.Equal(90m, ((ralsarel_view_satis_liste_silinenler)silinen.SelectedByIdItem).toplam_brut_fiyat);
+            var silinenKalemler = Run<DeletedSatisKalemGetByFaturaIdResponse, DeletedSatisKalemSelectByFaturaIdTransaction>(new DeletedSatisKalemGetByFaturaIdRequest { SatisFaturaId = satisId });
+            Assert.Equal(2, silinenKalemler.SatisFaturaKalemler.Count);
+            Assert.Equal(qr.qr_code_id, silinenKalemler.SatisFaturaKalemler.Single(k => k.SatisKalemBilgi.urun_id == urunA).QrCodeList.Single().qr_code_id);
+            var silinenler = Run<DeletedSatisFaturaSelectByFilterResponse, DeletedSatisFaturaSelectByFilterTransaction>(new DeletedSatisFaturaSelectByFilterRequest
+            {
+                StartDate = DateTime.Today, EndDate = DateTime.Today, UrunId = urunA, GlobalTicaretNo = qr.global_ticaret_numarasi, SeriNo = qr.seri_numarasi
+            });
+            Assert.Equal(satisId, silinenler.FilteredList.Single().id);
+        }
+
+        [Fact]
+        public void APrescriptionSaleKeepsItsPrescriptionAndADuplicateIsRefused()
+        {
+            int urun = NewProduct(6), hasta = NewPatient();
+            string islemNo = "R" + Unique();
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(ReceteliSatis(hasta, islemNo, Kalem(urun, 2, 30m)));
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+            Assert.True(saved.SatisReceteId > 0);
+            Assert.Equal(4, Stock(urun));
+
+            var recete = Run<ReceteSelectWithIslemNoObjectsResponse, ReceteSelectWithIslemNoTransaction>(new ReceteSelectWithIslemNoObjectsRequest { IslemNo = islemNo });
+            Assert.True(recete.ReceteMevcut);
+            Assert.Equal(saved.SatisFaturaId, recete.SatisRecete.fatura_id);
+            var byInvoice = Run<SatisFaturaSelectResponse, SatisFaturaSelectTransaction>(new SatisFaturaSelectRequest { FaturaId = saved.SatisFaturaId });
+            Assert.Equal(saved.SatisReceteId, byInvoice.SatisRecete.id);
+            var view = Run<SatisFaturaViewSelectByIslemNoResponse, SatisFaturaViewSelectByIslemNoTransaction>(new SatisFaturaViewSelectByIslemNoRequest { ReceteIslemNo = islemNo });
+            Assert.Equal("Reçeteli Satış", view.SatisBilgisi.satis_tip_aciklama);
+            Assert.Equal("Veresiye", view.Veresiye);
+            var islem = Run<ObjectSelectByIdResponse, GetSatisIslemNoTransaction>(new ObjectSelectByIdRequest { id = saved.SatisFaturaId });
+            Assert.Equal(islemNo, islem.SelectedByIdItem);
+
+            // The sale's user log (operation 7) and who sold its line.
+            var log = Run<SatisLogGetirResponse, SatisLogSelectTransaction>(new SatisLogGetirRequest { SatisFaturaId = saved.SatisFaturaId });
+            Assert.Equal(7, log.UserLogList.Single().operation_type);
+            var sellers = Run<SatisKullaniciBilgiResponse, SatisKalemKullaniciBilgiSelectTransaction>(new SatisKullaniciBilgiRequest { SatisFaturaId = saved.SatisFaturaId });
+            Assert.Equal(2, sellers.KullaniciBilgi.Single().urun_adet);
+
+            // The same transaction number on another sale is refused and nothing of it stays.
+            var again = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(ReceteliSatis(hasta, islemNo, Kalem(urun, 1, 30m)));
+            Assert.False(again.IsTransactionSuccess);
+            Assert.True(again.HasErrorMessage);
+            Assert.Contains("Mükerrer", again.ErrorMessageText);
+            Assert.Equal(4, Stock(urun));
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_satis_recete where islem_no = @p0", islemNo));
+        }
+
+        [Fact]
+        public void DeletingAnUnknownSaleFailsWithTheDatabasesMessage()
+        {
+            var response = Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { faturaId = -7 });
+            Assert.False(response.IsTransactionSuccess);
+            Assert.Contains("bulunamadı", response.ErrorMessageText);
+        }
+
+        [Fact]
+        public void ASaleIsEditedLinesAndStockFollow()
+        {
+            // An over-the-counter sale (no account).
+            int urunA = NewProduct(10), urunB = NewProduct(5), urunC = NewProduct(4), hasta = 0;
+            var qr = NewQr(urunA);
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(PerakendeSatis(hasta, Kalem(urunA, 2, 25m, qr.qr_code_id), Kalem(urunB, 1, 40m)));
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+
+            // The edit keeps product A (now 3, with its QR code), drops B and adds C.
+            var kalemA = Kalem(urunA, 3, 25m);
+            kalemA.QrCodeList = new List<ralsarel_tbl_qr_kod> { qr };
+            var edit = PerakendeSatis(hasta, kalemA, Kalem(urunC, 1, 15m));
+            edit.SatisFaturaBilgi.id = saved.SatisFaturaId;
+            var updated = Run<SatisFaturaInsertResponse, SatisFaturaUpdateTransaction>(edit);
+            Assert.True(updated.IsTransactionSuccess, updated.ErrorMessageText);
+            Assert.Equal(saved.SatisFaturaId, updated.SatisFaturaId);
+
+            Assert.Equal(7, Stock(urunA));
+            Assert.Equal(5, Stock(urunB));
+            Assert.Equal(3, Stock(urunC));
+            var listed = Run<SatisFaturaListSelectByIdListResponse, SatisFaturaListSelectByIdListTransaction>(new SatisFaturaListSelectByIdListRequest { SatisFaturaIdList = new List<int> { saved.SatisFaturaId } });
+            Assert.Equal(new[] { urunA, urunC }, listed.FaturaKalemList.Select(k => k.urun_id).OrderBy(x => x == urunC));
+            Assert.Equal(90m, listed.FaturaList.Single().toplam_brut_fiyat);
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem k on k.id = q.satis_fatura_kalem_id where q.qr_code_id = @p0 and k.satis_fatura_id = @p1", qr.qr_code_id, saved.SatisFaturaId));
+            // The edit is logged (operation 8) after the saving (7).
+            var log = Run<SatisLogGetirResponse, SatisLogSelectTransaction>(new SatisLogGetirRequest { SatisFaturaId = saved.SatisFaturaId });
+            Assert.Equal(new[] { 7, 8 }, log.UserLogList.Select(l => l.operation_type));
+        }
+
+        [Fact]
+        public void ASaleCancelledBeforeSavingIsKeptAmongTheDeletedSales()
+        {
+            int urun = NewProduct(3), hasta = NewPatient(), kullanici = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "iptal" + Unique());
+            var kalem = Kalem(urun, 2, 12.5m).SatisKalemBilgi;
+            var cancelled = Run<IptalSatisInsertResponse, IptalSatisInsertTransaction>(new IptalSatisInsertRequest
+            {
+                SatisFaturaKalemler = new List<ralsarel_tbl_satis_fatura_kalem> { kalem }, KullaniciId = kullanici, AcilmaTarih = DateTime.Now, HastaId = hasta, SatisTipi = 1
+            });
+            Assert.True(cancelled.IsTransactionSuccess);
+            Assert.Equal(3, Stock(urun));
+
+            var listed = Run<DeletedSatisFaturaSelectByFilterResponse, DeletedSatisFaturaSelectByFilterTransaction>(new DeletedSatisFaturaSelectByFilterRequest
+            {
+                StartDate = DateTime.Today, EndDate = DateTime.Today, IslemTipi = 1, UserId = kullanici, UrunId = urun
+            });
+            var satir = listed.FilteredList.Single();
+            Assert.Equal("İptal Satış", satir.aciklama);
+            Assert.Equal(25m, satir.toplam_brut_fiyat);
+            var kalemler = Run<DeletedSatisKalemGetByFaturaIdResponse, DeletedSatisKalemSelectByFaturaIdTransaction>(new DeletedSatisKalemGetByFaturaIdRequest { SatisFaturaId = satir.id });
+            Assert.Equal(2, kalemler.SatisFaturaKalemler.Single().SatisKalemBilgi.verilen_adet);
+        }
+    }
+}
