@@ -88,6 +88,18 @@ namespace DevExpress.XtraEditors
             set { ToolTips.Shared.SetToolTip(this, value); }
         }
         public UserLookAndFeel LookAndFeel => _properties.LookAndFeel;
+
+        /// <summary>As DevExpress does, an empty editor without focus shows Properties.NullValuePrompt in grey.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && !Focused && TextLength == 0 && !string.IsNullOrEmpty(_properties?.NullValuePrompt))
+                using (var g = CreateGraphics())
+                    TextRenderer.DrawText(g, _properties.NullValuePrompt, Font, ClientRectangle, SystemColors.GrayText, TextFormatFlags.VerticalCenter);
+        }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
     }
 
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
@@ -280,6 +292,51 @@ namespace DevExpress.XtraEditors
             get { return ToolTips.Shared.GetToolTip(this); }
             set { ToolTips.Shared.SetToolTip(this, value); }
         }
+
+        private int _designWidth;
+
+        /// <summary>The designer's size; an auto-sized label keeps its width as the room of its text (see OnPaint).</summary>
+        public new Size Size
+        {
+            get { return base.Size; }
+            set { _designWidth = value.Width; base.Size = value; }
+        }
+
+        /// <summary>
+        /// Mono draws a font that is not installed (Segoe UI, Tahoma, Verdana) in a wider face: a text that overruns
+        /// the room the designer gave it is drawn in a smaller size of its font, by a quarter at most (the most the
+        /// wider face takes); a text that would not fit even so is drawn as it is.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int width = AutoSize && _designWidth > 0 ? Math.Min(Width, _designWidth) : Width;
+            var room = new Size(Parent == null ? width : Math.Min(width, Parent.ClientSize.Width - Left), Height);
+            var align = (int)TextAlign;
+            var flags = TextFormatFlags.WordBreak | TextFormatFlags.NoPadding
+                | (align >= 0x100 ? TextFormatFlags.Bottom : align >= 0x10 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top)
+                | ((align & 0x444) != 0 ? TextFormatFlags.Right : (align & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            Func<Font, bool> fits = f =>
+            {
+                var size = TextRenderer.MeasureText(Text, f, new Size(room.Width, int.MaxValue), flags);
+                return size.Width <= room.Width && size.Height <= room.Height;
+            };
+            var font = Font;
+            if (Image == null && Text.Length > 0 && font.Name != font.OriginalFontName && !fits(font))
+            {
+                for (float size = font.Size - 0.5f; size >= Font.Size * 0.75f; size -= 0.5f)
+                {
+                    font = new Font(Font.FontFamily, size, Font.Style);
+                    if (fits(font))
+                    {
+                        TextRenderer.DrawText(e.Graphics, Text, font, new Rectangle(Point.Empty, room), ForeColor, flags);
+                        font.Dispose();
+                        return;
+                    }
+                    font.Dispose();
+                }
+            }
+            base.OnPaint(e);
+        }
     }
 
     public class SimpleButton : Button
@@ -290,6 +347,9 @@ namespace DevExpress.XtraEditors
         public SimpleButton()
         {
             Font = AppearanceObject.DefaultFont;
+            // DevExpress draws the caption two pixels inside the button; Mono's Button keeps four and leaves out a
+            // caption line taller than what is left (Tahoma 10 on a 22-pixel button).
+            Padding = new Padding(0, -2, 0, -2);
             Appearance.Changed += (s, e) =>
             {
                 Appearance.ApplyTo(this);

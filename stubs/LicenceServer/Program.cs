@@ -1,8 +1,8 @@
 // Stands in for the RX portal's licence service (the "RxPortalApiLinki" appSetting), which can't
 // be had here. Usage: LicenceServerStub.exe PORT [LOGFILE]
 // Listens on http://127.0.0.1:PORT/ and refuses every call that RxAppRestHelper makes
-// (api/user/check, api/licence/info, api/user/register): 401 with a JSON body whose code and
-// message say the licence is not recognised. It grants nothing. Any other GET (the starter's
+// (api/user/check, api/licence/info, api/user/register): 401 with the reason as text, which the
+// client raises as UnauthorizedRestServiceException. It grants nothing. Any other GET (the starter's
 // internet check) gets 200. Each request is appended to LOGFILE: method, path and body.
 using System;
 using System.IO;
@@ -48,7 +48,7 @@ namespace LicenceServerStub
                 if (context.Request.HttpMethod == "POST" || path.StartsWith("/api/", StringComparison.OrdinalIgnoreCase))
                 {
                     context.Response.StatusCode = 401;
-                    answer = "{\"code\":\"LICENCE_REFUSED\",\"message\":\"Lisans doğrulanamadı.\",\"durum\":0}";
+                    answer = "Lisans doğrulanamadı.";
                 }
                 else
                 {
@@ -57,7 +57,7 @@ namespace LicenceServerStub
                 }
 
                 var bytes = Encoding.UTF8.GetBytes(answer);
-                context.Response.ContentType = answer.StartsWith("{") ? "application/json; charset=utf-8" : "text/plain";
+                context.Response.ContentType = "text/plain; charset=utf-8";
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
             }

@@ -71,6 +71,9 @@ namespace RALSAREL.Presentation.Starter
             startTimer.Elapsed -= StartTimerOnElapsed;
             ralsarelMainWindowFunctions.DBIslemleri(this);
             startTimer.Stop();
+            // Mono leaves the window's synchronization context on this pool thread, which made the pages: a task
+            // continued here later would post to the window thread while that thread waits for the task.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
         private void SetDefaultValues()
@@ -176,19 +179,19 @@ namespace RALSAREL.Presentation.Starter
                 TrackerSingleton.GetTracker().SendProcessFailCriticalEvent("UnauthorizedRestServiceException", $"Kullanici Adi:{EczaneAyarlari.Ayarlar.rx_portal_kullanici_adi}. Uygulama lisans kontrolünde  kullanıcı bilgileri doğrulanamadı" + ex.Message);
                 OpenChangePasswordPage();
             }
-            catch (InternalServerErrorRestServiceException ex) when (ex is InternalServerErrorRestServiceException || ex is ForbiddenRestServiceException)
+            catch (RestServiceException ex) when (ex is InternalServerErrorRestServiceException || ex is ForbiddenRestServiceException)
             {
                 log.Error("[CallUserCheckService] Uygulama lisans kontrolü gerçekleştirilemedi. Servis içinde bir hata oluştu. Lisans sorgulaması yapılamadı. ", ex);
                 TrackerSingleton.GetTracker().SendProcessFailCriticalEvent("InternalServerErrorRestServiceException", "Uygulama lisans kontrolünde  servislerden hata alındı." + ex.Message);
                 StartAppWithFault();
             }
-            catch (ServiceUnavailableRestServiceException ex) when (ex is ServiceUnavailableRestServiceException || ex is BadGatewayRestServiceException)
+            catch (RestServiceException ex) when (ex is ServiceUnavailableRestServiceException || ex is BadGatewayRestServiceException)
             {
                 log.Error("[CallUserCheckService] Uygulama lisans kontrolü gerçekleştirilemedi. Servise ulaşılamadı. Lisans sorgulaması yapılamadı. ", ex);
                 TrackerSingleton.GetTracker().SendProcessFailCriticalEvent("ServiceUnavailableRestServiceException", "Uygulama lisans kontrolünde  servislerden hata alındı." + ex.Message);
                 StartAppWithFault();
             }
-            catch (GatewayTimeoutRestServiceException ex) when (ex is GatewayTimeoutRestServiceException || ex is NotFoundRestServiceException)
+            catch (RestServiceException ex) when (ex is GatewayTimeoutRestServiceException || ex is NotFoundRestServiceException)
             {
                 log.Error("[CallUserCheckService] Uygulama lisans kontrolü gerçekleştirilemedi. Servise cevap vermedi. Lisans sorgulaması yapılamadı. ", ex);
                 TrackerSingleton.GetTracker().SendProcessFailCriticalEvent("GatewayTimeoutRestServiceException", "Uygulama lisans kontrolünde  servislerden hata alındı." + ex.Message);
@@ -428,7 +431,13 @@ namespace RALSAREL.Presentation.Starter
         public void OnApplicationUpdateComplete(object sender, EventArgs eArgs)
         {
             ralsarelMainWindowFunctions.OpenRxRALSARELMediaPharmaApp();
-            this.Close();
+            // Mono closes no window while a dialog is open over it (Windows closes the dialog with it): the
+            // window closes as soon as the dialogs shown before the hand-over are answered.
+            BeginInvoke(new Action(() =>
+            {
+                var closer = new Timer { Interval = 100, Enabled = true };
+                closer.Tick += (s, e) => { Close(); if (IsDisposed) closer.Dispose(); };
+            }));
         }
 
         public void OnRegistrationComplete(object sender, EventArgs eArgs)

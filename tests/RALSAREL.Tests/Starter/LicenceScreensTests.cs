@@ -68,12 +68,13 @@ namespace RALSAREL.Tests.Starter
                     starter.Run(() => Assert.Equal("RX6E-A1B2-C3D4-E5F6", StarterWindow.Find(summary, "lblLisansNo").Text));
                     starter.Click(wizard, "btnNext");
 
-                    // The stand-in's refusal, on the result page's warning panel; Next stays disabled.
+                    // The stand-in's refusal (401, which the client raises as UnauthorizedRestServiceException) on the result
+                    // page's warning panel: the portal's reason, no code; Next stays disabled.
                     var result = Shown<RxKayıtTamamlama>();
                     starter.Run(() =>
                     {
                         Assert.True(StarterWindow.Find(result, "pnlUyari").Visible);
-                        Assert.Equal("LICENCE_REFUSED", StarterWindow.Find(result, "lblUyariKod").Text);
+                        Assert.Equal("", StarterWindow.Find(result, "lblUyariKod").Text);
                         Assert.Equal("Lisans doğrulanamadı.", StarterWindow.Find(result, "lblAciklama").Text);
                     });
                     Assert.False(NextEnabled());

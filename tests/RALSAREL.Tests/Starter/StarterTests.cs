@@ -1,3 +1,4 @@
+using RALSAREL.Common.Exceptions;
 using RALSAREL.Entegration.RxAppEntegration.Service;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Presentation.Starter.Pages.Giris;
@@ -5,7 +6,6 @@ using RALSAREL.Presentation.Starter.Pages.Lisans;
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +18,13 @@ namespace RALSAREL.Tests.Starter
     [Collection("Starter")]
     public class StarterTests
     {
+        private readonly StarterFixture fixture;
+
+        public StarterTests(StarterFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         private const string Unreachable = "Veritabanı sunucusu ile bağlantınız yapılamadı. Lütfen teknik destek ile görüşünüz.";
 
         [Fact]
@@ -100,10 +107,6 @@ namespace RALSAREL.Tests.Starter
             using (var state = new StarterState(StarterState.Installed()))
             {
                 state.AddUser("w015_eczaci", "s1fre");
-                // The RX portal (the stand-in) refuses the user check.
-                var answer = RxAppRestHelper.UserCheck("eczane@example.com", "portal", "RX6E-A1B2-C3D4-E5F6", "udid", "key");
-                Assert.False(answer.IsResponseSuccess);
-
                 using (var starter = new StarterWindow())
                 {
                     var page = starter.Page<KullaniciGiris>();
@@ -120,37 +123,39 @@ namespace RALSAREL.Tests.Starter
                     Assert.NotNull(starter.Page<LisansKontrol>());
                     Assert.Equal("", RegHelper.RxLicenceKey);
                 }
+                // The RX portal (the stand-in) refuses the user check with 401: the client raises the type that
+                // CallUserCheckService catches to open the change-password page.
+                Assert.Throws<UnauthorizedRestServiceException>(() => RxAppRestHelper.UserCheck("eczane@example.com", "portal", "RX6E-A1B2-C3D4-E5F6", "udid", "key"));
             }
         }
 
         [Fact]
-        public void AutoLoginHandsTheUserOverToTheMainApplication()
+        public void AutoLoginHandsTheUserOverToTheMainApplicationAndCloses()
         {
-            var stub = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainAppStub.exe");
-            var output = Path.Combine(Path.GetTempPath(), "w015_mainapp_" + Guid.NewGuid().ToString("N") + ".txt");
-            Environment.SetEnvironmentVariable("MAINAPP_STUB_OUT", output);
-            using (var state = new StarterState(StarterState.Installed("AppExe", stub, "AppPath", Path.GetDirectoryName(stub))))
+            using (var mainApp = new MainApp())
+            using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", Path.GetDirectoryName(mainApp.Exe))))
             {
                 state.AddUser("w015_eczaci", "s1fre");
-                // Program's three arguments: user, password, and "true" for an updated application.
-                using (var starter = new StarterWindow("w015_eczaci", "s1fre", "true"))
+                // The RX portal can't be reached: the internet check fails.
+                fixture.StopLicenceServer();
+                try
                 {
-                    Assert.NotNull(starter.Page<LisansKontrol>());
-                    // 'Sonra Lisansla' goes on with StartAppWithFault, which starts the main application.
-                    starter.Window.BeginInvoke(new Action(starter.Window.ShowLicenceWarning));
-                    starter.Answer("Sonra Lisansla");
-
-                    for (int i = 0; i < 300 && !File.Exists(output); i++) Thread.Sleep(100);
-                    var line = File.ReadAllText(output).Trim().Split('\t');
-                    var arguments = line[2].Split('|');
-                    Assert.Equal(new[] { "w015_eczaci", "s1fre" }, arguments.Take(2));
-                    Assert.True(Guid.TryParse(arguments[2], out _));
-                    Assert.Equal("CS_APP_UPDATED", arguments[3]);
-                    Assert.Equal(Path.GetDirectoryName(stub), line[1]);
-                    Assert.Equal("", RegHelper.CurrentAppUser);
+                    // Program's three arguments: user, password, and "true" for an updated application.
+                    using (var starter = new StarterWindow("w015_eczaci", "s1fre", "true"))
+                    {
+                        Assert.StartsWith("İnternet bağlantınızda veya yerel ağ ayarlarınızda problem", starter.Answer());
+                        var started = mainApp.Started();
+                        Assert.Equal(Path.GetDirectoryName(mainApp.Exe), started[0]);
+                        var arguments = started[1].Split('|');
+                        Assert.Equal(new[] { "w015_eczaci", "s1fre" }, arguments.Take(2));
+                        Assert.True(Guid.TryParse(arguments[2], out _));
+                        Assert.Equal("CS_APP_UPDATED", arguments[3]);
+                        Assert.Equal("", RegHelper.CurrentAppUser);
+                        starter.WaitForClose();
+                    }
                 }
+                finally { fixture.StartLicenceServer(); }
             }
-            File.Delete(output);
         }
     }
 }

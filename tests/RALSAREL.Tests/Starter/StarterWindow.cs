@@ -4,6 +4,7 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Presentation.Starter;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -26,6 +27,7 @@ namespace RALSAREL.Tests.Starter
     public class StarterFixture
     {
         public const int LicencePort = 8096;
+        private System.Diagnostics.Process server;
 
         public StarterFixture()
         {
@@ -33,16 +35,26 @@ namespace RALSAREL.Tests.Starter
                 "the tests' App.config is not read: " + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile + " keys " + string.Join(",", System.Configuration.ConfigurationManager.AppSettings.AllKeys));
             // As Program.Main sets it before it opens the main window.
             System.Net.ServicePointManager.DefaultConnectionLimit = 9999;
-            // The stand-in runs as a process of its own, as it does beside the program: in this process it would
-            // answer from the thread pool that the window thread's waits hold.
-            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+            AppDomain.CurrentDomain.ProcessExit += (sender, args) => StopLicenceServer();
+            AppDomain.CurrentDomain.DomainUnload += (sender, args) => StopLicenceServer();
+            StartLicenceServer();
+        }
+
+        /// <summary>
+        /// The stand-in runs as a process of its own, as it does beside the program: in this process it would
+        /// answer from the thread pool that the window thread's waits hold.
+        /// </summary>
+        public void StartLicenceServer()
+        {
+            server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
                 "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenceServerStub.exe") + "\" " + LicencePort) { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (sender, args) => { try { server.Kill(); } catch (Exception) { } };
-            AppDomain.CurrentDomain.DomainUnload += (sender, args) => { try { server.Kill(); } catch (Exception) { } };
             TestSupport.WaitForPort(LicencePort);
-            // The first HTTP answer of a fresh listener can take longer than the starter's 5-second internet check.
-            using (var client = new System.Net.WebClient())
-                client.DownloadString("http://127.0.0.1:" + LicencePort + "/");
+        }
+
+        /// <summary>The RX portal can't be reached until StartLicenceServer.</summary>
+        public void StopLicenceServer()
+        {
+            try { server.Kill(); server.WaitForExit(10000); } catch (Exception) { }
         }
     }
 
@@ -117,6 +129,32 @@ namespace RALSAREL.Tests.Starter
             Presentation.Starter.Object.StarterStaticData.UserPassword = null;
             Presentation.Starter.Object.DataSession.ApplicationUpdated = false;
         }
+    }
+
+    /// <summary>
+    /// The main application stand-in (stubs/MainApp) as the installation's AppExe: it records where and with which
+    /// arguments it was started (MAINAPP_STUB_OUT).
+    /// </summary>
+    public sealed class MainApp : IDisposable
+    {
+        public string Exe { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainAppStub.exe");
+        private readonly string output = Path.Combine(Path.GetTempPath(), "w025_mainapp_" + Guid.NewGuid().ToString("N") + ".txt");
+
+        public MainApp()
+        {
+            Environment.SetEnvironmentVariable("MAINAPP_STUB_OUT", output);
+        }
+
+        /// <summary>The working directory and the arguments of its first start, waited for at most 60 seconds.</summary>
+        public string[] Started()
+        {
+            for (int i = 0; i < 600 && !File.Exists(output); i++) Thread.Sleep(100);
+            Assert.True(File.Exists(output), "the main application stand-in was not started");
+            var line = File.ReadAllLines(output)[0].Split('\t');
+            return new[] { line[1], line[2] };
+        }
+
+        public void Dispose() => File.Delete(output);
     }
 
     /// <summary>
@@ -238,6 +276,9 @@ namespace RALSAREL.Tests.Starter
 
         public void Run(Action action) => Window.Invoke(action);
 
+        /// <summary>Waits until the starter has closed its window and left its message loop: its process then ends.</summary>
+        public void WaitForClose() => Assert.True(thread.Join(Timeout), "the starter's window did not close");
+
         public static Control Find(Control parent, string name) =>
             parent.Controls.Find(name, true).FirstOrDefault();
 
@@ -248,16 +289,34 @@ namespace RALSAREL.Tests.Starter
         {
             try
             {
+                // The dialogs are closed from the top one, each once the one above it has left its message loop:
+                // Mono crashes when a window closes under a dialog that still runs.
+                for (var top = TopDialog(); top != null; top = TopDialog())
+                {
+                    top.BeginInvoke(new Action(top.Close));
+                    for (int i = 0; i < 100 && TopDialog() == top; i++) Thread.Sleep(100);
+                    if (TopDialog() == top) break;
+                }
                 if (Window != null && Window.IsHandleCreated && !Window.IsDisposed)
                     Window.BeginInvoke(new Action(() =>
                     {
-                        foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != Window).ToList()) form.Close();
                         Window.Close();
                         Application.ExitThread();
                     }));
             }
             catch (Exception) { }
             thread.Join(TimeSpan.FromSeconds(10));
+        }
+
+        private Form TopDialog()
+        {
+            try
+            {
+                return Window != null && Window.IsHandleCreated && !Window.IsDisposed
+                    ? (Form)Window.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Window && f.Visible)))
+                    : null;
+            }
+            catch (Exception) { return null; }
         }
     }
 }

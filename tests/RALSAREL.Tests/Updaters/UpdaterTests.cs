@@ -1,119 +1,87 @@
 using RALSAREL.Common.Helpers;
-using RALSAREL.Entegration.UpdateServiceEntegration.UpdateService;
+using RALSAREL.Presentation.Starter.Pages.Giris;
 using RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls;
-using RALSAREL.Presentation.Starter.Updaters;
+using RALSAREL.Tests.Starter;
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using Xunit;
 
 namespace RALSAREL.Tests.Updaters
 {
-    /// <summary>The starter's updaters against the update server stand-in (stubs/UpdateServer) and the CI database.</summary>
+    /// <summary>
+    /// The starter's update page as the main window runs it after a passed licence check, which the refusing licence
+    /// stand-in never gives: the tests begin behind the check, against the update server stand-in and the test database.
+    /// </summary>
+    [Collection("Starter")]
     public class UpdaterTests
     {
         [Fact]
-        public void TheSchemaUpdateIsAppliedToTheDatabase()
+        public void UpdatesAreAppliedAndTheMainApplicationIsStartedAsUpdated()
         {
-            string table = "w016_guncelleme_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string table = "w025_guncelleme_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var run = new UpdateRun())
-            {
-                run.Script("schema", "3.1.0.1", $"create table {table} (id serial primary key, aciklama text);");
-                RegHelper.SchemaVersion = "3.1.0.0";
-                var updates = run.List<DatabaseUpdateUrlList>("schema", RegHelper.SchemaVersion);
-
-                Assert.True(UpdateRun.OnPage(() => new UpdaterTestPage(), (page, finish) =>
-                {
-                    DBSchemaUpdater.OnDbSchemaUpdateComplete = (s, e) => finish();
-                    DBSchemaUpdater.ProcessDbScemaUpdates(updates, page);
-                }));
-
-                Assert.Equal("3.1.0.1", RegHelper.SchemaVersion);
-                Assert.Equal(1L, UpdateRun.Scalar($"select count(*) from information_schema.tables where table_name = '{table}'"));
-                UpdateRun.Scalar($"drop table {table}");
-            }
-        }
-
-        [Fact]
-        public void TheDataUpdateIsAppliedToTheDatabase()
-        {
-            string table = "w016_veri_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            UpdateRun.Scalar($"create table {table} (deger text)");
-            using (var run = new UpdateRun())
-            {
-                run.Script("data", "3.1.0.2", $"insert into {table} (deger) values ('güncellendi');");
-                RegHelper.DBVersion = "3.1.0.1";
-                var updates = run.List<DatabaseUpdateUrlList>("data", RegHelper.DBVersion);
-
-                Assert.True(UpdateRun.OnPage(() => new UpdaterTestPage(), (page, finish) =>
-                {
-                    DBDataUpdater.OnDbDataUpdateComplete = (s, e) => finish();
-                    DBDataUpdater.ProcessDbUpdates(updates, page);
-                }));
-
-                Assert.Equal("3.1.0.2", RegHelper.DBVersion);
-                Assert.Equal("güncellendi", UpdateRun.Scalar($"select string_agg(deger, ',') from {table}"));
-            }
-            UpdateRun.Scalar($"drop table {table}");
-        }
-
-        [Fact]
-        public void TheRuntimeFileIsReplaced()
-        {
-            using (var run = new UpdateRun())
+            using (var mainApp = new MainApp())
             {
                 string appPath = Path.Combine(run.Folder, "app") + Path.DirectorySeparatorChar;
                 Directory.CreateDirectory(appPath);
                 File.WriteAllText(appPath + "RuntimeBilgisi.txt", "3.1.0.0");
-                RegHelper.AppPath = appPath;
-                RegHelper.RuntimeVersion = "3.1.0.0";
+                run.Script("schema", "3.1.0.1", $"create table {table} (id serial primary key, deger text);");
+                run.Script("data", "3.1.0.2", $"insert into {table} (deger) values ('güncellendi');");
                 run.RuntimePackage("3.1.0.3", "RuntimeBilgisi.txt", "3.1.0.3");
-                var update = run.List<RuntimeUpdateUrls>("runtime", RegHelper.RuntimeVersion);
-
-                Assert.True(UpdateRun.OnPage(() => new UpdaterTestPage(), (page, finish) =>
+                try
                 {
-                    RuntimeUpdater.OnRtUpdateComplete = (s, e) => finish();
-                    RuntimeUpdater.ProcessRuntimeUpdates(update, page);
-                }));
+                    using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", appPath,
+                        "SchemaVersion", "3.1.0.0", "DBVersion", "3.1.0.1", "RuntimeVersion", "3.1.0.0")))
+                    {
+                        state.AddUser("w025_eczaci", "s1fre");
+                        using (var starter = new StarterWindow())
+                        {
+                            starter.Page<KullaniciGiris>();
+                            UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
 
-                Assert.Equal("3.1.0.3", RegHelper.RuntimeVersion);
-                Assert.Equal("3.1.0.3", File.ReadAllText(appPath + "RuntimeBilgisi.txt"));
-                Assert.False(File.Exists(appPath + "3.1.0.3.upd"));
+                            // After the runtime update the window hands over (OnApplicationUpdateComplete) and closes.
+                            var started = mainApp.Started();
+                            Assert.Equal(appPath.TrimEnd(Path.DirectorySeparatorChar), started[0].TrimEnd(Path.DirectorySeparatorChar));
+                            var arguments = started[1].Split('|');
+                            Assert.Equal(new[] { "w025_eczaci", "s1fre" }, arguments.Take(2));
+                            Assert.Equal("CS_APP_UPDATED", arguments[3]);
+                            starter.WaitForClose();
+                        }
+                        Assert.Equal("3.1.0.1", RegHelper.SchemaVersion);
+                        Assert.Equal("3.1.0.2", RegHelper.DBVersion);
+                        Assert.Equal("3.1.0.3", RegHelper.RuntimeVersion);
+                    }
+                    Assert.Equal("güncellendi", UpdateRun.Scalar($"select string_agg(deger, ',') from {table}"));
+                    Assert.Equal("3.1.0.3", File.ReadAllText(appPath + "RuntimeBilgisi.txt"));
+                    Assert.False(File.Exists(appPath + "3.1.0.3.upd"));
+                }
+                finally
+                {
+                    UpdateRun.Scalar($"drop table if exists {table}");
+                }
             }
         }
 
         [Fact]
-        public void WithTheServerDownThePageShowsItsFailureScreen()
+        public void WithTheUpdateServerDownThePageShowsItsFailureScreenAndGoesBackToTheLogin()
         {
-            // The page asks the address of appSettings UpdateServiceUrl (the tests' App.config), where nothing listens.
-            Assert.False(string.IsNullOrEmpty(UpdateServiceClient.BaseUrl), "appSettings UpdateServiceUrl is missing from the tests' App.config");
-            bool completed = false, wentBackToLogin = false;
-            Func<GuncellemeSayfasi> newPage = () =>
+            // Nothing answers at the tests' UpdateServiceUrl.
+            using (var state = new StarterState(StarterState.Installed("SchemaVersion", "3.1.0.0")))
             {
-                var page = new GuncellemeSayfasi(null);
-                page.OnUpdateComplete += (s, e) => completed = true;
-                page.OnUpdateWait += (s, e) => wentBackToLogin = true;
-                return page;
-            };
-            Assert.True(UpdateRun.OnPage(newPage, (page, finish) =>
-            {
-                for (int i = 0; i < 250 && !completed; i++)
+                state.AddUser("w025_eczaci", "s1fre");
+                using (var starter = new StarterWindow())
                 {
-                    var errorScreen = (RuntimeUpdateErrorScreen)page.Invoke(new Func<RuntimeUpdateErrorScreen>(() => page.Controls.OfType<RuntimeUpdateErrorScreen>().FirstOrDefault()));
-                    if (errorScreen != null)
-                    {
-                        page.Invoke(new Action(() => errorScreen.Controls.OfType<Button>().Single().PerformClick()));
-                        break;
-                    }
-                    Thread.Sleep(200);
-                }
-                finish();
-            }));
+                    starter.Page<KullaniciGiris>();
+                    UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
 
-            Assert.True(wentBackToLogin);
-            Assert.False(completed);
+                    var page = starter.Page<GuncellemeSayfasi>();
+                    var failure = starter.WaitFor(() => page.Controls.OfType<RuntimeUpdateErrorScreen>().FirstOrDefault(), "the failure screen");
+                    starter.Click(failure, "btnGoToHome");
+                    starter.Page<KullaniciGiris>();
+                    Assert.Equal("3.1.0.0", RegHelper.SchemaVersion);
+                }
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 // The client of the RX portal's licence service (HTTP/JSON). The portal address is the
-// "RxPortalApiLinki" appSetting. The client only reports what the portal answers: a refused or
-// failed call comes back with IsResponseSuccess false, and 500/503/504 raise the matching
-// RestServiceException types that the callers catch.
+// "RxPortalApiLinki" appSetting. The client only reports what the portal answers: 401, 403, 404,
+// 500, 502, 503 and 504 raise the matching RestServiceException types that the callers catch; any
+// other failed call comes back with IsResponseSuccess false.
 namespace RALSAREL.Entegration.RxAppEntegration
 {
 }
@@ -55,6 +55,10 @@ namespace RALSAREL.Entegration.RxAppEntegration.Service
                 var text = response.Content == null ? null : response.Content.ReadAsStringAsync().Result;
                 switch (response.StatusCode)
                 {
+                    case HttpStatusCode.Unauthorized: throw new UnauthorizedRestServiceException(text);
+                    case HttpStatusCode.Forbidden: throw new ForbiddenRestServiceException(text);
+                    case HttpStatusCode.NotFound: throw new NotFoundRestServiceException(text);
+                    case HttpStatusCode.BadGateway: throw new BadGatewayRestServiceException(text);
                     case HttpStatusCode.InternalServerError: throw new InternalServerErrorRestServiceException(text);
                     case HttpStatusCode.ServiceUnavailable: throw new ServiceUnavailableRestServiceException(text);
                     case HttpStatusCode.GatewayTimeout: throw new GatewayTimeoutRestServiceException(text);

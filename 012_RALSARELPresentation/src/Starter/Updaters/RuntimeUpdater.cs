@@ -141,8 +141,8 @@ namespace RALSAREL.Presentation.Starter.Updaters
                     log.Info("{0} numaralı runtime güncellemesi uygulandı", UpdateInfo.RuntimeUpdateVersion);
                 }
 
-                OnRtUpdateComplete(null, null);
                 DataSession.ApplicationUpdated = true;
+                OnRtUpdateComplete(null, null);
             }
             catch (UpdateFileDownloadException ex)
             {
