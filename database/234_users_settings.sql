@@ -575,6 +575,7 @@ $$;
 -- account movements, stock movements and QR codes, counts, swaps, items in trust, prescriptions sent
 -- to Medula, notices, tasks and logs) and the stock and balances go back to 0; what the pharmacy has
 -- defined stays (users and permissions, settings, products, accounts, groups, campaigns, templates).
+-- The rows are deleted, not truncated: a reading transaction left open on another connection does not hold it up.
 create or replace function veritabani_sifirla()
 returns void
 language plpgsql
@@ -618,7 +619,7 @@ begin
         'ralsarel_tbl_product_read_log', 'ralsarel_sys_logs']
     loop
         if to_regclass(tablo) is not null then
-            execute format('truncate table %I restart identity', tablo);
+            execute format('delete from %I', tablo);
         end if;
     end loop;
     update ralsarel_tbl_mustahzar_temel set stok_miktari = 0 where stok_miktari <> 0;
