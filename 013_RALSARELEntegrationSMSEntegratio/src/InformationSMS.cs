@@ -76,7 +76,7 @@ namespace RALSAREL.Entegration.SMSEntegration
             try
             {
                 // The balance endpoint is the MobilisimSmsApi setting's service, or the provider's own.
-                SmsApi.Messenger messenger = new SmsApi.Messenger(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi, RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre, (System.Configuration.ConfigurationManager.AppSettings["MobilisimSmsApi"] ?? "http://gw.sms.mobilisim.com/xml/syncreply/") + "GetBalance");
+                SmsApi.Messenger messenger = new SmsApi.Messenger(RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi, RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre, (System.Configuration.ConfigurationManager.AppSettings["MobilisimSmsApi"] ?? SmsApi.Messenger.DefaultUrl) + "GetBalance");
                 SmsApi.Types.Header header = new SmsApi.Types.Header();
 
                 header.From = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kanal_kodu;
