@@ -10,54 +10,48 @@
 -- Every kind of account (1 bank, 2 warehouse, 3 pharmacy, 4 health facility, 5 patient, 6 institution,
 -- 7 other, 8 doctor; the ids come from one sequence) with its balance: the net of its movements in
 -- borc_bakiye (it owes) or alacak_bakiye (it is owed), and the patient's items held in trust not closed.
--- Made here only when no earlier file made it (020_mobile.sql reads id, cariadi and cari_tipi).
-do $$
-begin
-    if to_regclass('ralsarel_view_cari') is null then
-        create view ralsarel_view_cari as
-        select c.cariadi, c.id, c.cari_tipi, c.cariadi as carikisaadi, c.tckn, c.tel, c.gln, c.kurum_adi,
-               coalesce(e.emanet, 0)::numeric as emanet_bakiye,
-               greatest(coalesce(b.bakiye, 0), 0)::numeric as borc_bakiye,
-               greatest(-coalesce(b.bakiye, 0), 0)::numeric as alacak_bakiye,
-               upper(concat_ws(' ', c.cariadi, c.tckn, c.unvani)) as search_text,
-               case c.cari_tipi when 1 then 'Banka' when 2 then 'Depo' when 3 then 'Eczane' when 4 then 'Sağlık Tesisi'
-                    when 5 then 'Hasta' when 6 then 'Kurum' when 7 then 'Diğer' when 8 then 'Doktor' end as cari_tipi_text,
-               c.cari_listede_goster, c.uts_kurum_kodu, c.vergi_no, c.unvani
-        from (select id, bankaadi as cariadi, 1 as cari_tipi, null::text as tckn, tel, null::text as gln,
-                     null::text as kurum_adi, true as cari_listede_goster, null::text as uts_kurum_kodu,
-                     null::text as vergi_no, null::text as unvani
-              from ralsarel_tbl_cari_banka
-              union all
-              select id, depoadi, 2, null, tel1, glnno, null, cari_listede_goster, uts_kurum_kodu, vergino, ticariunvan
-              from ralsarel_tbl_cari_depo
-              union all
-              select id, eczaneadi, 3, null, tel1, glnno, null, true, uts_kurum_kodu, vergino, null
-              from ralsarel_tbl_cari_eczane
-              union all
-              select id, hastaneadi, 4, null, tel1, null, null, true, null, vergi_no, null
-              from ralsarel_tbl_cari_hastane
-              union all
-              select h.id, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani), 5,
-                     h.tckn, coalesce(h.gsm1, h.tel1), null, k.kurumadi, true, null, null, h.unvani
-              from ralsarel_tbl_cari_hasta h left join ralsarel_tbl_cari_kurum k on k.id = h.kurum1
-              union all
-              select id, kurumadi, 6, null, tel1, glnno, null, true, uts_kurum_kodu, vergino, null
-              from ralsarel_tbl_cari_kurum
-              union all
-              select id, cariadi, 7, null, tel, null, null, true, null, vergino, null
-              from ralsarel_tbl_cari_other
-              union all
-              select id, nullif(trim(coalesce(adi, '') || ' ' || coalesce(soyadi, '')), ''), 8, null, coalesce(tel, gsm), null,
-                     null, true, null, null, null
-              from ralsarel_tbl_cari_doktor) c
-        left join lateral (select sum(x.borc - x.alacak
-                                      - case when x.borc = 0 and x.alacak = 0 and x.odeme_tipi between 1 and 4 then x.tutar else 0 end) as bakiye
-                           from ralsarel_tbl_cari_hareket_v2 x where x.cari_id = c.id) b on true
-        left join lateral (select sum(x.gecerli_psf_tutar) as emanet
-                           from ralsarel_tbl_emanet x where c.cari_tipi = 5 and x.hasta_id = c.id and not x.kapandi) e on true;
-    end if;
-end;
-$$;
+-- 020_mobile.sql reads id, cariadi and cari_tipi.
+create or replace view ralsarel_view_cari as
+select c.cariadi, c.id, c.cari_tipi, c.cariadi as carikisaadi, c.tckn, c.tel, c.gln, c.kurum_adi,
+       coalesce(e.emanet, 0)::numeric as emanet_bakiye,
+       greatest(coalesce(b.bakiye, 0), 0)::numeric as borc_bakiye,
+       greatest(-coalesce(b.bakiye, 0), 0)::numeric as alacak_bakiye,
+       upper(concat_ws(' ', c.cariadi, c.tckn, c.unvani)) as search_text,
+       case c.cari_tipi when 1 then 'Banka' when 2 then 'Depo' when 3 then 'Eczane' when 4 then 'Sağlık Tesisi'
+            when 5 then 'Hasta' when 6 then 'Kurum' when 7 then 'Diğer' when 8 then 'Doktor' end as cari_tipi_text,
+       c.cari_listede_goster, c.uts_kurum_kodu, c.vergi_no, c.unvani
+from (select id, bankaadi as cariadi, 1 as cari_tipi, null::text as tckn, tel, null::text as gln,
+             null::text as kurum_adi, true as cari_listede_goster, null::text as uts_kurum_kodu,
+             null::text as vergi_no, null::text as unvani
+      from ralsarel_tbl_cari_banka
+      union all
+      select id, depoadi, 2, null, tel1, glnno, null, cari_listede_goster, uts_kurum_kodu, vergino, ticariunvan
+      from ralsarel_tbl_cari_depo
+      union all
+      select id, eczaneadi, 3, null, tel1, glnno, null, true, uts_kurum_kodu, vergino, null
+      from ralsarel_tbl_cari_eczane
+      union all
+      select id, hastaneadi, 4, null, tel1, null, null, true, null, vergi_no, null
+      from ralsarel_tbl_cari_hastane
+      union all
+      select h.id, fun_hasta_adi(h.adi, h.soyadi, h.unvani), 5,
+             h.tckn, coalesce(h.gsm1, h.tel1), null, k.kurumadi, true, null, null, h.unvani
+      from ralsarel_tbl_cari_hasta h left join ralsarel_tbl_cari_kurum k on k.id = h.kurum1
+      union all
+      select id, kurumadi, 6, null, tel1, glnno, null, true, uts_kurum_kodu, vergino, null
+      from ralsarel_tbl_cari_kurum
+      union all
+      select id, cariadi, 7, null, tel, null, null, true, null, vergino, null
+      from ralsarel_tbl_cari_other
+      union all
+      select id, nullif(trim(coalesce(adi, '') || ' ' || coalesce(soyadi, '')), ''), 8, null, coalesce(tel, gsm), null,
+             null, true, null, null, null
+      from ralsarel_tbl_cari_doktor) c
+left join lateral (select sum(x.borc - x.alacak
+                              - case when x.borc = 0 and x.alacak = 0 and x.odeme_tipi between 1 and 4 then x.tutar else 0 end) as bakiye
+                   from ralsarel_tbl_cari_hareket_v2 x where x.cari_id = c.id) b on true
+left join lateral (select sum(x.gecerli_psf_tutar) as emanet
+                   from ralsarel_tbl_emanet x where c.cari_tipi = 5 and x.hasta_id = c.id and not x.kapandi) e on true;
 
 -- A bank's accounts with the bank's name: the ones with a card terminal take card collections.
 create or replace view ralsarel_view_banka_hesaplar as

@@ -2,67 +2,61 @@
 -- discount groups, the basket, prices and part 007's product data): views of products, prices, the
 -- inventory trail and the basket. Columns follow the row types in DataBaseTypes.
 
--- Shared views: made here only when no earlier file made them.
-do $$
-begin
-    -- A product as the sale and search screens read it, with its currency (the newest
-    -- ralsarel_tbl_mustahzar_para_birim row, 0 for Turkish lira) and a search text.
-    if to_regclass('ralsarel_view_mustahzar_static_data') is null then
-        create view ralsarel_view_mustahzar_static_data as
-        select m.urun_id, m.urun_barkod, m.urun_adi, m.ilac_kdv_oran, m.depocu_fiyat, m.eczane_fiyat, m.stok_miktari,
-               m.kk_iskontosu, m.takibi_zorunlu, m.kamu_fiyat, m.karliliga_tabi_birim_maliyet, m.karekod_bildirimi_zorunlu,
-               m.kullanici_fiyat_1, m.kullanici_fiyat_1_son_tarih, m.kullanici_fiyat_2, m.kullanici_fiyat_2_son_tarih,
-               m.miad_takip_et, m.satis_listesi_aktif, m.uparams, m.oparams, m.medula_tanim, m.ozel_fiyat,
-               m.urun_notunu_faturada_goster, m.olcu, m.kamu_kodu, m.birimoran, m.ruhsat_veren, m.kritik_stok_miktari,
-               m.satis_filtreleme_tipi, m.kutu, m.firma_id, m.ilac_tipi, m.sgketkinkod,
-               coalesce((select p.para_birim from ralsarel_tbl_mustahzar_para_birim p where p.urun_id = m.urun_id
-                         order by p.tarih desc nulls last, p.id desc limit 1), 0) as para_birim,
-               m.fiyat_tarih, coalesce(m.search_text, m.urun_adi || ' ' || coalesce(m.urun_barkod, '')) as search_text,
-               m.raf_yeri, m.uretimyeri, m.hastanemiktar, m.birimadetbirim, m.birimadet, m.recete_tipi, m.uts_urun, m.kaynak,
-               m.atc, m.eczane_farki, m.uretici_firma
-        from ralsarel_tbl_mustahzar_temel m;
-    end if;
-    -- The inventory trail of a product with the document, the account and the profit of each movement.
-    if to_regclass('ralsarel_view_urun_hareket') is null then
-        create view ralsarel_view_urun_hareket as
-        select e.id, e.urun_id,
-               concat_ws(' - ', case e.islem_tipi when 0 then 'Alış' when 1 then 'Satış' when 2 then 'Alış Takas'
-                             when 3 then 'Satış Takas' when 4 then 'Alım İade' when 5 then 'Satış İade' when -2 then 'Emanet'
-                             when -1 then 'Mutabakatsız Takas' when 10 then 'Stok Düşme' when 11 then 'Stok Artış'
-                             when 12 then 'Stok Girişi' when 22 then 'Alış Takas' when 23 then 'Satış Takas'
-                             else 'İşlem ' || e.islem_tipi end,
-                         coalesce(d.depoadi::text, nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)) as islem_bilgi,
-               e.islem_tipi, coalesce(e.alis_kalem_id, 0) as alis_kalem_id, coalesce(e.satis_kalem_id, 0) as satis_kalem_id,
-               e.urun_miktar, e.urun_birim_maliyet, e.urun_toplam_maliyet, e.islem_sonrasi_toplam_envanter_adet,
-               e.islem_sonrasi_toplam_envanter_tutar, e.islem_tarihi,
-               case when e.islem_sonrasi_toplam_envanter_adet <> 0
-                    then round(e.islem_sonrasi_toplam_envanter_tutar / e.islem_sonrasi_toplam_envanter_adet, 4)
-                    else e.urun_birim_maliyet end as envanter_birim_maliyet,
-               e.satis_birim_tutar, e.satis_toplam_tutar, e.gecerli_kdv_oran,
-               case when e.islem_tipi = 1 then e.satis_toplam_tutar - e.urun_toplam_maliyet else 0 end as islem_karlilik,
-               coalesce(r.islem_no, s.id::text, f.fatura_no::text) as islem_takip_no,
-               coalesce(f.cari_id, s.hasta_id, 0) as cari_id, f.fatura_no::text as fatura_no, r.erecete_no as recete_no,
-               e.fiili_stok, e.envanter_stok, e.emanet_adet,
-               case when coalesce(fk.mal_fazlasi_adet, 0) > 0 then fk.mal_adet || '+' || fk.mal_fazlasi_adet
-                    else e.urun_miktar::text end as islem_miktar_bilgi,
-               case when fk.fatura_kalem_id is not null then fk.kdv_tutar
-                    else round(e.satis_toplam_tutar - e.satis_toplam_tutar / (1 + e.gecerli_kdv_oran / 100), 4) end as kdv_tutar,
-               coalesce(fk.mal_fazlasi_adet, 0) as mf_adet,
-               exists (select 1 from ralsarel_tbl_qr_kod q
-                       where (e.alis_kalem_id is not null and q.alis_fatura_kalem_id = e.alis_kalem_id)
-                          or (e.satis_kalem_id is not null and q.satis_fatura_kalem_id = e.satis_kalem_id)) as karekod_bilgi,
-               0 as uts_bilgi, 0 as user_id, null::text as kullanici_adi, h.tckn::text as tckn, 0 as iliskili_envanter
-        from ralsarel_rpt_envanter_takip e
-        left join ralsarel_tbl_fatura_kalem fk on fk.fatura_kalem_id = e.alis_kalem_id
-        left join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
-        left join ralsarel_tbl_cari_depo d on d.id = f.cari_id
-        left join ralsarel_tbl_satis_fatura_kalem sk on sk.id = e.satis_kalem_id
-        left join ralsarel_tbl_satis_fatura s on s.id = sk.satis_fatura_id
-        left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
-        left join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id;
-    end if;
-end;
-$$;
+-- Shared views: the mobile service (020_mobile.sql) reads ralsarel_view_mustahzar_static_data too.
+
+-- A product as the sale and search screens read it, with its currency (the newest
+-- ralsarel_tbl_mustahzar_para_birim row, 0 for Turkish lira) and a search text.
+create or replace view ralsarel_view_mustahzar_static_data as
+select m.urun_id, m.urun_barkod, m.urun_adi, m.ilac_kdv_oran, m.depocu_fiyat, m.eczane_fiyat, m.stok_miktari,
+       m.kk_iskontosu, m.takibi_zorunlu, m.kamu_fiyat, m.karliliga_tabi_birim_maliyet, m.karekod_bildirimi_zorunlu,
+       m.kullanici_fiyat_1, m.kullanici_fiyat_1_son_tarih, m.kullanici_fiyat_2, m.kullanici_fiyat_2_son_tarih,
+       m.miad_takip_et, m.satis_listesi_aktif, m.uparams, m.oparams, m.medula_tanim, m.ozel_fiyat,
+       m.urun_notunu_faturada_goster, m.olcu, m.kamu_kodu, m.birimoran, m.ruhsat_veren, m.kritik_stok_miktari,
+       m.satis_filtreleme_tipi, m.kutu, m.firma_id, m.ilac_tipi, m.sgketkinkod,
+       coalesce((select p.para_birim from ralsarel_tbl_mustahzar_para_birim p where p.urun_id = m.urun_id
+                 order by p.tarih desc nulls last, p.id desc limit 1), 0) as para_birim,
+       m.fiyat_tarih, coalesce(m.search_text, m.urun_adi || ' ' || coalesce(m.urun_barkod, '')) as search_text,
+       m.raf_yeri, m.uretimyeri, m.hastanemiktar, m.birimadetbirim, m.birimadet, m.recete_tipi, m.uts_urun, m.kaynak,
+       m.atc, m.eczane_farki, m.uretici_firma
+from ralsarel_tbl_mustahzar_temel m;
+
+-- The inventory trail of a product with the document, the account and the profit of each movement.
+create or replace view ralsarel_view_urun_hareket as
+select e.id, e.urun_id,
+       concat_ws(' - ', case e.islem_tipi when 0 then 'Alış' when 1 then 'Satış' when 2 then 'Alış Takas'
+                     when 3 then 'Satış Takas' when 4 then 'Alım İade' when 5 then 'Satış İade' when -2 then 'Emanet'
+                     when -1 then 'Mutabakatsız Takas' when 10 then 'Stok Düşme' when 11 then 'Stok Artış'
+                     when 12 then 'Stok Girişi' when 22 then 'Alış Takas' when 23 then 'Satış Takas'
+                     else 'İşlem ' || e.islem_tipi end,
+                 coalesce(d.depoadi::text, fun_hasta_adi(h.adi, h.soyadi, h.unvani))) as islem_bilgi,
+       e.islem_tipi, coalesce(e.alis_kalem_id, 0) as alis_kalem_id, coalesce(e.satis_kalem_id, 0) as satis_kalem_id,
+       e.urun_miktar, e.urun_birim_maliyet, e.urun_toplam_maliyet, e.islem_sonrasi_toplam_envanter_adet,
+       e.islem_sonrasi_toplam_envanter_tutar, e.islem_tarihi,
+       case when e.islem_sonrasi_toplam_envanter_adet <> 0
+            then round(e.islem_sonrasi_toplam_envanter_tutar / e.islem_sonrasi_toplam_envanter_adet, 4)
+            else e.urun_birim_maliyet end as envanter_birim_maliyet,
+       e.satis_birim_tutar, e.satis_toplam_tutar, e.gecerli_kdv_oran,
+       case when e.islem_tipi = 1 then e.satis_toplam_tutar - e.urun_toplam_maliyet else 0 end as islem_karlilik,
+       coalesce(r.islem_no, s.id::text, f.fatura_no::text) as islem_takip_no,
+       coalesce(f.cari_id, s.hasta_id, 0) as cari_id, f.fatura_no::text as fatura_no, r.erecete_no as recete_no,
+       e.fiili_stok, e.envanter_stok, e.emanet_adet,
+       case when coalesce(fk.mal_fazlasi_adet, 0) > 0 then fk.mal_adet || '+' || fk.mal_fazlasi_adet
+            else e.urun_miktar::text end as islem_miktar_bilgi,
+       case when fk.fatura_kalem_id is not null then fk.kdv_tutar
+            else round(e.satis_toplam_tutar - e.satis_toplam_tutar / (1 + e.gecerli_kdv_oran / 100), 4) end as kdv_tutar,
+       coalesce(fk.mal_fazlasi_adet, 0) as mf_adet,
+       exists (select 1 from ralsarel_tbl_qr_kod q
+               where (e.alis_kalem_id is not null and q.alis_fatura_kalem_id = e.alis_kalem_id)
+                  or (e.satis_kalem_id is not null and q.satis_fatura_kalem_id = e.satis_kalem_id)) as karekod_bilgi,
+       0 as uts_bilgi, 0 as user_id, null::text as kullanici_adi, h.tckn::text as tckn, 0 as iliskili_envanter
+from ralsarel_rpt_envanter_takip e
+left join ralsarel_tbl_fatura_kalem fk on fk.fatura_kalem_id = e.alis_kalem_id
+left join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
+left join ralsarel_tbl_cari_depo d on d.id = f.cari_id
+left join ralsarel_tbl_satis_fatura_kalem sk on sk.id = e.satis_kalem_id
+left join ralsarel_tbl_satis_fatura s on s.id = sk.satis_fatura_id
+left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
+left join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id;
 
 -- Promotion products of a campaign: the product card with the promotion's quantity and discount.
 create or replace view ralsarel_view_mustahzar_temel_promotion as

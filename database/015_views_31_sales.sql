@@ -2,124 +2,112 @@
 -- their lines, prescriptions and collections, deleted sales, items held in trust (emanet), product
 -- sets (kofre), institution invoices and QR codes. Columns follow the row types in DataBaseTypes.
 
--- Shared views: made here only when no earlier file made them.
-do $$
-begin
-    -- Balances of the accounts from their movements: sale totals (odeme_tipi 0) and other debts are
-    -- borc, payments in cash (1), card (2), cheque (3) and bond (4) carried in tutar with no
-    -- borc/alacak of their own are credits; bakiye > 0 means the account owes the pharmacy.
-    if to_regclass('ralsarel_view_borc_alacak') is null then
-        create view ralsarel_view_borc_alacak as
-        select h.cari_id, c.cariadi::text as cari_adi, h.borc, h.alacak, h.nakit, h.kredi_karti,
-               h.borc - h.alacak - h.nakit - h.kredi_karti as bakiye,
-               case when h.borc - h.alacak - h.nakit - h.kredi_karti > 0 then 'Borçlu'
-                    when h.borc - h.alacak - h.nakit - h.kredi_karti < 0 then 'Alacaklı' else '' end as bakiye_text,
-               h.son_islem_tarihi, coalesce(c.cari_tipi, 0)::integer as cari_tipi,
-               case c.cari_tipi when 1 then 'Banka' when 2 then 'Depo' when 3 then 'Eczane' when 4 then 'Sağlık Tesisi'
-                    when 5 then 'Hasta' when 6 then 'Kurum' when 7 then 'Diğer' when 8 then 'Doktor' else '' end as cari_tipi_text
-        from (select cari_id, sum(borc) as borc,
-                     sum(alacak) + sum(case when borc = 0 and alacak = 0 and odeme_tipi in (3, 4) then tutar else 0 end) as alacak,
-                     sum(case when borc = 0 and alacak = 0 and odeme_tipi = 1 then tutar else 0 end) as nakit,
-                     sum(case when borc = 0 and alacak = 0 and odeme_tipi = 2 then tutar else 0 end) as kredi_karti,
-                     max(coalesce(islem_tarihi, tarih)) as son_islem_tarihi
-              from ralsarel_tbl_cari_hareket_v2 group by cari_id) h
-        left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
-            select coalesce(nullif(trim(coalesce(h2.adi, '') || ' ' || coalesce(h2.soyadi, '')), ''), h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = h.cari_id
-            union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = h.cari_id
-            union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = h.cari_id
-            union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = h.cari_id
-            union all select bankaadi, 1, 5 from ralsarel_tbl_cari_banka where id = h.cari_id
-            union all select cariadi, 7, 6 from ralsarel_tbl_cari_other where id = h.cari_id) x order by x.o limit 1) c on true;
-    end if;
-    -- The patients that hold items in trust, with what they hold.
-    if to_regclass('ralsarel_view_cari_hasta') is null then
-        create view ralsarel_view_cari_hasta as
-        select h.id as cari_id, h.adi::text as adi, h.soyadi::text as soyadi, k.kurumadi::text as kurum, h.tckn::text as tckn,
-               h.gsm1 as gsm, h.tel1 as tel, coalesce(e.tutar, 0) as emanet_tutar, h.unvani::text as unvan,
-               g.grup_ismi as hasta_grubu, e.emanet_tarihi
-        from ralsarel_tbl_cari_hasta h
-        left join ralsarel_tbl_cari_kurum k on k.id = h.kurum1
-        left join ralsarel_tbl_hasta_cari_grup g on g.id = h.hasta_cari_grup_id
-        left join lateral (select sum(x.gecerli_psf_tutar) as tutar, max(x.emanet_tarihi) as emanet_tarihi
-                           from ralsarel_tbl_emanet x where x.hasta_id = h.id and not x.kapandi) e on true;
-    end if;
-end;
-$$;
+-- Shared views: 232_count_swaps.sql reads ralsarel_view_borc_alacak too.
+
+-- Balances of the accounts from their movements: sale totals (odeme_tipi 0) and other debts are
+-- borc, payments in cash (1), card (2), cheque (3) and bond (4) carried in tutar with no
+-- borc/alacak of their own are credits; bakiye > 0 means the account owes the pharmacy.
+create or replace view ralsarel_view_borc_alacak as
+select h.cari_id, c.cariadi::text as cari_adi, h.borc, h.alacak, h.nakit, h.kredi_karti,
+       h.borc - h.alacak - h.nakit - h.kredi_karti as bakiye,
+       case when h.borc - h.alacak - h.nakit - h.kredi_karti > 0 then 'Borçlu'
+            when h.borc - h.alacak - h.nakit - h.kredi_karti < 0 then 'Alacaklı' else '' end as bakiye_text,
+       h.son_islem_tarihi, coalesce(c.cari_tipi, 0)::integer as cari_tipi,
+       case c.cari_tipi when 1 then 'Banka' when 2 then 'Depo' when 3 then 'Eczane' when 4 then 'Sağlık Tesisi'
+            when 5 then 'Hasta' when 6 then 'Kurum' when 7 then 'Diğer' when 8 then 'Doktor' else '' end as cari_tipi_text
+from (select cari_id, sum(borc) as borc,
+             sum(alacak) + sum(case when borc = 0 and alacak = 0 and odeme_tipi in (3, 4) then tutar else 0 end) as alacak,
+             sum(case when borc = 0 and alacak = 0 and odeme_tipi = 1 then tutar else 0 end) as nakit,
+             sum(case when borc = 0 and alacak = 0 and odeme_tipi = 2 then tutar else 0 end) as kredi_karti,
+             max(coalesce(islem_tarihi, tarih)) as son_islem_tarihi
+      from ralsarel_tbl_cari_hareket_v2 group by cari_id) h
+left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
+    select fun_hasta_adi(h2.adi, h2.soyadi, h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = h.cari_id
+    union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = h.cari_id
+    union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = h.cari_id
+    union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = h.cari_id
+    union all select bankaadi, 1, 5 from ralsarel_tbl_cari_banka where id = h.cari_id
+    union all select cariadi, 7, 6 from ralsarel_tbl_cari_other where id = h.cari_id) x order by x.o limit 1) c on true;
+
+-- The patients that hold items in trust, with what they hold.
+create or replace view ralsarel_view_cari_hasta as
+select h.id as cari_id, h.adi::text as adi, h.soyadi::text as soyadi, k.kurumadi::text as kurum, h.tckn::text as tckn,
+       h.gsm1 as gsm, h.tel1 as tel, coalesce(e.tutar, 0) as emanet_tutar, h.unvani::text as unvan,
+       g.grup_ismi as hasta_grubu, e.emanet_tarihi
+from ralsarel_tbl_cari_hasta h
+left join ralsarel_tbl_cari_kurum k on k.id = h.kurum1
+left join ralsarel_tbl_hasta_cari_grup g on g.id = h.hasta_cari_grup_id
+left join lateral (select sum(x.gecerli_psf_tutar) as tutar, max(x.emanet_tarihi) as emanet_tarihi
+                   from ralsarel_tbl_emanet x where x.hasta_id = h.id and not x.kapandi) e on true;
 
 -- Sales (ralsarel_view_satis_liste): the invoice with its prescription, patient, institution, doctor,
 -- who sold it, what was collected and whether its QR codes are complete.
-do $$
-begin
-    if to_regclass('ralsarel_view_satis_liste') is null then
-        create view ralsarel_view_satis_liste as
-        select s.id, s.islem_tipi, s.satis_tarih, coalesce(s.cari_id, 0) as cari_id,
-               coalesce(coalesce(nullif(trim(coalesce(hh.adi, '') || ' ' || coalesce(hh.soyadi, '')), ''), hh.unvani)::text, c.cariadi) as hasta_adi, s.aciklama,
-               s.satis_oran_iskonto, s.satis_tutar_iskonto, s.kdv_tutar, s.toplam_net_fiyat, s.toplam_brut_fiyat,
-               s.hasta_payi, s.kurum_payi, s.satis_bildirim_durum, s.receteli, coalesce(s.hasta_id, 0) as hasta_id,
-               s.medulali, s.toplam_fark, r.medula_fatura_tipi, coalesce(r.kurum_id, 0) as kurum_id,
-               r.erecete_no::text as erecete_no, k.kurumadi::text as kurum_adi, r.islem_no::text as islem_no,
-               coalesce(r.recete_turu, s.recete_turu) as recete_turu,
-               nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), '') as doktor, coalesce(r.doktor_id, 0) as doktor_id,
-               case when p.tahsil < s.hasta_payi then 'Veresiye' else 'Peşin' end as veresiye,
-               case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade'
-                    else 'Satış' end as satis_tip_aciklama,
-               coalesce(l.karlilik, 0) as satis_karlilik, s.disariya_satis, s.hasta_payi as fis_kesilecek_tutar,
-               u.kullanici_adi, coalesce(r.mua_kat_payi_elden, 0) as mua_kat_payi_elden,
-               coalesce(r.mua_kat_payi_maastan, 0) as mua_kat_payi_maastan, s.hasta_payi as toplam_tutar,
-               p.tahsil as toplam_tahsil_edilen_tutar,
-               coalesce(r.faturalandirilmis, false) or kf.fatura_no is not null as faturali,
-               coalesce(kf.fatura_no, r.kurum_fatura_no) as fatura_no,
-               coalesce(r.rec_kat_payi_elden, 0) as rec_kat_payi_elden, coalesce(r.rec_kat_payi_maastan, 0) as rec_kat_payi_maastan,
-               coalesce(r.ilac_katilim_payi_elden, false) as ilac_katilim_payi_elden,
-               exists (select 1 from ralsarel_tbl_farmainbox_bildirim b where b.satis_fatura_id = s.id and b.bildirim_basarili) as farmainbox_bildirim,
-               case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade'
-                    else 'Satış' end as islem_tipi_metin,
-               coalesce(r.recete_turu, s.recete_turu) as recete_turu_metin,
-               coalesce(l.qr_adet >= l.zorunlu_adet, true) as karekod_bilgi, r.recete_tarihi, r.renkli_recete_seri_no,
-               s.islem_tipi = 5 as satis_iade, coalesce(r.sonlandirilmis, false) as sonlandirilmis,
-               nullif(r.recete_defter_numarasi, 0)::text as recete_defter_no, t.kullanici_adi as tahsilat_yapan,
-               0 as e_donusum_id, null::text as efatura_no, null::text as efatura_durum, s.toplu_satis_id, 0 as uts_bilgi,
-               coalesce(l.karlilik, 0) as son_alima_gore_karlilik, 0::bigint as son_alimi_olmayan,
-               hs.hastaneno as hastane_no, coalesce(l.eczane_fark, 0) as eczane_fark, s.durum,
-               s.satis_tarih as belge_tarihi, null::text as belge_tipi, null::integer as belge_tipi_id, s.yazarkasa_no
-        from ralsarel_tbl_satis_fatura s
-        left join lateral (select * from ralsarel_tbl_satis_recete x where x.fatura_id = s.id order by x.id limit 1) r on true
-        left join ralsarel_tbl_cari_hasta hh on hh.id = s.hasta_id
-        left join ralsarel_tbl_cari_kurum k on k.id = r.kurum_id
-        left join ralsarel_tbl_cari_doktor d on d.id = r.doktor_id
-        left join ralsarel_tbl_cari_hastane hs on hs.id = r.hastane_id
-        left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
-            select coalesce(nullif(trim(coalesce(h2.adi, '') || ' ' || coalesce(h2.soyadi, '')), ''), h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = s.cari_id
-            union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = s.cari_id
-            union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = s.cari_id
-            union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = s.cari_id
-            union all select bankaadi, 1, 5 from ralsarel_tbl_cari_banka where id = s.cari_id
-            union all select cariadi, 7, 6 from ralsarel_tbl_cari_other where id = s.cari_id) x order by x.o limit 1) c on true
-        left join lateral (select coalesce(sum(x.tutar), 0) as tahsil from ralsarel_tbl_cari_hareket_v2 x
-                           where x.islem_id = s.id and x.islem_tipi = 2 and x.odeme_tipi between 1 and 4) p on true
-        left join lateral (select sum(x.genel_iskonto_sonrasi_toplam_net_tutar - x.verilen_adet * x.donemsel_birim_maliyet) as karlilik,
-                                  sum(x.eczane_farki) as eczane_fark,
-                                  sum(case when m.karekod_bildirimi_zorunlu then x.verilen_adet else 0 end) as zorunlu_adet,
-                                  (select count(*) from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem y on y.id = q.satis_fatura_kalem_id
-                                   where y.satis_fatura_id = s.id) as qr_adet
-                           from ralsarel_tbl_satis_fatura_kalem x left join ralsarel_tbl_mustahzar_temel m on m.urun_id = x.urun_id
-                           where x.satis_fatura_id = s.id) l on true
-        left join lateral (select ku.kullanici_adi::text as kullanici_adi from ralsarel_tbl_user_log g
-                           join ralsarel_tbl_kullanicilar ku on ku.id = g.user_id
-                           where g.target_id = s.id and g.operation_type = 7 order by g.id limit 1) u on true
-        left join lateral (select ku.kullanici_adi::text as kullanici_adi from ralsarel_tbl_kasa_tahsilat kt
-                           join ralsarel_tbl_kullanicilar ku on ku.id = kt.user_id
-                           where kt.satis_fatura_id = s.id order by kt.id limit 1) t on true
-        left join lateral (select f.fatura_no from ralsarel_tbl_kesilen_fatura f
-                           where f.islem_id = s.id and not f.iptal_mi and f.islem_tipi <> 6 order by f.id desc limit 1) kf on true;
-    end if;
-end;
-$$;
+create or replace view ralsarel_view_satis_liste as
+select s.id, s.islem_tipi, s.satis_tarih, coalesce(s.cari_id, 0) as cari_id,
+       coalesce(fun_hasta_adi(hh.adi, hh.soyadi, hh.unvani)::text, c.cariadi) as hasta_adi, s.aciklama,
+       s.satis_oran_iskonto, s.satis_tutar_iskonto, s.kdv_tutar, s.toplam_net_fiyat, s.toplam_brut_fiyat,
+       s.hasta_payi, s.kurum_payi, s.satis_bildirim_durum, s.receteli, coalesce(s.hasta_id, 0) as hasta_id,
+       s.medulali, s.toplam_fark, r.medula_fatura_tipi, coalesce(r.kurum_id, 0) as kurum_id,
+       r.erecete_no::text as erecete_no, k.kurumadi::text as kurum_adi, r.islem_no::text as islem_no,
+       coalesce(r.recete_turu, s.recete_turu) as recete_turu,
+       nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), '') as doktor, coalesce(r.doktor_id, 0) as doktor_id,
+       case when p.tahsil < s.hasta_payi then 'Veresiye' else 'Peşin' end as veresiye,
+       case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade'
+            else 'Satış' end as satis_tip_aciklama,
+       coalesce(l.karlilik, 0) as satis_karlilik, s.disariya_satis, s.hasta_payi as fis_kesilecek_tutar,
+       u.kullanici_adi, coalesce(r.mua_kat_payi_elden, 0) as mua_kat_payi_elden,
+       coalesce(r.mua_kat_payi_maastan, 0) as mua_kat_payi_maastan, s.hasta_payi as toplam_tutar,
+       p.tahsil as toplam_tahsil_edilen_tutar,
+       coalesce(r.faturalandirilmis, false) or kf.fatura_no is not null as faturali,
+       coalesce(kf.fatura_no, r.kurum_fatura_no) as fatura_no,
+       coalesce(r.rec_kat_payi_elden, 0) as rec_kat_payi_elden, coalesce(r.rec_kat_payi_maastan, 0) as rec_kat_payi_maastan,
+       coalesce(r.ilac_katilim_payi_elden, false) as ilac_katilim_payi_elden,
+       exists (select 1 from ralsarel_tbl_farmainbox_bildirim b where b.satis_fatura_id = s.id and b.bildirim_basarili) as farmainbox_bildirim,
+       case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade'
+            else 'Satış' end as islem_tipi_metin,
+       coalesce(r.recete_turu, s.recete_turu) as recete_turu_metin,
+       coalesce(l.qr_adet >= l.zorunlu_adet, true) as karekod_bilgi, r.recete_tarihi, r.renkli_recete_seri_no,
+       s.islem_tipi = 5 as satis_iade, coalesce(r.sonlandirilmis, false) as sonlandirilmis,
+       nullif(r.recete_defter_numarasi, 0)::text as recete_defter_no, t.kullanici_adi as tahsilat_yapan,
+       0 as e_donusum_id, null::text as efatura_no, null::text as efatura_durum, s.toplu_satis_id, 0 as uts_bilgi,
+       coalesce(l.karlilik, 0) as son_alima_gore_karlilik, 0::bigint as son_alimi_olmayan,
+       hs.hastaneno as hastane_no, coalesce(l.eczane_fark, 0) as eczane_fark, s.durum,
+       s.satis_tarih as belge_tarihi, null::text as belge_tipi, null::integer as belge_tipi_id, s.yazarkasa_no
+from ralsarel_tbl_satis_fatura s
+left join lateral (select * from ralsarel_tbl_satis_recete x where x.fatura_id = s.id order by x.id limit 1) r on true
+left join ralsarel_tbl_cari_hasta hh on hh.id = s.hasta_id
+left join ralsarel_tbl_cari_kurum k on k.id = r.kurum_id
+left join ralsarel_tbl_cari_doktor d on d.id = r.doktor_id
+left join ralsarel_tbl_cari_hastane hs on hs.id = r.hastane_id
+left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
+    select fun_hasta_adi(h2.adi, h2.soyadi, h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = s.cari_id
+    union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = s.cari_id
+    union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = s.cari_id
+    union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = s.cari_id
+    union all select bankaadi, 1, 5 from ralsarel_tbl_cari_banka where id = s.cari_id
+    union all select cariadi, 7, 6 from ralsarel_tbl_cari_other where id = s.cari_id) x order by x.o limit 1) c on true
+left join lateral (select coalesce(sum(x.tutar), 0) as tahsil from ralsarel_tbl_cari_hareket_v2 x
+                   where x.islem_id = s.id and x.islem_tipi = 2 and x.odeme_tipi between 1 and 4) p on true
+left join lateral (select sum(x.genel_iskonto_sonrasi_toplam_net_tutar - x.verilen_adet * x.donemsel_birim_maliyet) as karlilik,
+                          sum(x.eczane_farki) as eczane_fark,
+                          sum(case when m.karekod_bildirimi_zorunlu then x.verilen_adet else 0 end) as zorunlu_adet,
+                          (select count(*) from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem y on y.id = q.satis_fatura_kalem_id
+                           where y.satis_fatura_id = s.id) as qr_adet
+                   from ralsarel_tbl_satis_fatura_kalem x left join ralsarel_tbl_mustahzar_temel m on m.urun_id = x.urun_id
+                   where x.satis_fatura_id = s.id) l on true
+left join lateral (select ku.kullanici_adi::text as kullanici_adi from ralsarel_tbl_user_log g
+                   join ralsarel_tbl_kullanicilar ku on ku.id = g.user_id
+                   where g.target_id = s.id and g.operation_type = 7 order by g.id limit 1) u on true
+left join lateral (select ku.kullanici_adi::text as kullanici_adi from ralsarel_tbl_kasa_tahsilat kt
+                   join ralsarel_tbl_kullanicilar ku on ku.id = kt.user_id
+                   where kt.satis_fatura_id = s.id order by kt.id limit 1) t on true
+left join lateral (select f.fatura_no from ralsarel_tbl_kesilen_fatura f
+                   where f.islem_id = s.id and not f.iptal_mi and f.islem_tipi <> 6 order by f.id desc limit 1) kf on true;
 
 -- Deleted sales with who deleted them (for a sale cancelled before it was saved, the user of its lines)
 -- and what had been collected.
 create or replace view ralsarel_view_satis_liste_silinenler as
-select s.id, s.islem_tipi, s.satis_tarih, s.cari_id, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi, s.aciklama,
+select s.id, s.islem_tipi, s.satis_tarih, s.cari_id, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi, s.aciklama,
        s.iskontosuz_tutar, s.satis_oran_iskonto, s.satis_tutar_iskonto, s.kdv_tutar, s.toplam_net_fiyat, s.toplam_brut_fiyat,
        s.hasta_payi, s.kurum_payi, s.satis_bildirim_durum, s.receteli, s.hasta_id, s.medulali, s.toplam_fark,
        coalesce(r.kurum_id, 0) as kurum_id, r.erecete_no, k.kurumadi::text as kurum_adi, r.islem_no, coalesce(r.recete_turu, s.recete_turu) as recete_turu,
@@ -148,7 +136,7 @@ select r.id, r.fatura_id, r.hasta_id, coalesce(r.kurum_id, 0) as kurum_id, r.has
        r.mua_kat_payi_elden, r.mua_kat_payi_maastan, r.ecz_indirim_tutari, r.il_katki_payi, r.fiyat_farki, r.kdv8, r.toplam_tutar,
        r.kdv18, r.odenecek_tutar, r.hasta_toplam_tutar, r.hasta_turu, r.kapsam_tip, r.kurum_indirim_id, r.ilac_katilim_payi_elden,
        r.medula_fatura_tipi, r.faturalandirilma_tarihi, r.faturalandirilmis, r.dokum_no, r.kurum_fatura_no,
-       coalesce(coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text, r.hasta_ad_soyad) as hasta_adi_soyadi,
+       coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text, r.hasta_ad_soyad) as hasta_adi_soyadi,
        not exists (select 1 from ralsarel_tbl_satis_fatura_kalem k join ralsarel_tbl_mustahzar_temel m on m.urun_id = k.urun_id
                    where k.satis_fatura_id = r.fatura_id and m.karekod_bildirimi_zorunlu
                      and (select count(*) from ralsarel_tbl_qr_kod q where q.satis_fatura_kalem_id = k.id) < k.verilen_adet) as karekod_bilgi
@@ -182,7 +170,7 @@ select i.id, i.cari_id, i.satis_tarih, i.toplam_brut_fiyat, i.toplam_net_tutar, 
        i.satis_tarih as islem_tarihi, 0 as uts_bilgi
 from ralsarel_tbl_satis_iade_fatura i
 left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
-            select coalesce(nullif(trim(coalesce(h2.adi, '') || ' ' || coalesce(h2.soyadi, '')), ''), h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = i.cari_id
+            select fun_hasta_adi(h2.adi, h2.soyadi, h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = i.cari_id
             union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = i.cari_id
             union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = i.cari_id
             union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = i.cari_id
@@ -220,7 +208,7 @@ from ralsarel_tbl_qr_kod q
 join ralsarel_tbl_fatura_kalem fk on fk.fatura_kalem_id = q.alis_fatura_kalem_id
 join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
 left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
-            select coalesce(nullif(trim(coalesce(h2.adi, '') || ' ' || coalesce(h2.soyadi, '')), ''), h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = f.cari_id
+            select fun_hasta_adi(h2.adi, h2.soyadi, h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = f.cari_id
             union all select kurumadi::text, 6, 2 from ralsarel_tbl_cari_kurum where id = f.cari_id
             union all select depoadi::text, 2, 3 from ralsarel_tbl_cari_depo where id = f.cari_id
             union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = f.cari_id
@@ -230,7 +218,7 @@ left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
 -- Items held in trust (emanet): the item with its patient.
 create or replace view ralsarel_view_emanet as
 select e.id, coalesce(e.hasta_id, 0) as hasta_id, e.urun_id, e.emanet_tarihi, e.vade_tarihi, e.gecerli_psf_tutar, e.emanet_notu,
-       e.kapandi, e.qr_code_id, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi_soyadi, coalesce(h.hasta_cari_grup_id, 0) as hasta_cari_grup_id
+       e.kapandi, e.qr_code_id, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi_soyadi, coalesce(h.hasta_cari_grup_id, 0) as hasta_cari_grup_id
 from ralsarel_tbl_emanet e
 left join ralsarel_tbl_cari_hasta h on h.id = e.hasta_id;
 
@@ -239,7 +227,7 @@ left join ralsarel_tbl_cari_hasta h on h.id = e.hasta_id;
 create or replace view ralsarel_view_emanet_user as
 select e.id, coalesce(e.hasta_id, 0) as hasta_id, e.urun_id, e.emanet_tarihi, e.vade_tarihi, e.gecerli_psf_tutar, e.emanet_notu,
        e.kapandi, e.qr_code_id, e.toplu_aktarim, e.emanet_fiyat_notu, u.kullanici_adi, coalesce(h.hasta_cari_grup_id, 0) as hasta_cari_grup_id,
-       m.urun_adi::text as urun_adi, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi, coalesce(u.user_id, 0) as user_id,
+       m.urun_adi::text as urun_adi, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi, coalesce(u.user_id, 0) as user_id,
        coalesce(m.eczane_fiyat, 0) as eczane_fiyat,
        (extract(epoch from (now() - e.emanet_tarihi)) / 86400.0)::double precision as emanet_gun, coalesce(m.stok_miktari, 0) as stok_miktari
 from ralsarel_tbl_emanet e
@@ -252,7 +240,7 @@ left join lateral (select g.user_id, ku.kullanici_adi::text as kullanici_adi fro
 -- Items held in trust with their QR code, patient, product and the sale that closed them.
 create or replace view ralsarel_view_emanet_qr as
 select q.seri_numarasi, q.parti_numarasi, q.global_ticaret_numarasi, q.miad, e.id as emanet_id, e.urun_id, m.urun_adi::text as urun_adi,
-       coalesce(e.hasta_id, 0) as hasta_id, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi, e.emanet_tarihi, e.gecerli_psf_tutar as psf_tutar,
+       coalesce(e.hasta_id, 0) as hasta_id, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi, e.emanet_tarihi, e.gecerli_psf_tutar as psf_tutar,
        e.vade_tarihi, e.kapandi, coalesce(sf.islem_tipi, 0) as islem_tipi, sr.erecete_no::text as erecete_no, sf.satis_tarih,
        e.qr_code_id, h.gsm1 as gsm, u.kullanici_adi as emanet_veren
 from ralsarel_tbl_emanet e
@@ -271,7 +259,7 @@ left join lateral (select g.user_id, ku.kullanici_adi::text as kullanici_adi fro
 create or replace view ralsarel_view_emanet_hasta_qr as
 select e.id, coalesce(e.hasta_id, 0) as hasta_id, e.urun_id, e.emanet_tarihi, e.vade_tarihi, e.gecerli_psf_tutar, e.emanet_notu, e.kapandi,
        e.qr_code_id, e.emanet_fiyat_notu, e.toplu_aktarim, q.seri_numarasi, q.parti_numarasi, q.global_ticaret_numarasi, q.miad,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi, m.urun_adi::text as urun_adi, u.kullanici_adi
+       fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi, m.urun_adi::text as urun_adi, u.kullanici_adi
 from ralsarel_tbl_emanet e
 left join ralsarel_tbl_cari_hasta h on h.id = e.hasta_id
 left join ralsarel_tbl_qr_kod q on q.qr_code_id = e.qr_code_id and e.qr_code_id > 0
@@ -282,7 +270,7 @@ left join lateral (select g.user_id, ku.kullanici_adi::text as kullanici_adi fro
 
 -- Open items held in trust, one line each with the patient's TCKN and the QR code.
 create or replace view ralsarel_view_emanet_detayli_dokum as
-select e.id, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi, h.tckn::text as tckn, m.urun_adi::text as urun_adi, e.emanet_tarihi,
+select e.id, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi, h.tckn::text as tckn, m.urun_adi::text as urun_adi, e.emanet_tarihi,
        e.gecerli_psf_tutar, e.emanet_fiyat_notu, q.global_ticaret_numarasi, q.seri_numarasi, q.parti_numarasi, q.miad
 from ralsarel_tbl_emanet e
 left join ralsarel_tbl_cari_hasta h on h.id = e.hasta_id
@@ -292,7 +280,7 @@ where not e.kapandi;
 
 -- Items held in trust with the sale that closed them (kapanma_tarih is that sale's date).
 create or replace view ralsarel_view_rpt_emanet_hasta_dokum as
-select e.id, coalesce(e.hasta_id, 0) as hasta_id, e.urun_id, e.emanet_tarihi, e.vade_tarihi, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi_soyadi,
+select e.id, coalesce(e.hasta_id, 0) as hasta_id, e.urun_id, e.emanet_tarihi, e.vade_tarihi, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi_soyadi,
        coalesce(sf.id, 0) as satis_fatura_id, sf.satis_tarih as kapanma_tarih, sr.islem_no::text as recete_no, e.gecerli_psf_tutar,
        e.emanet_notu, e.kapandi, e.qr_code_id, m.urun_adi::text as urun_adi
 from ralsarel_tbl_emanet e
@@ -306,7 +294,7 @@ left join lateral (select x.islem_no from ralsarel_tbl_satis_recete x where x.fa
 -- Deleted items held in trust with the patient, product and QR code.
 create or replace view ralsarel_view_silinen_emanetler as
 select s.id, s.hasta_id, s.urun_id, s.emanet_tarihi, s.islem_tarihi, s.qr_code_id, s.gecerli_satis_fiyati, s.islem_tipi,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi_soyadi, m.urun_adi::text as urun_adi, q.seri_numarasi, q.parti_numarasi,
+       fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi_soyadi, m.urun_adi::text as urun_adi, q.seri_numarasi, q.parti_numarasi,
        q.global_ticaret_numarasi, q.miad, coalesce(q.karekod_durum, 0) as karekod_durum
 from ralsarel_tbl_silinen_emanetler s
 left join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id

@@ -93,7 +93,7 @@ create or replace view ralsarel_view_rpt_satis_kalem_ozet as
 select k.satis_fatura_kalem_id, k.urun_id, k.verilen_adet, k.brut_tutar as genel_iskonto_sonrasi_toplam_brut_tutar, k.satis_tarih,
        k.satis_fatura_id, k.satir_iskontosu_oran, k.satir_iskontosu_tutar, k.verilen_adet * k.urun_gecerli_psf_fiyat as gecerli_toplam_psf,
        k.verilen_adet * k.urun_gecerli_kamu_fiyat as gecerli_toplam_kamu, k.secilmis_satis_fiyati, k.donemsel_birim_maliyet,
-       k.gecerli_kdv_orani, k.receteli, coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi,
+       k.gecerli_kdv_orani, k.receteli, fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi,
        case when k.receteli then 'Reçeteli Satış' else 'Perakende Satış' end as satis_tip,
        (select count(*) from ralsarel_tbl_satis_fatura_kalem x
         where x.satis_fatura_id = k.satis_fatura_id and x.id <= k.satis_fatura_kalem_id)::integer as satis_sira,
@@ -170,7 +170,7 @@ left join ralsarel_tbl_cari_depo c on c.id = f.cari_id;
 -- sale's shares and the lines' totals at the pharmacy and public prices.
 create or replace view ralsarel_view_recete_rapor as
 select r.islem_tarihi as kayit_tarihi, r.recete_tarihi, r.islem_no::text as islem_no, r.hasta_id,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text as hasta_adi,
+       coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text as hasta_adi,
        r.doktor_id, nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), '') as doktor_adi, coalesce(r.kurum_id, 0) as kurum_id,
        k.kurumadi::text as kurum_adi, coalesce(k.kurum_turu, 0) as kurum_turu, h.tckn::text as tckn, r.protokol_no, h.dogum_tarihi,
        h.gsm1, h.tel1,
@@ -211,7 +211,7 @@ select k.id as satis_fatura_kalem_id, s.id as satis_fatura_id, r.id as recete_id
        s.satis_tarih, r.ilac_alim_tarihi, coalesce(r.recete_turu, s.recete_turu) as recete_turu, r.renkli_recete_seri_no, r.protokol_no,
        r.islem_no::text as islem_no, r.erecete_no::text as erecete_no, r.recete_defter_numarasi, coalesce(r.kurum_id, 0) as kurum_id,
        coalesce(nullif(r.hasta_id, 0), s.hasta_id, 0) as hasta_id,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text as hasta_adi,
+       coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text as hasta_adi,
        h.tckn::text as tckn, h.kurum_1_sicil_no as sicil_no, hk.kurumadi::text as hasta_kurum,
        coalesce(nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), ''), '') as doktor_adi,
        coalesce(nullif(d.doktor_diploma_no, ''), r.doktor_diploma_no) as doktor_diploma_no,

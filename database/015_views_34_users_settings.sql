@@ -31,7 +31,7 @@ left join lateral (
     select case f.cari_tipi
                when 1 then (select bankaadi from ralsarel_tbl_cari_banka where id = f.cari_id)
                when 3 then (select eczaneadi from ralsarel_tbl_cari_eczane where id = f.cari_id)
-               when 5 then (select coalesce(nullif(trim(coalesce(adi, '') || ' ' || coalesce(soyadi, '')), ''), unvani)
+               when 5 then (select fun_hasta_adi(adi, soyadi, unvani)
                             from ralsarel_tbl_cari_hasta where id = f.cari_id)
                when 6 then (select kurumadi::text from ralsarel_tbl_cari_kurum where id = f.cari_id)
                when 7 then (select cariadi from ralsarel_tbl_cari_other where id = f.cari_id)
@@ -43,7 +43,7 @@ create or replace view ralsarel_view_cari_hareket_log as
 select h.id, c.ad as carikisaadi, h.borc, h.alacak, h.islem_tipi, h.odeme_tipi, h.tutar, h.doviz_miktari, h.doviz_turu
 from ralsarel_tbl_cari_hareket_v2 h
 left join lateral (select x.ad from (
-    select coalesce(nullif(trim(coalesce(p.adi, '') || ' ' || coalesce(p.soyadi, '')), ''), p.unvani)::text as ad, 1 as o
+    select fun_hasta_adi(p.adi, p.soyadi, p.unvani)::text as ad, 1 as o
     from ralsarel_tbl_cari_hasta p where p.id = h.cari_id
     union all select kurumadi::text, 2 from ralsarel_tbl_cari_kurum where id = h.cari_id
     union all select depoadi::text, 3 from ralsarel_tbl_cari_depo where id = h.cari_id
@@ -55,7 +55,7 @@ left join lateral (select x.ad from (
 -- and the patient's share.
 create or replace view ralsarel_view_satis_fatura_log as
 select s.id,
-       coalesce(nullif(trim(coalesce(p.adi, '') || ' ' || coalesce(p.soyadi, '')), ''), p.unvani::text, k.kurumadi::text) as carikisaadi,
+       coalesce(fun_hasta_adi(p.adi, p.soyadi, p.unvani), k.kurumadi::text) as carikisaadi,
        s.islem_tipi,
        coalesce((select t.cari_hasap_odeme_turu from ralsarel_tbl_kasa_tahsilat t where t.satis_fatura_id = s.id
                  order by t.id limit 1), 0) as odeme_tipi,

@@ -31,7 +31,7 @@ join lateral (select * from ralsarel_tbl_urun_fiyat u
 create or replace view ralsarel_view_gelecek_fiyat_emanet as
 select g.urun_id, g.urun_barkod, g.urun_adi, g.guncel_psf, g.guncel_tarih, g.yeni_tarih, g.yeni_psf, g.birim_fark,
        e.id::bigint as emanet_id, coalesce(e.hasta_id, 0) as hasta_id,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text as hasta_adi,
+       fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text as hasta_adi,
        e.emanet_tarihi, e.vade_tarihi, h.tel1 as tel, h.gsm1 as gsm, e.gecerli_psf_tutar as emanet_tutar
 from ralsarel_tbl_emanet e
 join ralsarel_view_gelecek_fiyatlar g on g.urun_id = e.urun_id

@@ -2,32 +2,10 @@
 -- the inventory trail, items held in trust, QR codes, sales and their collections, the basket (order
 -- requests), the till report and the mobile sale list (the tables are in 000_tables.sql).
 
--- Shared views: made here only when no other file made them.
-do $$
-begin
-    if to_regclass('ralsarel_view_mustahzar_static_data') is null then
-        create view ralsarel_view_mustahzar_static_data as
-        select urun_id, urun_barkod, urun_adi, ilac_kdv_oran, depocu_fiyat, eczane_fiyat, kamu_fiyat,
-               karliliga_tabi_birim_maliyet, stok_miktari, kritik_stok_miktari, ilac_tipi, firma_id,
-               coalesce(search_text, urun_adi || ' ' || coalesce(urun_barkod, '')) as search_text
-        from ralsarel_tbl_mustahzar_temel;
-    end if;
-    if to_regclass('ralsarel_view_cari') is null then
-        create view ralsarel_view_cari as
-        select id, depoadi as cariadi, 1 as cari_tipi from ralsarel_tbl_cari_depo
-        union all
-        select id, coalesce(nullif(trim(coalesce(adi, '') || ' ' || coalesce(soyadi, '')), ''), unvani), 5
-        from ralsarel_tbl_cari_hasta
-        union all
-        select id, kurumadi, 6 from ralsarel_tbl_cari_kurum;
-    end if;
-end;
-$$;
-
 -- SaleFunctions: sales with patient, institution, user and what was collected.
 create or replace view ralsarel_view_satis_liste_mobil as
 select s.id, s.islem_tipi, s.satis_tarih,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani) as hasta_adi,
+       fun_hasta_adi(h.adi, h.soyadi, h.unvani) as hasta_adi,
        s.toplam_net_fiyat, s.toplam_brut_fiyat, s.hasta_id, r.erecete_no, k.kurumadi as kurum_adi, r.islem_no,
        case when coalesce(t.tahsil, 0) < s.hasta_payi then 'Veresiye' else 'Peşin' end as veresiye,
        case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade' end as satis_tip_aciklama,

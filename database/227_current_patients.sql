@@ -1036,7 +1036,7 @@ returns table (rapor_no text, hasta_id integer, adisoyadi text, tckn text, gsm t
 language sql stable
 as $$
 select r.rapor_no, r.hasta_id,
-       coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text,
+       fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text,
        h.tckn::text, h.gsm1, h.tel1, r.tani, r.rapor_tarihi, r.rapor_bitis_tarihi, coalesce(g.grup_id, 0),
        i.adet, s.sms, h.sms_onay, s.arama, h.pasif,
        case when s.sms > 0 then 'Evet' else 'Hayır' end, case when s.arama > 0 then 'Evet' else 'Hayır' end,
@@ -1489,35 +1489,27 @@ language plpgsql
 as $$
 declare
     _digerleri integer[];
+    _bakiye record;
 begin
     if not exists (select 1 from ralsarel_tbl_cari_hasta where id = _id) then
         raise exception 'Hasta kartı bulunamadı: %', _id;
     end if;
     select coalesce(array_agg(h.id), '{}') into _digerleri from ralsarel_tbl_cari_hasta h where h.id = any(_hasta_id_list) and h.id <> _id;
 
-    update ralsarel_tbl_cari_hasta set (
-        tckn, unvani, hasta_cari_grup_id, kurum1, kurum2, kurum3, kurum1_iskonto_grup, kurum2_iskonto_grup,
-        dogum_yeri, dogum_tarihi, cinsiyeti, vergi_dairesi, tel1, tel2, gsm1, gsm2, faks, email, adres1,
-        adres2, sehir, ilce, semt, web, notlar, is_adi, is_gorevi, is_adres, is_sehir, is_semt, is_ilce,
-        is_tel, is_faks, is_mail, is_web, ozel_kod_1, ozel_kod_2, yakini_isim, yakini_tel, ozel_indirim_orani,
-        satis_fiyat_secim, veresiye, veresiye_verme, emanet_verme, fb_alkol, fb_sigara, fb_cocuk_sayisi,
-        fb_bilgi_alma, adi, kurum3_iskonto_grup, soyadi, kurum_1_sicil_no, kurum_2_sicil_no, kurum_3_sicil_no,
-        ozel_takip, pasif, ilac_dozaj_takip_iptal, sms_onay, rapor_takip_iptal, search_text, emanet) = (
-        _tckn, _unvani, _hasta_cari_grup_id, _kurum1, _kurum2, _kurum3, _kurum1_iskonto_grup,
+    select coalesce(sum(x.emanet_bakiye), 0) as emanet_bakiye, coalesce(sum(x.alacak_bakiye), 0) as alacak_bakiye,
+           coalesce(sum(x.borc_bakiye), 0) as borc_bakiye
+    into _bakiye from ralsarel_tbl_cari_hasta x where x.id = any(_digerleri);
+    perform fun_cari_hasta_update(
+        _id, _tckn, _unvani, _hasta_cari_grup_id, _kurum1, _kurum2, _kurum3, _kurum1_iskonto_grup,
         _kurum2_iskonto_grup, _dogum_yeri, _dogum_tarihi, _cinsiyeti, _vergi_dairesi, _tel1, _tel2, _gsm1,
         _gsm2, _faks, _email, _adres1, _adres2, _sehir, _ilce, _semt, _web, _notlar, _is_adi, _is_gorevi,
         _is_adres, _is_sehir, _is_semt, _is_ilce, _is_tel, _is_faks, _is_mail, _is_web, _ozel_kod_1,
         _ozel_kod_2, _yakini_isim, _yakini_tel, _ozel_indirim_orani, _satis_fiyat_secim, _veresiye,
         _veresiye_verme, _emanet_verme, _fb_alkol, _fb_sigara, _fb_cocuk_sayisi, _fb_bilgi_alma, _adi,
         _kurum3_iskonto_grup, _soyadi, _kurum_1_sicil_no, _kurum_2_sicil_no, _kurum_3_sicil_no, _ozel_takip,
-        _pasif, _ilac_dozaj_takip_iptal, _sms_onay, _rapor_takip_iptal, _search_text, _emanet),
-        emanet_bakiye = coalesce(_emanet_bakiye, 0) + b.emanet_bakiye,
-        alacak_bakiye = coalesce(_alacak_bakiye, 0) + b.alacak_bakiye,
-        borc_bakiye = coalesce(_borc_bakiye, 0) + b.borc_bakiye
-    from (select coalesce(sum(x.emanet_bakiye), 0) as emanet_bakiye, coalesce(sum(x.alacak_bakiye), 0) as alacak_bakiye,
-                 coalesce(sum(x.borc_bakiye), 0) as borc_bakiye
-          from ralsarel_tbl_cari_hasta x where x.id = any(_digerleri)) b
-    where ralsarel_tbl_cari_hasta.id = _id;
+        _pasif, coalesce(_emanet_bakiye, 0) + _bakiye.emanet_bakiye,
+        coalesce(_alacak_bakiye, 0) + _bakiye.alacak_bakiye, coalesce(_borc_bakiye, 0) + _bakiye.borc_bakiye,
+        _ilac_dozaj_takip_iptal, _sms_onay, _rapor_takip_iptal, _search_text, _emanet);
 
     if cardinality(_digerleri) = 0 then
         return _id;

@@ -1098,8 +1098,9 @@ begin
 end;
 $$;
 
--- ProductMergeTransaction: the kept card's columns as the user merged them (every column of the row,
--- in the row's order, its stock aside), then the merge above with the old card's id last.
+-- ProductMergeTransaction: the kept card's columns as the user merged them (fun_mustahzar_temel_update:
+-- every column of the row, in the row's order, its stock aside), then the merge above with the old
+-- card's id last.
 create or replace function fun_urun_birlestir(
     _urun_id integer, _urun_barkod text, _kamu_kodu text, _urun_adi text, _recete_tipi text,
     _uretici_firma text, _raf_yeri text, _ilac_kdv_oran numeric, _depocu_fiyat numeric,
@@ -1126,33 +1127,20 @@ returns void
 language plpgsql
 as $$
 begin
-    update ralsarel_tbl_mustahzar_temel set (
-    urun_barkod, kamu_kodu, urun_adi, recete_tipi, uretici_firma, raf_yeri, ilac_kdv_oran, depocu_fiyat,
-    eczane_fiyat, eczane_kar_orani, fiyat_tarih, kritik_stok_miktari, guncelleme_tarihi, kk_iskontosu,
-    icsel_miktar, takibi_zorunlu, ilac_tipi, eczane_kar_tutar, kamu_fiyat, karliliga_tabi_birim_maliyet,
-    karekod_bildirimi_zorunlu, aktarimda_birim_miktari_sor, kullanici_fiyat_1, kullanici_fiyat_1_son_tarih,
-    kullanici_fiyat_2, kullanici_fiyat_2_son_tarih, optimum_stok, kritik_stok_gun, optimum_stok_gun,
-    mf_birim_maliyet_hesaba_dahil_etme, firma_id, miad_takip_et, satis_listesi_aktif, uparams, birimoran,
-    olcu, atc, jenerik, ruhsat_veren, olcu_ad, kutu, resim_no, kullanim, ozel, proskubkt, rxesdeger,
-    gebelik, aciklama, kaynak, ozel_urun_kodu, oparams, edak_kodu, medula_tanim, sgketkinkod, birimadet,
-    birimadetbirim, hastanemiktar, hastanebirim, ozel_fiyat, satis_filtreleme_tipi,
-    urun_notunu_faturada_goster, plu_numarasi, plu_maske, urun_grup, search_text, recetesiz_satilamaz_aktif,
-    fiyat_farki_al, manuel_fiyat_farki, urun_fiyat_secimi, emanet_verilemez, uretimyeri, kisitli_recete,
-    uts_urun, eczane_farki) = (
-    _urun_barkod, _kamu_kodu, _urun_adi, _recete_tipi, _uretici_firma, _raf_yeri, _ilac_kdv_oran,
-    _depocu_fiyat, _eczane_fiyat, _eczane_kar_orani, _fiyat_tarih, _kritik_stok_miktari, _guncelleme_tarihi,
-    _kk_iskontosu, _icsel_miktar, _takibi_zorunlu, _ilac_tipi, _eczane_kar_tutar, _kamu_fiyat,
-    _karliliga_tabi_birim_maliyet, _karekod_bildirimi_zorunlu, _aktarimda_birim_miktari_sor,
-    _kullanici_fiyat_1, _kullanici_fiyat_1_son_tarih, _kullanici_fiyat_2, _kullanici_fiyat_2_son_tarih,
-    _optimum_stok, _kritik_stok_gun, _optimum_stok_gun, _mf_birim_maliyet_hesaba_dahil_etme, _firma_id,
-    _miad_takip_et, _satis_listesi_aktif, _uparams, _birimoran, _olcu, _atc, _jenerik, _ruhsat_veren,
-    _olcu_ad, _kutu, _resim_no, _kullanim, _ozel, _proskubkt, _rxesdeger, _gebelik, _aciklama, _kaynak,
-    _ozel_urun_kodu, _oparams, _edak_kodu, _medula_tanim, _sgketkinkod, _birimadet, _birimadetbirim,
-    _hastanemiktar, _hastanebirim, _ozel_fiyat, _satis_filtreleme_tipi, _urun_notunu_faturada_goster,
-    _plu_numarasi, _plu_maske, _urun_grup, _search_text, _recetesiz_satilamaz_aktif, _fiyat_farki_al,
-    _manuel_fiyat_farki, _urun_fiyat_secimi, _emanet_verilemez, _uretimyeri, _kisitli_recete, _uts_urun,
-    _eczane_farki)
-    where urun_id = _urun_id;
+    perform fun_mustahzar_temel_update(_urun_id, _urun_barkod, _kamu_kodu, _urun_adi, _recete_tipi,
+        _uretici_firma, _raf_yeri, _ilac_kdv_oran, _depocu_fiyat, _eczane_fiyat, _eczane_kar_orani,
+        _fiyat_tarih, _stok_miktari, _kritik_stok_miktari, _guncelleme_tarihi, _kk_iskontosu, _icsel_miktar,
+        _takibi_zorunlu, _ilac_tipi, _eczane_kar_tutar, _kamu_fiyat, _karliliga_tabi_birim_maliyet,
+        _karekod_bildirimi_zorunlu, _aktarimda_birim_miktari_sor, _kullanici_fiyat_1,
+        _kullanici_fiyat_1_son_tarih, _kullanici_fiyat_2, _kullanici_fiyat_2_son_tarih, _optimum_stok,
+        _kritik_stok_gun, _optimum_stok_gun, _mf_birim_maliyet_hesaba_dahil_etme, _firma_id, _miad_takip_et,
+        _satis_listesi_aktif, _uparams, _birimoran, _olcu, _atc, _jenerik, _ruhsat_veren, _olcu_ad, _kutu,
+        _resim_no, _kullanim, _ozel, _proskubkt, _rxesdeger, _gebelik, _aciklama, _kaynak, _ozel_urun_kodu,
+        _oparams, _edak_kodu, _medula_tanim, _sgketkinkod, _birimadet, _birimadetbirim, _hastanemiktar,
+        _hastanebirim, _ozel_fiyat, _satis_filtreleme_tipi, _urun_notunu_faturada_goster, _plu_numarasi,
+        _plu_maske, _urun_grup, _search_text, _recetesiz_satilamaz_aktif, _fiyat_farki_al,
+        _manuel_fiyat_farki, _urun_fiyat_secimi, _emanet_verilemez, _uretimyeri, _kisitli_recete, _uts_urun,
+        _eczane_farki);
     perform fun_urun_birlestir(_urun_id, _eski_urun_id);
 end;
 $$;
@@ -1904,6 +1892,12 @@ returns table (ilac_bitecek_hasta integer, ilac_bitecek_kutu integer, max_envant
                son2_alim_ortalama_barem integer, esdeger_stok integer)
 language sql stable
 as $$
+    with son2_alim as (
+        select coalesce(round(avg(a.depocu_fiyati), 4), 0) as depocu_fiyat, coalesce(round(avg(a.mal_adet)), 0)::integer as barem
+        from (select fk.depocu_fiyati, fk.mal_adet from ralsarel_tbl_fatura_kalem fk join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
+              where fk.urun_id = _urun_id and f.islem_tipi <> 4 and not fk.iade_kalem
+              order by f.fatura_tarih desc, fk.fatura_kalem_id desc limit 2) a
+    )
     select (select count(distinct s.hasta_id)::integer from ralsarel_tbl_satis_fatura_kalem k
             join ralsarel_tbl_satis_fatura s on s.id = k.satis_fatura_id
             where k.urun_id = _urun_id and k.ilac_bitis_tarihi::date between _start_date::date and _end_date::date),
@@ -1911,16 +1905,10 @@ as $$
             where k.urun_id = _urun_id and k.ilac_bitis_tarihi::date between _start_date::date and _end_date::date),
            (select coalesce(max(e.islem_sonrasi_toplam_envanter_adet), 0) from ralsarel_rpt_envanter_takip e
             where e.urun_id = _urun_id and e.islem_tarihi::date between _start_date::date and _end_date::date),
-           (select coalesce(round(avg(a.depocu_fiyati), 4), 0) from (
-               select fk.depocu_fiyati from ralsarel_tbl_fatura_kalem fk join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
-               where fk.urun_id = _urun_id and f.islem_tipi <> 4 and not fk.iade_kalem
-               order by f.fatura_tarih desc, fk.fatura_kalem_id desc limit 2) a),
-           (select coalesce(round(avg(a.mal_adet)), 0)::integer from (
-               select fk.mal_adet from ralsarel_tbl_fatura_kalem fk join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
-               where fk.urun_id = _urun_id and f.islem_tipi <> 4 and not fk.iade_kalem
-               order by f.fatura_tarih desc, fk.fatura_kalem_id desc limit 2) a),
+           a.depocu_fiyat, a.barem,
            (select coalesce(sum(m.stok_miktari), 0)::integer from ralsarel_tbl_mustahzar_temel m
-            where m.urun_id in (select e.urun_id from fun_mustahzar_temel_get_esdeger_list(_urun_id) e));
+            where m.urun_id in (select e.urun_id from fun_mustahzar_temel_get_esdeger_list(_urun_id) e))
+    from son2_alim a;
 $$;
 
 -- Prices -------------------------------------------------------------------------------------------------

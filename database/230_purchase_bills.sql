@@ -834,7 +834,7 @@ create or replace function fun_satis_recete_ozet_bilgi(_recete_numarasi text)
 returns table (hasta_adi text, islem_tarihi timestamp, fatura_id integer)
 language sql stable
 as $$
-    select coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text,
+    select coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text,
            coalesce(r.islem_tarihi, s.satis_tarih), r.fatura_id
     from ralsarel_tbl_satis_recete r
     left join ralsarel_tbl_satis_fatura s on s.id = r.fatura_id

@@ -704,7 +704,8 @@ as $$
 $$;
 
 -- Movements of an edited sale that no longer apply: kept in ralsarel_tbl_cari_hareket_deleted_v2
--- with the user who removed them, then removed.
+-- with the user who removed them (the movement's own user when _user_id is null), then removed. A
+-- deleted sale and a deleted return remove their movements with it too.
 create or replace function fun_cari_hasta_hareket_harici_hareketleri_sifirla(_cari_hareket_id_list integer[], _user_id integer)
 returns integer
 language plpgsql
@@ -764,7 +765,7 @@ as $$
             concat_ws(' ', case _islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' else 'Satış' end,
                       'No: ' || _satis_fatura_id, 'Nakit: ' || coalesce(_nakit, 0), 'K.Kartı: ' || coalesce(_kredi_karti, 0),
                       'Havale: ' || coalesce(_havale, 0), 'Açık: ' || coalesce(_acik, 0), 'Döviz: ' || coalesce(_doviz, 0), _saat),
-            localtimestamp, (select coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)
+            localtimestamp, (select fun_hasta_adi(h.adi, h.soyadi, h.unvani)
                              from ralsarel_tbl_satis_fatura s join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id where s.id = _satis_fatura_id),
             coalesce(_toplam_brut_fiyat, 0), case when _medulali then 'Medula Reçete' else '' end)
     returning id;
@@ -851,14 +852,8 @@ begin
 
     perform fun_satis_fatura_kalem_delete(_kalemler);
 
-    insert into ralsarel_tbl_cari_hareket_deleted_v2 (id, cari_id, tarih, islem_tarihi, islem_tipi, islem_id, vade_tarihi, borc, alacak,
-        aciklama, odeme_tipi, tutar, doviz_turu, doviz_miktari, puan_miktari, cek_banka_id, kredi_karti_banka_id, banka_pos_id,
-        kredi_karti_id, kasaya_dahil, kapatildi, user_id, op_date)
-    select id, cari_id, tarih, islem_tarihi, islem_tipi, islem_id, vade_tarihi, borc, alacak, aciklama, odeme_tipi, tutar, doviz_turu,
-           doviz_miktari, puan_miktari, cek_banka_id, kredi_karti_banka_id, banka_pos_id, kredi_karti_id, kasaya_dahil, kapatildi,
-           coalesce(_user_id, 0), localtimestamp
-    from ralsarel_tbl_cari_hareket_v2 where islem_id = _fatura_id and islem_tipi = 2;
-    delete from ralsarel_tbl_cari_hareket_v2 where islem_id = _fatura_id and islem_tipi = 2;
+    perform fun_cari_hasta_hareket_harici_hareketleri_sifirla(
+        array(select id from ralsarel_tbl_cari_hareket_v2 where islem_id = _fatura_id and islem_tipi = 2), coalesce(_user_id, 0));
     update ralsarel_tbl_kasa_tahsilat set aktif = false, kapanma_tarihi = coalesce(kapanma_tarihi, localtimestamp)
     where satis_fatura_id = _fatura_id and aktif;
 
@@ -1589,7 +1584,7 @@ returns table (kayit_tarihi timestamp, recete_tarihi timestamp, islem_no text, h
 language sql stable
 as $$
     select r.islem_tarihi, r.recete_tarihi, r.islem_no::text, r.hasta_id,
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text,
+           coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text,
            r.doktor_id, nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), ''), coalesce(r.kurum_id, 0),
            k.kurumadi::text, coalesce(k.kurum_turu, 0), h.tckn::text, r.protokol_no, h.dogum_tarihi, h.gsm1, h.tel1, null::text, null::text,
            r.erecete_no::text, h.kurum_1_sicil_no, r.kurum_fatura_no, f.fatura_tarihi, r.recete_turu, r.hasta_turu, r.faturalandirilmis,
@@ -2599,12 +2594,12 @@ as $$
         where q.qr_code_id = _qr_code_id and q.takas_id > 0
         union all
         select em.id, 3, case when em.kapandi then 'Emanet (kapandı)' else 'Emanet' end, em.emanet_tarihi, true, em.hasta_id,
-               coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text
+               fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text
         from ralsarel_tbl_emanet em left join ralsarel_tbl_cari_hasta h on h.id = em.hasta_id
         where em.qr_code_id = _qr_code_id and _qr_code_id > 0
         union all
         select s.id, 2, 'Satış', s.satis_tarih, q.satis_bildirimi, s.cari_id,
-               coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text
+               fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text
         from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem k on k.id = q.satis_fatura_kalem_id
         join ralsarel_tbl_satis_fatura s on s.id = k.satis_fatura_id left join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id
         where q.qr_code_id = _qr_code_id
@@ -2865,7 +2860,7 @@ returns table (id integer, satis_tarih timestamp, cari_id integer, hasta_adi tex
 language sql stable
 as $$
     select s.id, s.satis_tarih, coalesce(s.cari_id, 0),
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text,
+           fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text,
            case when q.qr_code_id is null then k.verilen_adet else 1 end, k.net_birim_tutar, k.brut_birim_tutar, k.urun_gecerli_psf_fiyat,
            k.urun_gecerli_psf_fiyat * case when q.qr_code_id is null then k.verilen_adet else 1 end, r.islem_no::text,
            coalesce(q.qr_code_id, 0), k.kampanya, false, s.islem_tipi, s.medulali, coalesce(r.cezaevi_recete, false)
@@ -3011,14 +3006,8 @@ begin
     delete from ralsarel_tbl_satis_iade_qr_kod where satis_iade_kalem_id in
         (select id from ralsarel_tbl_satis_iade_fatura_kalem where satis_iade_fatura_id = _satis_fatura_iade_id);
     delete from ralsarel_tbl_satis_iade_fatura_kalem where satis_iade_fatura_id = _satis_fatura_iade_id;
-    insert into ralsarel_tbl_cari_hareket_deleted_v2 (id, cari_id, tarih, islem_tarihi, islem_tipi, islem_id, vade_tarihi, borc, alacak,
-        aciklama, odeme_tipi, tutar, doviz_turu, doviz_miktari, puan_miktari, cek_banka_id, kredi_karti_banka_id, banka_pos_id,
-        kredi_karti_id, kasaya_dahil, kapatildi, user_id, op_date)
-    select id, cari_id, tarih, islem_tarihi, islem_tipi, islem_id, vade_tarihi, borc, alacak, aciklama, odeme_tipi, tutar, doviz_turu,
-           doviz_miktari, puan_miktari, cek_banka_id, kredi_karti_banka_id, banka_pos_id, kredi_karti_id, kasaya_dahil, kapatildi, user_id,
-           localtimestamp
-    from ralsarel_tbl_cari_hareket_v2 where islem_id = _satis_fatura_iade_id and islem_tipi = 6;
-    delete from ralsarel_tbl_cari_hareket_v2 where islem_id = _satis_fatura_iade_id and islem_tipi = 6;
+    perform fun_cari_hasta_hareket_harici_hareketleri_sifirla(
+        array(select id from ralsarel_tbl_cari_hareket_v2 where islem_id = _satis_fatura_iade_id and islem_tipi = 6), null);
     delete from ralsarel_tbl_satis_iade_fatura where id = _satis_fatura_iade_id;
     return query select * from ralsarel_tbl_qr_kod where qr_code_id = any(_qr_id_list) order by qr_code_id;
 end;

@@ -1562,22 +1562,23 @@ as $$
     select * from ralsarel_tbl_prim_hedef order by id;
 $$;
 
--- PrimHedefDataSelectTransaction: the sales a target counts, per user (the user who logged the sale,
--- operation type 7) and month, or for every user together (_tum_kullanicilar): the amount after
--- discounts and the units sold. Filters: the sale type (_prim_secenek_tipi 2 retail, 3 prescription,
--- else all), the products (none: all), the working days (.NET DayOfWeek, 0 Sunday; none: all), the
--- duty hours from _nobet_baslangic to _nobet_bitis left out (_nobetleri_dahil_etme), the
--- prescription's institution (_kurum_id) or its parent (_ana_kurum_id), Medula invoice type ('-1':
--- all), prescription type and the highest general discount (0: none). _sirali_dagitim and _aciklama
--- concern how the target is shared out and named, not which sales count.
-create or replace function fun_prim_hedef_select(_user_id integer[], _prim_secenek_tipi integer, _sirali_dagitim boolean, _urun_id_list integer[],
-    _aciklama text, _tum_kullanicilar boolean, _days integer[], _nobetleri_dahil_etme boolean, _nobet_baslangic timestamp,
-    _nobet_bitis timestamp, _ana_kurum_id integer, _kurum_id integer, _medula_fatura_turu text, _recete_tipi text, _max_iskonto numeric)
+-- The sales a prim target counts (PrimHedefDataSelectTransaction, through fun_prim_hedef_select and
+-- fun_prim_hedef_hafta_select), per user (the user who logged the sale, operation type 7) and period
+-- (_donem as date_trunc takes it: 'month', or 'week' from the week's Monday), or for every user together
+-- (_tum_kullanicilar): the amount after discounts and the units sold. Filters: the sale type
+-- (_prim_secenek_tipi 2 retail, 3 prescription, else all), the products (none: all), the working days
+-- (.NET DayOfWeek, 0 Sunday; none: all), the duty hours from _nobet_baslangic to _nobet_bitis left out
+-- (_nobetleri_dahil_etme), the prescription's institution (_kurum_id) or its parent (_ana_kurum_id),
+-- Medula invoice type ('-1': all), prescription type and the highest general discount (0: none).
+create or replace function fun_prim_hedef_donem_select(_donem text, _user_id integer[], _prim_secenek_tipi integer,
+    _urun_id_list integer[], _tum_kullanicilar boolean, _days integer[], _nobetleri_dahil_etme boolean,
+    _nobet_baslangic timestamp, _nobet_bitis timestamp, _ana_kurum_id integer, _kurum_id integer, _medula_fatura_turu text,
+    _recete_tipi text, _max_iskonto numeric)
 returns table (hedef_secenek text, donem timestamp, toplam_fiyat numeric, toplam_adet numeric)
 language sql stable
 as $$
     select case when coalesce(_tum_kullanicilar, false) then 'Tüm Kullanıcılar' else coalesce(u.kullanici_adi::text, l.user_id::text) end,
-           date_trunc('month', s.satis_tarih), coalesce(sum(k.genel_iskonto_sonrasi_toplam_brut_tutar), 0),
+           date_trunc(_donem, s.satis_tarih), coalesce(sum(k.genel_iskonto_sonrasi_toplam_brut_tutar), 0),
            coalesce(sum(k.verilen_adet), 0)::numeric
     from ralsarel_tbl_satis_fatura s
     join ralsarel_tbl_satis_fatura_kalem k on k.satis_fatura_id = s.id
@@ -1600,6 +1601,19 @@ as $$
     order by 1, 2;
 $$;
 
+-- PrimHedefDataSelectTransaction: the sales a target counts per month (fun_prim_hedef_donem_select).
+-- _sirali_dagitim and _aciklama concern how the target is shared out and named, not which sales count.
+create or replace function fun_prim_hedef_select(_user_id integer[], _prim_secenek_tipi integer, _sirali_dagitim boolean, _urun_id_list integer[],
+    _aciklama text, _tum_kullanicilar boolean, _days integer[], _nobetleri_dahil_etme boolean, _nobet_baslangic timestamp,
+    _nobet_bitis timestamp, _ana_kurum_id integer, _kurum_id integer, _medula_fatura_turu text, _recete_tipi text, _max_iskonto numeric)
+returns table (hedef_secenek text, donem timestamp, toplam_fiyat numeric, toplam_adet numeric)
+language sql stable
+as $$
+    select * from fun_prim_hedef_donem_select('month', _user_id, _prim_secenek_tipi, _urun_id_list, _tum_kullanicilar, _days,
+        _nobetleri_dahil_etme, _nobet_baslangic, _nobet_bitis, _ana_kurum_id, _kurum_id, _medula_fatura_turu, _recete_tipi,
+        _max_iskonto);
+$$;
+
 -- The same per week (from the week's Monday).
 create or replace function fun_prim_hedef_hafta_select(_user_id integer[], _prim_secenek_tipi integer, _sirali_dagitim boolean, _urun_id_list integer[],
     _aciklama text, _tum_kullanicilar boolean, _days integer[], _nobetleri_dahil_etme boolean, _nobet_baslangic timestamp,
@@ -1607,28 +1621,9 @@ create or replace function fun_prim_hedef_hafta_select(_user_id integer[], _prim
 returns table (hedef_secenek text, donem timestamp, toplam_fiyat numeric, toplam_adet numeric)
 language sql stable
 as $$
-    select case when coalesce(_tum_kullanicilar, false) then 'Tüm Kullanıcılar' else coalesce(u.kullanici_adi::text, l.user_id::text) end,
-           date_trunc('week', s.satis_tarih), coalesce(sum(k.genel_iskonto_sonrasi_toplam_brut_tutar), 0),
-           coalesce(sum(k.verilen_adet), 0)::numeric
-    from ralsarel_tbl_satis_fatura s
-    join ralsarel_tbl_satis_fatura_kalem k on k.satis_fatura_id = s.id
-    join lateral (select min(x.user_id) as user_id from ralsarel_tbl_user_log x where x.target_id = s.id and x.operation_type = 7) l on l.user_id is not null
-    left join ralsarel_tbl_kullanicilar u on u.id = l.user_id
-    left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
-    left join ralsarel_tbl_cari_kurum kr on kr.id = r.kurum_id
-    where (coalesce(_tum_kullanicilar, false) or coalesce(cardinality(_user_id), 0) = 0 or l.user_id = any(_user_id))
-      and (coalesce(_prim_secenek_tipi, 0) < 2 or s.islem_tipi = case when _prim_secenek_tipi = 2 then 1 else 4 end)
-      and (coalesce(cardinality(_urun_id_list), 0) = 0 or k.urun_id = any(_urun_id_list))
-      and (coalesce(cardinality(_days), 0) = 0 or extract(dow from s.satis_tarih)::integer = any(_days))
-      and (not coalesce(_nobetleri_dahil_etme, false) or _nobet_baslangic is null or _nobet_bitis is null
-           or not (s.satis_tarih between _nobet_baslangic and _nobet_bitis))
-      and (coalesce(_kurum_id, 0) = 0 or r.kurum_id = _kurum_id)
-      and (coalesce(_ana_kurum_id, 0) = 0 or (kr.ana_kurum and r.kurum_id = _ana_kurum_id))
-      and (coalesce(_medula_fatura_turu, '-1') = '-1' or r.medula_fatura_tipi = _medula_fatura_turu)
-      and (coalesce(_recete_tipi, '') = '' or r.recete_turu = _recete_tipi)
-      and (coalesce(_max_iskonto, 0) <= 0 or s.satis_oran_iskonto <= _max_iskonto)
-    group by 1, 2
-    order by 1, 2;
+    select * from fun_prim_hedef_donem_select('week', _user_id, _prim_secenek_tipi, _urun_id_list, _tum_kullanicilar, _days,
+        _nobetleri_dahil_etme, _nobet_baslangic, _nobet_bitis, _ana_kurum_id, _kurum_id, _medula_fatura_turu, _recete_tipi,
+        _max_iskonto);
 $$;
 
 -- PrimHedefAnalizHastaVeresiyeTransaction: the debts (movements with a debit) of the listed accounts

@@ -218,6 +218,26 @@ with b as (
 ), odeme as (
     select h.odeme_tipi, h.tutar from ralsarel_tbl_cari_hareket_v2 h, b
     where h.borc = 0 and h.alacak = 0 and coalesce(h.islem_tarihi, h.tarih) >= b.bas and coalesce(h.islem_tarihi, h.tarih) < b.son
+), satis_toplam as (
+    select count(*) filter (where not receteli)::integer as p_adet, count(*) filter (where receteli)::integer as r_adet,
+           coalesce(sum(toplam_brut_fiyat) filter (where not receteli), 0) as p_tutar,
+           coalesce(sum(toplam_brut_fiyat) filter (where receteli), 0) as r_tutar
+    from satis
+), takas as (
+    select count(*) filter (where t.takas_tipi = 1)::integer as alinan_adet,
+           coalesce(sum(t.toplam_brut_takas_tutar) filter (where t.takas_tipi = 1), 0) as alinan_tutar,
+           count(*) filter (where t.takas_tipi = 2)::integer as verilen_adet,
+           coalesce(sum(t.toplam_brut_takas_tutar) filter (where t.takas_tipi = 2), 0) as verilen_tutar
+    from ralsarel_tbl_takas_fatura t, b where t.islem_tarihi >= b.bas and t.islem_tarihi < b.son
+), alim as (
+    select count(*) filter (where f.islem_tipi <> 4)::integer as alim_adet,
+           coalesce(sum(f.toplam_brut_fiyat) filter (where f.islem_tipi <> 4), 0) as alim_tutar,
+           count(*) filter (where f.islem_tipi = 4)::integer as iade_adet,
+           coalesce(sum(f.toplam_brut_fiyat) filter (where f.islem_tipi = 4), 0) as iade_tutar
+    from ralsarel_tbl_fatura f, b where f.fatura_tarih >= b.bas and f.fatura_tarih < b.son
+), silinen as (
+    select count(*)::integer as adet, coalesce(sum(s.toplam_brut_fiyat), 0) as tutar
+    from ralsarel_tbl_satis_fatura_silinenler s, b where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son
 )
 select (select count(*) from ralsarel_tbl_emanet e, b where e.emanet_tarihi >= b.bas and e.emanet_tarihi < b.son)::integer,
        (select count(distinct es.emanet_id) from ralsarel_tbl_emanet_satis es
@@ -230,24 +250,11 @@ select (select count(*) from ralsarel_tbl_emanet e, b where e.emanet_tarihi >= b
        (select coalesce(sum(veresiye), 0) from satis),
        (select coalesce(sum(tutar), 0) from odeme where odeme_tipi = 1),
        (select coalesce(sum(tutar), 0) from odeme where odeme_tipi = 2),
-       (select count(*) from satis where not receteli)::integer, (select count(*) from satis where receteli)::integer,
-       (select coalesce(sum(toplam_brut_fiyat), 0) from satis where not receteli),
-       (select coalesce(sum(toplam_brut_fiyat), 0) from satis where receteli),
-       (select count(*) from ralsarel_tbl_takas_fatura t, b where t.takas_tipi = 1 and t.islem_tarihi >= b.bas and t.islem_tarihi < b.son)::integer,
-       (select coalesce(sum(t.toplam_brut_takas_tutar), 0) from ralsarel_tbl_takas_fatura t, b
-        where t.takas_tipi = 1 and t.islem_tarihi >= b.bas and t.islem_tarihi < b.son),
-       (select count(*) from ralsarel_tbl_takas_fatura t, b where t.takas_tipi = 2 and t.islem_tarihi >= b.bas and t.islem_tarihi < b.son)::integer,
-       (select coalesce(sum(t.toplam_brut_takas_tutar), 0) from ralsarel_tbl_takas_fatura t, b
-        where t.takas_tipi = 2 and t.islem_tarihi >= b.bas and t.islem_tarihi < b.son),
-       (select count(*) from ralsarel_tbl_fatura f, b where f.islem_tipi <> 4 and f.fatura_tarih >= b.bas and f.fatura_tarih < b.son)::integer,
-       (select coalesce(sum(f.toplam_brut_fiyat), 0) from ralsarel_tbl_fatura f, b
-        where f.islem_tipi <> 4 and f.fatura_tarih >= b.bas and f.fatura_tarih < b.son),
-       (select count(*) from ralsarel_tbl_fatura f, b where f.islem_tipi = 4 and f.fatura_tarih >= b.bas and f.fatura_tarih < b.son)::integer,
-       (select coalesce(sum(f.toplam_brut_fiyat), 0) from ralsarel_tbl_fatura f, b
-        where f.islem_tipi = 4 and f.fatura_tarih >= b.bas and f.fatura_tarih < b.son),
-       (select count(*) from ralsarel_tbl_satis_fatura_silinenler s, b where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son)::integer,
-       (select coalesce(sum(s.toplam_brut_fiyat), 0) from ralsarel_tbl_satis_fatura_silinenler s, b
-        where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son);
+       st.p_adet, st.r_adet, st.p_tutar, st.r_tutar,
+       t.alinan_adet, t.alinan_tutar, t.verilen_adet, t.verilen_tutar,
+       a.alim_adet, a.alim_tutar, a.iade_adet, a.iade_tutar,
+       sl.adet, sl.tutar
+from satis_toplam st, takas t, alim a, silinen sl;
 $$;
 
 -- GunSonuSatisKasaSelectAllTransaction: the day's (days') sales and till in one row: what the sales left on
@@ -272,6 +279,9 @@ with b as (
     select h.odeme_tipi, h.tutar from ralsarel_tbl_cari_hareket_v2 h, b
     where h.borc = 0 and h.alacak = 0 and h.odeme_tipi in (1, 2) and h.islem_tipi <> 2
       and coalesce(h.islem_tarihi, h.tarih) >= b.bas and coalesce(h.islem_tarihi, h.tarih) < b.son
+), silinen as (
+    select count(*)::integer as adet, coalesce(sum(s.toplam_brut_fiyat), 0) as tutar
+    from ralsarel_tbl_satis_fatura_silinenler s, b where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son
 )
 select sum(veresiye), sum(nakit), sum(kredi_karti),
        (select coalesce(sum(tutar), 0) from odeme), (select coalesce(sum(tutar), 0) from odeme where odeme_tipi = 1),
@@ -286,9 +296,7 @@ select sum(veresiye), sum(nakit), sum(kredi_karti),
        coalesce(sum(toplam_brut_fiyat) filter (where receteli and not medulali), 0),
        count(*) filter (where not receteli)::integer, coalesce(sum(karlilik) filter (where not receteli), 0),
        coalesce(sum(toplam_brut_fiyat) filter (where not receteli), 0),
-       (select count(*) from ralsarel_tbl_satis_fatura_silinenler s, b where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son)::integer,
-       (select coalesce(sum(s.toplam_brut_fiyat), 0) from ralsarel_tbl_satis_fatura_silinenler s, b
-        where s.silme_tarihi >= b.bas and s.silme_tarihi < b.son),
+       (select adet from silinen), (select tutar from silinen),
        (select count(*) from ralsarel_tbl_satis_iade_fatura i, b where i.satis_tarih >= b.bas and i.satis_tarih < b.son)::integer,
        coalesce(sum(karlilik) filter (where receteli and medulali), 0), coalesce(sum(karlilik) filter (where receteli and not medulali), 0)
 from satis
@@ -591,7 +599,7 @@ returns table (recete_id integer, fatura_id integer, islem_no text, doktor_id in
 language sql stable
 as $$
     select r.id, s.id, r.islem_no::text, r.doktor_id, nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), ''),
-           coalesce(s.hasta_id, 0), coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text,
+           coalesce(s.hasta_id, 0), coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text,
            r.recete_tarihi, k.id, k.urun_id, m.urun_adi::text, k.verilen_adet, k.net_birim_tutar, k.brut_birim_tutar,
            k.genel_iskonto_sonrasi_toplam_brut_tutar, k.genel_iskonto_sonrasi_toplam_net_tutar, m.stok_miktari
     from ralsarel_tbl_satis_recete r
@@ -964,7 +972,7 @@ with b as (
            coalesce(sum(s.karlilik) filter (where s.donemde and s.receteli), 0) as receteli_kar
     from s group by s.hasta_id
 )
-select p.tckn::text, coalesce(nullif(trim(coalesce(p.adi, '') || ' ' || coalesce(p.soyadi, '')), ''), p.unvani)::text, h.hasta_id,
+select p.tckn::text, fun_hasta_adi(p.adi, p.soyadi, p.unvani)::text, h.hasta_id,
        h.toplam_gelis, h.donemsel_gelis, h.once_gelis, coalesce(h.siklik, 0)::double precision, h.perakende, h.receteli,
        round(h.ciro / nullif(h.donemsel_gelis, 0), 2), round(h.perakende_ciro / nullif(h.perakende, 0), 2),
        round(h.receteli_ciro / nullif(h.receteli, 0), 2), h.kar, round(h.kar / nullif(h.donemsel_gelis, 0), 2),
@@ -1171,7 +1179,7 @@ returns table (emanet_id integer, urun_id integer, urun_adi text, hasta_id integ
 language sql stable
 as $$
     select e.id, e.urun_id, m.urun_adi::text, coalesce(e.hasta_id, 0),
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text, e.emanet_tarihi,
+           fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text, e.emanet_tarihi,
            e.gecerli_psf_tutar, e.vade_tarihi, e.kapandi, coalesce(v.islem_tipi, 0), v.erecete_no, v.satis_tarih, e.qr_code_id,
            v.kullanici_adi, coalesce(g.user_id, 0), g.kullanici_adi::text,
            case when v.satis_fatura_id is null then '' when v.receteli then 'Reçeteli Satış' else 'Perakende Satış' end
@@ -2148,7 +2156,7 @@ returns table (takip_tarihi timestamp, satis_tarih timestamp, recete_no text, ta
 language sql stable
 as $$
     select mu.takip_tarihi, v.satis_tarih, coalesce(mu.recete_no, v.islem_no), mu.takip_no, h.tckn::text,
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text, mu.tesis_adi, mu.tesis_bolum,
+           fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text, mu.tesis_adi, mu.tesis_bolum,
            mu.katilim_ucreti, v.hasta_id, least(mu.katilim_ucreti, greatest(v.nakit, 0)),
            least(mu.katilim_ucreti - least(mu.katilim_ucreti, greatest(v.nakit, 0)), greatest(v.kredi_karti, 0))
     from ralsarel_tbl_muayene mu
@@ -2172,7 +2180,7 @@ returns table (kurumadi text, kurum_id integer, recete_id integer, hasta_adi tex
 language sql stable
 as $$
     select k.kurumadi::text, coalesce(r.kurum_id, 0), r.id,
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text, r.recete_tarihi,
+           coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text, r.recete_tarihi,
            l.psf, l.kki, l.muaf, r.fiyat_farki, l.psf - l.kki - l.muaf - r.fiyat_farki, r.ecz_indirim_tutari, s.kurum_payi, r.protokol_no,
            r.islem_no::text, r.faturalandirilmis, r.il_katki_payi
     from ralsarel_tbl_satis_recete r
@@ -2214,7 +2222,7 @@ returns table (sira_no integer, hasta_adi_soyadi text, recete_tarih timestamp, r
 language sql stable
 as $$
     select (dense_rank() over (order by r.islem_no, r.id))::integer,
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani, r.hasta_ad_soyad)::text, r.recete_tarihi,
+           coalesce(fun_hasta_adi(h.adi, h.soyadi, h.unvani), r.hasta_ad_soyad)::text, r.recete_tarihi,
            t.psf, t.muaf, t.psf - t.muaf, r.ecz_indirim_tutari + t.kki, s.kurum_payi, m.urun_adi::text, k.verilen_adet,
            k.urun_gecerli_psf_fiyat, k.genel_iskonto_sonrasi_toplam_brut_tutar,
            k.genel_iskonto_sonrasi_toplam_brut_tutar - k.genel_iskonto_sonrasi_toplam_net_tutar, k.receteli_satis_odeme_secimi, k.toplam_fark,

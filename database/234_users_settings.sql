@@ -1055,7 +1055,7 @@ as $$
            case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' else 'Satış' end,
            coalesce(k.rapor_kodu, ''), k.raporlu, coalesce(s.medula_recete_turu, r.recete_turu, ''), h.tckn::text, h.tel1, h.gsm1,
            h.kurum1, h.hasta_cari_grup_id, h.ozel_takip, h.pasif,
-           coalesce(nullif(trim(coalesce(h.adi, '') || ' ' || coalesce(h.soyadi, '')), ''), h.unvani)::text, ku.kurumadi::text,
+           fun_hasta_adi(h.adi, h.soyadi, h.unvani)::text, ku.kurumadi::text,
            h.emanet_bakiye, h.borc_bakiye, r.erecete_no::text, g.sms_sayisi, h.sms_onay, g.arama_sayisi, m.sgketkinkod,
            m.urun_adi::text, h.dogum_tarihi, h.notlar, coalesce(m.stok_miktari, 0),
            case when g.sms_sayisi > 0 then 'Evet' else 'Hayır' end, case when g.arama_sayisi > 0 then 'Evet' else 'Hayır' end,

@@ -640,7 +640,7 @@ create or replace function fun_medula_recete_teslim_alan_select_by_hasta(_hasta_
 returns table (id integer, unvani text, carikisaadi text, tckn text, tel text, gln text, cari_tipi integer)
 language sql stable
 as $$
-select distinct t.id, coalesce(nullif(trim(coalesce(t.adi, '') || ' ' || coalesce(t.soyadi, '')), ''), t.unvani)::text,
+select distinct t.id, fun_hasta_adi(t.adi, t.soyadi, t.unvani)::text,
        trim(coalesce(t.adi, '') || ' ' || coalesce(t.soyadi, '')), t.tckn::text, coalesce(nullif(t.gsm1, ''), t.tel1), null::text, 5
 from ralsarel_tbl_satis_fatura f
 join ralsarel_tbl_cari_hasta t on t.id = f.cari_id
@@ -711,23 +711,13 @@ order by u.id;
 $$;
 
 -- For each product, its equivalents (same equivalence group) with the nearest expiry among their
--- QR codes in stock; _miad_list is sent empty.
+-- QR codes in stock, as fun_min_miad_with_esdeger (230_purchase_bills.sql) finds them; _miad_list is
+-- sent empty.
 create or replace function fun_min_miad_with_esdeger_medula(_urun_id_list integer[], _miad_list integer[])
 returns table (secili_urun_id integer, urun_id integer, miad timestamp, esdeger text)
 language sql stable
 as $$
-with grup as (
-    select distinct on (g.urun_id) g.urun_id, g.esgrup
-    from ralsarel_tbl_mustahzar_esgrup g
-    where coalesce(g.esgrup, '') <> ''
-    order by g.urun_id, g.tarih desc nulls last, g.id desc
-)
-select s.urun_id, e.urun_id, min(q.miad), s.esgrup
-from grup s
-join grup e on e.esgrup = s.esgrup
-join ralsarel_tbl_qr_kod q on q.urun_id = e.urun_id and q.stokta_mi and q.miad is not null
-where s.urun_id = any(_urun_id_list)
-group by s.urun_id, e.urun_id, s.esgrup;
+    select * from fun_min_miad_with_esdeger(_urun_id_list, _miad_list);
 $$;
 
 -- The products of equivalence groups with their prices, stock and unit cost.
