@@ -20,7 +20,6 @@
 // session the later calls carry (a call without a live session gets fault 10011), Turkcell from the
 // x-api-key header (401).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -28,6 +27,7 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Web.Script.Serialization;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -40,6 +40,7 @@ namespace EInvoiceStub
         static readonly XNamespace Cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
         static readonly XNamespace Tempuri = "http://tempuri.org/";
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        static readonly JavaScriptSerializer Serializer = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
 
         class User
         {
@@ -116,7 +117,7 @@ namespace EInvoiceStub
         {
             bool archive = service == "earchive";
             XNamespace ns = op.Name.Namespace;
-            var user = Users.FirstOrDefault(u => u.Username != null && u.Username == context.Request.Headers["Username"] && u.Password == context.Request.Headers["Password"]);
+            var user = Account(context.Request.Headers["Username"], context.Request.Headers["Password"]);
             var answer = new XElement(ns + (op.Name.LocalName + "Response"));
             // The e-archive service's answers are unqualified, the others' are in the service's namespace.
             XName ret = archive ? "return" : ns + "return";
@@ -268,7 +269,7 @@ namespace EInvoiceStub
             User user;
             if (name == "Login")
             {
-                user = Users.FirstOrDefault(u => u.Username != null && u.Username == Val(request, "USER_NAME") && u.Password == Val(request, "PASSWORD"));
+                user = Account(Val(request, "USER_NAME"), Val(request, "PASSWORD"));
                 if (user == null)
                 {
                     Fault(context, "The caller was not authenticated by the service.", null);
@@ -510,8 +511,7 @@ namespace EInvoiceStub
                 case "GET /v1/invoiceresponse":
                 {
                     var answer = Json(body);
-                    string error = AnswerInvoice(Docs.FirstOrDefault(d => d.Provider == "Turkcell" && d.Owner == user && d.Incoming && d.Uuid == Str(answer, "InvoiceId")),
-                        Str(answer, "Status") == "1" ? "KABUL" : "RED");
+                    string error = AnswerInvoice(Find("Turkcell", user, true, Str(answer, "InvoiceId")), Str(answer, "Status") == "1" ? "KABUL" : "RED");
                     Answer(context, error == null ? 200 : 400, error == null ? Obj("status", int.Parse(Str(answer, "Status")), "responseStatus", 1, "reason", Str(answer, "Reason")) : Obj("uyarı", new[] { error }));
                     return;
                 }
@@ -568,7 +568,7 @@ namespace EInvoiceStub
         static readonly string[] Profiles = { "TEMELFATURA", "TICARIFATURA", "IHRACAT", "YOLCUBERABERFATURA", "EARSIVFATURA" };
 
         static Dictionary<string, object> TurkcellItem(Doc d) => Obj("id", d.Uuid, "invoiceNumber", d.Id, "envelopeId", d.Archive ? null : Envelope(d),
-            "executionDate", d.IssueDate, "createdDate", d.Created, "sentDate", d.Created, "status", TurkcellStatus(d),
+            "executionDate", JsonDate(d.IssueDate), "createdDate", JsonDate(d.Created), "sentDate", JsonDate(d.Created), "status", TurkcellStatus(d),
             "type", d.Profile == "KAMU" ? 9 : Array.IndexOf(Profiles, d.Profile), "appType", d.Archive ? 2 : 1, "isArchived", false,
             "targetTitle", d.Incoming ? d.SenderTitle : d.ReceiverTitle, "targetVknTckn", d.Incoming ? d.SenderVkn : d.ReceiverVkn,
             "targetAlias", d.Incoming ? d.SenderUrn : d.ReceiverUrn, "totalAmount", d.LineExtension, "taxTotal", d.Tax, "payableAmount", d.Payable,
@@ -624,6 +624,10 @@ namespace EInvoiceStub
         }
 
         // ---------------- the invoices kept ----------------
+
+        /// <summary>The account signing in with the user name and password (Kolaysoft, EDM), or null.</summary>
+        static User Account(string username, string password) =>
+            Users.FirstOrDefault(u => u.Username != null && u.Username == username && u.Password == password);
 
         static Doc Find(string provider, User user, bool incoming, string uuid) =>
             Docs.FirstOrDefault(d => d.Provider == provider && d.Owner == user && user != null && d.Incoming == incoming && d.Uuid == uuid);
@@ -740,11 +744,9 @@ namespace EInvoiceStub
             return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
-        static string Ascii(string s)
-        {
-            var map = new Dictionary<char, char> { { 'ç', 'c' }, { 'Ç', 'C' }, { 'ğ', 'g' }, { 'Ğ', 'G' }, { 'ı', 'i' }, { 'İ', 'I' }, { 'ö', 'o' }, { 'Ö', 'O' }, { 'ş', 's' }, { 'Ş', 'S' }, { 'ü', 'u' }, { 'Ü', 'U' } };
-            return new string(s.Select(c => map.TryGetValue(c, out char a) ? a : c < 128 ? c : '?').ToArray());
-        }
+        static readonly Dictionary<char, char> AsciiLetters = new Dictionary<char, char> { { 'ç', 'c' }, { 'Ç', 'C' }, { 'ğ', 'g' }, { 'Ğ', 'G' }, { 'ı', 'i' }, { 'İ', 'I' }, { 'ö', 'o' }, { 'Ö', 'O' }, { 'ş', 's' }, { 'Ş', 'S' }, { 'ü', 'u' }, { 'Ü', 'U' } };
+
+        static string Ascii(string s) => new string(s.Select(c => AsciiLetters.TryGetValue(c, out char a) ? a : c < 128 ? c : '?').ToArray());
 
         static string Amount(decimal value) => value.ToString("0.00", Inv);
 
@@ -761,7 +763,7 @@ namespace EInvoiceStub
                     detail == null ? null : new XElement("detail", detail)))).ToString(SaveOptions.DisableFormatting)));
 
         static void Answer(HttpListenerContext context, int status, object json) =>
-            Answer(context, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(WriteJson(json)));
+            Answer(context, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(Serializer.Serialize(json)));
 
         static void Answer(HttpListenerContext context, int status, string contentType, byte[] bytes)
         {
@@ -780,19 +782,8 @@ namespace EInvoiceStub
             return obj;
         }
 
-        static string WriteJson(object value)
-        {
-            switch (value)
-            {
-                case null: return "null";
-                case string s: return "\"" + s.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
-                case bool b: return b ? "true" : "false";
-                case DateTime t: return "\"" + t.ToString("yyyy-MM-dd'T'HH:mm:ss") + "\"";
-                case IDictionary<string, object> o: return "{" + string.Join(",", o.Select(p => WriteJson(p.Key) + ":" + WriteJson(p.Value))) + "}";
-                case IEnumerable e: return "[" + string.Join(",", e.Cast<object>().Select(WriteJson)) + "]";
-                default: return Convert.ToString(value, Inv);
-            }
-        }
+        /// <summary>A date as the JSON answers give it (JavaScriptSerializer would write a DateTime as \/Date(...)\/).</summary>
+        static string JsonDate(DateTime t) => t.ToString("yyyy-MM-dd'T'HH:mm:ss");
 
         /// <summary>JSON read as XML: an object's members are elements named by their keys, array items "item".</summary>
         static XElement Json(string json)

@@ -170,13 +170,14 @@ namespace ItsStub
                     string gtin = Text(qr, "GlobalTradeProductNo"), seriNo = Text(qr, "SerieNumber");
                     string kod;
                     string gln1 = null, gln2 = null;
-                    if (!Items(data.Element("urunler")).Any(u => Text(u, "GTIN") == gtin))
+                    var kayit = Items(data.Element("urunler")).FirstOrDefault(u => Text(u, "GTIN") == gtin);
+                    if (kayit == null)
                     {
                         kod = "11004";
                     }
                     else
                     {
-                        kod = Bildir(operation, request, gln, gtin, seriNo, Find(gtin, seriNo), Date(Text(qr, "ExpirenceDate")), out gln1, out gln2);
+                        kod = Bildir(operation, request, gln, kayit, gtin, seriNo, Find(gtin, seriNo), Date(Text(qr, "ExpirenceDate")), out gln1, out gln2);
                     }
 
                     Set(urun, "WarningCodes", kod);
@@ -191,9 +192,10 @@ namespace ItsStub
 
         /// <summary>
         /// The answer code of one product of a notification or query by the pharmacy gln; a
-        /// notification that the state allows changes the state and answers "00000".
+        /// notification that the state allows changes the state and answers "00000". KAYIT is the
+        /// product's record in DATAFILE.
         /// </summary>
-        static string Bildir(string operation, XElement request, string gln, string gtin, string seriNo, Seri seri, DateTime miad, out string gln1, out string gln2)
+        static string Bildir(string operation, XElement request, string gln, XElement kayit, string gtin, string seriNo, Seri seri, DateTime miad, out string gln1, out string gln2)
         {
             gln1 = seri?.Sahip;
             gln2 = seri?.Karsi;
@@ -230,7 +232,7 @@ namespace ItsStub
                 case "CheckStatus":
                     if (seri == null)
                     {
-                        gln1 = Text(Items(data.Element("urunler")).First(u => Text(u, "GTIN") == gtin), "ProductorGLN");
+                        gln1 = Text(kayit, "ProductorGLN");
                         return "60001";
                     }
                     switch (seri.Durum)

@@ -30,6 +30,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
 
 namespace MedulaStub
 {
@@ -157,6 +158,8 @@ namespace MedulaStub
             {
                 _veri = (Veri)new DataContractJsonSerializer(typeof(Veri)).ReadObject(stream);
             }
+            _veri.Kullanicilar = _veri.Kullanicilar ?? new List<Kullanici>();
+            _veri.Receteler = _veri.Receteler ?? new List<Recete>();
 
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{args[0]}/");
@@ -169,10 +172,7 @@ namespace MedulaStub
                 string html;
                 try
                 {
-                    lock (_oturumlar)
-                    {
-                        html = Cevapla(context);
-                    }
+                    html = Cevapla(context);
                 }
                 catch (Exception ex)
                 {
@@ -225,7 +225,7 @@ namespace MedulaStub
                 }
                 string kullanici = Al(form, "j_id_jsp_2072829783_2:text1");
                 string sifre = Al(form, "j_id_jsp_2072829783_2:secret1");
-                oturum.Girildi = (_veri.Kullanicilar ?? new List<Kullanici>()).Any(k => k.KullaniciAdi == kullanici && k.Sifre == sifre);
+                oturum.Girildi = _veri.Kullanicilar.Any(k => k.KullaniciAdi == kullanici && k.Sifre == sifre);
                 if (!oturum.Girildi)
                 {
                     return "<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=UTF-8\"><title>" + H("Eczane Giriş") + "</title></head><body>"
@@ -284,7 +284,7 @@ namespace MedulaStub
             if (form.ContainsKey("form1:buttonReceteNoSorgula"))
             {
                 oturum.SorguNo = Al(form, "form1:text2").Trim();
-                oturum.Recete = (_veri.Receteler ?? new List<Recete>()).FirstOrDefault(r => r.ReceteNo == oturum.SorguNo);
+                oturum.Recete = _veri.Receteler.FirstOrDefault(r => r.ReceteNo == oturum.SorguNo);
                 if (oturum.Recete == null)
                 {
                     return SorguSayfasi(oturum, oturum.SorguNo + " reçete numarasına ait reçete bulunamadı.");
@@ -606,7 +606,7 @@ namespace MedulaStub
             var sb = new StringBuilder();
             if (form != null)
             {
-                var hasta = (_veri.Receteler ?? new List<Recete>()).Select(r => r.Hasta).FirstOrDefault(h => h != null && h.Tckn == tckn);
+                var hasta = _veri.Receteler.Select(r => r.Hasta).FirstOrDefault(h => h != null && h.Tckn == tckn);
                 DateTime gun;
                 if (hasta == null || !DateTime.TryParseExact(tarih, "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out gun))
                 {
@@ -641,7 +641,7 @@ namespace MedulaStub
                 int.TryParse(donem.Substring(4, 2), out ay);
             }
             bool gunlu = !string.IsNullOrEmpty(gun) && int.TryParse(gun, out gunNo);
-            return (_veri.Receteler ?? new List<Recete>()).Where(r =>
+            return _veri.Receteler.Where(r =>
             {
                 DateTime tarih;
                 if (r.FaturaTuru != faturaTuru || !DateTime.TryParseExact(r.IlacAlimTarihi, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out tarih))
@@ -717,27 +717,11 @@ namespace MedulaStub
             {
                 if (pair.Length == 0) continue;
                 int eq = pair.IndexOf('=');
-                string name = Coz(eq < 0 ? pair : pair.Substring(0, eq));
-                string value = eq < 0 ? "" : Coz(pair.Substring(eq + 1));
+                string name = HttpUtility.UrlDecode(eq < 0 ? pair : pair.Substring(0, eq), Turkce);
+                string value = eq < 0 ? "" : HttpUtility.UrlDecode(pair.Substring(eq + 1), Turkce);
                 if (!form.ContainsKey(name)) form[name] = value;
             }
             return form;
-        }
-
-        static string Coz(string text)
-        {
-            var bytes = new List<byte>();
-            for (int i = 0; i < text.Length; i++)
-            {
-                if (text[i] == '+') bytes.Add((byte)' ');
-                else if (text[i] == '%' && i + 2 < text.Length)
-                {
-                    bytes.Add(Convert.ToByte(text.Substring(i + 1, 2), 16));
-                    i += 2;
-                }
-                else bytes.Add((byte)text[i]);
-            }
-            return Turkce.GetString(bytes.ToArray());
         }
     }
 }

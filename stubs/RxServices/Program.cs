@@ -89,7 +89,7 @@ namespace RxServicesStub
                         Write(context, html, "text/html; charset=utf-8");
                     else if (answer != null)
                         Write(context, Json.Serialize(answer), "application/json; charset=utf-8");
-                    else if (context.Response.StatusCode == 200)
+                    else
                         context.Response.StatusCode = 404;
                 }
                 catch (Exception ex)

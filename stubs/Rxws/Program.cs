@@ -40,6 +40,9 @@ namespace RxwsStub
     {
         static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
         static readonly XNamespace Rx = "urn:RXWS";
+        static readonly string[] EsdegerTurleri = { "tam", "tamff", "yakin", "yakinff" };
+        static readonly string[] SutAlanlari = { "ayakta", "yatan", "ozet", "ek2icd" };
+        static readonly string[] BelgeAdlari = { "prospektus", "kub", "kt" };
         static XElement data;
 
         public static int Main(string[] args)
@@ -155,11 +158,10 @@ namespace RxwsStub
                 case "mustahzar_resim":
                     return Text(ilac, "resim");
                 case "mustahzar_esdeger_hepsi":
-                    return Yanit(new[] { "tam", "tamff", "yakin", "yakinff" }.Select(tur => List(tur, "mustahzar", Esdegerler(ilac, tur))));
+                    return Yanit(EsdegerTurleri.Select(tur => List(tur, "mustahzar", Esdegerler(ilac, tur))));
                 case "mustahzar_esdeger":
-                    var turler = new[] { "tam", "tamff", "yakin", "yakinff" };
-                    int tur2 = int.Parse(Arg(call, "tur"));
-                    return List("yanit", "mustahzar", tur2 >= 1 && tur2 <= 4 ? Esdegerler(ilac, turler[tur2 - 1]) : Enumerable.Empty<XElement>());
+                    string esdegerTuru = Sira(EsdegerTurleri, Arg(call, "tur"));
+                    return List("yanit", "mustahzar", esdegerTuru != null ? Esdegerler(ilac, esdegerTuru) : Enumerable.Empty<XElement>());
                 case "mustahzar_etkinmaddeler":
                     return Yanit(List("etkin", "mustahzar_em", Items(ilac, "etkin").Select(e => new XElement("x", new XElement(Rx + "kod", e.Value)))),
                         List("yardimci", "mustahzar_em", Items(ilac, "yardimci").Select(e => new XElement("x", new XElement(Rx + "kod", e.Value)))));
@@ -174,11 +176,10 @@ namespace RxwsStub
                 case "mustahzar_proskubkt":
                     return Yanit(Text(Belge(ilac, Arg(call, "proskubkt")).ElementAtOrDefault(int.Parse(Arg(call, "index"))), "metin"));
                 case "mustahzar_sut":
-                    return Yanit(Pick(ilac.Element("sut"), "ayakta", "yatan", "ozet", "ek2icd").Elements());
+                    return Yanit(Pick(ilac.Element("sut"), SutAlanlari).Elements());
                 case "mustahzar_sut_tek":
-                    var alanlar = new[] { "ayakta", "yatan", "ozet", "ek2icd" };
-                    int tur = int.Parse(Arg(call, "tur"));
-                    return Yanit(tur >= 1 && tur <= 4 ? Text(ilac.Element("sut"), alanlar[tur - 1]) : null);
+                    string alan = Sira(SutAlanlari, Arg(call, "tur"));
+                    return Yanit(alan != null ? Text(ilac.Element("sut"), alan) : null);
                 case "mustahzar_temelbilgiler":
                     // Every plain field of the drug; the reply type takes the ones it knows.
                     return Yanit(ilac.Elements().Where(e => (string)e.Attribute("type") != "array" && (string)e.Attribute("type") != "object" && (string)e.Attribute("type") != "null")
@@ -202,9 +203,15 @@ namespace RxwsStub
 
         static IEnumerable<XElement> Belge(XElement ilac, string proskubkt)
         {
-            var adlar = new[] { "prospektus", "kub", "kt" };
-            int no = int.Parse(proskubkt);
-            return no >= 1 && no <= 3 ? Items(ilac, adlar[no - 1]) : Enumerable.Empty<XElement>();
+            string ad = Sira(BelgeAdlari, proskubkt);
+            return ad != null ? Items(ilac, ad) : Enumerable.Empty<XElement>();
+        }
+
+        /// <summary>The name numbered NO (from 1) of the names, or null for a number out of their range.</summary>
+        static string Sira(string[] adlar, string no)
+        {
+            int sira = int.Parse(no);
+            return sira >= 1 && sira <= adlar.Length ? adlar[sira - 1] : null;
         }
 
         /// <summary>The group's drugs: public payment capped at the lowest public price + 10%, less the pharmacy discount.</summary>

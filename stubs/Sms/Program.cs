@@ -22,12 +22,15 @@
 // error text (MesajPaneli).
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Json;
 using System.Text;
+using System.Web;
+using System.Web.Script.Serialization;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -40,6 +43,7 @@ namespace SmsStub
         static readonly XNamespace MobilParkNs = "http://schemas.datacontract.org/2004/07/SMSCenterWebService.API";
         static readonly XNamespace NetGsmNs = "http://sms/";
         static readonly XNamespace SyncReplyNs = "SmsApi";
+        static readonly JavaScriptSerializer Serializer = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
 
         const int Sent = 0, WrongAccount = 1, NoCredit = 2;
 
@@ -135,7 +139,7 @@ namespace SmsStub
                             break;
                         case "/turkhost/index.php":
                             contentType = "application/json; charset=utf-8";
-                            answer = TurkHost(Query(context.Request.RawUrl));
+                            answer = TurkHost(context.Request.QueryString);
                             break;
                         default:
                             context.Response.StatusCode = 404;
@@ -261,9 +265,8 @@ namespace SmsStub
                 .Select(m => new KeyValuePair<string, string>(Value(m, "receipent"), Value(m, "messagetext"))).ToList();
             var ids = new List<string>();
             int code = Send("JetSMS", Value(request, "user"), Value(request, "password"), Value(request, "originator"), numberTexts, ids);
-            string groups = code != Sent ? "" : string.Join(",", numberTexts.Select((n, i) =>
-                "{\"gsmNumber\":" + JsonText(n.Key) + ",\"messageId\":" + JsonText(ids[i]) + ",\"status\":0}"));
-            return "{\"responseCode\":" + code + ",\"responseMessage\":" + JsonText(StatusText(code)) + ",\"responseGroupIdArray\":[" + groups + "]}";
+            object[] groups = code != Sent ? new object[0] : numberTexts.Select((n, i) => new { gsmNumber = n.Key ?? "", messageId = ids[i], status = 0 }).ToArray();
+            return Serializer.Serialize(new { responseCode = code, responseMessage = StatusText(code), responseGroupIdArray = groups });
         }
 
         // JetSMS and MobilDev share the SOAP form of GetInfo, SMSMultiSenders and DateReport.
@@ -374,7 +377,7 @@ namespace SmsStub
         // MesajPaneli: the request and the answer are base64 encoded JSON.
         static string MesajPaneli(bool login, string body)
         {
-            string data = body.Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p[0] == "data").Select(p => Uri.UnescapeDataString(p[1].Replace('+', ' '))).FirstOrDefault() ?? "";
+            string data = HttpUtility.ParseQueryString(body)["data"] ?? "";
             XElement request = Json(Encoding.UTF8.GetString(Convert.FromBase64String(data)));
             XElement userInfo = Child(request, "user");
             string user = Value(userInfo, "name");
@@ -385,43 +388,46 @@ namespace SmsStub
                     .SelectMany(m => Child(m, "tel").Elements().Select(t => new KeyValuePair<string, string>(t.Value, Value(m, "msg")))).ToList();
                 code = Send("MesajPaneli", user, Value(userInfo, "pass"), Value(request, "msgBaslik"), numberTexts, null);
             }
-            string json = code != Sent
-                ? "{\"status\":false,\"error\":" + JsonText(StatusText(code)) + "}"
+            object json = code != Sent
+                ? new { status = false, error = StatusText(code) }
                 : login
-                    ? "{\"status\":true,\"userData\":{\"orjinli\":" + accounts[user].Balance + ",\"basliklar\":[" + string.Join(",", senders.Select(JsonText)) + "]}}"
-                    : "{\"status\":true}";
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(json));
+                    ? new { status = true, userData = new { orjinli = accounts[user].Balance, basliklar = senders } }
+                    : (object)new { status = true };
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(Serializer.Serialize(json)));
         }
 
         // TurkHost: get_token with the user and password, then pv (send) and cr (credit) with the token.
-        static string TurkHost(Dictionary<string, string> query)
+        static string TurkHost(NameValueCollection query)
         {
-            query.TryGetValue("u", out string user);
-            query.TryGetValue("op", out string op);
+            string user = query["u"];
+            string op = query["op"];
             if (op == "get_token")
             {
-                query.TryGetValue("p", out string password);
-                if (Check(user, password) != Sent)
-                    return "{\"status\":\"ERR\",\"error\":" + JsonText(StatusText(WrongAccount)) + "}";
+                if (Check(user, query["p"]) != Sent)
+                    return TurkHostError(StatusText(WrongAccount));
                 string token = Guid.NewGuid().ToString("N");
                 sessions[token] = user;
-                return "{\"status\":\"OK\",\"token\":" + JsonText(token) + "}";
+                return Serializer.Serialize(new { status = "OK", token });
             }
-            if (!query.TryGetValue("h", out string h) || !sessions.TryGetValue(h, out string tokenUser) || tokenUser != user)
-                return "{\"status\":\"ERR\",\"error\":" + JsonText(StatusText(WrongAccount)) + "}";
+            string h = query["h"];
+            if (h == null || !sessions.TryGetValue(h, out string tokenUser) || tokenUser != user)
+                return TurkHostError(StatusText(WrongAccount));
             if (op == "cr")
-                return "{\"status\":\"OK\",\"credit\":" + JsonText(accounts[user].Balance.ToString(CultureInfo.InvariantCulture)) + "}";
+                return Serializer.Serialize(new { status = "OK", credit = accounts[user].Balance.ToString(CultureInfo.InvariantCulture) });
             if (op == "pv")
             {
-                query.TryGetValue("to", out string to);
-                query.TryGetValue("msg", out string msg);
                 var ids = new List<string>();
-                int code = Send("TurkHost", user, accounts[user].Password, "", new[] { new KeyValuePair<string, string>(to, msg) }, ids);
+                int code = Send("TurkHost", user, accounts[user].Password, "", new[] { new KeyValuePair<string, string>(query["to"], query["msg"]) }, ids);
                 return code == Sent
-                    ? "{\"status\":\"OK\",\"queue\":" + JsonText(ids[0]) + "}"
-                    : "{\"status\":\"ERR\",\"error\":" + JsonText(StatusText(code)) + "}";
+                    ? Serializer.Serialize(new { status = "OK", queue = ids[0] })
+                    : TurkHostError(StatusText(code));
             }
-            return "{\"status\":\"ERR\",\"error\":\"op\"}";
+            return TurkHostError("op");
+        }
+
+        static string TurkHostError(string error)
+        {
+            return Serializer.Serialize(new { status = "ERR", error });
         }
 
         static string StatusText(int code)
@@ -461,26 +467,6 @@ namespace SmsStub
         {
             using (XmlDictionaryReader reader = JsonReaderWriterFactory.CreateJsonReader(Encoding.UTF8.GetBytes(json), XmlDictionaryReaderQuotas.Max))
                 return XElement.Load(reader);
-        }
-
-        static string JsonText(string text)
-        {
-            var sb = new StringBuilder("\"");
-            foreach (char c in text ?? "")
-            {
-                if (c == '"' || c == '\\') sb.Append('\\').Append(c);
-                else if (c < ' ') sb.AppendFormat("\\u{0:x4}", (int)c);
-                else sb.Append(c);
-            }
-            return sb.Append('"').ToString();
-        }
-
-        static Dictionary<string, string> Query(string rawUrl)
-        {
-            int q = rawUrl.IndexOf('?');
-            return (q < 0 ? "" : rawUrl.Substring(q + 1)).Split('&').Where(p => p.Length > 0)
-                .Select(p => p.Split(new[] { '=' }, 2))
-                .GroupBy(p => p[0]).ToDictionary(g => g.Key, g => Uri.UnescapeDataString((g.Last().Length > 1 ? g.Last()[1] : "").Replace('+', ' ')));
         }
 
         static string Escape(string s)

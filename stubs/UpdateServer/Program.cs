@@ -31,6 +31,8 @@ namespace UpdateServer
 {
     public static class Program
     {
+        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+
         public static int Main(string[] args)
         {
             if (args.Length == 4 && args[0] == "encrypt")
@@ -124,7 +126,7 @@ namespace UpdateServer
                 context.Response.StatusCode = 404;
                 return;
             }
-            Write(context, Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(answer)), "application/json; charset=utf-8");
+            Write(context, Encoding.UTF8.GetBytes(Json.Serialize(answer)), "application/json; charset=utf-8");
         }
 
         private static string _mailFile;
@@ -134,7 +136,7 @@ namespace UpdateServer
         {
             Dictionary<string, object> mail;
             using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                mail = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
+                mail = Json.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
             if (!(mail.TryGetValue("eposta", out var eposta) && Convert.ToString(eposta).Contains("@")))
                 return false;
             if (mail.TryGetValue("content", out var content))
@@ -142,7 +144,7 @@ namespace UpdateServer
                 mail.Remove("content");
                 mail["size"] = content == null ? 0 : Convert.FromBase64String((string)content).Length;
             }
-            File.AppendAllText(_mailFile, new JavaScriptSerializer().Serialize(mail) + Environment.NewLine, new UTF8Encoding(false));
+            File.AppendAllText(_mailFile, Json.Serialize(mail) + Environment.NewLine, new UTF8Encoding(false));
             return true;
         }
 
@@ -153,7 +155,7 @@ namespace UpdateServer
             if (!File.Exists(file))
                 return new object[0];
             DateTime after = DateTime.TryParse(lastDate, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? date : DateTime.MinValue;
-            return new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(File.ReadAllText(file, Encoding.UTF8))
+            return Json.Deserialize<List<Dictionary<string, object>>>(File.ReadAllText(file, Encoding.UTF8))
                 .Select(a => new { a, date = DateTime.Parse(Convert.ToString(a["AnnouncementDate"]), CultureInfo.InvariantCulture) })
                 .Where(a => a.date > after)
                 .OrderBy(a => a.date)
