@@ -12,6 +12,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Yazarkasa.OKC;
 using RALSAREL.Common.Objects.Yazarkasa;
 using Xunit;
 using static RALSAREL.Tests.CountSwaps.CountSwapsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CountSwaps
 {
@@ -23,7 +24,7 @@ namespace RALSAREL.Tests.CountSwaps
     {
         public CashRegisterTests()
         {
-            Connect();
+            ConnectDatabase();
         }
 
         private static int NewPatient() => Int("insert into ralsarel_tbl_cari_hasta (adi, soyadi, tckn, sehir, email) values ('Kasa', @p0, @p1, 'Ankara', 'k@example.org') returning id", "Test" + Unique(), "2" + Unique().Substring(0, 10));

@@ -10,10 +10,10 @@ using RALSAREL.Common.BusinessMessages.Sayim;
 using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using Xunit;
 using static RALSAREL.Tests.CountSwaps.CountSwapsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CountSwaps
 {
@@ -26,7 +26,7 @@ namespace RALSAREL.Tests.CountSwaps
     {
         public CountTests()
         {
-            Connect();
+            ConnectDatabase();
         }
 
         private static int OpenCount(int tipi)
@@ -266,25 +266,25 @@ namespace RALSAREL.Tests.CountSwaps
             Assert.False(Close(missing, ProjectEnums.SayimTipi.KismiUrunSayim).IsTransactionSuccess);
 
             int sayimId = OpenCount(0);
-            var previous = UserAuthentication.PageFunctionList;
             try
             {
-                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new SayimDeleteTransaction().FunctionType, OpDelete = false } };
-                try
+                using (OnlyPermission(new AuthenticationFunction { FunctionType = new SayimDeleteTransaction().FunctionType, OpDelete = false }))
                 {
-                    Assert.False(TransactionHelper.Execute<SayimDeleteTransaction>(new SayimDeleteRequest { SayimId = sayimId }).AuthenticationSuccess);
+                    try
+                    {
+                        Assert.False(TransactionHelper.Execute<SayimDeleteTransaction>(new SayimDeleteRequest { SayimId = sayimId }).AuthenticationSuccess);
+                    }
+                    catch (KeyNotFoundException)
+                    {
+                        // The refusal's text looks the permission's name up and may not find it; the delete does not run either way.
+                    }
+                    Assert.True(IsOpen(sayimId));
+                    Assert.True(TransactionHelper.Execute<SayimDeleteTransaction>(new SayimDeleteRequest { SayimId = sayimId, ForceExecute = true }).IsTransactionSuccess);
+                    Assert.False(IsOpen(sayimId));
                 }
-                catch (KeyNotFoundException)
-                {
-                    // The refusal's text looks the permission's name up and may not find it; the delete does not run either way.
-                }
-                Assert.True(IsOpen(sayimId));
-                Assert.True(TransactionHelper.Execute<SayimDeleteTransaction>(new SayimDeleteRequest { SayimId = sayimId, ForceExecute = true }).IsTransactionSuccess);
-                Assert.False(IsOpen(sayimId));
             }
             finally
             {
-                UserAuthentication.PageFunctionList = previous;
                 Scalar("select fun_sayim_ana_sayim_delete(@p0)", sayimId);
             }
         }

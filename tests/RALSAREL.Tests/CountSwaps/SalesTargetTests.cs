@@ -8,6 +8,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Prim;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CountSwaps.CountSwapsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CountSwaps
 {
@@ -19,7 +20,7 @@ namespace RALSAREL.Tests.CountSwaps
     {
         public SalesTargetTests()
         {
-            Connect();
+            ConnectDatabase();
         }
 
         private static int NewUser() => Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "prim" + Unique());

@@ -8,6 +8,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CountSwaps.CountSwapsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CountSwaps
 {
@@ -19,7 +20,7 @@ namespace RALSAREL.Tests.CountSwaps
     {
         public SwapTests()
         {
-            Connect();
+            ConnectDatabase();
         }
 
         private static TakasBilgi Line(int urunId, int adet, decimal tutar, params ralsarel_tbl_qr_kod[] codes) => new TakasBilgi

@@ -6,6 +6,7 @@ using RALSAREL.Common.Objects.BusinessMessages.UTS;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CountSwaps.CountSwapsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CountSwaps
 {
@@ -17,7 +18,7 @@ namespace RALSAREL.Tests.CountSwaps
     {
         public UtsTests()
         {
-            Connect();
+            ConnectDatabase();
         }
 
         private static UTSBildirimListesiResponse Find(ralsarel_tbl_uts_bildirimler filter, DateTime bas, DateTime bit) =>

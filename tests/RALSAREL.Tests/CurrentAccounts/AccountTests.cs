@@ -7,6 +7,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Product;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -24,12 +25,12 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AnAccountIsFoundByIdKindAndTextWithItsBalance()
         {
-            string soyadi = "Hesapli" + Unique(), tckn = Tckn();
+            string soyadi = "Hesapli" + UniqueNumber(), tckn = Tckn();
             int hastaId = NewPatient(soyadi, tckn);
             Movement(hastaId, new DateTime(2024, 1, 1), borc: 90);
             Movement(hastaId, new DateTime(2024, 1, 2), tutar: 25, odemeTipi: 2);
             Scalar("insert into ralsarel_tbl_emanet (hasta_id, urun_id, emanet_tarihi, gecerli_psf_tutar) values (@p0, 1, now(), 12.5)", hastaId);
-            int bankaId = Int("insert into ralsarel_tbl_cari_banka (bankaadi) values (@p0) returning id", "Liste Bankası " + Unique());
+            int bankaId = Int("insert into ralsarel_tbl_cari_banka (bankaadi) values (@p0) returning id", "Liste Bankası " + UniqueNumber());
 
             var cari = (ralsarel_view_cari)((ObjectSelectByIdResponse)new CurrentSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = hastaId })).SelectedByIdItem;
             Assert.Equal("Cari " + soyadi, cari.cariadi);
@@ -60,10 +61,10 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AnAccountCanBeDeletedOnlyWhileNothingRefersToIt()
         {
-            int bos = NewPatient("Silinir" + Unique());
-            int hareketli = NewPatient("Silinmez" + Unique());
+            int bos = NewPatient("Silinir" + UniqueNumber());
+            int hareketli = NewPatient("Silinmez" + UniqueNumber());
             Movement(hareketli, new DateTime(2024, 1, 1), borc: 10);
-            int satisli = NewPatient("Satışlı" + Unique());
+            int satisli = NewPatient("Satışlı" + UniqueNumber());
             NewSale(satisli, 5, new DateTime(2024, 1, 1));
             int banka = Int("insert into ralsarel_tbl_cari_banka (bankaadi) values ('Hesaplı Banka') returning id");
             Scalar("insert into ralsarel_tbl_hesaplar (bankaid) values (@p0)", banka);
@@ -79,10 +80,10 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AGlnIsTakenWhenAnotherCardHasIt()
         {
-            string gln = "868" + Unique();
+            string gln = "868" + UniqueNumber();
             int depo = Int("insert into ralsarel_tbl_cari_depo (depoadi, glnno) values ('GLN Deposu', @p0) returning id", gln);
             int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values ('GLN Kurumu') returning id");
-            foreach (var (g, id, taken) in new[] { (gln, kurum, true), (gln, depo, false), ("", kurum, false), ("868x" + Unique(), kurum, false) })
+            foreach (var (g, id, taken) in new[] { (gln, kurum, true), (gln, depo, false), ("", kurum, false), ("868x" + UniqueNumber(), kurum, false) })
             {
                 var response = (CariGlnExistResponse)new CariGlnExistTransaction().ExecuteTransaction(new CariGlnExistRequest { gln = g, id = id });
                 Assert.True(response.IsTransactionSuccess);

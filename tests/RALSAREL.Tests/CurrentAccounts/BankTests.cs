@@ -15,6 +15,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -47,7 +48,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void BankIsCreatedFoundListedEditedAndDeletedWithItsCommissionRates()
         {
-            string adi = "Ege Bankası " + Unique();
+            string adi = "Ege Bankası " + UniqueNumber();
             int id = NewBank(adi);
             Assert.True(id > 0);
             Assert.Equal(adi, Bank(id).bankaadi);
@@ -94,11 +95,9 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ABankIsDeletedOnlyWithTheDeletePermission()
         {
-            int id = NewBank("Yetki Bankası " + Unique());
-            var previous = UserAuthentication.PageFunctionList;
-            try
+            int id = NewBank("Yetki Bankası " + UniqueNumber());
+            using (OnlyPermission(new AuthenticationFunction { FunctionType = new BankCurrentDeleteTransaction().FunctionType, OpDelete = false }))
             {
-                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new BankCurrentDeleteTransaction().FunctionType, OpDelete = false } };
                 // The refusal's text names the permission through Tipler.YetkilendirmeSayfaTipleri, which has
                 // no entry for the bank's function type, so the helper throws before the delete.
                 Assert.Throws<KeyNotFoundException>(() => DeleteThroughHelper(new ObjectDeleteRequest { id = id }));
@@ -107,10 +106,6 @@ namespace RALSAREL.Tests.CurrentAccounts
                 UserAuthentication.PageFunctionList[0].OpDelete = true;
                 Assert.True(DeleteThroughHelper(new ObjectDeleteRequest { id = id }).IsTransactionSuccess);
                 Assert.Equal(0, Bank(id).id);
-            }
-            finally
-            {
-                UserAuthentication.PageFunctionList = previous;
             }
         }
 
@@ -122,9 +117,9 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void BankAccountIsCreatedListedWithItsTerminalEditedAndDeleted()
         {
-            string adi = "Terminal Bankası " + Unique();
+            string adi = "Terminal Bankası " + UniqueNumber();
             int bankaId = NewBank(adi);
-            var hesap = new ralsarel_tbl_hesaplar { bankaid = bankaId, iban = "TR00 " + Unique(), hesapno = "123", sube = "Konak", posvarmi = true, kacgunsonra = 1, komisyon = 1.2m };
+            var hesap = new ralsarel_tbl_hesaplar { bankaid = bankaId, iban = "TR00 " + UniqueNumber(), hesapno = "123", sube = "Konak", posvarmi = true, kacgunsonra = 1, komisyon = 1.2m };
             var insert = Run<ObjectInsertResponse, BankAccountInsertTransaction>(new ObjectInsertRequest { InsertItem = hesap });
             int id = ((ralsarel_tbl_hesaplar)insert.InsertedItem).id;
             Assert.True(id > 0);
@@ -157,7 +152,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void CreditCardIsCreatedListedEditedAndDeleted()
         {
-            int bankaId = NewBank("Kart Bankası " + Unique());
+            int bankaId = NewBank("Kart Bankası " + UniqueNumber());
             var kart = new ralsarel_tbl_kredi_kartlari { bankaid = bankaId, kartadi = "Eczane Kartı", hesapkesimi = 5, sonodeme = 15, kart_limit = 20000, uyari_limiti = 18000 };
             int id = ((ralsarel_tbl_kredi_kartlari)Run<ObjectInsertResponse, BankCCInsertTransaction>(new ObjectInsertRequest { InsertItem = kart }).InsertedItem).id;
             Assert.True(id > 0);
@@ -180,7 +175,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void PharmacyAccountIsCreatedListedEditedAndDeleted()
         {
-            int eczaneId = Int("insert into ralsarel_tbl_cari_eczane (eczaneadi) values (@p0) returning id", "Hesaplı Eczane " + Unique());
+            int eczaneId = Int("insert into ralsarel_tbl_cari_eczane (eczaneadi) values (@p0) returning id", "Hesaplı Eczane " + UniqueNumber());
             var hesap = new ralsarel_tbl_cari_eczane_hesap { eczaneid = eczaneId, bankaadi = "Ege Bankası", subeno = "42", hesapno = "777", iban = "TR11" };
             int id = ((ralsarel_tbl_cari_eczane_hesap)Run<ObjectInsertResponse, AccountInsertTransaction>(new ObjectInsertRequest { InsertItem = hesap }).InsertedItem).id;
             Assert.True(id > 0);
@@ -202,11 +197,11 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void BankStatementsShowCardPaymentsAndTerminalCollectionsFromTheBanksSide()
         {
-            int bankaId = NewBank("Ekstre Bankası " + Unique());
+            int bankaId = NewBank("Ekstre Bankası " + UniqueNumber());
             int kartId = Int("insert into ralsarel_tbl_kredi_kartlari (bankaid, kartadi) values (@p0, 'Ekstre Kartı') returning id", bankaId);
             int posId = Int("insert into ralsarel_tbl_hesaplar (bankaid, posvarmi, kacgunsonra) values (@p0, true, 2) returning id", bankaId);
-            int depoId = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Ekstre Deposu " + Unique());
-            int hastaId = NewPatient("Ekstre" + Unique());
+            int depoId = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Ekstre Deposu " + UniqueNumber());
+            int hastaId = NewPatient("Ekstre" + UniqueNumber());
             // January: the warehouse paid 500 by the card; February: 300 more, and 120 collected from a
             // patient through the terminal.
             Movement(depoId, new DateTime(2023, 1, 10), tutar: -500, odemeTipi: 2, krediKartiId: kartId);

@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -27,7 +28,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ProductImageIsAddedFoundEditedAndDeleted()
         {
-            int urunId = Int("insert into ralsarel_tbl_mustahzar_temel (urun_adi, urun_barkod) values ('Resimli Ürün', @p0) returning urun_id", "869" + Unique());
+            int urunId = Int("insert into ralsarel_tbl_mustahzar_temel (urun_adi, urun_barkod) values ('Resimli Ürün', @p0) returning urun_id", "869" + UniqueNumber());
             var resim = new ralsarel_tbl_urun_resim { urun_id = urunId, resim_dosya = "iVBORw0KGgo=", resim_adi = "on.png" };
             int id = ((ralsarel_tbl_urun_resim)Run<ObjectInsertResponse, UrunResimInsertTransaction>(new ObjectInsertRequest { InsertItem = resim }).InsertedItem).resim_id;
             Assert.True(id > 0);
@@ -50,19 +51,19 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void CompaniesMatchesAndGroupsAreListed()
         {
-            int kod = 280000 + Unique() % 10000;
+            int kod = 280000 + UniqueNumber() % 10000;
             Scalar("insert into ralsarel_tbl_firma (kod, madde) values (@p0, @p1)", kod, "Ecza " + kod);
             Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_adi, firma_id) values ('F1', @p0), ('F2', @p0)", kod);
             var firma = ((RalsarelFirma[])((ObjectSelectAllResponse)new FirmaSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest())).SelectedAllItem).Single(f => f.kod == kod);
             Assert.Equal((kod, 2L, "ECZA " + kod), (firma.firma_id, firma.urun_adet, firma.SearchText));
 
-            int cariId = NewPatient("Efatura" + Unique());
+            int cariId = NewPatient("Efatura" + UniqueNumber());
             Scalar("insert into ralsarel_tbl_efatura_eslestirme (cari_id, e_fatura_sistemi_kodu, xml_aktarim_aktif) values (@p0, 'EDM', true)", cariId);
             var eslestirme = (ralsarel_tbl_efatura_eslestirme[])((ObjectSelectAllResponse)new EFaturaEslestirmeSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest())).SelectedAllItem;
             Assert.Equal("EDM", Assert.Single(eslestirme, e => e.cari_id == cariId).e_fatura_sistemi_kodu);
 
-            int musteri = NewGroup("Müşteri " + Unique());
-            int teshis = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Teşhis " + Unique());
+            int musteri = NewGroup("Müşteri " + UniqueNumber());
+            int teshis = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Teşhis " + UniqueNumber());
             var gruplar = (ralsarel_view_hasta_musteri_grup[])((ObjectSelectAllResponse)new MusteriTeshisGrupSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest())).SelectedAllItem;
             Assert.Contains(gruplar, g => g.id == musteri && g.grup == "Müşteri Grubu");
             Assert.Contains(gruplar, g => g.id == teshis && g.grup == "Teşhis Grubu");
@@ -71,7 +72,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ABundleIsDeletedWithItsProducts()
         {
-            int kofreId = Int("insert into ralsarel_tbl_kofre_bilgi (kofre_adi, toplam_adet) values (@p0, 3) returning id", "Kofre " + Unique());
+            int kofreId = Int("insert into ralsarel_tbl_kofre_bilgi (kofre_adi, toplam_adet) values (@p0, 3) returning id", "Kofre " + UniqueNumber());
             Scalar("insert into ralsarel_tbl_kofre_urun (kofre_id, urun_id, urun_adet) values (@p0, 1, 2), (@p0, 2, 1)", kofreId);
             var kofre = new ralsarel_tbl_kofre_bilgi { id = kofreId, kofre_adi = "Kofre" };
             Assert.True(Run<ObjectDeleteResponse, KofreDeleteTransaction>(new ObjectDeleteRequest { DeleteItem = kofre }).IsTransactionSuccess);
@@ -83,10 +84,10 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AnAccountsInvoicedSalesAreListedByPeriodAndKind()
         {
-            int kurumId = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Faturalı Kurum " + Unique());
+            int kurumId = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Faturalı Kurum " + UniqueNumber());
             int satis = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, cari_id, toplam_net_fiyat, kdv_tutar) values (1, '2024-05-03', @p0, 118, 18) returning id", kurumId);
             int iptal = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, cari_id, toplam_net_fiyat) values (1, '2024-05-04', @p0, 50) returning id", kurumId);
-            string no = "FT" + Unique();
+            string no = "FT" + UniqueNumber();
             Scalar("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id, iptal_mi, fatura_baslik, hizmet_bedeli) values (@p0, '2024-05-03', 1, @p1, false, 'Kurum', 2)", no, satis);
             Scalar("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id, iptal_mi) values ('IPTAL', '2024-05-04', 1, @p0, true)", iptal);
 
@@ -102,9 +103,9 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void APatientsDrugsAndEarlierMedulaDrugsAreListed()
         {
-            int hastaId = NewPatient("Ilacli" + Unique());
+            int hastaId = NewPatient("Ilacli" + UniqueNumber());
             int urunId = Int("insert into ralsarel_tbl_mustahzar_temel (urun_adi) values ('Eski İlaç') returning urun_id");
-            string kayitli = "E" + Unique(), kayitsiz = "E" + Unique();
+            string kayitli = "E" + UniqueNumber(), kayitsiz = "E" + UniqueNumber();
             Scalar("insert into ralsarel_tbl_eski_ilaclar (hasta_id, recete_no, ilac_id, ilac_adi, recete_tarihi, ilac_alim_tarihi, adet) values " +
                    "(@p0, @p1, @p3, 'Eski İlaç', '2024-02-01', '2024-02-01', 1), (@p0, @p2, @p3, 'Eski İlaç', '2024-03-01', '2024-03-01', 2), (@p0, 'X', @p3, 'Eski İlaç', '2023-01-01', '2023-01-01', 1)",
                    hastaId, kayitli, kayitsiz, urunId);

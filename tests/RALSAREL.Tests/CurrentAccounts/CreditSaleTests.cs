@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Current;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -27,7 +28,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void CreditSalesShowWhatEachSaleStillOwes()
         {
-            int hastaId = NewPatient("Veresiye" + Unique());
+            int hastaId = NewPatient("Veresiye" + UniqueNumber());
             int acik = NewSale(hastaId, 100, new DateTime(2024, 3, 1));
             Movement(hastaId, new DateTime(2024, 3, 1), borc: 100, islemTipi: 2, islemId: acik, vade: new DateTime(2024, 4, 1));
             Movement(hastaId, new DateTime(2024, 3, 1), tutar: 40, odemeTipi: 1, islemTipi: 2, islemId: acik);
@@ -52,10 +53,10 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void DebtorsMovementsAreListedByPatientGroupAndPeriod()
         {
-            int grup = NewGroup("Borçlu Grup " + Unique());
-            int borclu = NewPatient("Borclu" + Unique(), grup: grup);
-            int odemis = NewPatient("Odemis" + Unique(), grup: grup);
-            int disarida = NewPatient("Disarida" + Unique());
+            int grup = NewGroup("Borçlu Grup " + UniqueNumber());
+            int borclu = NewPatient("Borclu" + UniqueNumber(), grup: grup);
+            int odemis = NewPatient("Odemis" + UniqueNumber(), grup: grup);
+            int disarida = NewPatient("Disarida" + UniqueNumber());
             int hareket = Movement(borclu, new DateTime(2024, 2, 10), borc: 50);
             Movement(borclu, new DateTime(2023, 12, 10), borc: 5);
             Movement(odemis, new DateTime(2024, 2, 10), borc: 50);
@@ -74,11 +75,11 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void TheSaleScreenAsksWhatAPatientAndTheGroupOweByNationalIdOrAccount()
         {
-            int grup = NewGroup("Aile " + Unique());
+            int grup = NewGroup("Aile " + UniqueNumber());
             string tckn = Tckn();
-            int hasta = NewPatient("Annesi" + Unique(), tckn, grup);
-            int yakini = NewPatient("Oglu" + Unique(), grup: grup);
-            int tek = NewPatient("Tek" + Unique(), Tckn());
+            int hasta = NewPatient("Annesi" + UniqueNumber(), tckn, grup);
+            int yakini = NewPatient("Oglu" + UniqueNumber(), grup: grup);
+            int tek = NewPatient("Tek" + UniqueNumber(), Tckn());
             Movement(hasta, new DateTime(2024, 1, 5), borc: 80);
             Movement(hasta, new DateTime(2024, 1, 6), tutar: 10, odemeTipi: 1);
             Movement(yakini, new DateTime(2024, 1, 7), borc: 30);

@@ -1,10 +1,5 @@
 using System;
-using System.Threading;
-using Npgsql;
-using RALSAREL.Business.Transactions;
-using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.TransactionHelper.BaseHelpers;
-using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -15,41 +10,8 @@ namespace RALSAREL.Tests.CurrentAccounts
     /// </summary>
     public static class CurrentAccountsSupport
     {
-        private static int counter = Environment.TickCount & 0xFFFFF;
-
-        /// <summary>A number no other call of this test run gives.</summary>
-        public static int Unique() => Interlocked.Increment(ref counter);
-
         /// <summary>An 11-digit national id number no other call of this test run gives.</summary>
-        public static string Tckn() => "7" + DateTime.Now.ToString("HHmmss") + (Unique() % 10000).ToString("0000");
-
-        /// <summary>Runs a transaction as the main application does (permission pre-check first).</summary>
-        public static T Run<T, TTransaction>(BaseBusinessRequest request) where T : BaseBusinessResponse where TTransaction : BaseBusinessTransaction
-        {
-            var response = TransactionHelper.Execute<TTransaction>(request);
-            Assert.True(response is T, $"{typeof(TTransaction).Name}: {response.ErrorMessageText}");
-            return (T)response;
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
-
-        public static decimal Dec(string sql, params object[] values) => Convert.ToDecimal(Scalar(sql, values));
+        public static string Tckn() => "7" + DateTime.Now.ToString("HHmmss") + (UniqueNumber() % 10000).ToString("0000");
 
         public static int NewPatient(string soyadi, string tckn = null, int grup = 0)
         {

@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData.Session;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -25,7 +26,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         public MovementTests()
         {
             TestSupport.ConnectDatabase();
-            userId = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi, kullanici_sifre) values (@p0, '1') returning id", "cari" + Unique());
+            userId = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi, kullanici_sifre) values (@p0, '1') returning id", "cari" + UniqueNumber());
             RalsarelSession.SetUserId(userId);
         }
 
@@ -45,7 +46,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void MovementsAreEnteredFoundEditedReturnedAndDeleted()
         {
-            int hastaId = NewPatient("Hareket" + Unique());
+            int hastaId = NewPatient("Hareket" + UniqueNumber());
             int satisId = NewSale(hastaId, 100, new DateTime(2024, 5, 2));
             var borc = new ralsarel_tbl_cari_hareket_v2 { cari_id = hastaId, tarih = new DateTime(2024, 5, 2), islem_tarihi = new DateTime(2024, 5, 2), islem_tipi = 2, islem_id = satisId, borc = 100, aciklama = "SATIŞ" };
             var nakit = new ralsarel_tbl_cari_hareket_v2 { cari_id = hastaId, tarih = new DateTime(2024, 5, 2), islem_tarihi = new DateTime(2024, 5, 2), islem_tipi = 2, islem_id = satisId, odeme_tipi = 1, tutar = 30 };
@@ -92,7 +93,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AListOfMovementsIsEnteredInPaymentOrderWithUnsetDatesLeftEmpty()
         {
-            int hastaId = NewPatient("Liste" + Unique());
+            int hastaId = NewPatient("Liste" + UniqueNumber());
             var request = new CurrentActionListInsertRequest
             {
                 cariHareketList = new List<ralsarel_tbl_cari_hareket_v2>
@@ -116,7 +117,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void StatementCarriesTheEarlierBalanceAndKeepsARunningBalance()
         {
-            int hastaId = NewPatient("Ekstre" + Unique());
+            int hastaId = NewPatient("Ekstre" + UniqueNumber());
             Movement(hastaId, new DateTime(2024, 1, 10), borc: 100, islemTipi: 2, islemId: 901);
             int odeme = Movement(hastaId, new DateTime(2024, 2, 5), tutar: 30, odemeTipi: 1);
             int vadeli = Movement(hastaId, new DateTime(2024, 3, 1), borc: 50, vade: new DateTime(2024, 4, 1));
@@ -147,7 +148,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void SummaryStatementShowsOneRowATransaction()
         {
-            int hastaId = NewPatient("Ozet" + Unique());
+            int hastaId = NewPatient("Ozet" + UniqueNumber());
             int satisId = NewSale(hastaId, 100, new DateTime(2024, 6, 1));
             int borc = Movement(hastaId, new DateTime(2024, 6, 1, 10, 0, 0), borc: 100, islemTipi: 2, islemId: satisId);
             Movement(hastaId, new DateTime(2024, 6, 1, 10, 0, 0), tutar: 30, odemeTipi: 1, islemTipi: 2, islemId: satisId);
@@ -167,7 +168,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ChequesAndBondsAreListedByDueDateAndState()
         {
-            int depoId = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Çekli Depo " + Unique());
+            int depoId = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Çekli Depo " + UniqueNumber());
             int cek = Movement(depoId, new DateTime(2024, 7, 1), tutar: -200, odemeTipi: 3, vade: new DateTime(2024, 9, 1));
             int senet = Movement(depoId, new DateTime(2024, 7, 1), tutar: -150, odemeTipi: 4, vade: new DateTime(2024, 10, 1));
             var request = new CariHareketCekSenetDokumSelectFilteredRequest { CariId = depoId, VadeBaslangic = new DateTime(2024, 8, 1), VadeBitis = new DateTime(2024, 12, 31) };

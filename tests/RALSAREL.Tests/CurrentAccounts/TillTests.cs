@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData.Session;
 using Xunit;
 using static RALSAREL.Tests.CurrentAccounts.CurrentAccountsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentAccounts
 {
@@ -22,7 +23,7 @@ namespace RALSAREL.Tests.CurrentAccounts
     {
         private readonly int previousUser = RalsarelSession.UserId;
         private readonly int userId;
-        private readonly string userName = "kasa" + Unique();
+        private readonly string userName = "kasa" + UniqueNumber();
 
         public TillTests()
         {
@@ -43,7 +44,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void AManualCollectionWaitsAtTheTillUntilClosed()
         {
-            string soyadi = "Kasada" + Unique();
+            string soyadi = "Kasada" + UniqueNumber();
             int hastaId = NewPatient(soyadi);
             Movement(hastaId, new DateTime(2024, 1, 1), borc: 80);
             Assert.True(Run<TahsilatInsertResponse, TahsilatInsertTransaction>(new TahsilatInsertRequest
@@ -67,7 +68,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ASalesCollectionIsClosedBySaleAndItsDeletionComesBackForApproval()
         {
-            int hastaId = NewPatient("Satisli" + Unique());
+            int hastaId = NewPatient("Satisli" + UniqueNumber());
             int satisId = NewSale(hastaId, 40, DateTime.Now);
             Movement(hastaId, DateTime.Now, borc: 40, islemTipi: 2, islemId: satisId);
             Movement(hastaId, DateTime.Now, tutar: 40, odemeTipi: 2, islemTipi: 2, islemId: satisId);
@@ -95,7 +96,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void CloseAllEmptiesTheTillUnderTheCashiersName()
         {
-            int hastaId = NewPatient("Tumu" + Unique());
+            int hastaId = NewPatient("Tumu" + UniqueNumber());
             int isimsiz = Int("insert into ralsarel_tbl_kasa_tahsilat (cari_hasap_mi, cari_hesap_cari_id, cari_hesap_tutar, olusturma_zamani) values (true, @p0, 10, now()) returning id", hastaId);
             int baskasi = Int("insert into ralsarel_tbl_kasa_tahsilat (cari_hasap_mi, cari_hesap_cari_id, cari_hesap_tutar, user_id, olusturma_zamani) values (true, @p0, 20, 1, now()) returning id", hastaId);
             Assert.Contains(Waiting(), r => r.kasa_tahsilat_id == isimsiz);
@@ -111,7 +112,7 @@ namespace RALSAREL.Tests.CurrentAccounts
         [Fact]
         public void ACollectionRecordKeepsTheTransactionsAndProductVatItCovers()
         {
-            int a = Unique(), b = Unique();
+            int a = UniqueNumber(), b = UniqueNumber();
             var response = Run<TahsilatOdemeInsertResponse, TahsilatOdemeInsertTransaction>(new TahsilatOdemeInsertRequest
             {
                 Tip = 2, Durum = 1, BilgiFisiMi = true, IslemIdListesi = new[] { a, b },

@@ -1,6 +1,5 @@
 using System;
-using System.Threading;
-using Npgsql;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentPatients
 {
@@ -10,31 +9,8 @@ namespace RALSAREL.Tests.CurrentPatients
     /// </summary>
     public static class CurrentPatientsSupport
     {
-        private static int counter = Environment.TickCount & 0xFFFFF;
-
-        /// <summary>A number no other call of this test run gives.</summary>
-        public static int Unique() => Interlocked.Increment(ref counter);
-
         /// <summary>An 11-digit national id number no other call of this test run gives.</summary>
-        public static string Tckn() => "9" + DateTime.Now.ToString("HHmmss") + (Unique() % 10000).ToString("0000");
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
+        public static string Tckn() => "9" + DateTime.Now.ToString("HHmmss") + (UniqueNumber() % 10000).ToString("0000");
 
         public static int NewPatient(string adi, string soyadi, string tckn = null, int grup = 0)
         {
@@ -54,7 +30,7 @@ namespace RALSAREL.Tests.CurrentPatients
 
         public static int NewProduct(string adi)
         {
-            return Int("insert into ralsarel_tbl_mustahzar_temel (urun_adi, urun_barkod) values (@p0, @p1) returning urun_id", adi, "869" + Unique());
+            return Int("insert into ralsarel_tbl_mustahzar_temel (urun_adi, urun_barkod) values (@p0, @p1) returning urun_id", adi, "869" + UniqueNumber());
         }
     }
 }

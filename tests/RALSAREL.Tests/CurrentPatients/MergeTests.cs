@@ -8,6 +8,7 @@ using RALSAREL.Common.BusinessMessages.Current.Filter;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CurrentPatients.CurrentPatientsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentPatients
 {
@@ -28,7 +29,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void DuplicatePatientsAreListedByNumberOrNameAndMergedWithWhatHangsOnThem()
         {
-            string tckn = Tckn(), soyadi = "Birleşen" + Unique();
+            string tckn = Tckn(), soyadi = "Birleşen" + UniqueNumber();
             int kalan = NewPatient("Fatma", soyadi, tckn);
             int giden = NewPatient("Fatma", soyadi, tckn);
             int ayniIsim = NewPatient("FATMA ", soyadi.ToUpperInvariant(), Tckn());
@@ -46,7 +47,7 @@ namespace RALSAREL.Tests.CurrentPatients
 
             // What hangs on the card that goes: a sale on its account, a movement, an item held in trust, a
             // report, a diagnosis group it shares with the card that stays, and one of its own.
-            int urun = NewProduct("Birleşme ilacı " + Unique());
+            int urun = NewProduct("Birleşme ilacı " + UniqueNumber());
             int satis = NewSale(giden, urun, System.DateTime.Today, System.DateTime.Today.AddDays(10));
             Scalar("delete from ralsarel_tbl_cari_hareket_v2 where cari_id in (@p0, @p1)", kalan, giden);
             Scalar("insert into ralsarel_tbl_cari_hareket_v2 (cari_id, borc) values (@p0, 40), (@p1, 60)", kalan, giden);
@@ -85,7 +86,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void DuplicateDoctorsAreListedAndMergedWithTheirPrescriptions()
         {
-            string tescil = "BT" + Unique(), soyadi = "Çift" + Unique();
+            string tescil = "BT" + UniqueNumber(), soyadi = "Çift" + UniqueNumber();
             int kalan = Int("insert into ralsarel_tbl_cari_doktor (adi, soyadi, doktor_diploma_tescil_no) values ('Emre', @p0, @p1) returning id", soyadi, tescil);
             int giden = Int("insert into ralsarel_tbl_cari_doktor (adi, soyadi, doktor_diploma_tescil_no) values ('Emre', @p0, @p1) returning id", soyadi, tescil);
             int recete = Int("insert into ralsarel_tbl_satis_recete (fatura_id, doktor_id) values (0, @p0) returning id", giden);
@@ -106,7 +107,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void DuplicateHealthFacilitiesAreListedAndMergedWithTheirPrescriptions()
         {
-            string no = "7" + Unique(), ad = "Merkez Poliklinik " + Unique();
+            string no = "7" + UniqueNumber(), ad = "Merkez Poliklinik " + UniqueNumber();
             int kalan = Int("insert into ralsarel_tbl_cari_hastane (hastaneno, hastaneadi) values (@p0, @p1) returning id", no, ad);
             int giden = Int("insert into ralsarel_tbl_cari_hastane (hastaneno, hastaneadi) values (@p0, @p1) returning id", no, ad + " (eski)");
             int recete = Int("insert into ralsarel_tbl_satis_recete (fatura_id, hastane_id) values (0, @p0) returning id", giden);

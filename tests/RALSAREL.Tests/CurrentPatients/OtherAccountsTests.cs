@@ -15,6 +15,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Current;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CurrentPatients.CurrentPatientsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentPatients
 {
@@ -35,7 +36,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void DoctorIsCreatedFoundByNumberAndNameEditedAndDeleted()
         {
-            string tescil = "T" + Unique(), soyadi = "Hekim" + Unique();
+            string tescil = "T" + UniqueNumber(), soyadi = "Hekim" + UniqueNumber();
             var doktor = new ralsarel_tbl_cari_doktor { adi = "Mehmet Can", soyadi = soyadi, doktor_diploma_tescil_no = tescil, doktor_diploma_no = "D" + tescil, brans = "Kardiyoloji", tel = "0232" };
             int id = Inserted((ObjectInsertResponse)new DoctorCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = doktor }));
             Assert.True(id > 0);
@@ -68,7 +69,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void HealthFacilityTakesItsNameFromTheReferenceListAndIsEditedAndDeleted()
         {
-            string no = "9" + Unique(), bilinmeyen = "8" + Unique();
+            string no = "9" + UniqueNumber(), bilinmeyen = "8" + UniqueNumber();
             Scalar("insert into ralsarel_tbl_cari_hastane_yedek (hastaneno, hastaneadi, il) values (@p0, 'Ege Devlet Hastanesi', 'İzmir')", no);
             int id = Inserted((ObjectInsertResponse)new HospitalCurrentInsertTransaction().ExecuteTransaction(
                 new ObjectInsertRequest { InsertItem = new ralsarel_tbl_cari_hastane { hastaneno = no, tel1 = "0232 111" } }));
@@ -101,8 +102,8 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void InstitutionIsCreatedFoundComparedEditedAndDeleted()
         {
-            string ad = "SGK Kurum " + Unique();
-            var kurum = new ralsarel_tbl_cari_kurum { kurumadi = ad, kurumkodu = "K" + Unique(), ana_kurum = true, kurum_odeme_tipi = 1, recetegecerliliksuresi = 3 };
+            string ad = "SGK Kurum " + UniqueNumber();
+            var kurum = new ralsarel_tbl_cari_kurum { kurumadi = ad, kurumkodu = "K" + UniqueNumber(), ana_kurum = true, kurum_odeme_tipi = 1, recetegecerliliksuresi = 3 };
             var inserted = (ObjectInsertResponse)new InstitutionCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = kurum });
             Assert.True(inserted.IsTransactionSuccess);
             int id = kurum.id;
@@ -126,7 +127,7 @@ namespace RALSAREL.Tests.CurrentPatients
             Assert.Equal(2, range.SelectedByRangeItem.Length);
 
             // The institutions of the prescriptions a user sold.
-            int user = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "kurumcu" + Unique());
+            int user = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "kurumcu" + UniqueNumber());
             int satis = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih) values (4, now()) returning id");
             Scalar("insert into ralsarel_tbl_satis_recete (fatura_id, kurum_id) values (@p0, @p1)", satis, diger);
             Scalar("insert into ralsarel_tbl_user_log (user_id, operation_type, target_id) values (@p0, 7, @p1)", user, satis);
@@ -144,7 +145,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void WarehouseIsCreatedListedEditedAndDeleted()
         {
-            string ad = "Ecza Deposu " + Unique();
+            string ad = "Ecza Deposu " + UniqueNumber();
             var depo = new ralsarel_tbl_cari_depo { depoadi = ad, il = "Ankara", eposta = "depo@ornek.test", cari_listede_goster = true };
             int id = Inserted((ObjectInsertResponse)new WarehouseCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = depo }));
             int gizli = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", ad + " gizli");
@@ -171,7 +172,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void PharmacyAndItsContactsAreCreatedListedEditedAndDeleted()
         {
-            string ad = "Şifa Eczanesi " + Unique();
+            string ad = "Şifa Eczanesi " + UniqueNumber();
             var eczane = new ralsarel_tbl_cari_eczane { eczaneadi = ad, il = "Konya", vergidairesiadi = "Meram" };
             int id = Inserted((ObjectInsertResponse)new PharmacyCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = eczane }));
             var ilgili = new ralsarel_tbl_cari_eczane_ilgili { eczane_id = id, ilgili_ad = "Selin", ilgili_tel = "0332" };
@@ -209,7 +210,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void OtherAccountIsCreatedListedEditedAndDeleted()
         {
-            var cari = new ralsarel_tbl_cari_other { cariadi = "Kırtasiye " + Unique(), carikodu = "D1" };
+            var cari = new ralsarel_tbl_cari_other { cariadi = "Kırtasiye " + UniqueNumber(), carikodu = "D1" };
             int id = Inserted((ObjectInsertResponse)new OtherCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = cari }));
             var all = (ObjectSelectAllResponse)new OtherCurrentSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
             Assert.Contains(all.SelectedAllItem.Cast<ralsarel_tbl_cari_other>(), c => c.id == id);
@@ -228,9 +229,9 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void NotesOfAnAccountAreWrittenListedWithTheirWriterEditedAndDeleted()
         {
-            string kullanici = "notcu" + Unique();
+            string kullanici = "notcu" + UniqueNumber();
             int user = Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", kullanici);
-            int cari = NewPatient("Notlu", "Hasta" + Unique());
+            int cari = NewPatient("Notlu", "Hasta" + UniqueNumber());
             var eski = new ralsarel_tbl_cari_notlar { cari_id = cari, kullanici_id = user, cari_not = "İlk not", kayit_tarihi = new DateTime(2024, 1, 1) };
             var yeni = new ralsarel_tbl_cari_notlar { cari_id = cari, kullanici_id = user, cari_not = "Uyarı", kayit_tarihi = new DateTime(2024, 2, 1), uyari_not = true };
             foreach (var not in new[] { eski, yeni })

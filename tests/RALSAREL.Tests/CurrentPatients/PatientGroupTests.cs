@@ -16,6 +16,7 @@ using RALSAREL.Common.Objects.Commercial.Cards;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.CurrentPatients.CurrentPatientsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentPatients
 {
@@ -33,7 +34,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void CustomerGroupIsCreatedFilledEditedAndDeleted()
         {
-            string isim = "Müşteri grubu " + Unique();
+            string isim = "Müşteri grubu " + UniqueNumber();
             var inserted = (ObjectInsertResponse)new HastaCariGrupInsertTransaction().ExecuteTransaction(
                 new ObjectInsertRequest { InsertItem = new ralsarel_tbl_hasta_cari_grup { grup_ismi = isim, satis_fiyati = 2, indirim_orani = 10 } });
             int grup = ((ralsarel_tbl_hasta_cari_grup)inserted.InsertedItem).id;
@@ -41,7 +42,7 @@ namespace RALSAREL.Tests.CurrentPatients
             var all = (ObjectSelectAllResponse)new HastaCariGrupSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
             Assert.Contains(all.SelectedAllItem.Cast<ralsarel_tbl_hasta_cari_grup>(), g => g.id == grup && g.grup_ismi == isim);
 
-            int a = NewPatient("Grup", "Bir" + Unique()), b = NewPatient("Grup", "İki" + Unique());
+            int a = NewPatient("Grup", "Bir" + UniqueNumber()), b = NewPatient("Grup", "İki" + UniqueNumber());
             Assert.True(new PatientCurrentGroupUpdateListTransaction().ExecuteTransaction(
                 new PatientCurrentGroupUpdateListRequest { GroupId = grup, PatientList = new List<int> { a, b } }).IsTransactionSuccess);
             var members = (ObjectSelectByIdResponse)new HastaCariGrupSelectByGrupIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = grup });
@@ -58,7 +59,7 @@ namespace RALSAREL.Tests.CurrentPatients
             Assert.Equal(isim + " (düzenlendi)", ((ralsarel_tbl_hasta_cari_grup)byOther.SelectedByIdItem).grup_ismi);
 
             // The group's drugs: what its patients were sold.
-            int urun = NewProduct("Grup ilacı " + Unique());
+            int urun = NewProduct("Grup ilacı " + UniqueNumber());
             int satis = NewSale(b, urun, DateTime.Today, DateTime.Today.AddDays(30));
             var drugs = (ObjectSelectByCurrentIdResponse)new HastaMusteriGrupIlacSelectTransaction().ExecuteTransaction(new ObjectSelectByCurrentIdRequest { currentId = grup });
             var drug = (ralsarel_view_musteri_grup_ilac)Assert.Single(drugs.SelectedByCurrentIdItems);
@@ -74,7 +75,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void DiagnosisGroupTakesPatientsOnceAndGoesWithItsPairs()
         {
-            string isim = "Hipertansiyon " + Unique();
+            string isim = "Hipertansiyon " + UniqueNumber();
             var inserted = (ObjectInsertResponse)new HastaTeshisGrupInsertTransaction().ExecuteTransaction(
                 new ObjectInsertRequest { InsertItem = new ralsarel_tbl_hasta_teshis_grup { grup_ismi = isim, grup_kodu = "I10" } });
             int grup = ((ralsarel_tbl_hasta_teshis_grup)inserted.InsertedItem).id;
@@ -87,7 +88,7 @@ namespace RALSAREL.Tests.CurrentPatients
             var all = (ObjectSelectAllResponse)new HastaTeshisGrupSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
             Assert.Contains(all.SelectedAllItem.Cast<ralsarel_tbl_hasta_teshis_grup>(), g => g.id == grup);
 
-            string soyadi = "Tansiyon" + Unique();
+            string soyadi = "Tansiyon" + UniqueNumber();
             int hasta = NewPatient("Hatice", soyadi);
             var pair = new ralsarel_tbl_hasta_teshis_grup_eslestirme { teshis_grup_id = grup, hasta_id = hasta };
             var first = (ObjectInsertResponse)new HastaTeshisGrupEslestirmeInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new[] { pair } });
@@ -125,7 +126,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void Icd10PairsAndFollowUpValuesAreKeptPerPatient()
         {
-            int hasta = NewPatient("Takip", "Edilen" + Unique());
+            int hasta = NewPatient("Takip", "Edilen" + UniqueNumber());
             var icd = new ralsarel_tbl_icd10_hasta_eslestirme { hasta_id = hasta, icd10_id = 4210 };
             var inserted = (ObjectInsertResponse)new Icd10HastaEslestirmeInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = icd });
             Assert.True(icd.id > 0 && inserted.IsTransactionSuccess);
@@ -155,7 +156,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void PatientPhotoIsAddedListedRenamedAndDeleted()
         {
-            int hasta = NewPatient("Resim", "Sahibi" + Unique());
+            int hasta = NewPatient("Resim", "Sahibi" + UniqueNumber());
             var resim = new ralsarel_tbl_hasta_resim { hasta_id = hasta, resim_adi = "Reçete", resim_dosya = "iVBORw0KGgo=" };
             var inserted = (ObjectInsertResponse)new HastaResimInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = resim });
             Assert.True(inserted.IsTransactionSuccess && resim.resim_id > 0);

@@ -11,6 +11,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Product;
 using Xunit;
 using static RALSAREL.Tests.CurrentPatients.CurrentPatientsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.CurrentPatients
 {
@@ -36,7 +37,7 @@ namespace RALSAREL.Tests.CurrentPatients
         public void PatientCardIsCreatedFoundListedEditedAndDeleted()
         {
             string tckn = Tckn();
-            var card = new ralsarel_tbl_cari_hasta { adi = "Zehra", soyadi = "Kart" + Unique(), tckn = tckn + " ", cinsiyeti = 1, ozel_indirim_orani = 5 };
+            var card = new ralsarel_tbl_cari_hasta { adi = "Zehra", soyadi = "Kart" + UniqueNumber(), tckn = tckn + " ", cinsiyeti = 1, ozel_indirim_orani = 5 };
             var inserted = (ObjectInsertResponse)new PatientCurrentInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = card });
             Assert.True(inserted.IsTransactionSuccess);
             int id = ((ralsarel_tbl_cari_hasta)inserted.InsertedItem).id;
@@ -73,7 +74,7 @@ namespace RALSAREL.Tests.CurrentPatients
         public void ANationalIdNumberMakesOneCardOnly()
         {
             string tckn = Tckn();
-            string soyadi = "Mükerrer" + Unique();
+            string soyadi = "Mükerrer" + UniqueNumber();
             var first = (ObjectInsertResponse)new PatientCurrentInsertTransaction().ExecuteTransaction(
                 new ObjectInsertRequest { InsertItem = new ralsarel_tbl_cari_hasta { adi = "Ali", soyadi = soyadi, tckn = tckn } });
             var second = (ObjectInsertResponse)new PatientCurrentInsertTransaction().ExecuteTransaction(
@@ -94,7 +95,7 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void PatientsAreFoundByTheirFilters()
         {
-            string soyadi = "Filtre" + Unique();
+            string soyadi = "Filtre" + UniqueNumber();
             int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Kurum " + soyadi);
             int grup = Int("insert into ralsarel_tbl_hasta_cari_grup (grup_ismi) values (@p0) returning id", "Grup " + soyadi);
             int teshis = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi, grup_kodu) values (@p0, 'E11') returning id", "Diyabet " + soyadi);
@@ -150,9 +151,9 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void BalanceFollowsMovementsItemsHeldInTrustAndTheGroup()
         {
-            int grup = Int("insert into ralsarel_tbl_hasta_cari_grup (grup_ismi) values (@p0) returning id", "Aile " + Unique());
-            int hasta = NewPatient("Bakiye", "Hasta" + Unique(), grup: grup);
-            int aile = NewPatient("Bakiye", "Aile" + Unique(), grup: grup);
+            int grup = Int("insert into ralsarel_tbl_hasta_cari_grup (grup_ismi) values (@p0) returning id", "Aile " + UniqueNumber());
+            int hasta = NewPatient("Bakiye", "Hasta" + UniqueNumber(), grup: grup);
+            int aile = NewPatient("Bakiye", "Aile" + UniqueNumber(), grup: grup);
             Scalar("update ralsarel_tbl_cari_hasta set veresiye = 500, veresiye_verme = true, emanet = 50 where id = @p0", hasta);
             // A sale on credit of 100, 30 paid in cash; 12.5 held in trust (and a closed item); the relative owes 50.
             // (Movements of another kind of account that has the same id are cleared first.)
@@ -187,8 +188,8 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void PastSalesAndTheirLinesAreListed()
         {
-            int hasta = NewPatient("Geçmiş", "Satış" + Unique());
-            int urun = NewProduct("Parol " + Unique());
+            int hasta = NewPatient("Geçmiş", "Satış" + UniqueNumber());
+            int urun = NewProduct("Parol " + UniqueNumber());
             int eski = NewSale(hasta, urun, new DateTime(2023, 3, 1), new DateTime(2023, 4, 1));
             int yeni = NewSale(hasta, urun, new DateTime(2024, 3, 1), new DateTime(2024, 4, 1));
 
@@ -206,9 +207,9 @@ namespace RALSAREL.Tests.CurrentPatients
         public void DrugsInUseAndDrugsThatMayBeGivenAgainAreTold()
         {
             string tckn = Tckn();
-            int hasta = NewPatient("İlaç", "Takip" + Unique(), tckn);
-            int kullaniyor = NewProduct("Glifor " + Unique());
-            int bitti = NewProduct("Aferin " + Unique());
+            int hasta = NewPatient("İlaç", "Takip" + UniqueNumber(), tckn);
+            int kullaniyor = NewProduct("Glifor " + UniqueNumber());
+            int bitti = NewProduct("Aferin " + UniqueNumber());
             NewSale(hasta, kullaniyor, DateTime.Today.AddDays(-10), DateTime.Today.AddDays(20));
             NewSale(hasta, bitti, DateTime.Today.AddDays(-60), DateTime.Today.AddDays(-30));
             Scalar("insert into ralsarel_tbl_eski_ilaclar (hasta_id, recete_no, ilac_adi, ilac_id, recete_tarihi, verilebilecegi_tarih, adet) values (@p0, 'ESKI1', 'Medula ilacı', @p1, @p2, @p3, 1)",
@@ -239,8 +240,8 @@ namespace RALSAREL.Tests.CurrentPatients
         [Fact]
         public void ReportsAreListedWithTheirContinuationAndMessages()
         {
-            int grup = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Rapor " + Unique());
-            int hasta = NewPatient("Rapor", "Sahibi" + Unique());
+            int grup = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Rapor " + UniqueNumber());
+            int hasta = NewPatient("Rapor", "Sahibi" + UniqueNumber());
             Scalar("insert into ralsarel_tbl_hasta_teshis_grup_eslestirme (teshis_grup_id, hasta_id) values (@p0, @p1)", grup, hasta);
             Scalar("insert into ralsarel_tbl_hasta_raporlar (hasta_id, tani, rapor_no, rapor_tarihi, rapor_bitis_tarihi) values " +
                    "(@p0, 'I10', 'ESKI', '2022-01-01', '2023-01-01'), (@p0, 'I10', 'YENI', '2023-01-01', '2024-01-01')", hasta);

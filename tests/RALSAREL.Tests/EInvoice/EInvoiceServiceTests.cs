@@ -1,5 +1,3 @@
-using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Entegration.EFaturaEntegrasyon;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Models;
 using RALSAREL.Entegration.EFaturaEntegrasyon.Services;
@@ -42,14 +40,12 @@ namespace RALSAREL.Tests.EInvoice
         {
             bool pharmacy = vkn == Pharmacy;
             TestSupport.ConnectDatabase();
-            EczaneAyarlari.Kaydet(new List<ralsarel_sys_settings_keyvalue>
-            {
-                new ralsarel_sys_settings_keyvalue { key = "efatura_firma", value = firma.ToString() },
-                new ralsarel_sys_settings_keyvalue { key = "efatura_kullanici_adi", value = pharmacy ? "eczane" : "depo" },
-                new ralsarel_sys_settings_keyvalue { key = "efatura_kullanici_sifre", value = password ?? (firma == 2 ? (pharmacy ? "eczane-anahtar" : "depo-anahtar") : (pharmacy ? "sifre" : "depo-sifre")) },
-                new ralsarel_sys_settings_keyvalue { key = "efatura_vkn", value = vkn },
-                new ralsarel_sys_settings_keyvalue { key = "efatura_source_urn", value = pharmacy ? "urn:mail:defaultgb@ornekeczanesi.com.tr" : "urn:mail:defaultgb@ornekdepo.com.tr" }
-            });
+            TestSupport.SaveSettings(
+                "efatura_firma", firma.ToString(),
+                "efatura_kullanici_adi", pharmacy ? "eczane" : "depo",
+                "efatura_kullanici_sifre", password ?? (firma == 2 ? (pharmacy ? "eczane-anahtar" : "depo-anahtar") : (pharmacy ? "sifre" : "depo-sifre")),
+                "efatura_vkn", vkn,
+                "efatura_source_urn", pharmacy ? "urn:mail:defaultgb@ornekeczanesi.com.tr" : "urn:mail:defaultgb@ornekdepo.com.tr");
             EInvoiceService.ClearInstance();
             return EInvoiceService.InvoiceService;
         }

@@ -57,8 +57,8 @@ namespace RALSAREL.Tests.ItsRxws
         {
             var basarili = StandIns.Karekod();
             var hatali = StandIns.Karekod();
-            int satisId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_satis_fatura (islem_tipi) values (1) returning id"));
-            string trNo = StandIns.Benzersiz("N");
+            int satisId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_satis_fatura (islem_tipi) values (1) returning id"));
+            string trNo = TestSupport.Unique("N");
             Assert.True(Kaydet(1, trNo, satisId, (basarili, true, "00000"), (hatali, false, "10224")));
 
             var liste = (TransactionHelper.Execute<ITSBildirimSelectFilteredTransaction>(new ItsBildirimSelectFilteredRequest { StartDate = DateTime.Today, EndDate = DateTime.Now.AddMinutes(1), BildirimTipi = 1, UrunId = basarili.urun_id, SeriNumarasi = basarili.seri_numarasi })
@@ -90,12 +90,12 @@ namespace RALSAREL.Tests.ItsRxws
         [Fact]
         public void ASalesNotifiedStateIsSetBesideItsStateNow()
         {
-            string sira = StandIns.Benzersiz("");
+            string sira = TestSupport.Unique("");
             string gln = "868038" + sira.Substring(sira.Length - 7).PadLeft(7, '0');
-            int kurumId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_cari_kurum (kurumkodu, kurumadi, glnno) values (@p0, 'ITS KURUM', @p1) returning id", "K" + sira, gln));
-            int hastaId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi) values ('22222222220', 'ITS', 'HASTA') returning id"));
-            int satisId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_satis_fatura (islem_tipi, hasta_id, cari_id) values (4, @p0, @p0) returning id", hastaId));
-            StandIns.Sql("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, kurum_id, erecete_no) values (@p0, @p1, @p2, @p3)", satisId, hastaId, kurumId, "E" + sira);
+            int kurumId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_cari_kurum (kurumkodu, kurumadi, glnno) values (@p0, 'ITS KURUM', @p1) returning id", "K" + sira, gln));
+            int hastaId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi) values ('22222222220', 'ITS', 'HASTA') returning id"));
+            int satisId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_satis_fatura (islem_tipi, hasta_id, cari_id) values (4, @p0, @p0) returning id", hastaId));
+            TestSupport.Scalar("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, kurum_id, erecete_no) values (@p0, @p1, @p2, @p3)", satisId, hastaId, kurumId, "E" + sira);
 
             Func<bool, ItsDurumGetirResponse> getir = tckn => TransactionHelper.Execute<ITSDurumGetirTransaction>(new ItsDurumGetirRequest { SatisFaturaId = satisId, RequiredTckn = tckn }) as ItsDurumGetirResponse;
             var durum = getir(true).ItsDurumBilgi;
@@ -128,7 +128,7 @@ namespace RALSAREL.Tests.ItsRxws
             int id = hataEkle("10223");
             Assert.True(id > 0);
             Assert.Equal(id, hataEkle("10209"));
-            Assert.Equal("10209", StandIns.Sql("select hata_kodu from ralsarel_tbl_qr_kod_its_hata where id = @p0", id));
+            Assert.Equal("10209", TestSupport.Scalar("select hata_kodu from ralsarel_tbl_qr_kod_its_hata where id = @p0", id));
 
             Assert.True(TransactionHelper.Execute<ITSHataUpdateTransaction>(new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_qr_kod_its_hata { id = id, islem_tipi = 3, islem_tarihi = DateTime.Now, hata_kodu = "99999", hata_tipi = 2, qr_kod_id = kod.qr_code_id } }).IsTransactionSuccess);
             var hatalar = (TransactionHelper.Execute<ITSHataSelectFilteredTransaction>(new ITSHataSelectRequest { StartDate = DateTime.Today, EndDate = DateTime.Now.AddMinutes(1) }) as ITSHataSelectResponse).LogList;
@@ -157,10 +157,10 @@ namespace RALSAREL.Tests.ItsRxws
             Assert.Equal(10201, StandIns.Kolon<int>(ikinci, "karekod_durum"));
             Assert.False(TransactionHelper.Execute<UpdateQRKodDurumTransaction>(new UpdateQRKodDurumRequest { QRKodListe = new List<ralsarel_tbl_qr_kod>() }).IsTransactionSuccess);
 
-            int fatura1 = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_fatura (fatura_no) values (@p0) returning fatura_id", StandIns.Benzersiz("F")));
-            int fatura2 = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_fatura (fatura_no, alim_bildirimi_yapilmis) values (@p0, true) returning fatura_id", StandIns.Benzersiz("F")));
+            int fatura1 = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_fatura (fatura_no) values (@p0) returning fatura_id", TestSupport.Unique("F")));
+            int fatura2 = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_fatura (fatura_no, alim_bildirimi_yapilmis) values (@p0, true) returning fatura_id", TestSupport.Unique("F")));
             Assert.True(TransactionHelper.Execute<FaturaITSAlimBildirimDurumAyarlaTransaction>(new FaturaITSAlimBildirimAyarlaRequest { FaturaIdList = new List<int> { fatura1, fatura2 }, FaturaDurumList = new List<bool> { true, false } }).IsTransactionSuccess);
-            Assert.Equal(new object[] { true, false }, new[] { fatura1, fatura2 }.Select(f => StandIns.Sql("select alim_bildirimi_yapilmis from ralsarel_tbl_fatura where fatura_id = @p0", f)));
+            Assert.Equal(new object[] { true, false }, new[] { fatura1, fatura2 }.Select(f => TestSupport.Scalar("select alim_bildirimi_yapilmis from ralsarel_tbl_fatura where fatura_id = @p0", f)));
         }
     }
 }

@@ -72,7 +72,7 @@ namespace RALSAREL.Tests.ItsRxws
         {
             var kod = StandIns.Karekod();
             Al(kod);
-            var belge = new DocumentItem { DocumentDate = DateTime.Today, DocumentNumber = StandIns.Benzersiz("R"), PatientTCID = "11111111110", RKN = "" };
+            var belge = new DocumentItem { DocumentDate = DateTime.Today, DocumentNumber = TestSupport.Unique("R"), PatientTCID = "11111111110", RKN = "" };
 
             var satis = TransactionHelper.Execute<ITSSellProductTransaction>(new ITSSellProductRequest { Products = new List<ProductItem> { Urun(kod) }, TargetStakeHolder = "0000000000000", Document = belge }) as ITSSellProductResponse;
             Assert.True(satis.IsTransactionSuccess, satis.ErrorMessageText);
@@ -183,12 +183,12 @@ namespace RALSAREL.Tests.ItsRxws
 
             try
             {
-                StandIns.Ayar("its_sifre", "yanlis");
+                TestSupport.SaveSettings("its_sifre", "yanlis");
                 alim = Al(StandIns.Karekod());
                 Assert.False(alim.IsTransactionSuccess);
                 Assert.Contains("401", alim.ErrorMessageText);
 
-                StandIns.Ayar("gln_no", "");
+                TestSupport.SaveSettings("gln_no", "");
                 alim = Al(StandIns.Karekod());
                 Assert.False(alim.IsTransactionSuccess);
                 Assert.Contains("GLN No", alim.ErrorMessageText);

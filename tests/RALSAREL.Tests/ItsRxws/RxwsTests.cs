@@ -38,7 +38,7 @@ namespace RALSAREL.Tests.ItsRxws
             foreach (var urun in new[] { (Ornekol, "8680380000001", "ORNEKOL 500 MG 20 TABLET", "N02BE01"), (OrnekolFort, "8680380000002", "ORNEKOL FORT 500 MG 30 TABLET", "N02BE01"),
                 (OrnekolSurup, "8680380000003", "ORNEKOL 250 MG/5 ML SURUP", "N02BE01"), (Orneksilin, "8680380000004", "ORNEKSILIN 1000 MG 14 TABLET", "J01CA04") })
             {
-                StandIns.Sql("insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, atc, sgketkinkod, stok_miktari, eczane_fiyat, kamu_fiyat) values (@p0, @p1, @p2, @p3, 'TSGK38', 3, 40, 35) on conflict (urun_id) do nothing",
+                TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, atc, sgketkinkod, stok_miktari, eczane_fiyat, kamu_fiyat) values (@p0, @p1, @p2, @p3, 'TSGK38', 3, 40, 35) on conflict (urun_id) do nothing",
                     urun.Item1, urun.Item2, urun.Item3, urun.Item4);
             }
         }
@@ -145,14 +145,14 @@ namespace RALSAREL.Tests.ItsRxws
             Assert.DoesNotContain(Ornekol, AntibiyotikUrunler.UrunIdList);
 
             Assert.True(TransactionHelper.Execute<InitSutOzelDurumlarTransaction>(new ObjectSelectAllRequest()).IsTransactionSuccess);
-            Assert.Equal(1L, StandIns.Sql("select count(*) from ralsarel_tbl_sut_ozel_durum_urun where urun_id = @p0", Orneksilin));
+            Assert.Equal(1L, TestSupport.Scalar("select count(*) from ralsarel_tbl_sut_ozel_durum_urun where urun_id = @p0", Orneksilin));
 
-            string receteNo = StandIns.Benzersiz("RX");
+            string receteNo = TestSupport.Unique("RX");
             Func<int, int> recete = urunId =>
             {
-                int faturaId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_satis_fatura (islem_tipi) values (4) returning id"));
-                StandIns.Sql("insert into ralsarel_tbl_satis_recete (fatura_id, islem_no) values (@p0, @p1)", faturaId, receteNo + urunId);
-                StandIns.Sql("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id) values (@p0, @p1)", faturaId, urunId);
+                int faturaId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_satis_fatura (islem_tipi) values (4) returning id"));
+                TestSupport.Scalar("insert into ralsarel_tbl_satis_recete (fatura_id, islem_no) values (@p0, @p1)", faturaId, receteNo + urunId);
+                TestSupport.Scalar("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id) values (@p0, @p1)", faturaId, urunId);
                 return faturaId;
             };
             recete(Orneksilin);
@@ -169,7 +169,7 @@ namespace RALSAREL.Tests.ItsRxws
             Assert.Equal(new[] { "3800001 34.38 0", "3800002 37.82 5.98" }, grup.esgrupstok_liste.Select(s => s.urun_id + " " + s.KamuOdenen.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + s.FiyatFarki.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
             // Without a group the product's stored equivalence group is asked for.
-            StandIns.Sql("insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) select @p0, '2024-01-01', 'TE001A' where not exists (select 1 from ralsarel_tbl_mustahzar_esgrup where urun_id = @p0)", OrnekolFort);
+            TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) select @p0, '2024-01-01', 'TE001A' where not exists (select 1 from ralsarel_tbl_mustahzar_esgrup where urun_id = @p0)", OrnekolFort);
             var esgrup = (TransactionHelper.Execute<MustahzarEsDegerSelectByIdTransaction>(new ObjectSelectByIdRequest { id = OrnekolFort }) as ObjectSelectByIdResponse).SelectedByIdItem as ralsarel_tbl_mustahzar_esgrup[];
             Assert.Equal("TE001A", esgrup[0].esgrup);
             Assert.Equal(2, Cagir<MustahzarEsdegerGrupStokResponse>(() => TransactionHelper.Execute<MustahzarEsdegerGrupStokTransaction>(new MustahzarEsdegerGrupStokRequest { urun_id = OrnekolFort })).esgrupstok_liste.Count);
@@ -187,21 +187,21 @@ namespace RALSAREL.Tests.ItsRxws
         [Fact]
         public void ProductGroupsReimbursementCodesAndComingPricesAreReadFromTheDatabase()
         {
-            string sira = StandIns.Benzersiz("");
+            string sira = TestSupport.Unique("");
             string atc = "T38" + sira;
-            StandIns.Sql("insert into ralsarel_tbl_urun_grup_atc (ad, kod) values ('TEST ATC GRUBU', @p0)", atc);
+            TestSupport.Scalar("insert into ralsarel_tbl_urun_grup_atc (ad, kod) values ('TEST ATC GRUBU', @p0)", atc);
             int fmg = 38000000 + int.Parse(sira.Substring(sira.Length - 6));
-            StandIns.Sql("insert into ralsarel_tbl_urun_grup_fmg (kod, duzey, ad, parent_id) values (@p0, '1', 'ANA GRUP', 0), (@p1, '1.1', 'ALT GRUP', @p0)", fmg, fmg + 1);
+            TestSupport.Scalar("insert into ralsarel_tbl_urun_grup_fmg (kod, duzey, ad, parent_id) values (@p0, '1', 'ANA GRUP', 0), (@p1, '1.1', 'ALT GRUP', @p0)", fmg, fmg + 1);
             var gruplar = Cagir<MustahzarGruplarResponse>(() => TransactionHelper.Execute<MustahzarGruplarTransaction>(new MustahzarGruplarRequest { AtcKod = atc, Olcu = fmg + 1 }));
             Assert.Equal("TEST ATC GRUBU", gruplar.Atc.ad);
             Assert.Equal(new[] { "1 ANA GRUP", "1.1 ALT GRUP" }, gruplar.Fmg.Select(g => g.duzey + " " + g.ad));
 
             Assert.Equal(new[] { Ornekol, OrnekolFort, OrnekolSurup, Orneksilin }, Cagir<SgkEtkinKodMustahzarResponse>(() => TransactionHelper.Execute<SgkEtkinKodMustahzarSelectTransaction>(new SgkEtkinKodMustahzarRequest { SgkEtkinKod = "TSGK38" })).UrunIdList.Where(u => u >= Ornekol && u <= Orneksilin));
 
-            int urunId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, stok_miktari) values (@p0, 'GELECEK FIYAT ILACI', 50, 4) returning urun_id", "86938" + sira));
-            StandIns.Sql("insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, eczane_fiyat, kamu_fiyat) values (@p0, now() + interval '7 days', 57.5, 50)", urunId);
-            int hastaId = Convert.ToInt32(StandIns.Sql("insert into ralsarel_tbl_cari_hasta (adi, soyadi, gsm1) values ('GELECEK', 'FIYAT', '5550000038') returning id"));
-            StandIns.Sql("insert into ralsarel_tbl_emanet (hasta_id, urun_id, gecerli_psf_tutar) values (@p0, @p1, 50)", hastaId, urunId);
+            int urunId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, stok_miktari) values (@p0, 'GELECEK FIYAT ILACI', 50, 4) returning urun_id", "86938" + sira));
+            TestSupport.Scalar("insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, eczane_fiyat, kamu_fiyat) values (@p0, now() + interval '7 days', 57.5, 50)", urunId);
+            int hastaId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_cari_hasta (adi, soyadi, gsm1) values ('GELECEK', 'FIYAT', '5550000038') returning id"));
+            TestSupport.Scalar("insert into ralsarel_tbl_emanet (hasta_id, urun_id, gecerli_psf_tutar) values (@p0, @p1, 50)", hastaId, urunId);
 
             var fiyat = ((ObjectSelectAllResponse)TransactionHelper.Execute<GetGelecekFiyatlarTransaction>(new ObjectSelectAllRequest())).SelectedAllItem.Cast<ralsarel_view_gelecek_fiyatlar>().Single(f => f.urun_id == urunId);
             Assert.Equal(new[] { 50m, 57.5m, 7.5m, 30m }, new[] { fiyat.guncel_psf, fiyat.yeni_psf, fiyat.birim_fark, fiyat.toplam_fark });

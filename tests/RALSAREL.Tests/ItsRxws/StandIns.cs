@@ -1,9 +1,6 @@
-using Npgsql;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Common.StaticData.Ayarlar;
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 namespace RALSAREL.Tests.ItsRxws
@@ -22,7 +19,6 @@ namespace RALSAREL.Tests.ItsRxws
         public const string Gtin = "08680380000011";
 
         static bool _basladi;
-        static int _sayac;
 
         public static void Baslat()
         {
@@ -36,34 +32,7 @@ namespace RALSAREL.Tests.ItsRxws
                 _basladi = true;
             }
 
-            Ayar("gln_no", Gln);
-            Ayar("its_kullanici_adi", Gln);
-            Ayar("its_sifre", "itssifre");
-            Ayar("its_aciklama", "ItsRxws");
-        }
-
-        public static void Ayar(string key, string value)
-        {
-            EczaneAyarlari.Kaydet(new List<ralsarel_sys_settings_keyvalue> { new ralsarel_sys_settings_keyvalue { key = key, value = value } });
-        }
-
-        public static string Benzersiz(string onEk)
-        {
-            return onEk + DateTime.Now.ToString("HHmmssfff") + (++_sayac);
-        }
-
-        public static object Sql(string sql, params object[] degerler)
-        {
-            using (var baglanti = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                baglanti.Open();
-                var komut = new NpgsqlCommand(sql, baglanti);
-                for (int i = 0; i < degerler.Length; i++)
-                {
-                    komut.Parameters.AddWithValue("p" + i, degerler[i]);
-                }
-                return komut.ExecuteScalar();
-            }
+            TestSupport.SaveSettings("gln_no", Gln, "its_kullanici_adi", Gln, "its_sifre", "itssifre", "its_aciklama", "ItsRxws");
         }
 
         /// <summary>
@@ -71,21 +40,21 @@ namespace RALSAREL.Tests.ItsRxws
         /// </summary>
         public static ralsarel_tbl_qr_kod Karekod(string gtin = Gtin)
         {
-            int urunId = Convert.ToInt32(Sql("select coalesce((select urun_id from ralsarel_tbl_mustahzar_temel where urun_barkod = @p0 order by urun_id limit 1), 0)", gtin.Substring(1)));
+            int urunId = Convert.ToInt32(TestSupport.Scalar("select coalesce((select urun_id from ralsarel_tbl_mustahzar_temel where urun_barkod = @p0 order by urun_id limit 1), 0)", gtin.Substring(1)));
             if (urunId == 0)
             {
-                urunId = Convert.ToInt32(Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'ORNEKOL 500 MG 20 TABLET') returning urun_id", gtin.Substring(1)));
+                urunId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'ORNEKOL 500 MG 20 TABLET') returning urun_id", gtin.Substring(1)));
             }
 
-            var kod = new ralsarel_tbl_qr_kod { global_ticaret_numarasi = gtin, miad = new DateTime(2030, 1, 31), parti_numarasi = "P38", seri_numarasi = Benzersiz("S"), urun_id = urunId, bulundugu_yer = 1 };
-            kod.qr_code_id = Convert.ToInt32(Sql("insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi, urun_id) values (@p0, @p1, @p2, @p3, @p4) returning qr_code_id",
+            var kod = new ralsarel_tbl_qr_kod { global_ticaret_numarasi = gtin, miad = new DateTime(2030, 1, 31), parti_numarasi = "P38", seri_numarasi = TestSupport.Unique("S"), urun_id = urunId, bulundugu_yer = 1 };
+            kod.qr_code_id = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi, urun_id) values (@p0, @p1, @p2, @p3, @p4) returning qr_code_id",
                 kod.global_ticaret_numarasi, kod.miad, kod.parti_numarasi, kod.seri_numarasi, kod.urun_id));
             return kod;
         }
 
         public static T Kolon<T>(ralsarel_tbl_qr_kod kod, string kolon)
         {
-            return (T)Sql("select " + kolon + " from ralsarel_tbl_qr_kod where qr_code_id = @p0", kod.qr_code_id);
+            return (T)TestSupport.Scalar("select " + kolon + " from ralsarel_tbl_qr_kod where qr_code_id = @p0", kod.qr_code_id);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Npgsql;
 using RALSAREL.Business.Transactions.Medula;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -13,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.MedulaJobs
 {
@@ -21,30 +21,9 @@ namespace RALSAREL.Tests.MedulaJobs
     /// </summary>
     public class MedulaDatabaseTests
     {
-        static int _sayac;
-
         public MedulaDatabaseTests()
         {
             TestSupport.ConnectDatabase();
-        }
-
-        static string Benzersiz(string onEk)
-        {
-            return onEk + DateTime.Now.ToString("HHmmssfff") + (++_sayac);
-        }
-
-        internal static object Sql(string sql, params object[] degerler)
-        {
-            using (var baglanti = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                baglanti.Open();
-                var komut = new NpgsqlCommand(sql, baglanti);
-                for (int i = 0; i < degerler.Length; i++)
-                {
-                    komut.Parameters.AddWithValue("p" + i, degerler[i]);
-                }
-                return komut.ExecuteScalar();
-            }
         }
 
         /// <summary>
@@ -52,19 +31,19 @@ namespace RALSAREL.Tests.MedulaJobs
         /// </summary>
         static int SatisEkle(string receteNo, string barkod)
         {
-            int hastaId = Convert.ToInt32(Sql("insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi, borc_bakiye) values (@p0, 'MJ', @p1, 15) returning id", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0'), receteNo));
-            int urunId = Convert.ToInt32(Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, atc) values (@p0, @p1, 'N02BE01') returning urun_id", barkod, "MJ URUN " + barkod));
-            int faturaId = Convert.ToInt32(Sql("insert into ralsarel_tbl_satis_fatura (islem_tipi, cari_id, hasta_id, receteli, medulali) values (4, @p0, @p0, true, true) returning id", hastaId));
-            Sql("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, islem_no, erecete_no, medula_fatura_tipi, recete_tarihi, ilac_alim_tarihi, islem_tarihi) values (@p0, @p1, @p2, @p3, 'A Grubu', '2024-03-12', '2024-03-13', '2024-03-13')",
+            int hastaId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi, borc_bakiye) values (@p0, 'MJ', @p1, 15) returning id", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0'), receteNo));
+            int urunId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, atc) values (@p0, @p1, 'N02BE01') returning urun_id", barkod, "MJ URUN " + barkod));
+            int faturaId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_satis_fatura (islem_tipi, cari_id, hasta_id, receteli, medulali) values (4, @p0, @p0, true, true) returning id", hastaId));
+            Scalar("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, islem_no, erecete_no, medula_fatura_tipi, recete_tarihi, ilac_alim_tarihi, islem_tarihi) values (@p0, @p1, @p2, @p3, 'A Grubu', '2024-03-12', '2024-03-13', '2024-03-13')",
                 faturaId, hastaId, receteNo, "E" + receteNo);
-            Sql("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, yazilan_adet, verilen_adet, doz, doz_miktar) values (@p0, @p1, 1, 1, 2, 1.5)", faturaId, urunId);
+            Scalar("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, yazilan_adet, verilen_adet, doz, doz_miktar) values (@p0, @p1, 1, 1, 2, 1.5)", faturaId, urunId);
             return faturaId;
         }
 
         [Fact]
         public void APrescriptionThatCouldNotBeTakenIsKeptUpdatedAndDeleted()
         {
-            string receteNo = Benzersiz("MJN");
+            string receteNo = Unique("MJN");
             TransactionHelper.Execute<MedulaAktarilayanReceteInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_aktarilamayan_recete { user_id = 7, recete_no = receteNo, tekrar_sayisi = 1, aktarim_deneme_tarihi = DateTime.Now } });
 
             Func<List<ralsarel_tbl_medula_aktarilamayan_recete>> oku = () => (TransactionHelper.Execute<MedulaAktarilayanReceteSelectByReceteNumarasiTransaction>(
@@ -88,7 +67,7 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void APrescriptionsNoteAndApprovalAreSavedListedAndCancelled()
         {
-            string receteNo = Benzersiz("MJT");
+            string receteNo = Unique("MJT");
             TransactionHelper.Execute<MedulaReceteNotuInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_recete_notu { recete_id = 5, recete_no = receteNo, recete_notu = "ilk not", atanan_kullanici = "admin", islem_tarihi = DateTime.Now } });
             var notlar = (TransactionHelper.Execute<MedulaReceteNotListSelectByReceteNoTransaction>(new MedulaReceteNotSelectByReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteNotListSelectByReceteNoResponse).ReceteNotListesi;
             Assert.Equal("ilk not", Assert.Single(notlar).recete_notu);
@@ -101,7 +80,7 @@ namespace RALSAREL.Tests.MedulaJobs
             Assert.Equal(not.id, tek.id);
             Assert.True(tek.kontrol_edildi);
 
-            int kullaniciId = Convert.ToInt32(Sql("select coalesce(min(id), 0) from ralsarel_tbl_kullanicilar"));
+            int kullaniciId = Convert.ToInt32(Scalar("select coalesce(min(id), 0) from ralsarel_tbl_kullanicilar"));
             TransactionHelper.Execute<MedulaReceteOnayInsertTransaction>(new MedulaReceteOnayInsertRequest { ReceteId = 5, ReceteNo = receteNo, KullaniciId = kullaniciId, IslemTarihi = DateTime.Now });
             Func<ReceteNotOnay> notOnay = () => (TransactionHelper.Execute<MedulaReceteNotOnaySelectByReceteNoTransaction>(new MedulaReceteNotSelectByReceteNoRequest { ReceteNo = receteNo }) as MedulaReceteNotOnaySelectByReceteNoResponse).receteNotOnayBilgisi;
             Assert.Equal("kontrol edildi", notOnay().recete_notu);
@@ -116,7 +95,7 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void AReportNoteIsAddedThenUpdatedUnderItsId()
         {
-            string raporNo = Benzersiz("R");
+            string raporNo = Unique("R");
             var not = new ralsarel_tbl_medula_rapor_notu { recete_no = "MJ-RN", rapor_no = raporNo, rapor_notu = "doz raporu", rapor_not_tipi = 2 };
             TransactionHelper.Execute<MedulaRaporNotuInsertUpdateTransaction>(new ObjectInsertRequest { InsertItem = not });
             Assert.NotEqual(0, not.id);
@@ -130,7 +109,7 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void QrCodesReadForAPrescriptionAreKeptListedAndDeleted()
         {
-            string receteNo = Benzersiz("MJQ");
+            string receteNo = Unique("MJQ");
             TransactionHelper.Execute<MedulaQrInsertTransaction>(new MedulaQRInsertRequest
             {
                 MedulaQrList = new List<ralsarel_tbl_medula_qr>
@@ -152,7 +131,7 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void ADeletedPrescriptionWaitsUntilItIsMarkedDone()
         {
-            string receteNo = Benzersiz("MJS");
+            string receteNo = Unique("MJS");
             TransactionHelper.Execute<MedulaSilinenReceteInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_medula_silinen_recete { user_id = 3, islem_no = receteNo, silme_deneme_tarihi = DateTime.Now } });
 
             Func<object> bul = () => (TransactionHelper.Execute<MedulaSilinenReceteSelectByReceteNoTransaction>(new SatisFaturaIdSelectByIslemNoRequest { ReceteNo = receteNo }) as ObjectSelectByIdResponse).SelectedByIdItem;
@@ -166,8 +145,8 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void AStoredPrescriptionIsFoundByItsNumberWithItsState()
         {
-            string receteNo = Benzersiz("MJK");
-            SatisEkle(receteNo, Benzersiz("86"));
+            string receteNo = Unique("MJK");
+            SatisEkle(receteNo, Unique("86"));
 
             var uyarilar = (TransactionHelper.Execute<GetFaturaUyariTransaction>(new MedulaFaturaUyariRequest { ReceteNoList = new List<string> { receteNo, "YOK" + receteNo } }) as MedulaFaturaUyariResponse).RenkUyariList;
             Assert.Equal(new[] { "Reçete Kayıtlı!", "Reçete Kayıtlı Değil!" }, uyarilar.Select(u => u.Uyari));
@@ -194,8 +173,8 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void AStoredPrescriptionsLinesAndSummaryAreRead()
         {
-            string receteNo = Benzersiz("MJL");
-            string barkod = Benzersiz("86");
+            string receteNo = Unique("MJL");
+            string barkod = Unique("86");
             int faturaId = SatisEkle(receteNo, barkod);
 
             var kalem = Assert.Single((TransactionHelper.Execute<GetMedulaReceteKalemlerTransaction>(new ObjectSelectByIdRequest { id = faturaId }) as ObjectSelectAllResponse).SelectedAllItem.Cast<ralsarel_view_medula_recete_kalem>());
@@ -213,9 +192,9 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void AMedulaDrugNameIsStoredUnderTheProductOfItsBarcode()
         {
-            string barkod = Benzersiz("86");
+            string barkod = Unique("86");
             string ad = "MJ MEDULA ADI " + barkod;
-            Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'MJ TANIM URUNU')", barkod);
+            Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'MJ TANIM URUNU')", barkod);
             var istek = new MedulaTanimRequest { BarkodListesi = new List<string> { barkod }, MedulaTanimListesi = new List<string> { ad } };
 
             Func<List<MedulaTanimBilgi>> olmayanlar = () => (TransactionHelper.Execute<NoExistMedulaTanimSelectTransaction>(istek) as MedulaTanimResponse).medulaTanimBilgiListesi;

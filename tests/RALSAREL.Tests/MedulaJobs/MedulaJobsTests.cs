@@ -135,7 +135,7 @@ namespace RALSAREL.Tests.MedulaJobs
         [Fact]
         public void AnImportedPrescriptionIsStoredAsASale()
         {
-            MedulaDatabaseTests.Sql("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, kamu_fiyat, eczane_fiyat, stok_miktari, karekod_bildirimi_zorunlu) values (@p0, @p1, 12.65, 12.65, 5, true)",
+            TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, kamu_fiyat, eczane_fiyat, stok_miktari, karekod_bildirimi_zorunlu) values (@p0, @p1, 12.65, 12.65, 5, true)",
                 MedulaPortal.AktarilacakBarkod, "MJ TEST ILACI");
 
             var client = new RxReceteNoAktarim(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi());
@@ -145,12 +145,12 @@ namespace RALSAREL.Tests.MedulaJobs
 
             Assert.Empty(client.RxListAktarilmayan);
             int satisId = Assert.Single(client.RxList).ralsarelId;
-            Assert.Equal(MedulaPortal.AktarilacakReceteNo, MedulaDatabaseTests.Sql(
+            Assert.Equal(MedulaPortal.AktarilacakReceteNo, TestSupport.Scalar(
                 "select r.islem_no from ralsarel_tbl_satis_recete r join ralsarel_tbl_cari_hasta h on h.id = r.hasta_id where r.fatura_id = @p0 and h.tckn = @p1 and r.medula_fatura_tipi = 'Normal' and r.sonlandirilmis",
                 satisId, MedulaPortal.AktarilacakTckn));
-            Assert.Equal(MedulaPortal.AktarilacakBarkod, MedulaDatabaseTests.Sql(
+            Assert.Equal(MedulaPortal.AktarilacakBarkod, TestSupport.Scalar(
                 "select m.urun_barkod from ralsarel_tbl_satis_fatura_kalem k join ralsarel_tbl_mustahzar_temel m on m.urun_id = k.urun_id where k.satis_fatura_id = @p0 and k.verilen_adet = 1", satisId));
-            Assert.Equal("L1", MedulaDatabaseTests.Sql(
+            Assert.Equal("L1", TestSupport.Scalar(
                 "select q.parti_numarasi from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem k on k.id = q.satis_fatura_kalem_id where k.satis_fatura_id = @p0 and q.miad = '2026-06-30'", satisId));
         }
 

@@ -1,7 +1,5 @@
 using Newtonsoft.Json.Linq;
-using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.StaticData;
-using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using System;
 using System.Collections.Generic;
@@ -52,7 +50,7 @@ namespace RALSAREL.Tests.MedulaJobs
             File.WriteAllText(dosya, veri.ToString());
 
             TestSupport.StartServer(MedulaStub.Program.Main, Port, Port.ToString(), dosya);
-            EczaneAyarlari.Kaydet(new List<ralsarel_sys_settings_keyvalue> { new ralsarel_sys_settings_keyvalue { key = "eczane_medula_kvkk_onay", value = "1" } });
+            TestSupport.SaveSettings("eczane_medula_kvkk_onay", "1");
             MedulaStatic.BuildData();
             Kurumlar.BuildKurumList();
             _basladi = true;

@@ -1,6 +1,5 @@
 using MobileHub;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using RALSAREL.Utilities.MobileService.Helpers;
 using RALSAREL.Utilities.MobileService.Objects;
 using System;
@@ -17,12 +16,9 @@ namespace RALSAREL.Tests.MobileService
     public class MobileServiceFixture : IDisposable
     {
         public MobileHubServer Hub { get; }
-        public string ConnectionString { get; }
 
         public MobileServiceFixture()
         {
-            ConnectionString = string.Format("Host={0};Port={1};Username={2};Password={3};Database={4}",
-                TestSupport.Host, TestSupport.Port, TestSupport.User, TestSupport.Password, TestSupport.Database);
             TestSupport.ConnectDatabase();
 
             // HubHelper and this stand-in take the hub's address from appSettings MobileHubUrl (App.config).
@@ -34,15 +30,7 @@ namespace RALSAREL.Tests.MobileService
             Assert.True(Hub.WaitConnected(TimeSpan.FromSeconds(30)));
         }
 
-        public void Execute(string sql)
-        {
-            using (var connection = new NpgsqlConnection(ConnectionString))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                    command.ExecuteNonQuery();
-            }
-        }
+        public void Execute(string sql) => TestSupport.Execute(sql);
 
         /// <summary>Calls a hub function through the hub and returns the service's answer.</summary>
         public JToken Request(string method, params object[] args)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Npgsql;
 using RALSAREL.Business.Transactions.Prim;
 using RALSAREL.Common.Objects.BusinessMessages.Prim;
 using Xunit;
@@ -18,18 +17,14 @@ namespace RALSAREL.Tests.Prim
         public PrimCiroAnalizTests()
         {
             TestSupport.ConnectDatabase();
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                new NpgsqlCommand(@"
-                    delete from ralsarel_tbl_user_log where target_id in (select id from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13');
-                    delete from ralsarel_tbl_satis_fatura_kalem where satis_fatura_id in (select id from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13');
-                    delete from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13';
-                    with s as (insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, satis_oran_iskonto) values (1, '1999-07-13 10:00', 0) returning id),
-                         k as (insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, verilen_adet, donemsel_birim_maliyet, genel_iskonto_sonrasi_toplam_brut_tutar)
-                               select id, 0, 2, 15, 50 from s)
-                    insert into ralsarel_tbl_user_log (user_id, operation_type, target_id) select 9701, 7, id from s;", connection).ExecuteNonQuery();
-            }
+            TestSupport.Execute(@"
+                delete from ralsarel_tbl_user_log where target_id in (select id from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13');
+                delete from ralsarel_tbl_satis_fatura_kalem where satis_fatura_id in (select id from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13');
+                delete from ralsarel_tbl_satis_fatura where satis_tarih::date = '1999-07-13';
+                with s as (insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, satis_oran_iskonto) values (1, '1999-07-13 10:00', 0) returning id),
+                     k as (insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, verilen_adet, donemsel_birim_maliyet, genel_iskonto_sonrasi_toplam_brut_tutar)
+                           select id, 0, 2, 15, 50 from s)
+                insert into ralsarel_tbl_user_log (user_id, operation_type, target_id) select 9701, 7, id from s;");
         }
 
         [Theory]

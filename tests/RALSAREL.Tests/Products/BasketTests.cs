@@ -35,7 +35,7 @@ namespace RALSAREL.Tests.Products
         public void ALineIsAskedForOrderedTakenBackMarkedMissingAndCleared()
         {
             ProductsSupport.Product(290501, "I29 SEPET", "869" + ProductsSupport.Run + "0501", stock: 1);
-            ProductsSupport.Sql("update ralsarel_tbl_mustahzar_temel set kritik_stok_miktari = 5, optimum_stok = 10 where urun_id = 290501");
+            TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set kritik_stok_miktari = 5, optimum_stok = 10 where urun_id = 290501");
             Assert.True(Suggested(290501));
 
             foreach (int miktar in new[] { 2, 3 })

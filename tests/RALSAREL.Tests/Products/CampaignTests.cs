@@ -23,7 +23,7 @@ namespace RALSAREL.Tests.Products
         public CampaignTests()
         {
             ProductsSupport.Reset();
-            ProductsSupport.Sql(@"delete from ralsarel_tbl_kampanya_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kampanya where adi like 'I29 %';
+            TestSupport.Execute(@"delete from ralsarel_tbl_kampanya_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kampanya where adi like 'I29 %';
                 delete from ralsarel_tbl_kurum_indirim_eslestirme where kurum_id = 290001; delete from ralsarel_tbl_indirim_grup where indirim_adi like 'I29 %'");
         }
 
@@ -73,14 +73,14 @@ namespace RALSAREL.Tests.Products
             var all = (ObjectSelectAllResponse)new KampanyaSelectAllTransaction().ExecuteTransaction(null);
             var edited = (ralsarel_tbl_kampanya)Assert.Single(all.SelectedAllItem, k => ((ralsarel_tbl_kampanya)k).id == id);
             Assert.Equal(15m, edited.iskonto_oran);
-            Assert.Equal(290403, ProductsSupport.Scalar<int>("select urun_id from ralsarel_tbl_kampanya_urunleri where kampanya_urun_grup_id = @p0", edited.urun_grup_id));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_urunleri where urun_id = 290401"));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_havuz_urun where kampanya_id = @p0", id));
+            Assert.Equal(290403, TestSupport.Scalar<int>("select urun_id from ralsarel_tbl_kampanya_urunleri where kampanya_urun_grup_id = @p0", edited.urun_grup_id));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_urunleri where urun_id = 290401"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_havuz_urun where kampanya_id = @p0", id));
 
             Assert.True(new KampanyaDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = new ralsarel_tbl_kampanya { id = id, adi = kampanya.adi } }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya where id = @p0", id));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_urunleri where urun_id = 290403"));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_promosyon_urunleri where kampanya_id = @p0", id));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya where id = @p0", id));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_kampanya_urunleri where urun_id = 290403"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_promosyon_urunleri where kampanya_id = @p0", id));
         }
 
         [Fact]

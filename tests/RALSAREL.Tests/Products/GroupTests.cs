@@ -23,7 +23,7 @@ namespace RALSAREL.Tests.Products
         public GroupTests()
         {
             ProductsSupport.Reset();
-            ProductsSupport.Sql("delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_urun_grup_keyword where madde like 'I29 %'");
+            TestSupport.Execute("delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_urun_grup_keyword where madde like 'I29 %'");
         }
 
         private static int NewGroup(string name, int parent)
@@ -65,14 +65,14 @@ namespace RALSAREL.Tests.Products
                 }
             };
             Assert.True(new ProductGroupUpdateListTransaction().ExecuteTransaction(move).IsTransactionSuccess);
-            Assert.Equal(new[] { ana, ana }, new[] { 290301, 290302 }.Select(u => ProductsSupport.Scalar<int>("select urun_grup_id from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = @p0", u)));
+            Assert.Equal(new[] { ana, ana }, new[] { 290301, 290302 }.Select(u => TestSupport.Scalar<int>("select urun_grup_id from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = @p0", u)));
 
             Assert.True(new UrunGrupUrunSilTransaction().ExecuteTransaction(new UrunGrupUrunSilRequest { UrunIdList = new[] { 290302 } }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = 290302"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = 290302"));
 
             Assert.True(new UrunGrupDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = ana }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup where id in (@p0, @p1)", ana, alt));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = 290301"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup where id in (@p0, @p1)", ana, alt));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_grup_mustahzar_temel where urun_id = 290301"));
         }
 
         [Fact]

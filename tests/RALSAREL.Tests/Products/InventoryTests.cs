@@ -51,7 +51,7 @@ namespace RALSAREL.Tests.Products
         {
             string gtin = "0869" + ProductsSupport.Run + "0211";
             ProductsSupport.Product(290211, "I29 AMPUL", gtin.Substring(1), stock: 2);
-            ProductsSupport.Sql(@"insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi, urun_id, stokta_mi)
+            TestSupport.Execute(@"insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi, urun_id, stokta_mi)
                 values (@p0, '2030-05-01', 'P1', 'S1', 290211, true), (@p0, '2029-01-01', 'P1', 'S2', 290211, true), (@p0, '2028-01-01', 'P1', 'S3', 290211, false)", gtin);
 
             var s1 = new ralsarel_tbl_qr_kod { global_ticaret_numarasi = gtin, miad = new DateTime(2030, 5, 1), parti_numarasi = "P1", seri_numarasi = "S1" };
@@ -65,7 +65,7 @@ namespace RALSAREL.Tests.Products
             Assert.DoesNotContain(same.SelectedAllItem ?? new object[0], x => ((ralsarel_view_stok_karekod_farklilik_rapor)x).urun_id == 290211);
 
             // The list update writes each QR code: S2 leaves the stock.
-            var codes = ProductsSupport.Scalar<int>("select qr_code_id from ralsarel_tbl_qr_kod where urun_id = 290211 and seri_numarasi = 'S2'");
+            var codes = TestSupport.Scalar<int>("select qr_code_id from ralsarel_tbl_qr_kod where urun_id = 290211 and seri_numarasi = 'S2'");
             var s2 = (ralsarel_tbl_qr_kod)((ObjectSelectByIdResponse)new GetUrunMiadBarkodSoldTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = codes })).SelectedByIdItem;
             Assert.Null(s2);
             s2 = new ralsarel_tbl_qr_kod { qr_code_id = codes, global_ticaret_numarasi = gtin, miad = new DateTime(2029, 1, 1), parti_numarasi = "P1", seri_numarasi = "S2", urun_id = 290211, stokta_mi = false, its_sonuc = "satildi" };

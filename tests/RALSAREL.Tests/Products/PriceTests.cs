@@ -25,10 +25,10 @@ namespace RALSAREL.Tests.Products
         public PriceTests()
         {
             ProductsSupport.Reset();
-            ProductsSupport.Sql("delete from ralsarel_tbl_fatura where fatura_no like 'I29-%'; delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kur where kur_sembol like 'I29%'");
+            TestSupport.Execute("delete from ralsarel_tbl_fatura where fatura_no like 'I29-%'; delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kur where kur_sembol like 'I29%'");
         }
 
-        private static decimal CardPrice(int id) => ProductsSupport.Scalar<decimal>("select eczane_fiyat from ralsarel_tbl_mustahzar_temel where urun_id = @p0", id);
+        private static decimal CardPrice(int id) => TestSupport.Scalar<decimal>("select eczane_fiyat from ralsarel_tbl_mustahzar_temel where urun_id = @p0", id);
 
         [Fact]
         public void AFuturePriceWaitsForItsDateAndIsThenApplied()
@@ -49,12 +49,12 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(10m, CardPrice(290601));
 
             // The date comes.
-            ProductsSupport.Sql(@"update ralsarel_tbl_urun_fiyat set fiyat_tarih = now() - interval '1 hour', kamu_tarih = now() - interval '1 hour' where urun_id = 290601;
+            TestSupport.Execute(@"update ralsarel_tbl_urun_fiyat set fiyat_tarih = now() - interval '1 hour', kamu_tarih = now() - interval '1 hour' where urun_id = 290601;
                 update ralsarel_tbl_urun_fiyat_uygulama set fiyat_islem_tarih = now() - interval '1 hour' where urun_id = 290601");
             var applied = (UrunFiyatGuncellemeResponse)new UrunFiyatlariGuncelleSystemTransaction().ExecuteTransaction(null);
             Assert.Contains(applied.FiyatUygulamaBilgisi, u => u.urun_id == 290601);
             Assert.Equal(12m, CardPrice(290601));
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_fiyat_uygulama where urun_id = 290601"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_fiyat_uygulama where urun_id = 290601"));
 
             var list = (ProductViewPriceResponse)new ProductPriceSelectAllTransaction().ExecuteTransaction(new ProductPriceRequest { UrunId = 290601 });
             Assert.Equal(7m, Assert.Single(list.FiyatList).depocu_fiyat);
@@ -67,7 +67,7 @@ namespace RALSAREL.Tests.Products
         {
             ProductsSupport.Product(290611, "I29 KARLI", "869" + ProductsSupport.Run + "0611", cost: 10, price: 11);
             ProductsSupport.Product(290612, "I29 GRUPLU", "869" + ProductsSupport.Run + "0612", cost: 10, price: 11);
-            ProductsSupport.Sql(@"update ralsarel_tbl_mustahzar_temel set eczane_kar_orani = 20 where urun_id = 290611;
+            TestSupport.Execute(@"update ralsarel_tbl_mustahzar_temel set eczane_kar_orani = 20 where urun_id = 290611;
                 with g as (insert into ralsarel_tbl_urun_grup (parentid, grupadi, kar_oran) values (-1, 'I29 KAR', 50) returning id)
                 insert into ralsarel_tbl_urun_grup_mustahzar_temel (urun_grup_id, urun_id) select id, 290612 from g");
 
@@ -83,7 +83,7 @@ namespace RALSAREL.Tests.Products
             var set = new SetSellingPriceRequest { UrunIdList = new List<int> { 290611 }, UrunFiyatList = new List<decimal> { 13.20m }, UrunRafYeriList = new List<string> { "B2" } };
             Assert.True(new SetSatisFiyatlariTransaction().ExecuteTransaction(set).IsTransactionSuccess);
             Assert.Equal(13.20m, CardPrice(290611));
-            Assert.Equal("B2", ProductsSupport.Scalar<string>("select raf_yeri from ralsarel_tbl_mustahzar_temel where urun_id = 290611"));
+            Assert.Equal("B2", TestSupport.Scalar<string>("select raf_yeri from ralsarel_tbl_mustahzar_temel where urun_id = 290611"));
         }
 
         [Fact]
@@ -92,8 +92,8 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Product(290621, "I29 ALIM", "869" + ProductsSupport.Run + "0621");
             int Invoice(string no, string date, decimal depocu)
             {
-                int id = ProductsSupport.Scalar<int>("insert into ralsarel_tbl_fatura (islem_tipi, fatura_tarih, fatura_no, cari_id) values (1, @p1::timestamp, @p0, 29) returning fatura_id", no, date);
-                ProductsSupport.Sql(@"insert into ralsarel_tbl_fatura_kalem (fatura_id, urun_id, mal_adet, mal_fazlasi_adet, depocu_fiyati, kk_iskontosu_orani, birim_net_fiyat, kdv_oran)
+                int id = TestSupport.Scalar<int>("insert into ralsarel_tbl_fatura (islem_tipi, fatura_tarih, fatura_no, cari_id) values (1, @p1::timestamp, @p0, 29) returning fatura_id", no, date);
+                TestSupport.Execute(@"insert into ralsarel_tbl_fatura_kalem (fatura_id, urun_id, mal_adet, mal_fazlasi_adet, depocu_fiyati, kk_iskontosu_orani, birim_net_fiyat, kdv_oran)
                     values (@p0, 290621, 10, 2, @p1, 3, 12, 10)", id, depocu);
                 return id;
             }
@@ -124,7 +124,7 @@ namespace RALSAREL.Tests.Products
             string esgrup = "I29K" + ProductsSupport.Run;
             ProductsSupport.Product(290631, "I29 KAMU 1", "869" + ProductsSupport.Run + "0631", price: 20, kaynak: 1);
             ProductsSupport.Product(290632, "I29 KAMU 2", "869" + ProductsSupport.Run + "0632", price: 18, kaynak: 1);
-            ProductsSupport.Sql(@"delete from ralsarel_tbl_sinir_oranlar where grup like 'I29K%';
+            TestSupport.Execute(@"delete from ralsarel_tbl_sinir_oranlar where grup like 'I29K%';
                 insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (290631, '2020-01-01', @p0), (290632, '2020-01-01', @p0);
                 insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, kamu_tarih, eczane_fiyat, kamu_fiyat, varmi)
                 values (290631, '2020-01-01', '2020-01-01', 20, 15, true), (290632, '2020-01-01', '2020-01-01', 18, 12, true)", esgrup);
@@ -135,7 +135,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(12m, cheapest.KamuOdenen);
             Assert.Equal(3m, cheapest.KamuFark);
 
-            ProductsSupport.Sql("insert into ralsarel_tbl_sinir_oranlar (tur, grup, tarih, eo) values (3, @p0, '2020-01-01', 10)", esgrup);
+            TestSupport.Execute("insert into ralsarel_tbl_sinir_oranlar (tur, grup, tarih, eo) values (3, @p0, '2020-01-01', 10)", esgrup);
             var withinRatio = KamuHelper.KamuOdenenGetir(urun, 0, DateTime.Now);
             Assert.Equal(13.2m, withinRatio.KamuOdenen);
             Assert.Equal(1.8m, withinRatio.KamuFark);
@@ -156,7 +156,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(2.5m, rate.kur_deger);
 
             Assert.True(new KurBilgiInsertUpdateListTransaction().ExecuteTransaction(new KurBilgiInsertUpdateListRequet { KurList = new List<Tarih_DateCurrency>() }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_kur"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_kur"));
         }
     }
 }

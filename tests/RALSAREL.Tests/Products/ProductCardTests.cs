@@ -61,7 +61,7 @@ namespace RALSAREL.Tests.Products
             var deleted = new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = edited });
             Assert.True(deleted.IsTransactionSuccess);
             Assert.Null(Card(id));
-            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, ProductsSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
+            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, TestSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
         }
 
         [Fact]
@@ -110,7 +110,7 @@ namespace RALSAREL.Tests.Products
             Assert.False(taken.IsTransactionSuccess);
 
             Assert.True(new EkBarkodUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_ek_barkod { id = id, urun_id = 290111, urun_barkod = ek + "9", aktif = false } }).IsTransactionSuccess);
-            Assert.Equal(ek + "9", ProductsSupport.Scalar<string>("select urun_barkod from ralsarel_tbl_ek_barkod where id = @p0", id));
+            Assert.Equal(ek + "9", TestSupport.Scalar<string>("select urun_barkod from ralsarel_tbl_ek_barkod where id = @p0", id));
             Assert.True(new EkBarkodDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = id }).IsTransactionSuccess);
             var none = (ObjectSelectByIdResponse)new EkBarkodSelectByUrunIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290111 });
             Assert.False(none.IsTransactionSuccess);
@@ -122,10 +122,8 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Product(290121, "I29 LOSYON", "869" + ProductsSupport.Run + "0121");
             var card = Card(290121);
             card.urun_adi = "I29 LOSYON YENI";
-            var previous = UserAuthentication.PageFunctionList;
-            try
+            using (TestSupport.OnlyPermission(new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false }))
             {
-                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false } };
                 // The refusal's text names the permission through Tipler.YetkilendirmeSayfaTipleri,
                 // which has no entry for this function type, so the helper throws there; either way
                 // the update does not run.
@@ -141,10 +139,6 @@ namespace RALSAREL.Tests.Products
                 UserAuthentication.PageFunctionList[0].OpUpdate = true;
                 Assert.True(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).IsTransactionSuccess);
                 Assert.Equal("I29 LOSYON YENI", Card(290121).urun_adi);
-            }
-            finally
-            {
-                UserAuthentication.PageFunctionList = previous;
             }
         }
 
@@ -167,7 +161,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal("A1", merged.raf_yeri);
             Assert.Equal(5, merged.stok_miktari);
             Assert.Equal(16m, merged.karliliga_tabi_birim_maliyet);
-            Assert.Equal(2, ProductsSupport.Scalar<int>("select count(*) from ralsarel_rpt_envanter_takip where urun_id = 290131 and islem_tipi = 0"));
+            Assert.Equal(2, TestSupport.Scalar<int>("select count(*) from ralsarel_rpt_envanter_takip where urun_id = 290131 and islem_tipi = 0"));
             var byOldBarcode = (UrunIdFromBarcodResponse)new UrunIdFromBarcodTransaction().ExecuteTransaction(new UrunIdFromBarcodRequest { Barcod = eskiBarkod });
             Assert.Equal(290131, byOldBarcode.UrunId);
 

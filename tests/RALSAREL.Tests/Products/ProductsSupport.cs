@@ -1,5 +1,4 @@
 using System;
-using Npgsql;
 
 namespace RALSAREL.Tests.Products
 {
@@ -13,36 +12,6 @@ namespace RALSAREL.Tests.Products
         /// <summary>Differs between runs, for barcodes and names that must not meet an earlier run's.</summary>
         internal static readonly string Run = (DateTime.Now.Ticks / 10000 % 1000000).ToString("D6");
 
-        private static string ConnectionString => $"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}";
-
-        internal static void Sql(string sql, params object[] args)
-        {
-            using (var connection = new NpgsqlConnection(ConnectionString))
-            {
-                connection.Open();
-                Command(connection, sql, args).ExecuteNonQuery();
-            }
-        }
-
-        internal static T Scalar<T>(string sql, params object[] args)
-        {
-            using (var connection = new NpgsqlConnection(ConnectionString))
-            {
-                connection.Open();
-                return (T)Convert.ChangeType(Command(connection, sql, args).ExecuteScalar(), typeof(T));
-            }
-        }
-
-        private static NpgsqlCommand Command(NpgsqlConnection connection, string sql, object[] args)
-        {
-            var command = new NpgsqlCommand(sql, connection);
-            for (int i = 0; i < args.Length; i++)
-            {
-                command.Parameters.AddWithValue("p" + i, args[i] ?? DBNull.Value);
-            }
-            return command;
-        }
-
         /// <summary>
         /// Points the data layer at the CI database and removes the seeded cards and the "I29" cards
         /// with every row that names them by urun_id.
@@ -50,7 +19,7 @@ namespace RALSAREL.Tests.Products
         internal static void Reset()
         {
             TestSupport.ConnectDatabase();
-            Sql(@"do $$
+            TestSupport.Execute(@"do $$
                 declare _t record;
                 begin
                     create temp table if not exists i29_urun (urun_id integer) on commit drop;
@@ -71,7 +40,7 @@ namespace RALSAREL.Tests.Products
         /// <summary>A card with the given id, name, barcode, stock, costs and VAT rate.</summary>
         internal static void Product(int id, string name, string barcode, int stock = 0, decimal cost = 0, decimal price = 0, decimal kdv = 10, int kaynak = 0)
         {
-            Sql(@"insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, stok_miktari, karliliga_tabi_birim_maliyet,
+            TestSupport.Execute(@"insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, stok_miktari, karliliga_tabi_birim_maliyet,
                       depocu_fiyat, eczane_fiyat, ilac_kdv_oran, kaynak, ilac_tipi)
                   values (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p6, @p7, 2)", id, barcode, name, stock, cost, price, kdv, kaynak);
         }
@@ -79,7 +48,7 @@ namespace RALSAREL.Tests.Products
         /// <summary>An inventory movement of a card.</summary>
         internal static void Movement(int id, int islemTipi, int miktar, decimal birimMaliyet, DateTime tarih)
         {
-            Sql(@"insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, urun_miktar, urun_birim_maliyet, urun_toplam_maliyet, islem_tarihi)
+            TestSupport.Execute(@"insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, urun_miktar, urun_birim_maliyet, urun_toplam_maliyet, islem_tarihi)
                   values (@p0, @p1, @p2, @p3, @p2 * @p3, @p4)", id, islemTipi, miktar, birimMaliyet, tarih);
         }
     }

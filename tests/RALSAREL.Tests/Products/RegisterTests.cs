@@ -26,7 +26,7 @@ namespace RALSAREL.Tests.Products
         public RegisterTests()
         {
             ProductsSupport.Reset();
-            ProductsSupport.Sql("delete from ralsarel_tbl_filtre where filtre_ismi like 'I29 %'; delete from ralsarel_tbl_firma where madde like 'I29 %'");
+            TestSupport.Execute("delete from ralsarel_tbl_filtre where filtre_ismi like 'I29 %'; delete from ralsarel_tbl_firma where madde like 'I29 %'");
         }
 
         [Fact]
@@ -61,9 +61,9 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(kod, Assert.Single(found.Firmalar).kod);
 
             Assert.True(new UrunFirmaUpdateListTransaction().ExecuteTransaction(new UrunFirmaUpdateListRequest { UrunIdList = new List<int> { 290701 }, FirmaId = kod, FirmaAdi = "I29 ILAC LTD" }).IsTransactionSuccess);
-            Assert.Equal(kod, ProductsSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
+            Assert.Equal(kod, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
             Assert.True(new FirmaDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = kod }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
             var gone = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ilac ltd " + ProductsSupport.Run });
             Assert.Null(gone.Firmalar);
         }
@@ -75,7 +75,7 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Product(290711, "I29 ESDEGER 1", "869" + ProductsSupport.Run + "0711");
             ProductsSupport.Product(290712, "I29 ESDEGER 2", "869" + ProductsSupport.Run + "0712");
             ProductsSupport.Product(290713, "I29 BASKA", "869" + ProductsSupport.Run + "0713");
-            ProductsSupport.Sql(@"insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (290711, '2020-01-01', @p0), (290712, '2020-01-01', @p0),
+            TestSupport.Execute(@"insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (290711, '2020-01-01', @p0), (290712, '2020-01-01', @p0),
                 (290713, '2020-01-01', @p0), (290713, '2021-01-01', 'I29 OTHER')", esgrup);
 
             var group = (ProductEsdegerSelectResponse)new ProductEsdegerSelectTransaction().ExecuteTransaction(new ProductEsdegerSelectRequest { UrunId = 290711, TamEsdegerSorgula = true });
@@ -90,7 +90,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal("Tok karnına", Assert.Single(notes.UrunAciklamaList).aciklama);
 
             Assert.True(new MustahzarUrunAciklamaDeleteByAciklamaTransaction().ExecuteTransaction(new MustahzarUrunAciklamaDeleteByAciklamaRequest { urun_id = 290711, aciklama = "Tok karnına", esdeger = esgrup }).IsTransactionSuccess);
-            Assert.Equal(0, ProductsSupport.Scalar<int>("select count(*) from ralsarel_tbl_mustahzar_urun_aciklama where urun_id in (290711, 290712)"));
+            Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_mustahzar_urun_aciklama where urun_id in (290711, 290712)"));
         }
 
         [Fact]
@@ -110,7 +110,7 @@ namespace RALSAREL.Tests.Products
         public void TheProvincesAreReadInNameOrder()
         {
             TestSupport.ConnectDatabase();
-            ProductsSupport.Sql("insert into ralsarel_stt_il (id, il_adi) values ('I29', 'I29 ILI') on conflict (id) do nothing");
+            TestSupport.Execute("insert into ralsarel_stt_il (id, il_adi) values ('I29', 'I29 ILI') on conflict (id) do nothing");
             Iller.BuildData();
             Assert.Contains(Iller.IlListesi, il => il.id == "I29" && il.il_adi == "I29 ILI");
             Assert.Equal(Iller.IlListesi.Select(il => il.il_adi).OrderBy(x => x), Iller.IlListesi.Select(il => il.il_adi));

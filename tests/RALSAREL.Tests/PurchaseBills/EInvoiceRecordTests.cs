@@ -10,13 +10,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>The e-invoice records (ralsarel_tbl_efatura_entegration) of Ticari/EFaturaEntegrasyon.</summary>
     public class EInvoiceRecordTests
     {
-        public EInvoiceRecordTests() => Connect();
+        public EInvoiceRecordTests() => ConnectDatabase();
 
         private static ralsarel_tbl_efatura_entegration Get(string faturaNo) =>
             Run<EInvoiceEntegrationGetInvoiceResponse, EInvoiceEntegrationGetInvoiceTransaction>(new EInvoiceEntegrationGetInvoiceRequest { FaturaNo = faturaNo, FaturaTuru = 0 }).TblEfaturaEntegration;

@@ -6,20 +6,20 @@ using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>Expense items and expense bills.</summary>
     public class ExpenseTests
     {
-        public ExpenseTests() => Connect();
+        public ExpenseTests() => ConnectDatabase();
 
         private static int NewItem(string adi)
         {
@@ -66,10 +66,8 @@ namespace RALSAREL.Tests.PurchaseBills
             Assert.False(Run<ObjectDeleteResponse, GenelGiderKalemDeleteTransaction>(new ObjectDeleteRequest { id = id }).IsTransactionSuccess);
             Scalar("delete from ralsarel_tbl_genel_gider_fatura_kalemler where gg_fatura_id = @p0", gg);
 
-            var previous = UserAuthentication.PageFunctionList;
-            try
+            using (OnlyPermission(new AuthenticationFunction { FunctionType = new GenelGiderKalemDeleteTransaction().FunctionType, OpDelete = false }))
             {
-                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new GenelGiderKalemDeleteTransaction().FunctionType, OpDelete = false } };
                 try
                 {
                     Assert.False(TransactionHelper.Execute<GenelGiderKalemDeleteTransaction>(new ObjectDeleteRequest { id = id }).AuthenticationSuccess);
@@ -79,10 +77,6 @@ namespace RALSAREL.Tests.PurchaseBills
                     // The refusal's text names the permission through Tipler; the delete does not run either way.
                 }
                 Assert.Equal(1, Int("select count(*) from ralsarel_tbl_genel_gider_kalemler where id = @p0", id));
-            }
-            finally
-            {
-                UserAuthentication.PageFunctionList = previous;
             }
             Assert.True(Run<ObjectDeleteResponse, GenelGiderKalemDeleteTransaction>(new ObjectDeleteRequest { id = id }).IsTransactionSuccess);
         }

@@ -12,13 +12,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>What the bill screens look up: bills by their lines, codes and products, sales, product figures.</summary>
     public class LookupTests
     {
-        public LookupTests() => Connect();
+        public LookupTests() => ConnectDatabase();
 
         [Fact]
         public void APurchaseIsFoundByItsLinesCodesAndProducts()

@@ -6,13 +6,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>Paying a purchase bill: its due dates (account movements) are closed and reopened.</summary>
     public class PaymentTests
     {
-        public PaymentTests() => Connect();
+        public PaymentTests() => ConnectDatabase();
 
         private static ralsarel_tbl_cari_hareket_v2 Vade(decimal tutar, int gun) => new ralsarel_tbl_cari_hareket_v2
         {

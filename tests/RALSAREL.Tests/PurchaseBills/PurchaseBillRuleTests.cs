@@ -4,19 +4,19 @@ using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>What entering, editing and deleting a purchase bill refuses.</summary>
     public class PurchaseBillRuleTests
     {
-        public PurchaseBillRuleTests() => Connect();
+        public PurchaseBillRuleTests() => ConnectDatabase();
 
         [Fact]
         public void ASecondBillWithTheSameNumberIsRefusedAndTheFirstIsFoundByIt()
@@ -107,10 +107,8 @@ namespace RALSAREL.Tests.PurchaseBills
             var lines = Run<FaturaKalemWithUrunResponse, FaturaKalemWithUrunSelectTransaction>(new FaturaKalemWithUrunRequest { FaturaId = faturaId });
             lines.FaturaKalemler[0].KalemBilgi.mal_adet = 7;
             var request = new FaturaUpdateRequest { FaturaBilgi = lines.FaturaBilgi, FaturaKalemler = lines.FaturaKalemler, VadeList = new List<ralsarel_tbl_cari_hareket_v2>() };
-            var previous = UserAuthentication.PageFunctionList;
-            try
+            using (OnlyPermission(new AuthenticationFunction { FunctionType = new FaturaUpdateTransaction().FunctionType, OpUpdate = false }))
             {
-                UserAuthentication.PageFunctionList = new List<AuthenticationFunction> { new AuthenticationFunction { FunctionType = new FaturaUpdateTransaction().FunctionType, OpUpdate = false } };
                 try
                 {
                     Assert.False(TransactionHelper.Execute<FaturaUpdateTransaction>(request).AuthenticationSuccess);
@@ -121,10 +119,6 @@ namespace RALSAREL.Tests.PurchaseBills
                     // helper throws there, and the edit does not run either way.
                 }
                 Assert.Equal(2, Stock(urun));
-            }
-            finally
-            {
-                UserAuthentication.PageFunctionList = previous;
             }
         }
 

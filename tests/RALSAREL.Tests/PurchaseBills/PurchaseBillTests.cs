@@ -10,13 +10,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
     /// <summary>Entering, listing, editing and deleting purchase bills; stock, cost and the inventory trail.</summary>
     public class PurchaseBillTests
     {
-        public PurchaseBillTests() => Connect();
+        public PurchaseBillTests() => ConnectDatabase();
 
         [Fact]
         public void APurchaseIsEnteredListedEditedAndDeleted()

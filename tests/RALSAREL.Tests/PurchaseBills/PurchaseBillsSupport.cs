@@ -1,15 +1,11 @@
-using Npgsql;
-using RALSAREL.Business.Transactions;
-using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
@@ -19,46 +15,11 @@ namespace RALSAREL.Tests.PurchaseBills
     /// </summary>
     public static class PurchaseBillsSupport
     {
-        private static int _seq;
-
         /// <summary>
         /// The bills are dated tomorrow: a stock count closed today (by another area's tests) then lies
         /// before them and leaves their stock and QR codes alone.
         /// </summary>
         public static DateTime BillDate => DateTime.Today.AddDays(1);
-
-        /// <summary>Unique per test run and call, for bill numbers, barcodes and serials.</summary>
-        public static string Unique() => DateTime.Now.ToString("HHmmssfff") + Interlocked.Increment(ref _seq).ToString("D3");
-
-        public static void Connect() => TestSupport.ConnectDatabase();
-
-        /// <summary>Runs a transaction as the main application does (permission pre-check first).</summary>
-        public static T Run<T, TTransaction>(BaseBusinessRequest request) where T : BaseBusinessResponse where TTransaction : BaseBusinessTransaction
-        {
-            var response = TransactionHelper.Execute<TTransaction>(request);
-            Assert.True(response is T, $"{typeof(TTransaction).Name}: {response.ErrorMessageText}");
-            return (T)response;
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
-
-        public static decimal Dec(string sql, params object[] values) => Convert.ToDecimal(Scalar(sql, values));
 
         /// <summary>A product with a stock, a barcode and a pharmacy price (VAT 10%).</summary>
         public static int NewProduct(int stok = 0, decimal eczaneFiyat = 22m)
@@ -66,10 +27,6 @@ namespace RALSAREL.Tests.PurchaseBills
             return Int("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, stok_miktari, eczane_fiyat, ilac_kdv_oran, ilac_tipi) " +
                        "values (@p0, @p1, @p2, @p3, 10, 1) returning urun_id", "868" + Unique().Substring(0, 10), "ALIS TEST " + Unique(), stok, eczaneFiyat);
         }
-
-        public static string Barcode(int urunId) => (string)Scalar("select urun_barkod from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId);
-
-        public static int Stock(int urunId) => Int("select stok_miktari from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId);
 
         public static decimal Cost(int urunId) => Dec("select karliliga_tabi_birim_maliyet from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId);
 

@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.PurchaseBills
 {
@@ -26,7 +27,7 @@ namespace RALSAREL.Tests.PurchaseBills
 
         public WarehouseEInvoiceTests()
         {
-            Connect();
+            ConnectDatabase();
             Tipler.BuildData();
             Scalar("update ralsarel_tbl_cari_depo set kullaniciadi = 'eczane', sifre = 'sifre', eczanekodu = '1234' where id = @p0", Dilek);
         }

@@ -8,6 +8,7 @@ using RALSAREL.Common.BusinessMessages.Raporlar;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -98,7 +99,7 @@ namespace RALSAREL.Tests.Reports
             Movement(hastaId, gun, tutar: 22, odemeTipi: 1, islemTipi: 2, islemId: perakende);
             int faturali = NewSale(gun.AddHours(10), hastaId, userId, false, null, (urunId, 1, 11m, 5m));
             Movement(hastaId, gun, tutar: 11, odemeTipi: 2, islemTipi: 2, islemId: faturali);
-            Int("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id) values (@p0, @p1, 1, @p2) returning id", "KF" + Unique(), gun, faturali);
+            Int("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id) values (@p0, @p1, 1, @p2) returning id", "KF" + UniqueNumber(), gun, faturali);
             int medula = NewSale(gun.AddHours(11), hastaId, userId, true, 3m, (urunId, 3, 33m, 5m));
             int recete = NewRecete(medula, hastaId, gun, medulali: true);
             Int("update ralsarel_tbl_satis_recete set mua_kat_payi_elden = 3 where id = @p0 returning id", recete);
@@ -141,7 +142,7 @@ namespace RALSAREL.Tests.Reports
         public void TheInvoicedSalesReportListsAnAccountsInvoices()
         {
             int satisId = NewSale(gun.AddHours(9), hastaId, userId, false, null, (urunId, 1, 20m, 5m));
-            Int("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id, fatura_baslik) values (@p0, @p1, 1, @p2, 'Başlık') returning id", "KF" + Unique(), gun, satisId);
+            Int("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id, fatura_baslik) values (@p0, @p1, 1, @p2, 'Başlık') returning id", "KF" + UniqueNumber(), gun, satisId);
             var liste = (ralsarel_view_rpt_faturali_satislar[])Run<ObjectSelectAllResponse, FaturaliRaporSelectTransaction>(
                 new VeresiyeRequest { StartDate = gun, EndDate = gun, CariId = hastaId }).SelectedAllItem;
             var satir = Assert.Single(liste);

@@ -10,6 +10,7 @@ using RALSAREL.Common.Objects.CommonObjects.Report;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -79,7 +80,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void TheCategorySummaryAndTheDayEndListGoByGroupUserAndKind()
         {
-            int grup = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Kategori" + Unique());
+            int grup = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Kategori" + UniqueNumber());
             Int("insert into ralsarel_tbl_urun_grup_mustahzar_temel (urun_grup_id, urun_id) values (@p0, @p1) returning id", grup, urun1);
             var kategori = Run<GenelRaporKategoriOzetResponse, GenelRaporKategoriOzetTransaction>(new GenelRaporKategoriOzetRequest
             {
@@ -100,7 +101,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void ThePatientReportsCountTheSalesByPatientGroupAndVisits()
         {
-            int teshis = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Teşhis" + Unique());
+            int teshis = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Teşhis" + UniqueNumber());
             Int("insert into ralsarel_tbl_hasta_teshis_grup_eslestirme (teshis_grup_id, hasta_id) values (@p0, @p1) returning id", teshis, hasta2);
             var grup = Run<HastaGrupSatisRaporResponse, HastaGrupSatisRaporSelectFilteredTransaction>(new HastaGrupSatisRaporRequest
             {
@@ -144,7 +145,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void TheSwapReportListsTheDaysSwappedUnits()
         {
-            int eczane = Int("insert into ralsarel_tbl_cari_eczane (eczaneadi) values (@p0) returning id", "Takas Eczane " + Unique());
+            int eczane = Int("insert into ralsarel_tbl_cari_eczane (eczaneadi) values (@p0) returning id", "Takas Eczane " + UniqueNumber());
             int fatura = Int("insert into ralsarel_tbl_takas_fatura (eczane_id, takas_tipi, islem_tarihi) values (@p0, 1, @p1) returning id", eczane, gun.AddHours(10));
             int kalem = Int("insert into ralsarel_tbl_takas_fatura_kalem (takas_fatura_id, urun_id, adet, birim_tutar, toplam_tutar) values (@p0, @p1, 1, 30, 30) returning id", fatura, urun1);
             Int("insert into ralsarel_tbl_takas_qr_code (takas_fatura_kalem_id, urun_id) values (@p0, @p1) returning id", kalem, urun1);
@@ -158,7 +159,7 @@ namespace RALSAREL.Tests.Reports
         public void TheEquivalenceGroupReportKeepsTheGroupsOfTheListedProducts()
         {
             // A third product of another group is sold the same day: the listed product keeps its own group only.
-            string grup = "ES" + Unique();
+            string grup = "ES" + UniqueNumber();
             int baska = NewProduct();
             Int("insert into ralsarel_tbl_mustahzar_esgrup (urun_id, esgrup, tarih) values (@p0, @p1, now()), (@p2, @p1, now()), (@p3, @p4, now()) returning id",
                 urun1, grup, urun2, baska, grup + "X");

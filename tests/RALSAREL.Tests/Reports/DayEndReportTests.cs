@@ -7,6 +7,7 @@ using RALSAREL.Common.BusinessMessages.Raporlar.IslemRaporlari;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -77,7 +78,7 @@ namespace RALSAREL.Tests.Reports
         public void TheVatDetailSumsTheLinesByRateAndInvoiceAndLeavesOutRetailWithoutInvoiceUnlessAsked()
         {
             Int("insert into ralsarel_tbl_kesilen_fatura (fatura_no, fatura_tarihi, islem_tipi, islem_id) values (@p0, @p1, 1, @p2) returning id",
-                "KF" + Unique(), gun, NewSale(gun.AddHours(14), hastaId, NewUser(), false, null, (urunId, 1, 22m, 5m)));
+                "KF" + UniqueNumber(), gun, NewSale(gun.AddHours(14), hastaId, NewUser(), false, null, (urunId, 1, 22m, 5m)));
             Func<bool, ralsarel_tmp_kdv_detay[]> kdv = faturasiz => (ralsarel_tmp_kdv_detay[])Run<ObjectSelectAllResponse, KDVDetaySelectTransaction>(
                 new KdvDetayRaporRequest { tarihBaslangic = gun, tarihBitis = gun.AddDays(1), perakendeFaturaGetir = faturasiz }).SelectedAllItem;
 

@@ -11,6 +11,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.Objects.Filters;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -68,7 +69,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void TheMovingProductsAndTheShortageAnalysisCountTheSales()
         {
-            int hastaId = NewPatient(), userId = NewUser(), firma = 900000 + Unique();
+            int hastaId = NewPatient(), userId = NewUser(), firma = 900000 + UniqueNumber();
             Int("update ralsarel_tbl_mustahzar_temel set firma_id = @p1, stok_miktari = 1 where urun_id = @p0 returning urun_id", urunId, firma);
             for (int i = 0; i < 2; i++)
                 NewSale(gun.AddDays(-i), hastaId, userId, false, null, (urunId, 5, 50m, 6m));

@@ -12,6 +12,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Raporlar;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -99,7 +100,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void ThePrescriptionReportGoesByInstitutionAndListsTheDrugsAndExaminationFees()
         {
-            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Kurum " + Unique());
+            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Kurum " + UniqueNumber());
             int urun = NewProduct();
             var (satis, recete) = Recete("Normal", urun, 3, 45m, kurum);
             Recete("Normal", urun);
@@ -124,7 +125,7 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void ThePrisonPrescriptionsAreSummedListedByDrugAndGiveTheirQrCodes()
         {
-            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Cezaevi " + Unique());
+            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Cezaevi " + UniqueNumber());
             int urun = NewProduct();
             var birinci = Recete("Normal", urun, 2, 20m, kurum);
             var ikinci = Recete("Normal", urun, 1, 10m, kurum);
@@ -154,7 +155,7 @@ namespace RALSAREL.Tests.Reports
             var dozaj = (ralsarel_view_dozaj_takip[])Run<ObjectSelectAllResponse, DozajTakipSelectTransaction>(new DozajTakipRequest { StartDate = gun.AddDays(5), EndDate = gun.AddDays(5) }).SelectedAllItem;
             Assert.Equal(hastaId, Assert.Single(dozaj).hasta_id);
 
-            string tip = "C Grubu " + Unique();
+            string tip = "C Grubu " + UniqueNumber();
             Int("update ralsarel_tbl_satis_recete set medula_fatura_tipi = @p1 where fatura_id = @p0 returning id", satis, tip);
             Assert.Contains(tip, (string[])Run<ObjectSelectAllResponse, FaturaTurSelectTransaction>(new ObjectSelectAllRequest()).SelectedAllItem);
         }

@@ -6,6 +6,7 @@ using RALSAREL.Common.BusinessMessages.Raporlar.UrunRaporlari;
 using RALSAREL.Common.BusinessMessages.Reports.Buying;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -45,7 +46,7 @@ namespace RALSAREL.Tests.Reports
 
             int kalem = Int("select fatura_kalem_id from ralsarel_tbl_fatura_kalem where fatura_id = @p0", alisId);
             foreach (var miad in new[] { new DateTime(2031, 5, 31), new DateTime(2030, 1, 31) })
-                Int("insert into ralsarel_tbl_qr_kod (urun_id, alis_fatura_kalem_id, miad, seri_numarasi) values (@p0, @p1, @p2, @p3) returning qr_code_id", urunId, kalem, miad, "S" + Unique());
+                Int("insert into ralsarel_tbl_qr_kod (urun_id, alis_fatura_kalem_id, miad, seri_numarasi) values (@p0, @p1, @p2, @p3) returning qr_code_id", urunId, kalem, miad, "S" + UniqueNumber());
             var miadli = Run<RptUrunselAlimResponse, RptAlisOzetUrunAralikliMiadSelectTransaction>(new RptUrunselAlimRequest { baslangic_tarihi = gun, depo_id = depoId });
             Assert.Equal(new DateTime(2030, 1, 31), miadli.AlisOzetBilgiMiad.Single(x => x.mal_adet == 3).min);
             Assert.Empty(Run<RptUrunselAlimResponse, RptAlisOzetUrunAralikliSelectTransaction>(new RptUrunselAlimRequest { baslangic_tarihi = gun, depo_id = depoId, recete_tipi = "Kırmızı" }).AlisOzetBilgi ?? new List<Common.Objects.DataBaseTypes.ralsarel_view_alis_ozet>());

@@ -6,6 +6,7 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Raporlar;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {

@@ -1,10 +1,5 @@
 using System;
-using System.Threading;
-using Npgsql;
-using RALSAREL.Business.Transactions;
-using RALSAREL.Common.BusinessMessages;
-using RALSAREL.Common.TransactionHelper.BaseHelpers;
-using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -15,49 +10,19 @@ namespace RALSAREL.Tests.Reports
     /// </summary>
     public static class ReportsSupport
     {
-        private static int counter = Environment.TickCount & 0xFFFFF;
-
-        public static int Unique() => Interlocked.Increment(ref counter);
-
         /// <summary>A day of its own for the test, far from the days other tests write on.</summary>
-        public static DateTime Day() => new DateTime(2100, 1, 1).AddDays(Unique() % 200000);
+        public static DateTime Day() => new DateTime(2100, 1, 1).AddDays(UniqueNumber() % 200000);
 
-        /// <summary>Runs a transaction as the main application does (permission pre-check first).</summary>
-        public static T Run<T, TTransaction>(BaseBusinessRequest request) where T : BaseBusinessResponse where TTransaction : BaseBusinessTransaction
-        {
-            var response = TransactionHelper.Execute<TTransaction>(request);
-            Assert.True(response is T, $"{typeof(TTransaction).Name}: {response.ErrorMessageText}");
-            return (T)response;
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
-
-        public static int NewUser() => Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "rapor" + Unique());
+        public static int NewUser() => Int("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "rapor" + UniqueNumber());
 
         public static int NewPatient(int grup = 0) =>
             Int("insert into ralsarel_tbl_cari_hasta (adi, soyadi, tckn, hasta_cari_grup_id, gsm1) values ('Rapor', @p0, @p1, @p2, '5550000000') returning id",
-                "Hasta" + Unique(), "9" + Unique().ToString("D10"), grup);
+                "Hasta" + UniqueNumber(), "9" + UniqueNumber().ToString("D10"), grup);
 
         public static int NewProduct(string recete = "Normal", string atc = null, int ilacTipi = 1, int stok = 0) =>
             Int("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, recete_tipi, atc, ilac_tipi, stok_miktari, eczane_fiyat, kamu_fiyat, depocu_fiyat, karliliga_tabi_birim_maliyet) " +
                 "values (@p0, @p1, @p2, @p3, @p4, @p5, 30, 25, 20, 20) returning urun_id",
-                "868" + Unique().ToString("D10"), "RAPOR URUN " + Unique(), recete, (object)atc ?? DBNull.Value, ilacTipi, stok);
+                "868" + UniqueNumber().ToString("D10"), "RAPOR URUN " + UniqueNumber(), recete, (object)atc ?? DBNull.Value, ilacTipi, stok);
 
         /// <summary>
         /// A sale made by the user on the day (islem_tipi 1 retail, 4 prescription): each line is (product,
@@ -88,7 +53,7 @@ namespace RALSAREL.Tests.Reports
             Int("update ralsarel_tbl_satis_fatura set medulali = @p1, recete_turu = @p2 where id = @p0 returning id", satisId, medulali, receteTuru);
             return Int("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, kurum_id, recete_tarihi, islem_tarihi, islem_no, erecete_no, recete_turu, medula_fatura_tipi, manuel_recete) " +
                        "values (@p0, @p1, @p2, @p3, @p3, @p4, @p5, @p6, @p7, @p8) returning id",
-                       satisId, hastaId, kurumId, tarih, "R" + Unique(), "E" + Unique(), receteTuru, (object)faturaTipi ?? DBNull.Value, !medulali);
+                       satisId, hastaId, kurumId, tarih, "R" + UniqueNumber(), "E" + UniqueNumber(), receteTuru, (object)faturaTipi ?? DBNull.Value, !medulali);
         }
 
         /// <summary>An account movement: a debt (borc) or, with tutar, a payment of odemeTipi (1 cash, 2 card).</summary>
@@ -102,12 +67,12 @@ namespace RALSAREL.Tests.Reports
         public static int NewPurchase(DateTime tarih, int depoId, int urunId, int adet, decimal depocuFiyati, int islemTipi = 1, DateTime? vade = null)
         {
             int faturaId = Int("insert into ralsarel_tbl_fatura (islem_tipi, fatura_tarih, cari_id, fatura_no, toplam_brut_fiyat, toplam_net_fiyat) values (@p0, @p1, @p2, @p3, @p4, @p4) returning fatura_id",
-                               islemTipi, tarih, depoId, "F" + Unique(), adet * depocuFiyati);
+                               islemTipi, tarih, depoId, "F" + UniqueNumber(), adet * depocuFiyati);
             Int("insert into ralsarel_tbl_fatura_kalem (fatura_id, urun_id, mal_adet, depocu_fiyati, birim_net_fiyat, toplam_net_tutar, satir_tutari, vade_tarihi) " +
                 "values (@p0, @p1, @p2, @p3, @p3, @p2 * @p3, @p2 * @p3, @p4) returning fatura_kalem_id", faturaId, urunId, adet, depocuFiyati, (object)vade ?? DBNull.Value);
             return faturaId;
         }
 
-        public static int NewDepo() => Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Depo " + Unique());
+        public static int NewDepo() => Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Depo " + UniqueNumber());
     }
 }

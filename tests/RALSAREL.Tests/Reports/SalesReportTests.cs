@@ -13,6 +13,7 @@ using RALSAREL.Common.Objects.BusinessMessages.Raporlar.Envanter;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -68,8 +69,8 @@ namespace RALSAREL.Tests.Reports
             Assert.Equal(new[] { kirmiziUrun }, Ozet(new RptUrunselSatisRequest { recete_tipi = "Kırmızı" }).Select(x => x.urun_id));
 
             // A product of a group under the asked one counts; the asked group's own products count too.
-            int ana = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Ana" + Unique());
-            int alt = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (@p0, @p1) returning id", ana, "Alt" + Unique());
+            int ana = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Ana" + UniqueNumber());
+            int alt = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (@p0, @p1) returning id", ana, "Alt" + UniqueNumber());
             Int("insert into ralsarel_tbl_urun_grup_mustahzar_temel (urun_grup_id, urun_id) values (@p0, @p1) returning id", alt, kirmiziUrun);
             var grup = Assert.Single(Ozet(new RptUrunselSatisRequest { urun_grup_id = ana }));
             Assert.Equal((kirmiziUrun, alt, ana), (grup.urun_id, grup.urun_grup_id, grup.parentid));
@@ -121,7 +122,7 @@ namespace RALSAREL.Tests.Reports
             Assert.Equal(new[] { (bugunSatilan, 3), (satilmayan, 0) }, yillik.SatisOzetBilgi.Select(x => (x.urun_id, x.verilen_adet)));
             Assert.Equal(DateTime.MinValue, yillik.SatisOzetBilgi[1].satis_tarih);
 
-            int doktorId = Int("insert into ralsarel_tbl_cari_doktor (adi, soyadi) values ('Dr', @p0) returning id", "Rapor" + Unique());
+            int doktorId = Int("insert into ralsarel_tbl_cari_doktor (adi, soyadi) values ('Dr', @p0) returning id", "Rapor" + UniqueNumber());
             Int("update ralsarel_tbl_satis_recete set doktor_id = @p0 where fatura_id = @p1 returning id", doktorId, receteId);
             var doktor = Run<RptDoktorSatisSelectResponse, RptDoktorSatisSelectTransaction>(new RptDoktorSatisSelectRequest { doktor_id = doktorId, baslangic_tarihi = gun, bitis_tarihi = gun });
             var satir = Assert.Single(doktor.SatisList);
@@ -131,8 +132,8 @@ namespace RALSAREL.Tests.Reports
         [Fact]
         public void TheGroupTurnoverCountsAProductUnderItsAncestorAtTheAskedLevel()
         {
-            int ana = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Ciro" + Unique());
-            int alt = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (@p0, @p1) returning id", ana, "CiroAlt" + Unique());
+            int ana = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (0, @p0) returning id", "Ciro" + UniqueNumber());
+            int alt = Int("insert into ralsarel_tbl_urun_grup (parentid, grupadi) values (@p0, @p1) returning id", ana, "CiroAlt" + UniqueNumber());
             Int("insert into ralsarel_tbl_urun_grup_mustahzar_temel (urun_grup_id, urun_id) values (@p0, @p1) returning id", alt, normalUrun);
             Func<int, Dictionary<string, decimal>> ciro = seviye => Run<GrupBazliCiroReportObjectSelectRespose, GrupBazliCiroReportTransaction>(
                 new GrupBazliCiroReportObjectSelectRequest { _ciro_katman_id = seviye, _ciro_tarih_baslangis = gun, _ciro_tarih_bitis = gun })

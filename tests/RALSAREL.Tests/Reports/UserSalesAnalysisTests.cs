@@ -5,6 +5,7 @@ using RALSAREL.Business.Transactions.Reports.Buying;
 using RALSAREL.Common.BusinessMessages.Selling.Reports;
 using Xunit;
 using static RALSAREL.Tests.Reports.ReportsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Reports
 {
@@ -21,7 +22,7 @@ namespace RALSAREL.Tests.Reports
             TestSupport.ConnectDatabase();
             DateTime gun = Day();
             int userId = NewUser(), hastaId = NewPatient(), ilac = NewProduct(), kozmetik = NewProduct(ilacTipi: 2);
-            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Sigorta " + Unique());
+            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Sigorta " + UniqueNumber());
             var medula = new List<int>();
             foreach (var (grup, hastaPayi) in new[] { ("A Grubu", 5m), ("C Grubu 1", 3m) })
             {

@@ -39,7 +39,7 @@ namespace RALSAREL.Tests.RxServices
             RxServicesSupport.ProductId();
             string user = "rx" + RxServicesSupport.Run;
             var request = new ECPGetReceteRequest { SiteId = "TOBB", StartDate = RxServicesSupport.EcpDate.Date, EndDate = RxServicesSupport.EcpDate.Date };
-            RxServicesSupport.SaveSettings("ecp_kullanici_adi", user, "ecp_sifre", "s39");
+            TestSupport.SaveSettings("ecp_kullanici_adi", user, "ecp_sifre", "s39");
 
             var unknown = new GetReceteListTransaction().ExecuteTransaction(request) as ECPGetReceteResponse;
             Assert.True(unknown.IsTransactionSuccess);

@@ -13,7 +13,7 @@ namespace RALSAREL.Tests.RxServices
         public FarmaInboxTests()
         {
             RxServicesSupport.Start();
-            RxServicesSupport.SaveSettings("medula_kullanici_adi", "ecz39", "farmainbox_sifre", "sifre39", "oda_no", "6");
+            TestSupport.SaveSettings("medula_kullanici_adi", "ecz39", "farmainbox_sifre", "sifre39", "oda_no", "6");
         }
 
         private static FarmaInboxBildirimYapResponse Notify(string receteNo, int tip)
@@ -29,7 +29,7 @@ namespace RALSAREL.Tests.RxServices
             Assert.Equal("baska-eczane", tipler[0].siraKimde);
             Assert.True(int.TryParse(tipler[1].toplam, out _));
 
-            RxServicesSupport.SaveSettings("farmainbox_sifre", "");
+            TestSupport.SaveSettings("farmainbox_sifre", "");
             Assert.Empty(FarmaInboxTipler.FarmaInboxReceteTipleri);
         }
 
@@ -51,7 +51,7 @@ namespace RALSAREL.Tests.RxServices
             var page = new FarmaInboxBildirimTevziReceteSelectByReceteNoTransaction().ExecuteTransaction(new FarmaInboxBildirimSelectByIslemNoRequest { ReceteNo = receteNo }) as FarmaInboxBildirimTevziReceteSelectByIslemNoResponse;
             Assert.Contains(receteNo, page.TevziHtml);
             Assert.Contains("10000000146", page.TevziHtml);
-            Assert.Equal(45.60m, RxServicesSupport.Scalar("select k.bildirim_tutar from ralsarel_tbl_farmainbox_bildirim_kalem k join ralsarel_tbl_farmainbox_bildirim b on b.id = k.farmainbox_bildirim_id where b.recete_numarasi = @p0", receteNo));
+            Assert.Equal(45.60m, TestSupport.Scalar("select k.bildirim_tutar from ralsarel_tbl_farmainbox_bildirim_kalem k join ralsarel_tbl_farmainbox_bildirim b on b.id = k.farmainbox_bildirim_id where b.recete_numarasi = @p0", receteNo));
             var listed = new FarmaInboxBildirimSelectFilteredTransaction().ExecuteTransaction(new FarmaInboxBildirimSelectFilteredRequest { StartDate = DateTime.Today, EndDate = DateTime.Today, BildirimTipi = 2 }) as FarmaInboxBildirimSelectFilteredResponse;
             Assert.Contains(listed.BildirimList, b => b.islem_no == receteNo);
 
@@ -79,7 +79,7 @@ namespace RALSAREL.Tests.RxServices
             Assert.True(refused.IsTransactionSuccess);
             Assert.False(refused.BildirimBasarili);
             Assert.Equal("Sıra sizde değil.", refused.IslemMesaj);
-            Assert.Equal(false, RxServicesSupport.Scalar("select bildirim_basarili from ralsarel_tbl_farmainbox_bildirim where recete_numarasi = @p0", receteNo));
+            Assert.Equal(false, TestSupport.Scalar("select bildirim_basarili from ralsarel_tbl_farmainbox_bildirim where recete_numarasi = @p0", receteNo));
             var check = new FarmaInboxBildirimDurumuKontrolTransaction().ExecuteTransaction(new FarmaInboxBildirimDurumuKontrolRequest { ReceteNumarasi = receteNo }) as FarmaInboxBildirimDurumuKontrolResponse;
             Assert.Null(check.FarmaInboxBildirim);
 
@@ -88,7 +88,7 @@ namespace RALSAREL.Tests.RxServices
             var otherMonth = Notify(oldReceteNo, 2);
             Assert.True(otherMonth.AyFarkiVar);
             Assert.False(otherMonth.BildirimBasarili);
-            Assert.Null(RxServicesSupport.Scalar("select id from ralsarel_tbl_farmainbox_bildirim where recete_numarasi = @p0", oldReceteNo));
+            Assert.Null(TestSupport.Scalar("select id from ralsarel_tbl_farmainbox_bildirim where recete_numarasi = @p0", oldReceteNo));
         }
     }
 }

@@ -1,10 +1,5 @@
-using Npgsql;
-using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData.Ayarlar;
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text;
 
 namespace RALSAREL.Tests.RxServices
@@ -55,34 +50,11 @@ namespace RALSAREL.Tests.RxServices
             }
         }
 
-        public static void SaveSettings(params string[] keyValues)
-        {
-            var settings = new List<ralsarel_sys_settings_keyvalue>();
-            for (int i = 0; i < keyValues.Length; i += 2)
-                settings.Add(new ralsarel_sys_settings_keyvalue { key = keyValues[i], value = keyValues[i + 1] });
-            EczaneAyarlari.Kaydet(settings);
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    return command.ExecuteScalar();
-                }
-            }
-        }
-
         /// <summary>This run's product (barcode Barcode), added on first use.</summary>
         public static int ProductId()
         {
-            return Convert.ToInt32(Scalar("select urun_id from ralsarel_tbl_mustahzar_temel where urun_barkod = @p0 limit 1", Barcode)
-                ?? Scalar("with u as (insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, kamu_fiyat, depocu_fiyat) values (@p0, 'TEST İLAÇ 39', 45.60, 36.48, 30) returning urun_id), " +
+            return Convert.ToInt32(TestSupport.Scalar("select urun_id from ralsarel_tbl_mustahzar_temel where urun_barkod = @p0 limit 1", Barcode)
+                ?? TestSupport.Scalar("with u as (insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, kamu_fiyat, depocu_fiyat) values (@p0, 'TEST İLAÇ 39', 45.60, 36.48, 30) returning urun_id), " +
                     "f as (insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, eczane_fiyat, kamu_fiyat, depocu_fiyat, kdv) select urun_id, '2026-01-01', 45.60, 36.48, 30, 10 from u) select urun_id from u", Barcode));
         }
 
@@ -93,7 +65,7 @@ namespace RALSAREL.Tests.RxServices
         public static int SeedPrescriptionSale(string islemNo, DateTime receteTarihi, DateTime ilacAlimTarihi)
         {
             int urunId = ProductId();
-            return Convert.ToInt32(Scalar(@"with h as (insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi) values ('10000000146', 'Ayşe', 'Yılmaz') returning id),
+            return Convert.ToInt32(TestSupport.Scalar(@"with h as (insert into ralsarel_tbl_cari_hasta (tckn, adi, soyadi) values ('10000000146', 'Ayşe', 'Yılmaz') returning id),
                 d as (insert into ralsarel_tbl_cari_doktor (adi, soyadi, doktor_diploma_no) values ('Ali', 'Kaya', 'D39') returning id),
                 t as (insert into ralsarel_tbl_cari_hastane (hastaneno, hastaneadi) values ('11223344', 'Test Hastanesi') returning id),
                 f as (insert into ralsarel_tbl_satis_fatura (islem_tipi, receteli, hasta_id) select 4, true, h.id from h returning id),

@@ -42,7 +42,7 @@ namespace RALSAREL.Tests.RxServices
             var kept = Assert.Single(Queried(false), e => e.erecete_no == no);
             Assert.DoesNotContain(Queried(true), e => e.erecete_no == no);
 
-            int userId = Convert.ToInt32(RxServicesSupport.Scalar("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "not" + run));
+            int userId = Convert.ToInt32(TestSupport.Scalar("insert into ralsarel_tbl_kullanicilar (kullanici_adi) values (@p0) returning id", "not" + run));
             Assert.True(new SorgulananEReceteNotUpdateTransaction().ExecuteTransaction(new SorgulananEReceteNotUpdateObjectRequest { id = kept.id, not = "Hasta yarın gelecek", kullanici = userId }).IsTransactionSuccess);
             var noted = Queried(false).Single(e => e.id == kept.id);
             Assert.Equal("Hasta yarın gelecek", noted.recete_notu);
@@ -52,9 +52,9 @@ namespace RALSAREL.Tests.RxServices
             Assert.DoesNotContain(Queried(false), e => e.erecete_no == no);
 
             Assert.True(new SilinenEReceteInsertTransaction().ExecuteTransaction(new SilinenEReceteObjectInsertRequest { receteNo = no }).IsTransactionSuccess);
-            Assert.Equal(1L, RxServicesSupport.Scalar("select count(*) from ralsarel_tbl_silinen_erecete where islem_no = @p0", no));
+            Assert.Equal(1L, TestSupport.Scalar("select count(*) from ralsarel_tbl_silinen_erecete where islem_no = @p0", no));
 
-            RxServicesSupport.Scalar("insert into ralsarel_tbl_erecete_sorgu_prefix (prefix) select @p0 where not exists (select 1 from ralsarel_tbl_erecete_sorgu_prefix where prefix = @p0)", "3T");
+            TestSupport.Scalar("insert into ralsarel_tbl_erecete_sorgu_prefix (prefix) select @p0 where not exists (select 1 from ralsarel_tbl_erecete_sorgu_prefix where prefix = @p0)", "3T");
             var prefixes = new ERecetePrefixSelectTransaction().ExecuteTransaction() as ERecetePrefixSelectByReceteNoResponse;
             Assert.Contains(prefixes.ERecetePrefixListesi, p => p.prefix == "3T");
         }
@@ -63,7 +63,7 @@ namespace RALSAREL.Tests.RxServices
         public void TheUpdateNotesAreListedByVersionNewestFirst()
         {
             string older = "9." + run + ".1", newer = "9." + run + ".2";
-            RxServicesSupport.Scalar("insert into ralsarel_tbl_update_logs (update_version, log_header, log_desctription) values (@p0, 'Eski', 'a'), (@p1, 'Yeni', 'b'), (@p1, 'Yeni 2', 'c')", older, newer);
+            TestSupport.Scalar("insert into ralsarel_tbl_update_logs (update_version, log_header, log_desctription) values (@p0, 'Eski', 'a'), (@p1, 'Yeni', 'b'), (@p1, 'Yeni 2', 'c')", older, newer);
 
             var versions = new UpdateLogsSelectVersionsTransaction().ExecuteTransaction() as UpdateLogsVersionsResponse;
             Assert.Equal(newer, versions.update_version[0]);
@@ -94,8 +94,8 @@ namespace RALSAREL.Tests.RxServices
             new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request);
             request = new MediclaimKullaniciBilgileriUpdateRequest { ProvizyonKodlar = new List<string> { kod }, ProvizyonKullaniciAdlari = new List<string> { "u3" }, ProvizyonSifreleri = new List<string> { "s3" } };
             new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request);
-            Assert.Equal("u3/s3", RxServicesSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod));
-            Assert.Equal("u2/s2", RxServicesSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod + "B"));
+            Assert.Equal("u3/s3", TestSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod));
+            Assert.Equal("u2/s2", TestSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod + "B"));
         }
 
         [Fact]

@@ -75,7 +75,7 @@ namespace RALSAREL.Tests.RxServices
             string report = Path.Combine(server.Folder, "gunsonu.pdf");
             File.WriteAllBytes(report, new byte[] { 1, 2, 3, 4, 5 });
             TestSupport.ConnectDatabase();
-            RxServicesSupport.SaveSettings("eposta_adresi", "eczane@ecz39.com");
+            TestSupport.SaveSettings("eposta_adresi", "eczane@ecz39.com");
             Assert.True(new GunSonuEpostaGonderTransaction().ExecuteTransaction(new GunSonuEPostaGonderRequest { File = report, Subject = "Gün sonu raporu", Body = "Ekte gün sonu raporu var." }).IsTransactionSuccess);
             Assert.True(SistemEposta("eczane@ecz39.com"));
             Assert.False(SistemEposta("eczane"));

@@ -11,13 +11,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>Items held in trust for patients (emanet): giving, listing, editing, closing by a sale and deleting.</summary>
     public class EmanetTests
     {
-        public EmanetTests() => Connect();
+        public EmanetTests() => ConnectDatabase();
 
         private static int Give(int hasta, int urun, int qrId, decimal fiyat = 25m)
         {

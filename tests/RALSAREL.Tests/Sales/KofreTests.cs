@@ -10,13 +10,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>Product sets (kofre): creating, finding, editing and selling them.</summary>
     public class KofreTests
     {
-        public KofreTests() => Connect();
+        public KofreTests() => ConnectDatabase();
 
         [Fact]
         public void AProductSetIsCreatedFoundEditedAndSold()

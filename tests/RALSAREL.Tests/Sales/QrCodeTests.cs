@@ -15,17 +15,18 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>QR codes: storing them on purchase, finding them, selling and taking them back, passivating them, manual codes and expiries.</summary>
     public class QrCodeTests
     {
-        public QrCodeTests() => Connect();
+        public QrCodeTests() => ConnectDatabase();
 
         private static ralsarel_tbl_qr_kod Code(int urunId, string seri) => new ralsarel_tbl_qr_kod
         {
-            global_ticaret_numarasi = "0" + (string)Scalar("select urun_barkod from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId),
+            global_ticaret_numarasi = "0" + Barcode(urunId),
             seri_numarasi = seri, parti_numarasi = "L1", miad = new DateTime(2031, 1, 31), urun_id = urunId
         };
 

@@ -12,13 +12,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>Sales returns (satış iade): a sold QR code comes back to stock; the return is listed and deleted.</summary>
     public class ReturnTests
     {
-        public ReturnTests() => Connect();
+        public ReturnTests() => ConnectDatabase();
 
         /// <summary>Sells the code to the patient and returns it; gives the sale and the return ids.</summary>
         private static int SellAndReturn(int hasta, int urun, ralsarel_tbl_qr_kod qr, out int satisId)

@@ -11,13 +11,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>What hangs on sales: couriers, institution invoices, account balances.</summary>
     public class SaleRecordsTests
     {
-        public SaleRecordsTests() => Connect();
+        public SaleRecordsTests() => ConnectDatabase();
 
         private static int NewSale(out int hasta)
         {

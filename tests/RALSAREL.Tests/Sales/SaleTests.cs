@@ -11,13 +11,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.Sales.SalesSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
     /// <summary>Recording, listing, editing and deleting sales.</summary>
     public class SaleTests
     {
-        public SaleTests() => Connect();
+        public SaleTests() => ConnectDatabase();
 
         [Fact]
         public void ARetailSaleIsRecordedListedAndDeleted()

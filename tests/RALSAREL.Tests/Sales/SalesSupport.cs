@@ -1,16 +1,11 @@
-using Npgsql;
-using RALSAREL.Business.Transactions;
-using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
-using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.Sales
 {
@@ -20,47 +15,12 @@ namespace RALSAREL.Tests.Sales
     /// </summary>
     public static class SalesSupport
     {
-        private static int _seq;
-
-        /// <summary>Unique per test run and call, for barcodes, serials and prescription numbers.</summary>
-        public static string Unique() => DateTime.Now.ToString("HHmmssfff") + Interlocked.Increment(ref _seq).ToString("D3");
-
-        public static void Connect() => TestSupport.ConnectDatabase();
-
-        /// <summary>Runs a transaction as the main application does (permission pre-check first).</summary>
-        public static T Run<T, TTransaction>(BaseBusinessRequest request) where T : BaseBusinessResponse where TTransaction : BaseBusinessTransaction
-        {
-            var response = TransactionHelper.Execute<TTransaction>(request);
-            Assert.True(response is T, $"{typeof(TTransaction).Name}: {response.ErrorMessageText}");
-            return (T)response;
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
-
         /// <summary>A product with a stock, a retail price and QR code tracking.</summary>
         public static int NewProduct(int stok = 10, decimal fiyat = 25m, string adi = null)
         {
             return Int("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, stok_miktari, eczane_fiyat, karekod_bildirimi_zorunlu, ilac_tipi) " +
                        "values (@p0, @p1, @p2, @p3, true, 2) returning urun_id", "869" + Unique().Substring(0, 10), adi ?? "SATIS TEST " + Unique(), stok, fiyat);
         }
-
-        public static int Stock(int urunId) => Int("select stok_miktari from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId);
 
         public static int NewPatient(int grupId = 0)
         {
@@ -69,23 +29,7 @@ namespace RALSAREL.Tests.Sales
         }
 
         /// <summary>A QR code of the product in stock; its trade number is the product's.</summary>
-        public static ralsarel_tbl_qr_kod NewQr(int urunId, DateTime? miad = null)
-        {
-            var qr = new ralsarel_tbl_qr_kod
-            {
-                global_ticaret_numarasi = "0" + (string)Scalar("select urun_barkod from ralsarel_tbl_mustahzar_temel where urun_id = @p0", urunId),
-                seri_numarasi = "SN" + Unique(),
-                parti_numarasi = "P1",
-                miad = miad ?? new DateTime(2030, 6, 30),
-                urun_id = urunId,
-                stokta_mi = true,
-                bulundugu_yer = 1,
-                aktif = true
-            };
-            qr.qr_code_id = Int("insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, seri_numarasi, parti_numarasi, miad, urun_id, stokta_mi, bulundugu_yer, aktif) " +
-                                "values (@p0, @p1, @p2, @p3, @p4, true, 1, true) returning qr_code_id", qr.global_ticaret_numarasi, qr.seri_numarasi, qr.parti_numarasi, qr.miad, urunId);
-            return qr;
-        }
+        public static ralsarel_tbl_qr_kod NewQr(int urunId, DateTime? miad = null) => InsertQr(urunId, miad ?? new DateTime(2030, 6, 30));
 
         /// <summary>A sale line of the product: quantity at the unit price, VAT 10%.</summary>
         public static SatisFaturaKalemler Kalem(int urunId, int adet, decimal birimFiyat, params int[] qrIdList)

@@ -1,5 +1,3 @@
-using RALSAREL.Common.Objects.DataBaseTypes;
-using RALSAREL.Common.StaticData.Ayarlar;
 using RALSAREL.Entegration.SMSEntegration;
 using RALSAREL.Entegration.SMSEntegration.JetSMSSender;
 using System;
@@ -31,14 +29,8 @@ namespace RALSAREL.Tests.Sms
         static void Settings(int firma, string user, string password = "sifre")
         {
             TestSupport.ConnectDatabase();
-            EczaneAyarlari.Kaydet(new[]
-            {
-                new ralsarel_sys_settings_keyvalue { key = "sms_firma", value = firma.ToString() },
-                new ralsarel_sys_settings_keyvalue { key = "sms_kullanici_adi", value = user },
-                new ralsarel_sys_settings_keyvalue { key = "sms_sifre", value = password },
-                new ralsarel_sys_settings_keyvalue { key = "sms_kanal_kodu", value = "RALSAREL" },
-                new ralsarel_sys_settings_keyvalue { key = "sms_iys_filtresi_uygulamasi", value = "false" }
-            }.ToList());
+            TestSupport.SaveSettings("sms_firma", firma.ToString(), "sms_kullanici_adi", user, "sms_sifre", password,
+                "sms_kanal_kodu", "RALSAREL", "sms_iys_filtresi_uygulamasi", "false");
         }
 
         static string NewNumber() => "0532" + Numbers.Next(1000000, 9999999);

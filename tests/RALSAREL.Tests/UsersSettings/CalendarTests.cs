@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.UsersSettings.UsersSettingsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.UsersSettings
 {

@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.UsersSettings.UsersSettingsSupport;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.UsersSettings
 {

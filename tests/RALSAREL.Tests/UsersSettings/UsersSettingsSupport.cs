@@ -1,12 +1,7 @@
-using Npgsql;
-using RALSAREL.Business.Transactions;
-using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.StaticData;
 using RALSAREL.Common.StaticData.Session;
-using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
-using System.Threading;
-using Xunit;
+using static RALSAREL.Tests.TestSupport;
 
 namespace RALSAREL.Tests.UsersSettings
 {
@@ -17,10 +12,6 @@ namespace RALSAREL.Tests.UsersSettings
     /// </summary>
     public static class UsersSettingsSupport
     {
-        private static int _seq;
-
-        public static string Unique() => DateTime.Now.ToString("HHmmssfff") + Interlocked.Increment(ref _seq).ToString("D3");
-
         /// <summary>
         /// Points the data layer at the CI database and logs in as a new user of type 1.
         /// </summary>
@@ -37,32 +28,6 @@ namespace RALSAREL.Tests.UsersSettings
             RalsarelSession.SetUserType(1);
             return id;
         }
-
-        /// <summary>Runs a transaction as the main application does (permission check, transaction, user log).</summary>
-        public static T Run<T, TTransaction>(BaseBusinessRequest request) where T : BaseBusinessResponse where TTransaction : BaseBusinessTransaction
-        {
-            var response = TransactionHelper.Execute<TTransaction>(request);
-            Assert.True(response is T, $"{typeof(TTransaction).Name}: {response.ErrorMessageText}");
-            return (T)response;
-        }
-
-        /// <summary>Runs SQL with @p0, @p1, ... and gives the first column of the first row.</summary>
-        public static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection($"Host={TestSupport.Host};Port={TestSupport.Port};Username={TestSupport.User};Password={TestSupport.Password};Database={TestSupport.Database}"))
-            {
-                connection.Open();
-                using (var command = new NpgsqlCommand(sql, connection))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("p" + i, values[i]);
-                    var value = command.ExecuteScalar();
-                    return value is DBNull ? null : value;
-                }
-            }
-        }
-
-        public static int Int(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
 
         public static int NewPatient(string adi = "Ayşe", int cinsiyeti = 1, bool smsOnay = true, string gsm = "05321112233")
         {
