@@ -38,7 +38,7 @@ namespace RALSAREL.Tests.ItsRxws
             foreach (var urun in new[] { (Ornekol, "8680380000001", "ORNEKOL 500 MG 20 TABLET", "N02BE01"), (OrnekolFort, "8680380000002", "ORNEKOL FORT 500 MG 30 TABLET", "N02BE01"),
                 (OrnekolSurup, "8680380000003", "ORNEKOL 250 MG/5 ML SURUP", "N02BE01"), (Orneksilin, "8680380000004", "ORNEKSILIN 1000 MG 14 TABLET", "J01CA04") })
             {
-                TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, atc, sgketkinkod, stok_miktari, eczane_fiyat, kamu_fiyat) values (@p0, @p1, @p2, @p3, 'TSGK38', 3, 40, 35) on conflict (urun_id) do nothing",
+                TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, atc, sgketkinkod, stok_miktari, eczane_fiyat, kamu_fiyat) values (@p0, @p1, @p2, @p3, 'TSGK38', 3, 40, 35) on conflict (urun_id) do update set stok_miktari = excluded.stok_miktari",
                     urun.Item1, urun.Item2, urun.Item3, urun.Item4);
             }
         }
