@@ -46,14 +46,14 @@ select e.id, e.urun_id,
             else round(e.satis_toplam_tutar - e.satis_toplam_tutar / (1 + e.gecerli_kdv_oran / 100), 4) end as kdv_tutar,
        coalesce(fk.mal_fazlasi_adet, 0) as mf_adet,
        exists (select 1 from ralsarel_tbl_qr_kod q
-               where (e.alis_kalem_id is not null and q.alis_fatura_kalem_id = e.alis_kalem_id)
-                  or (e.satis_kalem_id is not null and q.satis_fatura_kalem_id = e.satis_kalem_id)) as karekod_bilgi,
+               where (e.islem_tipi in (0, 4) and q.alis_fatura_kalem_id = e.alis_kalem_id)
+                  or (e.islem_tipi = 1 and q.satis_fatura_kalem_id = e.satis_kalem_id)) as karekod_bilgi,
        0 as uts_bilgi, 0 as user_id, null::text as kullanici_adi, h.tckn::text as tckn, 0 as iliskili_envanter
 from ralsarel_rpt_envanter_takip e
-left join ralsarel_tbl_fatura_kalem fk on fk.fatura_kalem_id = e.alis_kalem_id
+left join ralsarel_tbl_fatura_kalem fk on fk.fatura_kalem_id = e.alis_kalem_id and e.islem_tipi in (0, 4)
 left join ralsarel_tbl_fatura f on f.fatura_id = fk.fatura_id
 left join ralsarel_tbl_cari_depo d on d.id = f.cari_id
-left join ralsarel_tbl_satis_fatura_kalem sk on sk.id = e.satis_kalem_id
+left join ralsarel_tbl_satis_fatura_kalem sk on sk.id = e.satis_kalem_id and e.islem_tipi = 1
 left join ralsarel_tbl_satis_fatura s on s.id = sk.satis_fatura_id
 left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
 left join ralsarel_tbl_cari_hasta h on h.id = s.hasta_id;

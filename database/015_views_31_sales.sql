@@ -41,7 +41,9 @@ left join lateral (select sum(x.gecerli_psf_tutar) as tutar, max(x.emanet_tarihi
                    from ralsarel_tbl_emanet x where x.hasta_id = h.id and not x.kapandi) e on true;
 
 -- Sales (ralsarel_view_satis_liste): the invoice with its prescription, patient, institution, doctor,
--- who sold it, what was collected and whether its QR codes are complete.
+-- who sold it, what was collected (a retail sale's till discount, odeme_tipi 5, is off its debt, as on
+-- the account statement), whether its QR codes are complete and uts_bilgi 2 when a UTS record names it
+-- (ralsarel_tbl_uts_bildirimler by the sale's id and islem_tipi).
 create or replace view ralsarel_view_satis_liste as
 select s.id, s.islem_tipi, s.satis_tarih, coalesce(s.cari_id, 0) as cari_id,
        coalesce(fun_hasta_adi(hh.adi, hh.soyadi, hh.unvani)::text, c.cariadi) as hasta_adi, s.aciklama,
@@ -51,7 +53,7 @@ select s.id, s.islem_tipi, s.satis_tarih, coalesce(s.cari_id, 0) as cari_id,
        r.erecete_no::text as erecete_no, k.kurumadi::text as kurum_adi, r.islem_no::text as islem_no,
        coalesce(r.recete_turu, s.recete_turu) as recete_turu,
        nullif(trim(coalesce(d.adi, '') || ' ' || coalesce(d.soyadi, '')), '') as doktor, coalesce(r.doktor_id, 0) as doktor_id,
-       case when p.tahsil < s.hasta_payi then 'Veresiye' else 'Peşin' end as veresiye,
+       case when p.tahsil < s.hasta_payi + case when s.receteli then 0 else p.iskonto end then 'Veresiye' else 'Peşin' end as veresiye,
        case s.islem_tipi when 1 then 'Perakende Satış' when 4 then 'Reçeteli Satış' when 5 then 'Satış İade'
             else 'Satış' end as satis_tip_aciklama,
        coalesce(l.karlilik, 0) as satis_karlilik, s.disariya_satis, s.hasta_payi as fis_kesilecek_tutar,
@@ -69,7 +71,9 @@ select s.id, s.islem_tipi, s.satis_tarih, coalesce(s.cari_id, 0) as cari_id,
        coalesce(l.qr_adet >= l.zorunlu_adet, true) as karekod_bilgi, r.recete_tarihi, r.renkli_recete_seri_no,
        s.islem_tipi = 5 as satis_iade, coalesce(r.sonlandirilmis, false) as sonlandirilmis,
        nullif(r.recete_defter_numarasi, 0)::text as recete_defter_no, t.kullanici_adi as tahsilat_yapan,
-       0 as e_donusum_id, null::text as efatura_no, null::text as efatura_durum, s.toplu_satis_id, 0 as uts_bilgi,
+       0 as e_donusum_id, null::text as efatura_no, null::text as efatura_durum, s.toplu_satis_id,
+       case when exists (select 1 from ralsarel_tbl_uts_bildirimler b where b.islem_id = s.id and b.islem_tipi = s.islem_tipi)
+            then 2 else 0 end as uts_bilgi,
        coalesce(l.karlilik, 0) as son_alima_gore_karlilik, 0::bigint as son_alimi_olmayan,
        hs.hastaneno as hastane_no, coalesce(l.eczane_fark, 0) as eczane_fark, s.durum,
        s.satis_tarih as belge_tarihi, null::text as belge_tipi, null::integer as belge_tipi_id, s.yazarkasa_no
@@ -86,8 +90,9 @@ left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
     union all select eczaneadi, 3, 4 from ralsarel_tbl_cari_eczane where id = s.cari_id
     union all select bankaadi, 1, 5 from ralsarel_tbl_cari_banka where id = s.cari_id
     union all select cariadi, 7, 6 from ralsarel_tbl_cari_other where id = s.cari_id) x order by x.o limit 1) c on true
-left join lateral (select coalesce(sum(x.tutar), 0) as tahsil from ralsarel_tbl_cari_hareket_v2 x
-                   where x.islem_id = s.id and x.islem_tipi = 2 and x.odeme_tipi between 1 and 4) p on true
+left join lateral (select coalesce(sum(x.tutar) filter (where x.odeme_tipi between 1 and 4), 0) as tahsil,
+                          coalesce(sum(x.tutar) filter (where x.odeme_tipi = 5), 0) as iskonto from ralsarel_tbl_cari_hareket_v2 x
+                   where x.islem_id = s.id and x.islem_tipi = 2 and x.odeme_tipi between 1 and 5) p on true
 left join lateral (select sum(x.genel_iskonto_sonrasi_toplam_net_tutar - x.verilen_adet * x.donemsel_birim_maliyet) as karlilik,
                           sum(x.eczane_farki) as eczane_fark,
                           sum(case when m.karekod_bildirimi_zorunlu then x.verilen_adet else 0 end) as zorunlu_adet,
@@ -163,11 +168,12 @@ select b.satis_fatura_id, b.urun_id, b.urun_adet, k.kullanici_adi::text as kulla
 from ralsarel_tbl_satis_kullanici_bilgi b
 left join ralsarel_tbl_kullanicilar k on k.id = b.kullanici_id;
 
--- Sales returns with the account and the user.
+-- Sales returns with the account and the user; uts_bilgi 2 when a UTS record names the return (islem_tipi 5).
 create or replace view ralsarel_view_satis_iade_liste as
 select i.id, i.cari_id, i.satis_tarih, i.toplam_brut_fiyat, i.toplam_net_tutar, i.kdv_tutar, i.yazarkasa_no,
        c.cariadi as carikisaadi, k.kullanici_adi::text as kullanici,
-       i.satis_tarih as islem_tarihi, 0 as uts_bilgi
+       i.satis_tarih as islem_tarihi,
+       case when exists (select 1 from ralsarel_tbl_uts_bildirimler b where b.islem_id = i.id and b.islem_tipi = 5) then 2 else 0 end as uts_bilgi
 from ralsarel_tbl_satis_iade_fatura i
 left join lateral (select x.ad as cariadi, x.tip as cari_tipi from (
             select fun_hasta_adi(h2.adi, h2.soyadi, h2.unvani)::text as ad, 5 as tip, 1 as o from ralsarel_tbl_cari_hasta h2 where h2.id = i.cari_id

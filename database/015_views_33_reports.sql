@@ -3,8 +3,10 @@
 
 -- A sale (islem_tipi 1 retail, 4 prescription) with its prescription, who made it (its sale log, else the
 -- seller of its first line), what was collected for it on its movements (islem_tipi 2, payments in cash,
--- card, cheque or bond) and what is left on credit of the patient's share (veresiye), its lines' count,
--- quantity, cost and profit (the net amount after every discount less the quantity at the period's cost).
+-- card, cheque or bond) and what is left on credit of the patient's share (veresiye: as the account
+-- statement counts it, the till discount of a retail sale, odeme_tipi 5, is no payment but is already off
+-- the sale's debt), its lines' count, quantity, cost and profit (the net amount after every discount less
+-- the quantity at the period's cost).
 create or replace view ralsarel_view_rpt_satis as
 select s.id as satis_fatura_id, s.satis_tarih, s.islem_tipi, s.receteli, s.medulali, coalesce(s.hasta_id, 0) as hasta_id,
        coalesce(s.cari_id, 0) as cari_id, s.iskontosuz_tutar, s.satis_tutar_iskonto, s.kdv_tutar, s.toplam_net_fiyat,
@@ -17,7 +19,7 @@ select s.id as satis_fatura_id, s.satis_tarih, s.islem_tipi, s.receteli, s.medul
        coalesce(p.nakit, 0) as nakit, coalesce(p.kredi_karti, 0) as kredi_karti, coalesce(p.cek_senet, 0) as cek_senet,
        coalesce(p.iskonto, 0) as tahsilat_iskonto,
        greatest(s.hasta_payi - coalesce(p.nakit, 0) - coalesce(p.kredi_karti, 0) - coalesce(p.cek_senet, 0)
-                - coalesce(p.iskonto, 0), 0) as veresiye,
+                + case when s.receteli then 0 else coalesce(p.iskonto, 0) end, 0) as veresiye,
        coalesce(l.kalem_adet, 0)::integer as kalem_adet, coalesce(l.urun_adet, 0)::integer as urun_adet,
        coalesce(l.maliyet, 0) as maliyet, coalesce(l.karlilik, 0) as karlilik,
        coalesce(u.user_id, 0) as user_id, k.kullanici_adi::text as kullanici_adi

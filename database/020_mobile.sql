@@ -20,8 +20,10 @@ left join lateral (select sum(kt.cari_hesap_tutar) as tahsil, min(kt.user_id) as
 left join ralsarel_tbl_kullanicilar u on u.id = t.user_id;
 
 -- CashierFunctions / KasaCariRaporTransaction: one row of till totals for a period and, when
--- _user_id is given, one user. A collection for a prescription pays first the examination share,
--- then the prescription share, then the price difference, the rest is the patient's share.
+-- _user_id is given, one user. A row waiting at the till counts, and so does one closed there (the money
+-- was taken), unless its sale was deleted (then the deletion's own row counts). A collection for a
+-- prescription pays first the examination share, then the prescription share, then the price
+-- difference, the rest is the patient's share.
 create or replace function fun_rpt_kasa_cari_dokum(_baslangic_tarih timestamp, _bitis_tarih timestamp, _user_id integer default null)
 returns table (
     kasa_perakende_satis_nakit numeric, kasa_perakende_satis_kredi_karti numeric,
@@ -62,7 +64,7 @@ with satir as (
     left join ralsarel_tbl_satis_fatura s on s.id = t.satis_fatura_id
     left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
     left join ralsarel_tbl_cari_kurum k on k.id = t.cari_hesap_cari_id
-    where (t.aktif or t.satis_silme_onayimi)
+    where (t.satis_fatura_id = 0 or s.id is not null or t.satis_silme_onayimi)
       and t.islem_tarihi between _baslangic_tarih and _bitis_tarih
       and (_user_id is null or t.user_id = _user_id)
 ), pay as (

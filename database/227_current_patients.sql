@@ -1549,7 +1549,8 @@ end;
 $$;
 
 -- Merges the doctors of _doktor_id_list into the doctor _id, which must exist: the kept card takes the
--- given values, the prescriptions of the merged cards pass to it and the merged cards are deleted.
+-- given values, the prescriptions, account movements and notes of the merged cards pass to it and the
+-- merged cards are deleted.
 create or replace function fun_doktor_birlestir(
     _id integer, _adi text, _doktor_diploma_tescil_no text, _doktor_tipi text, _doktor_diploma_no text,
     _adres text, _tel text, _fax text, _eposta text, _hastaneadi text, _brans text, _yandal text, _gsm text,
@@ -1568,14 +1569,18 @@ begin
                                    _hastaneadi, _brans, _yandal, _gsm, _sertifika, _sagliktesiskodu, _soyadi, _search_text);
     update ralsarel_tbl_satis_recete set doktor_id = _id where doktor_id = any(_digerleri);
     update ralsarel_tbl_satis_recete_silinenler set doktor_id = _id where doktor_id = any(_digerleri);
+    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
     delete from ralsarel_tbl_cari_doktor where id = any(_digerleri);
     return _id;
 end;
 $$;
 
 -- Merges the health facilities of _saglik_tesisi_id_list into the facility _id, which must exist: the kept
--- card takes the given values, the prescriptions of the merged cards pass to it and the merged cards are
--- deleted.
+-- card takes the given values, the prescriptions, account movements and notes of the merged cards pass to
+-- it and the merged cards are deleted.
 create or replace function fun_saglik_tesisi_birlestir(
     _id integer, _hastaneno text, _hastaneadi text, _basamak integer, _ozelhastane boolean, _adres1 text,
     _tel1 text, _tel2 text, _vergi_dairesi_adi text, _vergi_no text, _il text, _muhasebekodu text,
@@ -1594,6 +1599,10 @@ begin
                                     _vergi_no, _il, _muhasebekodu, _ilgilikisi, _ilgilitel, _search_text);
     update ralsarel_tbl_satis_recete set hastane_id = _id where hastane_id = any(_digerleri);
     update ralsarel_tbl_satis_recete_silinenler set hastane_id = _id where hastane_id = any(_digerleri);
+    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
     delete from ralsarel_tbl_cari_hastane where id = any(_digerleri);
     return _id;
 end;

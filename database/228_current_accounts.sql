@@ -44,7 +44,7 @@ delete from ralsarel_tbl_cari_banka_komisyon where banka_id = _id;
 delete from ralsarel_tbl_cari_banka where id = _id;
 $$;
 
--- BankCurrentSelectByIdTransaction (_id) and BankKomisyonSelectByIdTransaction (_banka_id): the bank.
+-- BankCurrentSelectByIdTransaction (_id): the bank.
 create or replace function fun_cari_banka_select(_id integer)
 returns setof ralsarel_tbl_cari_banka
 language sql stable
@@ -115,6 +115,14 @@ returns setof ralsarel_tbl_cari_banka_komisyon
 language sql stable
 as $$
 select * from ralsarel_tbl_cari_banka_komisyon where banka_id = _banka_id order by ay, id;
+$$;
+
+-- BankKomisyonSelectByIdTransaction (_banka_id, which carries the rate's id): the commission rate.
+create or replace function fun_cari_banka_komisyon_select(_id integer)
+returns setof ralsarel_tbl_cari_banka_komisyon
+language sql stable
+as $$
+select * from ralsarel_tbl_cari_banka_komisyon where id = _id;
 $$;
 
 -- ==== Bank accounts (ralsarel_tbl_hesaplar); by current id: the accounts of a bank

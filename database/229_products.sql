@@ -710,7 +710,12 @@ $$;
 -- direction: purchases (0), swaps taken (2, 22), stock count increases (11) and stock entries (12) come
 -- in at their own cost, a sale return (5) comes back at the average cost, sales (1), swaps given (3,
 -- 23, -1), purchase returns (4) and stock count decreases (10) go out at the average cost, and an item
--- held in trust (-2) leaves the shelf (fiili_stok) but stays in the inventory.
+-- held in trust (-2) leaves the stock and the shelf (fiili_stok) at the average cost but stays in the
+-- inventory (envanter_stok). Each stock change writes its row (fun_envanter_hareket_yaz): purchases and
+-- purchase returns by their line (alis_kalem_id), sales and sale returns by their line, items held in
+-- trust by their id and swap invoices by theirs (satis_kalem_id), per-unit swaps by their id
+-- (alis_kalem_id); a card's stock from before its trail enters it as its opening stock (12) with its
+-- first movement.
 
 -- Rebuilds the trail of each product from its date on (the rows before it stay as they are): the
 -- running count and value, the average cost of what goes out, the inventory and shelf stock, and
@@ -758,6 +763,8 @@ begin
                 _fiili := _fiili + _r.urun_miktar;
             elsif _r.islem_tipi = -2 then
                 _birim := case when _adet > 0 then round(_tutar / _adet, 4) else _r.urun_birim_maliyet end;
+                _adet := _adet - _r.urun_miktar;
+                _tutar := _tutar - _r.urun_miktar * _birim;
                 _fiili := _fiili - _r.urun_miktar;
                 _emanet := _emanet + _r.urun_miktar;
             else
@@ -783,6 +790,68 @@ begin
             where urun_id = _urun;
         end if;
     end loop;
+end;
+$$;
+
+-- The card's stock that its trail does not hold yet (the stock a card was made with, before its first
+-- movement) enters the trail as its opening stock (12) at the card's cost.
+create or replace function fun_envanter_acilis_yaz(_urun_id integer, _tarih timestamp)
+returns void
+language sql
+as $$
+    insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, urun_miktar, urun_birim_maliyet, urun_toplam_maliyet,
+        islem_sonrasi_toplam_envanter_adet, islem_sonrasi_toplam_envanter_tutar, islem_tarihi, envanter_stok, fiili_stok)
+    select m.urun_id, 12, m.stok_miktari, m.karliliga_tabi_birim_maliyet, round(m.stok_miktari * m.karliliga_tabi_birim_maliyet, 4),
+           m.stok_miktari, round(m.stok_miktari * m.karliliga_tabi_birim_maliyet, 4), _tarih, m.stok_miktari, m.stok_miktari
+    from ralsarel_tbl_mustahzar_temel m
+    where m.urun_id = _urun_id and m.stok_miktari > 0 and not exists (select 1 from ralsarel_rpt_envanter_takip e where e.urun_id = _urun_id);
+$$;
+
+-- Writes one stock change of a product (none for no quantity) to its trail, after the card's opening
+-- stock, and rebuilds the trail from its day: the card's stock and cost follow. A change dated today (or
+-- undated) takes the time it is written at; one without a cost (what goes out) takes the card's cost
+-- until the rebuild gives it the average. The sale's total is net of VAT.
+create or replace function fun_envanter_hareket_yaz(_urun_id integer, _islem_tipi integer, _alis_kalem_id integer, _satis_kalem_id integer,
+    _urun_miktar integer, _urun_birim_maliyet numeric, _islem_tarihi timestamp, _satis_toplam_tutar numeric, _gecerli_kdv_oran numeric)
+returns void
+language plpgsql
+as $$
+declare
+    _tarih timestamp := case when _islem_tarihi is null or _islem_tarihi::date = current_date then localtimestamp else _islem_tarihi end;
+begin
+    if coalesce(_urun_miktar, 0) <> 0 and exists (select 1 from ralsarel_tbl_mustahzar_temel where urun_id = _urun_id) then
+        perform fun_envanter_acilis_yaz(_urun_id, _tarih);
+        insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, alis_kalem_id, satis_kalem_id, urun_miktar, urun_birim_maliyet,
+            urun_toplam_maliyet, islem_tarihi, satis_birim_tutar, satis_toplam_tutar, gecerli_kdv_oran)
+        select _urun_id, _islem_tipi, _alis_kalem_id, _satis_kalem_id, _urun_miktar, coalesce(_urun_birim_maliyet, m.karliliga_tabi_birim_maliyet),
+               round(_urun_miktar * coalesce(_urun_birim_maliyet, m.karliliga_tabi_birim_maliyet), 4), _tarih,
+               round(coalesce(_satis_toplam_tutar, 0) / _urun_miktar, 4), coalesce(_satis_toplam_tutar, 0), coalesce(_gecerli_kdv_oran, 0)
+        from ralsarel_tbl_mustahzar_temel m where m.urun_id = _urun_id;
+        perform rpt_fun_envanter_tekrar_olustur(array[_urun_id], array[_tarih::date]);
+    end if;
+end;
+$$;
+
+-- Deletes the stock changes of the kinds written for the lines (alis_kalem_id or satis_kalem_id in the
+-- lists) and rebuilds each product's trail from the day of its first one; a card left without a trail
+-- has no stock.
+create or replace function fun_envanter_hareket_sil(_islem_tipi_list integer[], _alis_kalem_id_list integer[], _satis_kalem_id_list integer[])
+returns void
+language plpgsql
+as $$
+declare
+    _urunler integer[];
+    _tarihler date[];
+begin
+    select array_agg(x.urun_id), array_agg(x.tarih) into _urunler, _tarihler
+    from (select e.urun_id, min(e.islem_tarihi)::date as tarih from ralsarel_rpt_envanter_takip e
+          where e.islem_tipi = any(_islem_tipi_list) and (e.alis_kalem_id = any(_alis_kalem_id_list) or e.satis_kalem_id = any(_satis_kalem_id_list))
+          group by e.urun_id) x;
+    delete from ralsarel_rpt_envanter_takip
+    where islem_tipi = any(_islem_tipi_list) and (alis_kalem_id = any(_alis_kalem_id_list) or satis_kalem_id = any(_satis_kalem_id_list));
+    perform rpt_fun_envanter_tekrar_olustur(_urunler, _tarihler);
+    update ralsarel_tbl_mustahzar_temel m set stok_miktari = 0
+    where m.urun_id = any(_urunler) and not exists (select 1 from ralsarel_rpt_envanter_takip e where e.urun_id = m.urun_id);
 end;
 $$;
 
@@ -1052,7 +1121,7 @@ $$;
 -- QR codes, barcodes, groups, prices ...) moves to the kept card, rows the kept card has already (a
 -- group, a keyword, a food intake state, a critical stock year, an inner product) are dropped; the old
 -- card is kept in ralsarel_tbl_mustahzar_temel_deleted and removed, and the kept card's inventory is
--- rebuilt from both trails.
+-- rebuilt from both trails (each with its card's opening stock).
 create or replace function fun_urun_birlestir(_urun_id integer, _eski_urun_id integer)
 returns void
 language plpgsql
@@ -1082,6 +1151,7 @@ begin
         and exists (select 1 from ralsarel_tbl_icsel_barkod k where k.urun_id = _urun_id and k.icsel_urun_id = o.icsel_urun_id);
     delete from ralsarel_tbl_icsel_barkod o where o.icsel_urun_id = _eski_urun_id
         and exists (select 1 from ralsarel_tbl_icsel_barkod k where k.icsel_urun_id = _urun_id and k.urun_id = o.urun_id);
+    perform fun_envanter_acilis_yaz(x, localtimestamp) from unnest(array[_urun_id, _eski_urun_id]) x;
     delete from ralsarel_tbl_mustahzar_crypt where urun_id = _eski_urun_id;
     update ralsarel_tbl_icsel_barkod set icsel_urun_id = _urun_id where icsel_urun_id = _eski_urun_id;
     update ralsarel_tbl_kampanya_havuz_urun set kampanya_havuz_urun_id = _urun_id where kampanya_havuz_urun_id = _eski_urun_id;
@@ -1913,7 +1983,24 @@ $$;
 
 -- Prices -------------------------------------------------------------------------------------------------
 -- ralsarel_tbl_urun_fiyat is a product's price list: each row holds from its fiyat_tarih (the public
--- price from kamu_tarih); the price valid on a day is the newest row dated on it or before.
+-- price from kamu_tarih); the price valid on a day is the newest row dated on it or before. When the
+-- card's price changes (a price applied on its date, a selling price set), the list keeps the card's
+-- former price (fun_urun_fiyat_gecmis_yaz) beside the new one.
+
+-- The cards' prices go into their price lists, dated from the card's price date (none: 1980-01-01), when
+-- the list has no row on or before that date: what the card held before a change stays valid for it.
+create or replace function fun_urun_fiyat_gecmis_yaz(_urun_id integer[])
+returns void
+language sql
+as $$
+    insert into ralsarel_tbl_urun_fiyat (urun_id, guncelleme_tarih, fiyat_tarih, eczane_fiyat, kamu_tarih, kamu_fiyat, kk_iskontosu,
+        depocu_fiyat, tarih, varmi, kdv)
+    select m.urun_id, now(), t.tarih, m.eczane_fiyat, t.tarih, m.kamu_fiyat, m.kk_iskontosu, m.depocu_fiyat, t.tarih, true, m.ilac_kdv_oran
+    from ralsarel_tbl_mustahzar_temel m
+    cross join lateral (select coalesce(m.fiyat_tarih, '1980-01-01') as tarih) t
+    where m.urun_id = any(_urun_id)
+      and not exists (select 1 from ralsarel_tbl_urun_fiyat f where f.urun_id = m.urun_id and f.fiyat_tarih <= t.tarih);
+$$;
 
 -- ValidProductPriceSelectTransaction: the price valid on the date, or the card's prices when the
 -- product has no price list.
@@ -2004,6 +2091,7 @@ create or replace function fun_urun_fiyat_uygulama_uygula(_id_list integer[])
 returns table (urun_id integer)
 language sql
 as $$
+    select fun_urun_fiyat_gecmis_yaz(_id_list);
     with uygulanan as (
         update ralsarel_tbl_mustahzar_temel m
         set eczane_fiyat = f.eczane_fiyat, depocu_fiyat = f.depocu_fiyat, kamu_fiyat = f.kamu_fiyat, kk_iskontosu = f.kk_iskontosu,
@@ -2101,11 +2189,17 @@ as $$
 $$;
 
 -- SetSatisFiyatlariTransaction: each product (by position) takes its selling price and shelf, and
--- leaves the list of products waiting for a price.
+-- leaves the list of products waiting for a price; a new price goes into the price list from now.
 create or replace function fun_satis_fiyati_belirle(_urun_id integer[], _urun_fiyat numeric[], _urun_raf_yeri text[])
 returns void
 language sql
 as $$
+    select fun_urun_fiyat_gecmis_yaz(_urun_id);
+    insert into ralsarel_tbl_urun_fiyat (urun_id, guncelleme_tarih, fiyat_tarih, eczane_fiyat, kamu_tarih, kamu_fiyat, kk_iskontosu,
+        depocu_fiyat, tarih, varmi, kdv)
+    select m.urun_id, now(), now(), x.fiyat, now(), m.kamu_fiyat, m.kk_iskontosu, m.depocu_fiyat, now(), true, m.ilac_kdv_oran
+    from unnest(_urun_id, _urun_fiyat) as x(urun_id, fiyat) join ralsarel_tbl_mustahzar_temel m on m.urun_id = x.urun_id
+    where x.fiyat <> m.eczane_fiyat;
     update ralsarel_tbl_mustahzar_temel m set eczane_fiyat = coalesce(x.fiyat, m.eczane_fiyat), raf_yeri = coalesce(x.raf, m.raf_yeri),
         fiyat_tarih = now(), guncelleme_tarihi = now()
     from unnest(_urun_id, _urun_fiyat, _urun_raf_yeri) as x(urun_id, fiyat, raf)

@@ -7,8 +7,8 @@
 -- account movements carry islem_tipi 1 and islem_id the invoice. Each line (ralsarel_tbl_fatura_kalem)
 -- writes one row of the inventory trail (ralsarel_rpt_envanter_takip, islem_tipi 0 for a purchase, 4 for
 -- a return) with its quantity (paid and free goods) and its net total; the trail is rebuilt from the
--- invoice's date (rpt_fun_envanter_tekrar_olustur), which gives the product's unit cost, and the
--- product's stock takes the quantity (a return gives it back). QR codes of a purchase line point at
+-- invoice's date (fun_envanter_hareket_yaz), which gives the product's stock (a return gives the
+-- quantity back) and unit cost. QR codes of a purchase line point at
 -- it with alis_fatura_kalem_id, those of a return line with alim_iade_kalem_id; bulundugu_yer follows
 -- QRKodBulunduguYer (1 in stock, 2 sold, 3 held in trust, 4 swapped, 5 returned to the warehouse).
 
@@ -109,8 +109,6 @@ declare
     _adet integer := coalesce(_mal_adet, 0) + coalesce(_mal_fazlasi_adet, 0);
     _net numeric := coalesce(nullif(_toplam_net_tutar, 0), coalesce(_birim_net_fiyat, 0) * coalesce(_mal_adet, 0));
     _iade boolean;
-    _tarih timestamp;
-    _stok integer;
 begin
     select * into _fatura from ralsarel_tbl_fatura where fatura_id = _fatura_id;
     insert into ralsarel_tbl_fatura_kalem (
@@ -135,18 +133,10 @@ begin
         coalesce(_edak_bildirim_durumu, false), _edak_hata_durumu, coalesce(_siparis_id, 0), coalesce(_kupon_var, false))
     returning fatura_kalem_id into _yeni_id;
 
-    select m.stok_miktari into _stok from ralsarel_tbl_mustahzar_temel m where m.urun_id = _urun_id;
-    if _adet > 0 and _stok is not null then
+    if _adet > 0 then
         _iade := _fatura.islem_tipi = 4 or coalesce(_iade_kalem, false);
-        _tarih := case when _fatura.fatura_tarih is null or _fatura.fatura_tarih::date = current_date then localtimestamp
-                       else _fatura.fatura_tarih end;
-        insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, alis_kalem_id, urun_miktar, urun_birim_maliyet,
-            urun_toplam_maliyet, islem_tarihi, gecerli_kdv_oran)
-        values (_urun_id, case when _iade then 4 else 0 end, _yeni_id, _adet, round(_net / _adet, 4), round(_net, 4), _tarih,
-            coalesce(_kdv_oran, 0));
-        perform rpt_fun_envanter_tekrar_olustur(array[_urun_id], array[_tarih::date]);
-        update ralsarel_tbl_mustahzar_temel set stok_miktari = _stok + case when _iade then -_adet else _adet end
-        where urun_id = _urun_id;
+        perform fun_envanter_hareket_yaz(_urun_id, case when _iade then 4 else 0 end, _yeni_id, null, _adet, round(_net / _adet, 4),
+            _fatura.fatura_tarih, 0, _kdv_oran);
     end if;
     return _yeni_id;
 end;
@@ -160,28 +150,12 @@ create or replace function fun_fatura_kalem_delete(_fatura_kalem_id integer)
 returns integer
 language plpgsql
 as $$
-declare
-    _kalem ralsarel_tbl_fatura_kalem;
-    _iade boolean;
-    _tarih timestamp;
-    _stok integer;
-    _adet integer;
 begin
-    select * into _kalem from ralsarel_tbl_fatura_kalem where fatura_kalem_id = _fatura_kalem_id;
-    if not found then
+    if not exists (select 1 from ralsarel_tbl_fatura_kalem where fatura_kalem_id = _fatura_kalem_id) then
         return 0;
     end if;
-    select case e.islem_tipi when 4 then true else false end, e.islem_tarihi, e.urun_miktar into _iade, _tarih, _adet
-    from ralsarel_rpt_envanter_takip e where e.alis_kalem_id = _fatura_kalem_id and e.islem_tipi in (0, 4)
-    order by e.id limit 1;
-    delete from ralsarel_rpt_envanter_takip where alis_kalem_id = _fatura_kalem_id and islem_tipi in (0, 4);
+    perform fun_envanter_hareket_sil(array[0, 4], array[_fatura_kalem_id], null);
     delete from ralsarel_tbl_fatura_kalem where fatura_kalem_id = _fatura_kalem_id;
-    select m.stok_miktari into _stok from ralsarel_tbl_mustahzar_temel m where m.urun_id = _kalem.urun_id;
-    if _tarih is not null and _stok is not null then
-        perform rpt_fun_envanter_tekrar_olustur(array[_kalem.urun_id], array[_tarih::date]);
-        update ralsarel_tbl_mustahzar_temel set stok_miktari = _stok + case when _iade then _adet else -_adet end
-        where urun_id = _kalem.urun_id;
-    end if;
     return 1;
 end;
 $$;

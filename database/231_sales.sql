@@ -4,8 +4,10 @@
 -- product sets and QR codes). Tables are in 000_tables.sql, views in 015_views_31_sales.sql.
 --
 -- Stock: a sale line takes its quantity, less what came from items held in trust, off the product's
--- stok_miktari; editing or deleting the line puts it back. An item given in trust leaves the stock
--- when it is given. QR codes: bulundugu_yer 1 in stock, 2 sold, 3 held in trust (QRKodBulunduguYer).
+-- stock (a sale movement, 1, of the line in the inventory trail); editing or deleting the line puts it
+-- back. An item given in trust leaves the stock when it is given (-2, of the item), a return line brings
+-- its quantity back (5, of the return line). QR codes: bulundugu_yer 1 in stock, 2 sold, 3 held in
+-- trust (QRKodBulunduguYer).
 
 -- ---------------------------------------------------------------------------------------------
 -- Recording a sale (GenerateSatisFaturaInsertSql / GenerateSatisFaturaUpdateSql: values as literals)
@@ -154,8 +156,8 @@ begin
     coalesce(_kalem_tum_iskontolar_sonrasi_net_tutar, 0), coalesce(_kalem_tum_iskontolar_sonrasi_brut_tutar, 0),
     _rapor_no, coalesce(_eczane_farki, 0))
     returning id into _yeni_id;
-    update ralsarel_tbl_mustahzar_temel set stok_miktari = stok_miktari - (coalesce(_verilen_adet, 0) - coalesce(_emanet_adet, 0))
-    where urun_id = _urun_id;
+    perform fun_envanter_hareket_yaz(_urun_id, 1, null, _yeni_id, coalesce(_verilen_adet, 0) - coalesce(_emanet_adet, 0), null,
+        (select satis_tarih from ralsarel_tbl_satis_fatura where id = _satis_fatura_id), _genel_iskonto_sonrasi_toplam_net_tutar, _gecerli_kdv_orani);
     return _yeni_id;
 end;
 $$;
@@ -227,10 +229,9 @@ begin
     coalesce(_kalem_tum_iskontolar_sonrasi_net_tutar, 0), coalesce(_kalem_tum_iskontolar_sonrasi_brut_tutar, 0),
     _rapor_no, coalesce(_eczane_farki, 0))
     where id = _id;
-    update ralsarel_tbl_mustahzar_temel set stok_miktari = stok_miktari + (_eski.verilen_adet - _eski.emanet_adet)
-    where urun_id = _eski.urun_id;
-    update ralsarel_tbl_mustahzar_temel set stok_miktari = stok_miktari - (coalesce(_verilen_adet, 0) - coalesce(_emanet_adet, 0))
-    where urun_id = _urun_id;
+    perform fun_envanter_hareket_sil(array[1], null, array[_id]);
+    perform fun_envanter_hareket_yaz(_urun_id, 1, null, _id, coalesce(_verilen_adet, 0) - coalesce(_emanet_adet, 0), null,
+        (select satis_tarih from ralsarel_tbl_satis_fatura where id = _satis_fatura_id), _genel_iskonto_sonrasi_toplam_net_tutar, _gecerli_kdv_orani);
     return _id;
 end;
 $$;
@@ -244,10 +245,7 @@ as $$
 declare
     _adet integer;
 begin
-    update ralsarel_tbl_mustahzar_temel m set stok_miktari = m.stok_miktari + k.adet
-    from (select urun_id, sum(verilen_adet - emanet_adet) as adet from ralsarel_tbl_satis_fatura_kalem
-          where id = any(_id_list) group by urun_id) k
-    where m.urun_id = k.urun_id;
+    perform fun_envanter_hareket_sil(array[1], null, _id_list);
     update ralsarel_tbl_emanet set kapandi = false
     where qr_code_id > 0 and qr_code_id in (select qr_code_id from ralsarel_tbl_qr_kod where satis_fatura_kalem_id = any(_id_list));
     update ralsarel_tbl_qr_kod q set satis_fatura_kalem_id = 0,
@@ -965,7 +963,8 @@ $$;
 -- The sales list screen (SatisFaturaSelectByFilterTransaction). A filter applies when it is given:
 -- kinds, accounts, doctors, institutions and types at 0 (or '0'), texts empty, amounts at 0 and the
 -- hours only with their _var flags. _odeme_tipi keeps the sales paid that way, _veresiye those not
--- fully paid, _sadece_kurye_satis those with a courier record, _iadeleri_gosterme leaves returns out.
+-- fully paid, _sadece_kurye_satis those with a courier record, _iadeleri_gosterme leaves returns out,
+-- _uts_bilgi keeps those with a UTS record.
 create or replace function fun_satis_fatura_select_filtered_barkod_and_qr(_satis_tipi integer, _hasta_id integer, _recete_tipi text,
     _odeme_tipi integer, _fatura_tarih_bas timestamp, _fatura_tarih_bitis timestamp, _fatura_tutar_min numeric,
     _fatura_tutar_max numeric, _recete_islem_no text, _doktor_id integer, _veresiye boolean, _barkod text, _seri_numarasi text,
@@ -1003,6 +1002,7 @@ as $$
       and (coalesce(_medula_fatura_tipi, '') in ('', '0') or v.medula_fatura_tipi = _medula_fatura_tipi)
       and (not coalesce(_sadece_kurye_satis, false) or exists (select 1 from ralsarel_tbl_satis_kurye c where c.satis_id = v.id))
       and (not coalesce(_iadeleri_gosterme, false) or v.islem_tipi <> 5)
+      and (not coalesce(_uts_bilgi, false) or v.uts_bilgi = 2)
       and (coalesce(_tahsilat_yapan, '') = '' or v.tahsilat_yapan = _tahsilat_yapan)
       and (coalesce(_kullanici_adi, '') = '' or v.kullanici_adi = _kullanici_adi)
       and (_durum is null or v.durum = _durum)
@@ -1720,6 +1720,7 @@ language plpgsql
 as $$
 declare
     _yeni_id integer;
+    _tarih timestamp;
 begin
     if coalesce(_qr_code_id, 0) > 0 and exists (select 1 from ralsarel_tbl_emanet where qr_code_id = _qr_code_id and not kapandi) then
         raise exception 'Bu karekod zaten emanette (%).', _qr_code_id;
@@ -1729,11 +1730,11 @@ begin
     values (_hasta_id, _urun_id, case when _emanet_tarihi is null or _emanet_tarihi < '1900-01-01' then localtimestamp else _emanet_tarihi end,
         _vade_tarihi, coalesce(_gecerli_psf_tutar, 0), _emanet_notu, coalesce(_kapandi, false), coalesce(_qr_code_id, 0),
         _emanet_fiyat_notu, coalesce(_toplu_aktarim, false))
-    returning id into _yeni_id;
+    returning id, emanet_tarihi into _yeni_id, _tarih;
     if coalesce(_qr_code_id, 0) > 0 then
         update ralsarel_tbl_qr_kod set emanet_id = _yeni_id, bulundugu_yer = 3, stokta_mi = false where qr_code_id = _qr_code_id;
     end if;
-    update ralsarel_tbl_mustahzar_temel set stok_miktari = stok_miktari - 1 where urun_id = _urun_id;
+    perform fun_envanter_hareket_yaz(_urun_id, -2, null, _yeni_id, 1, null, _tarih, 0, 0);
     return _yeni_id;
 end;
 $$;
@@ -1756,8 +1757,9 @@ as $$
 $$;
 
 -- Deletes items held in trust. A closed item (its sale made) cannot be deleted: the error's message
--- is KAPALIEMANET. The items go back to stock with their QR codes, or with _sistemden_cikarma leave
--- the system (QR code bulundugu_yer 107). Returns the deleted ids.
+-- is KAPALIEMANET. The items go back to stock with their QR codes (their trust movements go), or with
+-- _sistemden_cikarma leave the system (QR code bulundugu_yer 107; SilinenEmanetInsertTransaction then
+-- writes each one's exit in place of its trust movement). Returns the deleted ids.
 create or replace function fun_emanet_delete(_id_list integer[], _sistemden_cikarma boolean)
 returns table (id integer)
 language plpgsql
@@ -1769,12 +1771,11 @@ begin
     if coalesce(_sistemden_cikarma, false) then
         update ralsarel_tbl_qr_kod q set emanet_id = 0, bulundugu_yer = 107, stokta_mi = false
         where q.qr_code_id in (select e.qr_code_id from ralsarel_tbl_emanet e where e.id = any(_id_list) and e.qr_code_id > 0);
+        delete from ralsarel_rpt_envanter_takip where islem_tipi = -2 and satis_kalem_id = any(_id_list);
     else
         update ralsarel_tbl_qr_kod q set emanet_id = 0, bulundugu_yer = 1, stokta_mi = true
         where q.qr_code_id in (select e.qr_code_id from ralsarel_tbl_emanet e where e.id = any(_id_list) and e.qr_code_id > 0);
-        update ralsarel_tbl_mustahzar_temel m set stok_miktari = m.stok_miktari + x.adet
-        from (select e.urun_id, count(*)::integer as adet from ralsarel_tbl_emanet e where e.id = any(_id_list) group by e.urun_id) x
-        where m.urun_id = x.urun_id;
+        perform fun_envanter_hareket_sil(array[-2], null, _id_list);
     end if;
     delete from ralsarel_tbl_emanet_satis s where s.emanet_id = any(_id_list);
     return query delete from ralsarel_tbl_emanet e where e.id = any(_id_list) returning e.id;
@@ -2944,6 +2945,17 @@ $$;
 -- Sales returns (satış iade): lines and QR codes recorded by GenerateSatisIadeCommand
 -- ---------------------------------------------------------------------------------------------
 
+-- A return line brings its quantity back to stock: a sale return movement (5) of the line, dated with
+-- the return, at the average cost.
+create or replace function fun_satis_iade_kalem_envanter_yaz(_satis_iade_kalem_id integer)
+returns void
+language sql
+as $$
+    select fun_envanter_hareket_yaz(k.urun_id, 5, null, k.id, k.adet, null, i.satis_tarih, 0, 0)
+    from ralsarel_tbl_satis_iade_fatura_kalem k join ralsarel_tbl_satis_iade_fatura i on i.id = k.satis_iade_fatura_id
+    where k.id = _satis_iade_kalem_id;
+$$;
+
 create or replace function fun_satis_iade_fatura_kalem_select_all(_id integer)
 returns setof ralsarel_tbl_satis_iade_fatura_kalem
 language sql stable
@@ -2985,8 +2997,8 @@ as $$
     select * from fun_satis_iade_fatura_get_qr_codes(_satis_fatura_iade_id) where not stokta_mi;
 $$;
 
--- Deletes a return: the QR codes it brought back are sold again, its lines, codes and account
--- movements (islem_id the return) go. A code no longer in stock keeps it from being deleted (an
+-- Deletes a return: the QR codes it brought back are sold again, its lines with their stock, codes and
+-- account movements (islem_id the return) go. A code no longer in stock keeps it from being deleted (an
 -- error). Returns the codes.
 create or replace function fun_satis_iade_fatura_delete_sequential(_satis_fatura_iade_id integer)
 returns setof ralsarel_tbl_qr_kod
@@ -3003,6 +3015,8 @@ begin
     end if;
     select coalesce(array_agg(x.qr_code_id), '{}') into _qr_id_list from fun_satis_iade_fatura_get_qr_codes(_satis_fatura_iade_id) x;
     update ralsarel_tbl_qr_kod set stokta_mi = false, bulundugu_yer = 2 where qr_code_id = any(_qr_id_list);
+    perform fun_envanter_hareket_sil(array[5], null,
+        array(select id from ralsarel_tbl_satis_iade_fatura_kalem where satis_iade_fatura_id = _satis_fatura_iade_id));
     delete from ralsarel_tbl_satis_iade_qr_kod where satis_iade_kalem_id in
         (select id from ralsarel_tbl_satis_iade_fatura_kalem where satis_iade_fatura_id = _satis_fatura_iade_id);
     delete from ralsarel_tbl_satis_iade_fatura_kalem where satis_iade_fatura_id = _satis_fatura_iade_id;

@@ -603,7 +603,33 @@ $$;
 -- stock at TakasAlinmis (6); a given one leaves the stock at Takas (4). A settlement (mutabakat)
 -- closes unit rows under one id. The per-unit swaps of TakasInsertTransaction are ralsarel_tbl_takas.
 -- The products' stock after a swap is the inventory rebuild's (rpt_fun_envanter_tekrar_olustur), which
--- the swap SQL and transactions call.
+-- the swap SQL and transactions call: each swap writes its movement to the inventory trail, a taken one
+-- (takas_tipi 1) coming in (2, settled 22) at its price less VAT, a given one (2) going out (3, settled
+-- 23) at the average cost; a swap invoice by its id (satis_kalem_id, a movement a line), a per-unit swap
+-- by its id (alis_kalem_id).
+
+create or replace function fun_takas_envanter_yaz(_urun_id integer, _takas_tipi integer, _mutabik boolean, _alis_kalem_id integer,
+    _satis_kalem_id integer, _adet integer, _toplam_tutar numeric, _islem_tarihi timestamp)
+returns void
+language sql
+as $$
+    select fun_envanter_hareket_yaz(m.urun_id, case when _takas_tipi = 1 then 2 else 3 end + case when _mutabik then 20 else 0 end,
+        _alis_kalem_id, _satis_kalem_id, _adet,
+        case when _takas_tipi = 1 then round(_toplam_tutar / nullif(_adet, 0) / (1 + m.ilac_kdv_oran / 100), 4) end, _islem_tarihi, 0, m.ilac_kdv_oran)
+    from ralsarel_tbl_mustahzar_temel m where m.urun_id = _urun_id;
+$$;
+
+-- The swap invoice SQL (TakasKalemleriSql): the invoice's movements are written again from its lines,
+-- each line with its free goods.
+create or replace function fun_takas_fatura_envanter_yaz(_takas_fatura_id integer)
+returns void
+language sql
+as $$
+    select fun_envanter_hareket_sil(array[2, 3], null, array[_takas_fatura_id]);
+    select fun_takas_envanter_yaz(k.urun_id, f.takas_tipi, false, null, f.id, k.adet + k.mf_adet, k.toplam_tutar, f.islem_tarihi)
+    from ralsarel_tbl_takas_fatura_kalem k join ralsarel_tbl_takas_fatura f on f.id = k.takas_fatura_id
+    where f.id = _takas_fatura_id order by k.id;
+$$;
 
 -- A QR code taken in a swap (TakasInsertTransaction, the swap invoice SQL): the record with its GTIN
 -- and serial (or a new one) is in stock as taken in the swap. Returns its id.
@@ -657,13 +683,16 @@ as $$
     returning qr_code_id;
 $$;
 
--- TakasInsertTransaction: a per-unit swap (every column of the row). Returns the id.
+-- TakasInsertTransaction: a per-unit swap (every column of the row) with its movement. Returns the id.
 create or replace function fun_takas_insert(_id integer, _eczane_id integer, _urun_id integer, _takas_tipi integer, _islem_tarihi timestamp,
     _adet integer, _birim_tutar numeric, _toplam_tutar numeric, _mutabik boolean, _islem_sahibi text, _depocu_fiyat numeric,
     _psf_tutar numeric, _mutabakat_tipi integer, _qr_code_id integer, _mutabakat_id integer)
 returns integer
-language sql
+language plpgsql
 as $$
+declare
+    _t ralsarel_tbl_takas;
+begin
     insert into ralsarel_tbl_takas (eczane_id, urun_id, takas_tipi, islem_tarihi, adet, birim_tutar, toplam_tutar, mutabik, islem_sahibi,
         depocu_fiyat, psf_tutar, mutabakat_tipi, qr_code_id, mutabakat_id)
     values (coalesce(_eczane_id, 0), coalesce(_urun_id, 0), coalesce(_takas_tipi, 0),
@@ -671,16 +700,22 @@ as $$
             coalesce(_adet, 0), coalesce(_birim_tutar, 0), coalesce(_toplam_tutar, coalesce(_birim_tutar, 0) * coalesce(_adet, 0)),
             coalesce(_mutabik, false), _islem_sahibi, coalesce(_depocu_fiyat, 0), coalesce(_psf_tutar, 0), coalesce(_mutabakat_tipi, 0),
             coalesce(_qr_code_id, 0), coalesce(_mutabakat_id, 0))
-    returning id;
+    returning * into _t;
+    perform fun_takas_envanter_yaz(_t.urun_id, _t.takas_tipi, _t.mutabik, _t.id, null, _t.adet, _t.toplam_tutar, _t.islem_tarihi);
+    return _t.id;
+end;
 $$;
 
--- TakasUpdateTransaction: every column of a per-unit swap. Returns the id.
+-- TakasUpdateTransaction: every column of a per-unit swap; its movement is written again. Returns the id.
 create or replace function fun_takas_update(_id integer, _eczane_id integer, _urun_id integer, _takas_tipi integer, _islem_tarihi timestamp,
     _adet integer, _birim_tutar numeric, _toplam_tutar numeric, _mutabik boolean, _islem_sahibi text, _depocu_fiyat numeric,
     _psf_tutar numeric, _mutabakat_tipi integer, _qr_code_id integer, _mutabakat_id integer)
 returns integer
-language sql
+language plpgsql
 as $$
+declare
+    _t ralsarel_tbl_takas;
+begin
     update ralsarel_tbl_takas set eczane_id = coalesce(_eczane_id, 0), urun_id = coalesce(_urun_id, 0), takas_tipi = coalesce(_takas_tipi, 0),
         islem_tarihi = case when _islem_tarihi is null or _islem_tarihi < timestamp '1900-01-01' then islem_tarihi else _islem_tarihi end,
         adet = coalesce(_adet, 0), birim_tutar = coalesce(_birim_tutar, 0), toplam_tutar = coalesce(_toplam_tutar, 0),
@@ -688,7 +723,11 @@ as $$
         psf_tutar = coalesce(_psf_tutar, 0), mutabakat_tipi = coalesce(_mutabakat_tipi, 0), qr_code_id = coalesce(_qr_code_id, 0),
         mutabakat_id = coalesce(_mutabakat_id, 0)
     where id = _id
-    returning id;
+    returning * into _t;
+    perform fun_envanter_hareket_sil(array[2, 3, 22, 23], array[_id], null);
+    perform fun_takas_envanter_yaz(_t.urun_id, _t.takas_tipi, _t.mutabik, _t.id, null, _t.adet, _t.toplam_tutar, _t.islem_tarihi);
+    return _t.id;
+end;
 $$;
 
 create or replace function fun_takas_select_by_id_list(_takas_id_list integer[])
@@ -699,7 +738,7 @@ as $$
 $$;
 
 -- TakasDeleteTransaction: a swap invoice is deleted (kept in the *_silinen tables) unless a unit of it
--- is settled; its taken codes are no longer active, its given codes are back in stock.
+-- is settled; its taken codes are no longer active, its given codes are back in stock, its movements go.
 create or replace function fun_takas_delete(_id integer)
 returns void
 language plpgsql
@@ -743,6 +782,7 @@ begin
     delete from ralsarel_tbl_takas_qr_code where takas_fatura_kalem_id in (select id from ralsarel_tbl_takas_fatura_kalem where takas_fatura_id = _id);
     delete from ralsarel_tbl_takas_fatura_kalem where takas_fatura_id = _id;
     delete from ralsarel_tbl_takas_fatura where id = _id;
+    perform fun_envanter_hareket_sil(array[2, 3], null, array[_id]);
     if _urunler is not null then
         perform rpt_fun_envanter_tekrar_olustur(_urunler, array_fill(date '1980-01-01', array[array_length(_urunler, 1)]));
     end if;
@@ -1518,14 +1558,17 @@ as $$
     where s.id = _satis_fatura_id limit 1;
 $$;
 
--- What the sale's account owes after its movements (ralsarel_view_borc_alacak), 0 when nothing.
+-- What the sale leaves its account owing: its own movements' debt less what was paid for it (cash,
+-- card, cheque or bond, as the account statement counts them), 0 when nothing.
 create or replace function fun_satis_pos_borc_bilgi_getir(_satis_fatura_id integer)
 returns table (kalan_borc numeric)
 language sql stable
 as $$
-    select greatest(coalesce((select b.bakiye from ralsarel_view_borc_alacak b
-                              where b.cari_id = (select coalesce(nullif(s.cari_id, 0), s.hasta_id) from ralsarel_tbl_satis_fatura s
-                                                 where s.id = _satis_fatura_id)), 0), 0);
+    select greatest(coalesce(sum(h.borc - h.alacak
+                                 - case when h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 4 then h.tutar else 0 end), 0), 0)
+    from ralsarel_tbl_cari_hareket_v2 h
+    where h.islem_tipi = 2 and h.islem_id = _satis_fatura_id
+      and h.cari_id = (select coalesce(nullif(s.cari_id, 0), s.hasta_id) from ralsarel_tbl_satis_fatura s where s.id = _satis_fatura_id);
 $$;
 
 -- ---------------------------------------------------------------------------------------------

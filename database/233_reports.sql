@@ -8,8 +8,9 @@
 -- toplam_brut_fiyat, a line's is its amount after every discount (genel_iskonto_sonrasi_toplam_*), its
 -- profit the net amount less the quantity at the period's unit cost (donemsel_birim_maliyet).
 -- Collections and payments are the movements of ralsarel_tbl_cari_hareket_v2 that carry an amount in
--- tutar with no borc or alacak: odeme_tipi 1 cash, 2 card, 3 cheque, 4 bond, 5 discount; tutar > 0 is
--- collected, tutar < 0 paid out.
+-- tutar with no borc or alacak: odeme_tipi 1 cash, 2 card, 3 cheque, 4 bond; tutar > 0 is collected,
+-- tutar < 0 paid out. A discount (odeme_tipi 5) is neither, as on the account statement: a retail sale's
+-- debt is written less it.
 
 -- ---------------------------------------------------------------------------------------------
 -- The till: counts, movements and the till reports (Reports/, Raporlar/, Reports/KasaRapor)
@@ -150,11 +151,11 @@ create or replace function fun_rpt_kasa_select(_start_date timestamp, _end_date 
 returns table (aciklama text, tip integer, tutar numeric, adet integer)
 language sql stable
 as $$
-    select case h.odeme_tipi when 1 then 'Nakit' when 2 then 'Kredi Kartı' when 3 then 'Çek' when 4 then 'Senet' else 'İskonto' end
+    select case h.odeme_tipi when 1 then 'Nakit' when 2 then 'Kredi Kartı' when 3 then 'Çek' else 'Senet' end
                || case when h.tutar > 0 then ' Tahsilat' else ' Ödeme' end,
            case when h.tutar > 0 then 1 else 2 end, sum(abs(h.tutar)), count(*)::integer
     from ralsarel_tbl_cari_hareket_v2 h
-    where h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 5 and h.tutar <> 0
+    where h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 4 and h.tutar <> 0
       and (_start_date is null or _start_date < '1980-01-02' or coalesce(h.islem_tarihi, h.tarih) >= _start_date::date)
       and (_end_date is null or _end_date < '1980-01-02' or coalesce(h.islem_tarihi, h.tarih) < _end_date::date + 1)
     group by h.odeme_tipi, h.tutar > 0
@@ -373,14 +374,14 @@ returns table (satis_fatura_id integer, hasta_id integer, islem_tarihi timestamp
 language sql stable
 as $$
     select h.islem_id, h.cari_id, min(coalesce(h.islem_tarihi, h.tarih)), max(h.vade_tarihi),
-           sum(h.borc) - sum(h.alacak) - sum(case when h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 5 then h.tutar else 0 end),
+           sum(h.borc) - sum(h.alacak) - sum(case when h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 4 then h.tutar else 0 end),
            sum(h.borc)
     from ralsarel_tbl_cari_hareket_v2 h
     join ralsarel_tbl_satis_fatura s on s.id = h.islem_id
     where h.islem_tipi = 2 and h.cari_id = coalesce(s.hasta_id, 0)
       and s.satis_tarih >= coalesce(_tarih, localtimestamp)::date and s.satis_tarih < coalesce(_tarih, localtimestamp)::date + 1
     group by h.islem_id, h.cari_id
-    having sum(h.borc) - sum(h.alacak) - sum(case when h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 5 then h.tutar else 0 end) > 0
+    having sum(h.borc) - sum(h.alacak) - sum(case when h.borc = 0 and h.alacak = 0 and h.odeme_tipi between 1 and 4 then h.tutar else 0 end) > 0
     order by min(coalesce(h.islem_tarihi, h.tarih)), h.islem_id;
 $$;
 
@@ -467,7 +468,7 @@ $$;
 -- KDVDetaySelectTransaction: the VAT of the sales in the period by rate: the lines' amounts after every
 -- discount with VAT (burut_satir_tutari) and the VAT in them, for the retail sales invoiced
 -- (ralsarel_tbl_kesilen_fatura, fatura_turu 1), the prescription sales (4) and, with
--- _faturasiz_perakende_getir, the retail sales without an invoice (2). The period is taken as given.
+-- _faturasiz_perakende_getir, the retail sales without an invoice (2).
 create or replace function fun_rpt_kdv_detay(_baslangic timestamp, _bitis timestamp, _faturasiz_perakende_getir boolean)
 returns table (kdv_oran numeric, burut_satir_tutari numeric, kdv_tutar numeric, fatura_turu integer, id integer)
 language sql stable
@@ -479,7 +480,7 @@ with satir as (
                 else 2 end as fatura_turu
     from ralsarel_view_rpt_satis_kalem k
     where k.islem_tipi in (1, 4)
-      and (_baslangic is null or k.satis_tarih >= _baslangic) and (_bitis is null or k.satis_tarih <= _bitis)
+      and (_baslangic is null or k.satis_tarih >= _baslangic) and (_bitis is null or k.satis_tarih < _bitis::date + 1)
 )
 select kdv_oran, sum(brut_tutar), sum(kdv), fatura_turu, (row_number() over (order by fatura_turu, kdv_oran))::integer
 from satir
@@ -1031,7 +1032,7 @@ with t as (
     from ralsarel_tbl_satis_fatura s
     where s.islem_tipi in (1, 4)
       and (_baslangic_tarihi is null or _baslangic_tarihi < '1980-01-02' or s.satis_tarih >= _baslangic_tarihi)
-      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or s.satis_tarih <= _bitis_tarihi)
+      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or s.satis_tarih < _bitis_tarihi::date + 1)
 )
 select pt, rt, pa, ra, coalesce(round(pa * 100.0 / nullif(pa + ra, 0), 2), 0), coalesce(round(ra * 100.0 / nullif(pa + ra, 0), 2), 0),
        coalesce(round(pt * 100 / nullif(pt + rt, 0), 2), 0), coalesce(round(rt * 100 / nullif(pt + rt, 0), 2), 0)
@@ -1053,7 +1054,7 @@ with u as (
     from ralsarel_view_rpt_satis v
     where v.islem_tipi in (1, 4)
       and (_baslangic_tarihi is null or _baslangic_tarihi < '1980-01-02' or v.satis_tarih >= _baslangic_tarihi)
-      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or v.satis_tarih <= _bitis_tarihi)
+      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or v.satis_tarih < _bitis_tarihi::date + 1)
     group by v.user_id, v.kullanici_adi
 )
 select u.pt, u.rt, coalesce(u.kullanici_adi, ''), u.pa, u.ra,
@@ -1074,7 +1075,7 @@ as $$
     from ralsarel_view_rpt_satis_kalem k
     where k.islem_tipi in (1, 4)
       and (_baslangic_tarihi is null or _baslangic_tarihi < '1980-01-02' or k.satis_tarih >= _baslangic_tarihi)
-      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or k.satis_tarih <= _bitis_tarihi)
+      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or k.satis_tarih < _bitis_tarihi::date + 1)
       and (coalesce(cardinality(_urun_liste), 0) = 0 or k.urun_id = any(_urun_liste));
 $$;
 
@@ -1100,7 +1101,7 @@ as $$
     from ralsarel_view_rpt_satis_kalem k
     where k.islem_tipi in (1, 4)
       and (_baslangic_tarihi is null or _baslangic_tarihi < '1980-01-02' or k.satis_tarih >= _baslangic_tarihi)
-      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or k.satis_tarih <= _bitis_tarihi)
+      and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or k.satis_tarih < _bitis_tarihi::date + 1)
     group by k.kullanici_id, k.kullanici_adi
     order by sum(k.karlilik) desc, k.kullanici_adi;
 $$;
@@ -1161,7 +1162,7 @@ select s.op_type, s.islem_tarih, s.kullanici, s.cari_id, c.cariadi::text, s.isle
 from satir s
 left join ralsarel_view_cari c on c.id = s.cari_id
 where (_baslangic_tarihi is null or _baslangic_tarihi < '1980-01-02' or s.islem_tarih >= _baslangic_tarihi)
-  and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or s.islem_tarih <= _bitis_tarihi)
+  and (_bitis_tarihi is null or _bitis_tarihi < '1980-01-02' or s.islem_tarih < _bitis_tarihi::date + 1)
   and (coalesce(_user_name, '') = '' or s.kullanici = _user_name)
   and (_operation_id is null or _operation_id < 0 or s.op_type = _operation_id)
 order by s.islem_tarih, s.op_type, s.op_id;

@@ -204,8 +204,10 @@ namespace RALSAREL.Business.Transactions
 
         public string GetAuthenticationName()
         {
-            // The indexer throws if FunctionType has no key in this table, and that includes None.
-            return Tipler.YetkilendirmeSayfaTipleri[this.FunctionType.ToString()];
+            // A name added for an area shares the area's value, so ToString may give either name: the key is the
+            // area's name of that value. The indexer throws if FunctionType has no key in this table, and that includes None.
+            var key = Tipler.YetkilendirmeSayfaTipleri.Keys.FirstOrDefault(x => Enum.TryParse(x, out AuthenticationFunctionType type) && type == this.FunctionType);
+            return Tipler.YetkilendirmeSayfaTipleri[key ?? this.FunctionType.ToString()];
         }
 
         public string GetOperationName()

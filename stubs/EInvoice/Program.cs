@@ -290,6 +290,13 @@ namespace EInvoiceStub
             {
                 case "SendInvoice":
                 case "LoadInvoice":
+                    // A draft does not replace an invoice already sent under its UUID; a send replaces it (the client's update).
+                    var sent = name == "LoadInvoice" ? uuids.Where(uuid => Find("EDM", user, false, uuid)?.Draft == false).ToList() : new List<string>();
+                    if (sent.Count > 0)
+                    {
+                        Reply(context, EdmResult(name, ReturnCode(1, sent.Select(uuid => uuid + " anahtarlı fatura daha önce gönderilmiş."))));
+                        return;
+                    }
                     foreach (var invoice in request.Elements(Tempuri + "INVOICE"))
                     {
                         var header = invoice.Element(Tempuri + "HEADER");

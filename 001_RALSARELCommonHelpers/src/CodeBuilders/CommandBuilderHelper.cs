@@ -2013,7 +2013,8 @@ END IF;
 
         /// <summary>
         /// Block lines writing every line of a swap invoice into _kalem_id (update when the line has
-        /// an id) and its unit rows; used by the swap invoice insert and update builders.
+        /// an id) and its unit rows, then the invoice's inventory movements
+        /// (fun_takas_fatura_envanter_yaz); used by the swap invoice insert and update builders.
         /// </summary>
         private static string TakasKalemleriSql(RALSAREL.Common.Objects.BusinessMessages.Ticari.Takas.TakasFaturaInsertUpdateRequest request)
         {
@@ -2053,6 +2054,7 @@ END IF;
                 sql += $"INSERT INTO ralsarel_tbl_takas_qr_code (takas_fatura_kalem_id, urun_id, mutabakat_tipi, qr_code_id, mutabakat_id, mutabakat_fiyat_tipi) SELECT _kalem_id, {urunId}, 0, 0, 0, 0 " +
                     $"FROM generate_series(1, {t.TakasAdet + t.TakasMfAdet - (t.QrCodeList?.Count ?? 0)} - (SELECT COUNT(*)::integer FROM ralsarel_tbl_takas_qr_code WHERE takas_fatura_kalem_id = _kalem_id AND qr_code_id = 0));\n";
             }
+            sql += "PERFORM fun_takas_fatura_envanter_yaz(_takas_fatura_id);\n";
             if (urunIds.Count > 0)
                 sql += $"PERFORM rpt_fun_envanter_tekrar_olustur({CommonCodeBuilderMethods.GetListString(urunIds.Distinct().ToList())}, array_fill('1980-01-01'::date, ARRAY[{urunIds.Distinct().Count()}]));\n";
             return sql;
@@ -2137,7 +2139,8 @@ END IF;
         /// <summary>
         /// Records a sales return: the return invoice (ralsarel_tbl_satis_iade_fatura, linked to the
         /// returned sale), a line per returned product with its QR codes
-        /// (ralsarel_tbl_satis_iade_qr_kod), puts those codes back in stock, books the return's
+        /// (ralsarel_tbl_satis_iade_qr_kod) and its quantity back in stock
+        /// (fun_satis_iade_kalem_envanter_yaz), puts those codes back in stock, books the return's
         /// account movements (fun_cari_hareket_insert) and returns the return invoice id.
         /// </summary>
         public static string GenerateSatisIadeCommand(RALSAREL.Common.BusinessMessages.Ticari.Satis.SatisIadeFaturaInsertRequest request)
@@ -2151,6 +2154,7 @@ END IF;
                 var qrList = kalem.KalemQrKodList ?? new List<ralsarel_tbl_satis_iade_qr_kod>();
                 int adet = Math.Max(qrList.Count, kalem.UrunSatisBilgiList?.Where(x => x.selected).Sum(x => x.adet) ?? 0);
                 sql += $"INSERT INTO ralsarel_tbl_satis_iade_fatura_kalem (satis_iade_fatura_id, urun_id, adet, birim_fiyat) VALUES (_iade_id, {kalem.FaturaKalemBilgi.urun_id}, {adet}, {kalem.SeciliFiyat.ToString(CultureInfo.InvariantCulture)}) RETURNING id INTO _kalem_id;\n";
+                sql += "PERFORM fun_satis_iade_kalem_envanter_yaz(_kalem_id);\n";
                 foreach (var qr in qrList)
                 {
                     sql += RowInsertSql(qr, new List<string>() { "satis_iade_kalem_id" }, new List<object>() { "_kalem_id" }) + ";\n";

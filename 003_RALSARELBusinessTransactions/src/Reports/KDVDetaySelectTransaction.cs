@@ -28,8 +28,8 @@ namespace RALSAREL.Business.Transactions.Reports
             try
             {
                 ParameterBag prmBag = new ParameterBag();
-                // Unlike the cash queries, these dates are sent without day-boundary adjustment,
-                // so the time parts decide what falls inside the range.
+                // Unlike the cash queries, these dates are sent without day-boundary adjustment;
+                // the function counts the end date's whole day.
                 prmBag.AddNewParameter("_baslangic", req.tarihBaslangic);
                 prmBag.AddNewParameter("_bitis", req.tarihBitis);
                 // This flag controls whether retail sales without an invoice are included in the

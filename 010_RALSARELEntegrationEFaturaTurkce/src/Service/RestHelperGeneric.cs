@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using RALSAREL.Common.Objects.BusinessMessages.BaseClasses;
 using System;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 
@@ -10,12 +11,16 @@ namespace RALSAREL.Common.Helpers
     /// <summary>
     /// Sends one REST call and reads the JSON answer into T. The request body is sent as JSON, or
     /// as it is when it is already HttpContent (multipart uploads). Without a client a new one is
-    /// made on the base address given to the constructor. A failed call fills IsResponseSuccess and
-    /// ErrorMessage when T is a RestBaseResponse and throws otherwise.
+    /// made on the base address given to the constructor. A failed call throws when T is not a
+    /// RestBaseResponse or the call is refused as unauthorised (401). Otherwise a failed call gives
+    /// the answer its body reads as (the provider's warnings), with IsResponseSuccess false and
+    /// ErrorMessage, or null when its body is no answer of T (none, not JSON, an error object of
+    /// other members); an EmptyResponse, which carries nothing but the flags, always comes back.
     /// </summary>
     public class RestHelperGeneric<T>
     {
         private static readonly JsonSerializerSettings SerializerSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
+        private static readonly JsonSerializerSettings FailedAnswerSettings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
         private readonly string baseUrl;
 
         public RestHelperGeneric()
@@ -40,7 +45,7 @@ namespace RALSAREL.Common.Helpers
                 if (typeof(T) == typeof(string) && response.IsSuccessStatusCode)
                     return (T)(object)body;
 
-                if (!typeof(RestBaseResponse).IsAssignableFrom(typeof(T)))
+                if (!typeof(RestBaseResponse).IsAssignableFrom(typeof(T)) || response.StatusCode == HttpStatusCode.Unauthorized)
                 {
                     if (!response.IsSuccessStatusCode)
                         throw new HttpRequestException(ErrorText(response, body));
@@ -51,14 +56,16 @@ namespace RALSAREL.Common.Helpers
                 try
                 {
                     if (!string.IsNullOrWhiteSpace(body))
-                        result = JsonConvert.DeserializeObject<T>(body);
+                        result = JsonConvert.DeserializeObject<T>(body, response.IsSuccessStatusCode ? null : FailedAnswerSettings);
                 }
                 catch (JsonException) when (!response.IsSuccessStatusCode)
                 {
-                    // An error page that is not JSON is reported through ErrorMessage below.
+                    // An error page that is not JSON, or an error object that is no answer of T, is no answer.
                 }
-                if (result == null)
+                if (result == null && (response.IsSuccessStatusCode || typeof(T) == typeof(EmptyResponse)))
                     result = Activator.CreateInstance<T>();
+                if (result == null)
+                    return result;
 
                 RestBaseResponse baseResponse = (RestBaseResponse)(object)result;
                 baseResponse.IsResponseSuccess = response.IsSuccessStatusCode;

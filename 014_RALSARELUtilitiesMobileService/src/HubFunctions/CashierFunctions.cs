@@ -123,7 +123,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_satis_fiyat_farki_nakit"].ToString(), out OzelSigortaFFNakit);
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_satis_fiyat_farki_kredi_karti"].ToString(), out OzelSigortaFFKredi);
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_recete_katilim_payi_nakit"].ToString(), out OzelSigortaRKPNakit);
-                    Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_muayene_katilim_payi_kredi_karti"].ToString(), out OzelSigortaRKPKredi);
+                    Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_recete_katilim_payi_kredi_karti"].ToString(), out OzelSigortaRKPKredi);
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_muayene_katilim_payi_nakit"].ToString(), out OzelSigortaMKPNakit);
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_ozel_sigorta_receteli_muayene_katilim_payi_kredi_karti"].ToString(), out OzelSigortaMKPKredi);
                     Decimal.TryParse(OResult.FirstTable.Rows[0]["kasa_manuel_receteli_satis_hkpe_nakit"].ToString(), out ManuelReceteHKPNakit);

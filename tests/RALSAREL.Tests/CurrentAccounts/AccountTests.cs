@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Current;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -50,7 +51,7 @@ namespace RALSAREL.Tests.CurrentAccounts
             Assert.DoesNotContain(patients.AllCurrents.Cast<CariItem>(), c => c.id == bankaId);
 
             // The search matches the name (the screens send it upper-cased) or the national id.
-            var byName = (AutoCompleteSelectResponse)new CurrentSearchTransaction().ExecuteTransaction(new AutoCompleteSelectRequest { SearchText = soyadi.ToUpperInvariant() });
+            var byName = (AutoCompleteSelectResponse)new CurrentSearchTransaction().ExecuteTransaction(new AutoCompleteSelectRequest { SearchText = soyadi.ToUpper(new CultureInfo("tr-TR")) });
             Assert.Contains(byName.ResultList, c => c.id == hastaId);
             var byTckn = (AutoCompleteSelectResponse)new CurrentSearchTransaction().ExecuteTransaction(new AutoCompleteSelectRequest { SearchText = tckn });
             CariItem item = Assert.Single(byTckn.ResultList);

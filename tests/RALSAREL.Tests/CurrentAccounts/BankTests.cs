@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Current;
 using RALSAREL.Business.Transactions.Commercial.Current.Accounts;
@@ -98,9 +97,11 @@ namespace RALSAREL.Tests.CurrentAccounts
             int id = NewBank("Yetki Bankası " + UniqueNumber());
             using (OnlyPermission(new AuthenticationFunction { FunctionType = new BankCurrentDeleteTransaction().FunctionType, OpDelete = false }))
             {
-                // The refusal's text names the permission through Tipler.YetkilendirmeSayfaTipleri, which has
-                // no entry for the bank's function type, so the helper throws before the delete.
-                Assert.Throws<KeyNotFoundException>(() => DeleteThroughHelper(new ObjectDeleteRequest { id = id }));
+                // The refusal names the bank cards' permission from the static lists the program builds at start.
+                Tipler.BuildData();
+                var refused = DeleteThroughHelper(new ObjectDeleteRequest { id = id });
+                Assert.False(refused.AuthenticationSuccess);
+                Assert.EndsWith("Yetki :Banka Kartları - SİL", refused.ErrorMessageText);
                 Assert.Equal(id, Bank(id).id);
 
                 UserAuthentication.PageFunctionList[0].OpDelete = true;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using RALSAREL.Business.Transactions.CariBirlestir;
 using RALSAREL.Business.Transactions.Commercial.Current.Patient;
@@ -32,14 +33,14 @@ namespace RALSAREL.Tests.CurrentPatients
             string tckn = Tckn(), soyadi = "Birleşen" + UniqueNumber();
             int kalan = NewPatient("Fatma", soyadi, tckn);
             int giden = NewPatient("Fatma", soyadi, tckn);
-            int ayniIsim = NewPatient("FATMA ", soyadi.ToUpperInvariant(), Tckn());
+            int ayniIsim = NewPatient("FATMA ", soyadi.ToUpper(new CultureInfo("tr-TR")), Tckn());
             Scalar("update ralsarel_tbl_cari_hasta set borc_bakiye = 10, emanet_bakiye = 1 where id in (@p0, @p1)", kalan, giden);
 
             var byNumber = (HastaCokluKayitSelectAllResponse)new HastaCokluKayitSelectAllTransaction().ExecuteTransaction(new HastaCokluKayitSelectAllRequest { FiltreTipi = false });
             Assert.Equal(new[] { kalan, giden }, byNumber.HastaListesi.Where(h => h.tckn == tckn).Select(h => h.id));
             Assert.DoesNotContain(byNumber.HastaListesi, h => h.id == ayniIsim);
             var byName = (HastaCokluKayitSelectAllResponse)new HastaCokluKayitSelectAllTransaction().ExecuteTransaction(new HastaCokluKayitSelectAllRequest { FiltreTipi = true });
-            Assert.Equal(new[] { kalan, giden, ayniIsim }, byName.HastaListesi.Where(h => h.soyadi.ToUpperInvariant() == soyadi.ToUpperInvariant()).Select(h => h.id));
+            Assert.Equal(new[] { kalan, giden, ayniIsim }, byName.HastaListesi.Where(h => h.soyadi.ToUpper(new CultureInfo("tr-TR")) == soyadi.ToUpper(new CultureInfo("tr-TR"))).Select(h => h.id));
             var group = (HastaSelectByResponse)new HastaSelectByNameTransaction().ExecuteTransaction(new HastaSelectByRequest { HastaIsim = "Fatma " + soyadi, FiltreTuru = true });
             Assert.Equal(new[] { kalan, giden, ayniIsim }, group.HastaListesi.Select(h => h.id));
             group = (HastaSelectByResponse)new HastaSelectByNameTransaction().ExecuteTransaction(new HastaSelectByRequest { HastaTCKN = tckn });

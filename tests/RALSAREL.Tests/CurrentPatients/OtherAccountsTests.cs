@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Current.CurrentNotes;
 using RALSAREL.Business.Transactions.Commercial.Current.Doctor;
@@ -48,7 +49,7 @@ namespace RALSAREL.Tests.CurrentPatients
             Assert.Equal(id, byDiploma.doktor_bilgi.id);
             // Without a number the name is sought, written together as the screens send it.
             var byName = (DoctorByDipTescilNoResponse)new DoctorCurrentSelectByDiplomaNoTransaction().ExecuteTransaction(
-                new DoctorByDipTescilNoRequest { DoktorAdi = "MEHMET CAN", DoktorSoyAdi = soyadi.ToUpperInvariant() });
+                new DoctorByDipTescilNoRequest { DoktorAdi = "MEHMET CAN", DoktorSoyAdi = soyadi.ToUpper(new CultureInfo("tr-TR")) });
             Assert.Equal(id, byName.doktor_bilgi.id);
             var list = (DoctorByDipTescilNoListResponse)new DoctorCurrentListSelectByTescilNo().ExecuteTransaction(new DoctorByDipTescilNoRequest { dipTescilNo = tescil });
             Assert.Equal(id, Assert.Single(list.doktor_bilgi).id);

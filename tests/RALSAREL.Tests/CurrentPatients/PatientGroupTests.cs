@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Current.Patient;
 using RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10DefinitionsPatientPair;
@@ -79,7 +80,7 @@ namespace RALSAREL.Tests.CurrentPatients
             var inserted = (ObjectInsertResponse)new HastaTeshisGrupInsertTransaction().ExecuteTransaction(
                 new ObjectInsertRequest { InsertItem = new ralsarel_tbl_hasta_teshis_grup { grup_ismi = isim, grup_kodu = "I10" } });
             int grup = ((ralsarel_tbl_hasta_teshis_grup)inserted.InsertedItem).id;
-            var byName = (HastaTeshisGrupSelectByNameResponse)new HastaTeshisGrupSelectByNameTransaction().ExecuteTransaction(new HastaTeshisGrupSelectByNameRequest { grup_ismi = isim.ToUpperInvariant() });
+            var byName = (HastaTeshisGrupSelectByNameResponse)new HastaTeshisGrupSelectByNameTransaction().ExecuteTransaction(new HastaTeshisGrupSelectByNameRequest { grup_ismi = isim.ToUpper(new CultureInfo("tr-TR")) });
             Assert.Equal(grup, byName.grup.id);
             Assert.True(new HastaTeshisGrupUpdateTransaction().ExecuteTransaction(
                 new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_hasta_teshis_grup { id = grup, grup_ismi = isim, grup_kodu = "I10.0" } }).IsTransactionSuccess);

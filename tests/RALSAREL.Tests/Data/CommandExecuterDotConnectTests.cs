@@ -62,7 +62,7 @@ namespace RALSAREL.Tests.Data
             Assert.True(result.HasValue);
             var row = result.FirstTable.Rows[0];
             Assert.Equal(7, row["id"]);
-            Assert.Equal("ASPIRIN", row["ad"]);
+            Assert.Equal("ASPİRİN", row["ad"]);
             Assert.Equal(new DateTime(2024, 5, 2), row["tarih"]);
             Assert.Equal(3, row["adet"]);
             Assert.Equal(true, row["not_bos"]);

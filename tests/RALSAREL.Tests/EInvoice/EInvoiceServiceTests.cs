@@ -300,7 +300,15 @@ namespace RALSAREL.Tests.EInvoice
             Assert.Contains("yetkisiz kullanıcı", Assert.Throws<EInvoiceException>(() => Account(0, password: "yanlis").GetLastInvoiceId(EFaturaTuru.EFATURA, "SGK", 2024)).Message);
             Assert.Contains("web servis", Assert.Throws<EInvoiceException>(() => Account(1, password: "yanlis").GetCreditCount()).Message);
             Assert.Contains("401", Assert.Throws<HttpRequestException>(() => Account(2, password: "yanlis").GetCustomerInfo(Pharmacy)).Message);
-            Assert.Equal(EInvoiceStatusEnum.GonderimHata, Account(2, password: "yanlis").SendInvoice(SgkInvoice(), SgkAlias).Status);
+            Assert.Contains("401", Assert.Throws<HttpRequestException>(() => Account(2, password: "yanlis").SendInvoice(SgkInvoice(), SgkAlias)).Message);
+        }
+
+        /// <summary>Turkcell's "not found" is no answer, not a draft; its refusal of a wrong key is no last number of 0.</summary>
+        [Fact]
+        public void TurkcellGivesNoStatusForAnUnknownInvoiceAndRefusesAWrongKeysLastNumber()
+        {
+            Assert.Equal(EInvoiceStatusEnum.NoResponse, Account(2).GetInvoiceStatus(EFaturaTuru.EFATURA, EFaturaYonu.GIDEN, Guid.NewGuid().ToString()).Status);
+            Assert.Contains("401", Assert.Throws<HttpRequestException>(() => Account(2, password: "yanlis").GetLastInvoiceId(EFaturaTuru.EFATURA, "SGK", DateTime.Now.Year)).Message);
         }
 
         [Theory]

@@ -1,4 +1,6 @@
+using RALSAREL.Business.Transactions.Medula;
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
+using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Client;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using System;
@@ -152,6 +154,21 @@ namespace RALSAREL.Tests.MedulaJobs
                 "select m.urun_barkod from ralsarel_tbl_satis_fatura_kalem k join ralsarel_tbl_mustahzar_temel m on m.urun_id = k.urun_id where k.satis_fatura_id = @p0 and k.verilen_adet = 1", satisId));
             Assert.Equal("L1", TestSupport.Scalar(
                 "select q.parti_numarasi from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem k on k.id = q.satis_fatura_kalem_id where k.satis_fatura_id = @p0 and q.miad = '2026-06-30'", satisId));
+        }
+
+        [Fact]
+        public void AClosedPrescriptionImportedWithoutItsQrCodesIsKeptToBeTakenAgain()
+        {
+            TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, kamu_fiyat, eczane_fiyat, stok_miktari, karekod_bildirimi_zorunlu) values (@p0, @p1, 12.65, 12.65, 5, true)",
+                MedulaPortal.KarekodsuzBarkod, "MJ KAREKODSUZ ILAC");
+
+            var client = new RxReceteNoAktarim(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi());
+            client.AktarimBaslat(new List<string> { MedulaPortal.KarekodsuzReceteNo }, false, false, false, false, false, Mesgul, false);
+
+            Assert.True(Assert.Single(client.RxList).ralsarelId > 0);
+            var kayitlar = (TransactionHelper.Execute<MedulaAktarilayanReceteSelectByReceteNumarasiTransaction>(
+                new MedulaAktarilmayanReceteSelectByUserIdRequest { ReceteNo = MedulaPortal.KarekodsuzReceteNo }) as MedulaAktarilmayanReceteSelectByUserIdResponse).ReceteList;
+            Assert.Equal(1, Assert.Single(kayitlar).tekrar_sayisi);
         }
 
         [Fact]

@@ -11,8 +11,8 @@ namespace RALSAREL.Tests.MedulaJobs
     /// <summary>
     /// The Medula stand-in (stubs/Medula) on the tests' TEST_MEDULA port, started once, with the
     /// prescriptions of Data/MedulaJobs/receteler.json, 45 "C Grubu" prescriptions of 05.02.2024 (more
-    /// than one page of every list) and one prescription of this run to import, whose drug has a
-    /// barcode and a QR code of this run.
+    /// than one page of every list) and two prescriptions of this run to import: one whose drug has a
+    /// barcode and a QR code of this run, and one whose drug has a barcode of this run only.
     /// </summary>
     public static class MedulaPortal
     {
@@ -26,6 +26,9 @@ namespace RALSAREL.Tests.MedulaJobs
         public static readonly string AktarilacakTckn = "2" + Sira + "0";
         /// <summary>The QR code of the drug to import: its GTIN, a serial of this run, expiry 30.06.2026, lot L1.</summary>
         public static readonly string AktarilacakKarekod = "010" + AktarilacakBarkod + "21S" + new string(Sira.Select(c => (char)('A' + c - '0')).ToArray()) + "17260630" + "10L1";
+        /// <summary>A closed prescription of this run whose drug, bound to QR codes, is imported without them.</summary>
+        public static readonly string KarekodsuzReceteNo = "MJB" + Sira;
+        public static readonly string KarekodsuzBarkod = "868" + Sira + "1";
 
         static bool _basladi;
 
@@ -46,6 +49,7 @@ namespace RALSAREL.Tests.MedulaJobs
             var aktarilacak = Recete(AktarilacakReceteNo, "13.03.2024", "Normal", AktarilacakTckn, AktarilacakBarkod, "MJ TEST ILACI " + Sira);
             aktarilacak["karekodlar"] = new JArray { AktarilacakKarekod };
             receteler.Add(aktarilacak);
+            receteler.Add(Recete(KarekodsuzReceteNo, "13.03.2024", "Normal", "3" + Sira + "0", KarekodsuzBarkod, "MJ KAREKODSUZ ILAC " + Sira));
             string dosya = Path.Combine(Path.GetTempPath(), "medula-receteler-" + Sira + ".json");
             File.WriteAllText(dosya, veri.ToString());
 

@@ -94,6 +94,23 @@ namespace RALSAREL.Tests.MobileService
         }
 
         [Fact]
+        public void DailyCashierSplitsAPrivateInsurancePrescriptionsCardPaymentIntoItsShares()
+        {
+            service.Execute(@"delete from ralsarel_tbl_kasa_tahsilat where satis_fatura_id = 97201;
+                delete from ralsarel_tbl_satis_recete where fatura_id = 97201; delete from ralsarel_tbl_satis_fatura where id = 97201;
+                insert into ralsarel_tbl_satis_fatura (id, islem_tipi, satis_tarih, receteli, medulali) values (97201, 4, '2001-05-06 10:00', true, false);
+                insert into ralsarel_tbl_satis_recete (fatura_id, mua_kat_payi_elden, rec_kat_payi_elden, fiyat_farki) values (97201, 10, 6, 4);
+                insert into ralsarel_tbl_kasa_tahsilat (satis_fatura_id, islem_tarihi, cari_hasap_odeme_turu, cari_hesap_tutar)
+                values (97201, '2001-05-06 10:01', 2, 30);");
+
+            var answer = service.Request("GetDailyCashier", new DateTime(2001, 5, 6), new DateTime(2001, 5, 6, 23, 59, 59));
+
+            Assert.Equal((int)ResponseType.Succed, (int)answer["ResponseStatus"]);
+            var kasa = answer["CashierInformation"].Single();
+            Assert.Equal(new[] { 10m, 6m }, new[] { (decimal)kasa["OzelSigortaMKPKredi"], (decimal)kasa["OzelSigortaRKPKredi"] });
+        }
+
+        [Fact]
         public void SaleInformationAnswersNullDataForAPeriodWithoutSales()
         {
             var answer = service.Request("GetSaleInformation", new DateTime(1901, 1, 1), new DateTime(1901, 1, 2));

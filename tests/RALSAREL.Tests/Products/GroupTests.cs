@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Product;
 using RALSAREL.Business.Transactions.Commercial.ProductGroup;
@@ -81,7 +82,7 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Product(290311, "I29 ANAHTAR", "869" + ProductsSupport.Run + "0311");
             string madde = "I29 Gunes " + ProductsSupport.Run;
             var first = (UrunGrupKeywordInsertResponse)new UrunGrupKeywordInsertTransaction().ExecuteTransaction(new UrunGrupKeywordInsertRequest { Keyword = new ralsarel_tbl_urun_grup_keyword { madde = madde } });
-            var again = (UrunGrupKeywordInsertResponse)new UrunGrupKeywordInsertTransaction().ExecuteTransaction(new UrunGrupKeywordInsertRequest { Keyword = new ralsarel_tbl_urun_grup_keyword { madde = " " + madde.ToLowerInvariant() } });
+            var again = (UrunGrupKeywordInsertResponse)new UrunGrupKeywordInsertTransaction().ExecuteTransaction(new UrunGrupKeywordInsertRequest { Keyword = new ralsarel_tbl_urun_grup_keyword { madde = " " + madde.ToLower(new CultureInfo("tr-TR")) } });
             Assert.True(first.KeywordId > 0);
             Assert.Equal(first.KeywordId, again.KeywordId);
 

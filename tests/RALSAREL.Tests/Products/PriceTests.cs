@@ -57,7 +57,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(0, TestSupport.Scalar<int>("select count(*) from ralsarel_tbl_urun_fiyat_uygulama where urun_id = 290601"));
 
             var list = (ProductViewPriceResponse)new ProductPriceSelectAllTransaction().ExecuteTransaction(new ProductPriceRequest { UrunId = 290601 });
-            Assert.Equal(7m, Assert.Single(list.FiyatList).depocu_fiyat);
+            Assert.Equal(new[] { (12m, 7m), (10m, 0m) }, list.FiyatList.Select(f => (f.eczane_fiyat, f.depocu_fiyat)));
             var listed = (ObjectSelectByIdResponse)new ProductPriceSelectTransaction().ExecuteTransaction(new ProductPriceRequest { UrunId = 290601, FiyatTarih = DateTime.Now });
             Assert.Equal(7m, ((ralsarel_tbl_urun_fiyat)listed.SelectedByIdItem).depocu_fiyat);
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Product;
 using RALSAREL.Business.Transactions.Commercial.Product.Barcode;
@@ -124,16 +123,9 @@ namespace RALSAREL.Tests.Products
             card.urun_adi = "I29 LOSYON YENI";
             using (TestSupport.OnlyPermission(new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false }))
             {
-                // The refusal's text names the permission through Tipler.YetkilendirmeSayfaTipleri,
-                // which has no entry for this function type, so the helper throws there; either way
-                // the update does not run.
-                try
-                {
-                    Assert.False(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).AuthenticationSuccess);
-                }
-                catch (KeyNotFoundException)
-                {
-                }
+                // The refusal names the product card's permission from the static lists the program builds at start.
+                Tipler.BuildData();
+                Assert.False(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).AuthenticationSuccess);
                 Assert.Equal("I29 LOSYON", Card(290121).urun_adi);
 
                 UserAuthentication.PageFunctionList[0].OpUpdate = true;

@@ -57,14 +57,14 @@ namespace RALSAREL.Tests.Products
             int kod = ((ralsarel_tbl_firma)inserted.InsertedItem).kod;
             Assert.True(kod > 0);
             Assert.True(new FirmaUpdateTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_firma { kod = kod, madde = "I29 ILAC LTD " + ProductsSupport.Run, tel = "1" } }).IsTransactionSuccess);
-            var found = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ilac ltd " + ProductsSupport.Run });
+            var found = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ılac ltd " + ProductsSupport.Run });
             Assert.Equal(kod, Assert.Single(found.Firmalar).kod);
 
             Assert.True(new UrunFirmaUpdateListTransaction().ExecuteTransaction(new UrunFirmaUpdateListRequest { UrunIdList = new List<int> { 290701 }, FirmaId = kod, FirmaAdi = "I29 ILAC LTD" }).IsTransactionSuccess);
             Assert.Equal(kod, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
             Assert.True(new FirmaDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = kod }).IsTransactionSuccess);
             Assert.Equal(0, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
-            var gone = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ilac ltd " + ProductsSupport.Run });
+            var gone = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ılac ltd " + ProductsSupport.Run });
             Assert.Null(gone.Firmalar);
         }
 

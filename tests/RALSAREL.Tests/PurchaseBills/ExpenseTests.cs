@@ -9,6 +9,7 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 using static RALSAREL.Tests.PurchaseBills.PurchaseBillsSupport;
@@ -58,7 +59,7 @@ namespace RALSAREL.Tests.PurchaseBills
         {
             string adi = "ELEKTRIK " + Unique();
             int id = NewItem(adi);
-            var duplicate = new ralsarel_tbl_genel_gider_kalemler { kalem_adi = adi.ToLower() };
+            var duplicate = new ralsarel_tbl_genel_gider_kalemler { kalem_adi = adi.ToLower(new CultureInfo("tr-TR")) };
             Assert.False(Run<ObjectInsertResponse, GenelGiderKalemInsertTransaction>(new ObjectInsertRequest { InsertItem = duplicate }).IsTransactionSuccess);
 
             int gg = Int("insert into ralsarel_tbl_genel_gider_fatura (cari_id, fatura_tarihi, toplam_tutar) values (0, localtimestamp, 1) returning gg_fatura_id");

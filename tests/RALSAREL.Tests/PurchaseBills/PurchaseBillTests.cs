@@ -34,7 +34,7 @@ namespace RALSAREL.Tests.PurchaseBills
             Assert.Equal(2, Stock(urunA));
             Assert.Equal(10, Stock(urunB));
             Assert.Equal(10m, Cost(urunA));
-            Assert.Equal(Math.Round(40m / 6, 4), Cost(urunB));
+            Assert.Equal(40m / 10, Cost(urunB));
             Assert.Equal(2, Int("select count(*) from ralsarel_tbl_qr_kod where urun_id = @p0 and stokta_mi and bulundugu_yer = 1 and alis_fatura_kalem_id = @p1",
                                 urunA, request.Kalemler[0].KalemBilgi.fatura_kalem_id));
             Assert.Equal(6, Int("select urun_miktar from ralsarel_rpt_envanter_takip where alis_kalem_id = @p0 and islem_tipi = 0", request.Kalemler[1].KalemBilgi.fatura_kalem_id));

@@ -121,8 +121,7 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         hasta_veresiye_ve_emanet_secenekleri = 53,
         /// <summary>
-        /// New functions are appended with the next free number. The sequence has no gaps, running
-        /// from 0 to 148.
+        /// New functions are appended with the next free number, up to 148.
         /// </summary>
         [EnumMember]
         geri_al = 54,
@@ -139,34 +138,38 @@ namespace RALSAREL.Common.Objects.Enums
         /// </summary>
         None = tanimsiz,
         NaN = tanimsiz,
+        /// <summary>
+        /// Names the transactions declare. A name that stands for an area above takes that area's value,
+        /// so the stored permissions of the area hold for it; a name with no area of its own keeps its number.
+        /// </summary>
         [EnumMember]
         BILLING = 59,
         [EnumMember]
         BTYS_Sistem = 60,
         [EnumMember]
-        Cari = 61,
+        Cari = cari_kartlar,
         [EnumMember]
-        CariHareketIslemleri = 62,
+        CariHareketIslemleri = cari_hareketler,
         [EnumMember]
-        CariHareketleriTakibi = 63,
+        CariHareketleriTakibi = cari_hareketler,
         [EnumMember]
         Carikasa_Eft = 64,
         [EnumMember]
         CompanyDefinitions = 65,
         [EnumMember]
-        Current = 66,
+        Current = cari_kartlar,
         [EnumMember]
-        CurrentBankTransaction = 67,
+        CurrentBankTransaction = banka_kartlari,
         [EnumMember]
         CurrentDepo = 68,
         [EnumMember]
         DistanceSellingDelete = 69,
         [EnumMember]
-        EczaneAyarlari = 70,
+        EczaneAyarlari = yazilim_ayarlari,
         [EnumMember]
-        EmanetDelete = 71,
+        EmanetDelete = emanet,
         [EnumMember]
-        EmanetTransactions = 72,
+        EmanetTransactions = emanet,
         [EnumMember]
         Envanter = 73,
         [EnumMember]
@@ -184,13 +187,13 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         GENEL_MIAD_GUNCELLEME = 80,
         [EnumMember]
-        GenelGiderFaturasi = 81,
+        GenelGiderFaturasi = genel_gider_fatura,
         [EnumMember]
         GenelIslemler = 82,
         [EnumMember]
         HS_PARAMETRE_AYARLARI = 83,
         [EnumMember]
-        Hasta = 84,
+        Hasta = hasta_karti,
         [EnumMember]
         Ilac_Secim_Ekrani = 85,
         [EnumMember]
@@ -198,15 +201,15 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         IptalSatisInsert = 87,
         [EnumMember]
-        KULLANICI_YETKILENDIRME = 88,
+        KULLANICI_YETKILENDIRME = yetkilendirme,
         [EnumMember]
-        Kallanici_KofreBilgileri = 89,
+        Kallanici_KofreBilgileri = kofre,
         [EnumMember]
-        Kampanya = 90,
+        Kampanya = kampanya,
         [EnumMember]
-        KampanyaTanimlari = 91,
+        KampanyaTanimlari = kampanya,
         [EnumMember]
-        Kofreler = 92,
+        Kofreler = kofre,
         [EnumMember]
         LISTELEME_OZELLIGI = 93,
         [EnumMember]
@@ -218,53 +221,53 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         Medula_Urun_Modulu = 97,
         [EnumMember]
-        Mustahzar = 98,
+        Mustahzar = urun_karti,
         [EnumMember]
-        MustahzarManagement = 99,
+        MustahzarManagement = urun_karti,
         [EnumMember]
-        MustahzarTemelBilgiler = 100,
+        MustahzarTemelBilgiler = urun_karti,
         [EnumMember]
-        PatientInformation = 101,
+        PatientInformation = hasta_karti,
         [EnumMember]
         Pos_Islemleri = 102,
         [EnumMember]
-        Product = 103,
+        Product = urun_karti,
         [EnumMember]
-        ProductAltGrupUpdateList = 104,
+        ProductAltGrupUpdateList = urun_gruplari,
         [EnumMember]
-        ProductCard = 105,
+        ProductCard = urun_karti,
         [EnumMember]
         ProductPriceOperations = 106,
         [EnumMember]
-        PromotionManagement = 107,
+        PromotionManagement = kampanya,
         [EnumMember]
         RALSAREL_MEDULA_WEB_SERVICE = 108,
         [EnumMember]
         SAGLIK_TESISI_ISLEMLERI = 109,
         [EnumMember]
-        SATIS = 110,
+        SATIS = satis,
         [EnumMember]
-        SATIS_YAPMA = 111,
+        SATIS_YAPMA = satis,
         [EnumMember]
-        SAYIM_ISLEMLERI = 112,
+        SAYIM_ISLEMLERI = ana_sayim,
         [EnumMember]
-        SMS = 113,
+        SMS = sms,
         [EnumMember]
-        Satis = 114,
+        Satis = satis,
         [EnumMember]
-        SatisFaturaIslemleri = 115,
+        SatisFaturaIslemleri = satis,
         [EnumMember]
-        SatisIslemiModulu = 116,
+        SatisIslemiModulu = satis,
         [EnumMember]
-        SatislariDuzenle = 117,
+        SatislariDuzenle = satis,
         [EnumMember]
-        Sayim = 118,
+        Sayim = ana_sayim,
         [EnumMember]
         SayimEkranKontrol = 119,
         [EnumMember]
-        SayimIslemleri = 120,
+        SayimIslemleri = ana_sayim,
         [EnumMember]
-        SayimKapat = 121,
+        SayimKapat = stok_sayim_kapatma,
         [EnumMember]
         SiparisKabulIptal = 122,
         [EnumMember]
@@ -272,49 +275,49 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         TAHSILAT = 124,
         [EnumMember]
-        TAKAS_MANAGEMENT = 125,
+        TAKAS_MANAGEMENT = takas,
         [EnumMember]
         TahsilatlarHizliTahsilatIslemleri = 126,
         [EnumMember]
-        Takas = 127,
+        Takas = takas,
         [EnumMember]
-        TakasMutabakat = 128,
+        TakasMutabakat = takas_mutabakat,
         [EnumMember]
-        TakasMutabakatIptal = 129,
+        TakasMutabakatIptal = takas_mutabakat,
         [EnumMember]
         Tanimlar_UrunBilesenTanimlari = 130,
         [EnumMember]
         Ticari = 131,
         [EnumMember]
-        Urun = 132,
+        Urun = urun_karti,
         [EnumMember]
-        UrunGruplari = 133,
+        UrunGruplari = urun_gruplari,
         [EnumMember]
         UrunSiparisIslemleri = 134,
         [EnumMember]
-        Urun_Grup_Ekleme_Cikartma_Islemi = 135,
+        Urun_Grup_Ekleme_Cikartma_Islemi = urun_gruplari,
         [EnumMember]
         UserGrupDefinition = 136,
         [EnumMember]
-        XFN_GENEL_GIDER_FATURA = 137,
+        XFN_GENEL_GIDER_FATURA = genel_gider_fatura,
         [EnumMember]
-        YetkilendirmeFonksiyonIslemleri = 138,
+        YetkilendirmeFonksiyonIslemleri = yetkilendirme,
         [EnumMember]
         basicdefinition = 139,
         [EnumMember]
         farma_firma_ilgili = 140,
         [EnumMember]
-        hasta_cari_grubu = 141,
+        hasta_cari_grubu = musteri_gruplari,
         [EnumMember]
         hasta_teshis_kodu_listesi = 142,
         [EnumMember]
-        kampanya_list = 143,
+        kampanya_list = kampanya,
         [EnumMember]
         mobile_servicestock = 144,
         [EnumMember]
-        print_document_designer = 145,
+        print_document_designer = yazici_dokuman_tasarimi,
         [EnumMember]
-        purchase = 146,
+        purchase = alis,
         [EnumMember]
         ralsarel_tbl_cari_other = 147,
         [EnumMember]

@@ -1146,6 +1146,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             {
                 InsertItem = aktarilamayanRecete
             };
+            CallTransaction<MedulaAktarilayanReceteInsertTransaction>(updateRequest);
         }
 
         private static void AktarilamayanReceteSil(string receteNo)

@@ -9,8 +9,7 @@ using RALSAREL.Data.DBExecuter.DBHelpers;
 namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
 {
     /// <summary>
-    /// Fetches commission data by bank id, but calls the bank select function and maps its first
-    /// row onto the commission type.
+    /// Fetches a commission rate by its id (sent as _banka_id).
     /// </summary>
     public class BankKomisyonSelectByIdTransaction : BaseBusinessTransaction
     {
@@ -29,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 mSelectByValue = request.id.ToString();
                 ParameterBag parameters = new ParameterBag();
                 parameters.AddNewParameter(IdentifyColumnField, mSelectByValue);
-                var mResult = mExecuter.ExecuteSpReader("fun_cari_banka_select", parameters);
+                var mResult = mExecuter.ExecuteSpReader("fun_cari_banka_komisyon_select", parameters);
                 // When nothing comes back an empty object is returned with failure left unset.
                 response.SelectedByIdItem = mItem;
 

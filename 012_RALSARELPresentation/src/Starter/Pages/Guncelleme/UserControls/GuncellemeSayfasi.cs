@@ -64,9 +64,9 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
             try
             {
                 var client = new UpdateServiceClient();
-                _schemaUpdates = client.GetSchemaUpdates(RegHelper.SchemaVersion) ?? new DatabaseUpdateUrlList();
-                _dataUpdates = client.GetDataUpdates(RegHelper.DBVersion) ?? new DatabaseUpdateUrlList();
-                _runtimeUpdate = client.GetRuntimeUpdate(RegHelper.RuntimeVersion);
+                _schemaUpdates = client.GetSchemaUpdates(RegHelper.SchemaVersion, RegHelper.KibrisSurum) ?? new DatabaseUpdateUrlList();
+                _dataUpdates = client.GetDataUpdates(RegHelper.DBVersion, RegHelper.KibrisSurum) ?? new DatabaseUpdateUrlList();
+                _runtimeUpdate = client.GetRuntimeUpdate(RegHelper.RuntimeVersion, RegHelper.KibrisSurum);
             }
             catch (Exception ex)
             {
