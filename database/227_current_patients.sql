@@ -1465,6 +1465,18 @@ where coalesce(trim(t.hastaneno), '') <> ''
 order by t.hastaneno, t.id;
 $$;
 
+-- A merge's account movements: the movements, till collections and notes whose account is one of the
+-- merged cards pass to the kept card _id.
+create or replace function fun_cari_hareketleri_birlestir(_id integer, _digerleri integer[])
+returns void
+language sql
+as $$
+    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
+    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
+    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
+$$;
+
 -- Merges the patients of _hasta_id_list into the patient _id, which must exist: the kept card takes the
 -- given values, with the stored balances of the merged cards added to its own; the sales, prescriptions,
 -- items held in trust, drugs, reports, messages, photos, follow-up values, diagnoses and account movements
@@ -1538,10 +1550,7 @@ begin
     delete from ralsarel_tbl_hasta_sms_grup_baglanti b where b.hasta_id = any(_digerleri)
         and exists (select 1 from ralsarel_tbl_hasta_sms_grup_baglanti x where x.hasta_id = _id and x.sms_grup_id = b.sms_grup_id);
     update ralsarel_tbl_hasta_sms_grup_baglanti set hasta_id = _id where hasta_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
+    perform fun_cari_hareketleri_birlestir(_id, _digerleri);
 
     delete from ralsarel_tbl_cari_hasta where id = any(_digerleri);
     return _id;
@@ -1569,10 +1578,7 @@ begin
                                    _hastaneadi, _brans, _yandal, _gsm, _sertifika, _sagliktesiskodu, _soyadi, _search_text);
     update ralsarel_tbl_satis_recete set doktor_id = _id where doktor_id = any(_digerleri);
     update ralsarel_tbl_satis_recete_silinenler set doktor_id = _id where doktor_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
+    perform fun_cari_hareketleri_birlestir(_id, _digerleri);
     delete from ralsarel_tbl_cari_doktor where id = any(_digerleri);
     return _id;
 end;
@@ -1599,10 +1605,7 @@ begin
                                     _vergi_no, _il, _muhasebekodu, _ilgilikisi, _ilgilitel, _search_text);
     update ralsarel_tbl_satis_recete set hastane_id = _id where hastane_id = any(_digerleri);
     update ralsarel_tbl_satis_recete_silinenler set hastane_id = _id where hastane_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket_v2 set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_hareket set cari_id = _id where cari_id = any(_digerleri);
-    update ralsarel_tbl_kasa_tahsilat set cari_hesap_cari_id = _id where cari_hesap_cari_id = any(_digerleri);
-    update ralsarel_tbl_cari_notlar set cari_id = _id where cari_id = any(_digerleri);
+    perform fun_cari_hareketleri_birlestir(_id, _digerleri);
     delete from ralsarel_tbl_cari_hastane where id = any(_digerleri);
     return _id;
 end;

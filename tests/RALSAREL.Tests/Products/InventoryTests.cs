@@ -39,7 +39,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(new[] { 10, 20, 15, 17, 14 }, actions.UrunHareketler.Select(h => h.islem_sonrasi_toplam_envanter_adet));
             Assert.Equal(new[] { 100m, 300m, 225m, 255m, 210m }, actions.UrunHareketler.Select(h => h.islem_sonrasi_toplam_envanter_tutar));
 
-            var card = (ralsarel_tbl_mustahzar_temel)((ObjectSelectByIdResponse)new MustahzarSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290201 })).SelectedByIdItem;
+            var card = ProductsSupport.Card(290201);
             Assert.Equal(14, card.stok_miktari);
             Assert.Equal(15m, card.karliliga_tabi_birim_maliyet);
             var last = (ObjectSelectByIdResponse)new ProductEnvanterBirimMaliyetSelectTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290201 });

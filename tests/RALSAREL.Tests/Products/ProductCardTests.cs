@@ -25,12 +25,6 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Reset();
         }
 
-        private static ralsarel_tbl_mustahzar_temel Card(int id)
-        {
-            var response = (ObjectSelectByIdResponse)new MustahzarSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = id });
-            return response.IsTransactionSuccess ? (ralsarel_tbl_mustahzar_temel)response.SelectedByIdItem : null;
-        }
-
         [Fact]
         public void ACardIsAddedReadEditedAndDeleted()
         {
@@ -40,7 +34,7 @@ namespace RALSAREL.Tests.Products
             int id = ((ralsarel_tbl_mustahzar_temel)inserted.InsertedItem).urun_id;
             Assert.True(id > 1000000 && id != 10000000, "a pharmacy card takes an id above the Rx and retail lists: " + id);
 
-            var read = Card(id);
+            var read = ProductsSupport.Card(id);
             Assert.Equal("I29 KREM " + ProductsSupport.Run, read.urun_adi);
             Assert.Equal("00869" + ProductsSupport.Run + "001", read.urun_barkod);
             Assert.Equal(12.5m, read.eczane_fiyat);
@@ -50,7 +44,7 @@ namespace RALSAREL.Tests.Products
             read.stok_miktari = 99;
             var updated = (ProductUpdateResponse)new ProductUpdateTransaction().ExecuteTransaction(new ProductUpdateRequest { UpdateItem = read });
             Assert.True(updated.IsTransactionSuccess);
-            var edited = Card(id);
+            var edited = ProductsSupport.Card(id);
             Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, edited.urun_adi);
             Assert.Equal(14m, edited.eczane_fiyat);
             Assert.Equal(4, edited.stok_miktari);
@@ -59,7 +53,7 @@ namespace RALSAREL.Tests.Products
             Assert.True(available.isAvailable);
             var deleted = new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = edited });
             Assert.True(deleted.IsTransactionSuccess);
-            Assert.Null(Card(id));
+            Assert.Null(ProductsSupport.Card(id));
             Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, TestSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
         }
 
@@ -80,8 +74,8 @@ namespace RALSAREL.Tests.Products
             var rx = (ProductIsAvailableForDeleteResponse)new ProductIsAvailableForDeleteTransaction().ExecuteTransaction(new ProductIsAvailableForDeleteRequest { productId = 290101 });
             Assert.False(rx.isAvailable);
             Assert.Contains("RxMediaPharma", rx.errorText);
-            Assert.False(new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = Card(290101) }).IsTransactionSuccess);
-            Assert.NotNull(Card(290101));
+            Assert.False(new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = ProductsSupport.Card(290101) }).IsTransactionSuccess);
+            Assert.NotNull(ProductsSupport.Card(290101));
         }
 
         [Fact]
@@ -119,18 +113,18 @@ namespace RALSAREL.Tests.Products
         public void AnEditWithoutTheUpdatePermissionLeavesTheCard()
         {
             ProductsSupport.Product(290121, "I29 LOSYON", "869" + ProductsSupport.Run + "0121");
-            var card = Card(290121);
+            var card = ProductsSupport.Card(290121);
             card.urun_adi = "I29 LOSYON YENI";
             using (TestSupport.OnlyPermission(new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false }))
             {
                 // The refusal names the product card's permission from the static lists the program builds at start.
                 Tipler.BuildData();
                 Assert.False(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).AuthenticationSuccess);
-                Assert.Equal("I29 LOSYON", Card(290121).urun_adi);
+                Assert.Equal("I29 LOSYON", ProductsSupport.Card(290121).urun_adi);
 
                 UserAuthentication.PageFunctionList[0].OpUpdate = true;
                 Assert.True(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).IsTransactionSuccess);
-                Assert.Equal("I29 LOSYON YENI", Card(290121).urun_adi);
+                Assert.Equal("I29 LOSYON YENI", ProductsSupport.Card(290121).urun_adi);
             }
         }
 
@@ -143,13 +137,13 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Movement(290131, 0, 2, 10m, new DateTime(2020, 1, 1));
             ProductsSupport.Movement(290132, 0, 3, 20m, new DateTime(2020, 1, 2));
 
-            var kalan = Card(290131);
+            var kalan = ProductsSupport.Card(290131);
             kalan.raf_yeri = "A1";
-            var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = kalan, EskiUrun = Card(290132) });
+            var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = kalan, EskiUrun = ProductsSupport.Card(290132) });
 
             Assert.True(response.IsTransactionSuccess);
-            Assert.Null(Card(290132));
-            var merged = Card(290131);
+            Assert.Null(ProductsSupport.Card(290132));
+            var merged = ProductsSupport.Card(290131);
             Assert.Equal("A1", merged.raf_yeri);
             Assert.Equal(5, merged.stok_miktari);
             Assert.Equal(16m, merged.karliliga_tabi_birim_maliyet);
@@ -160,9 +154,9 @@ namespace RALSAREL.Tests.Products
             // Two cards of the Rx list are not merged.
             ProductsSupport.Product(290133, "I29 RX 1", "869" + ProductsSupport.Run + "0133", kaynak: 1);
             ProductsSupport.Product(290134, "I29 RX 2", "869" + ProductsSupport.Run + "0134", kaynak: 1);
-            var refused = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = Card(290133), EskiUrun = Card(290134) });
+            var refused = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = ProductsSupport.Card(290133), EskiUrun = ProductsSupport.Card(290134) });
             Assert.True(refused.HasErrorMessage);
-            Assert.NotNull(Card(290134));
+            Assert.NotNull(ProductsSupport.Card(290134));
         }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using RALSAREL.Business.Transactions.Common.Mustahzar;
+using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.Objects.DataBaseTypes;
 
 namespace RALSAREL.Tests.Products
 {
@@ -35,6 +38,13 @@ namespace RALSAREL.Tests.Products
                     end loop;
                     delete from ralsarel_tbl_mustahzar_temel where urun_id in (select urun_id from i29_urun);
                 end $$;");
+        }
+
+        /// <summary>The card as MustahzarSelectByIdTransaction reads it; null when it is not found.</summary>
+        internal static ralsarel_tbl_mustahzar_temel Card(int id)
+        {
+            var response = (ObjectSelectByIdResponse)new MustahzarSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = id });
+            return response.IsTransactionSuccess ? (ralsarel_tbl_mustahzar_temel)response.SelectedByIdItem : null;
         }
 
         /// <summary>A card with the given id, name, barcode, stock, costs and VAT rate.</summary>

@@ -21,9 +21,6 @@ namespace RALSAREL.Tests.Products
             ProductsSupport.Reset();
         }
 
-        private static ralsarel_tbl_mustahzar_temel Card(int id) =>
-            (ralsarel_tbl_mustahzar_temel)((ObjectSelectByIdResponse)new MustahzarSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = id })).SelectedByIdItem;
-
         [Fact]
         public void ASaleGoesOutAtTheAverageCostAndTheRebuildKeepsTheStock()
         {
@@ -38,10 +35,10 @@ namespace RALSAREL.Tests.Products
             buy(10, 10m);
             Assert.True(TestSupport.Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(SalesSupport.PerakendeSatis(SalesSupport.NewPatient(), SalesSupport.Kalem(290811, 3, 25m))).IsTransactionSuccess);
             buy(5, 16m);
-            Assert.Equal((12, 12.5m), (Card(290811).stok_miktari, Card(290811).karliliga_tabi_birim_maliyet));
+            Assert.Equal((12, 12.5m), (ProductsSupport.Card(290811).stok_miktari, ProductsSupport.Card(290811).karliliga_tabi_birim_maliyet));
 
             Assert.True(new UrunEnvanterTekrarOlusturTransaction().ExecuteTransaction(new MustahzarEnvanterTekrarOlusturRequest { UrunId = 290811 }).IsTransactionSuccess);
-            Assert.Equal((12, 12.5m), (Card(290811).stok_miktari, Card(290811).karliliga_tabi_birim_maliyet));
+            Assert.Equal((12, 12.5m), (ProductsSupport.Card(290811).stok_miktari, ProductsSupport.Card(290811).karliliga_tabi_birim_maliyet));
         }
 
         [Fact]
@@ -49,9 +46,9 @@ namespace RALSAREL.Tests.Products
         {
             ProductsSupport.Product(290801, "I29 STOK KALAN", "869" + ProductsSupport.Run + "0801", stock: 2, cost: 9);
             ProductsSupport.Product(290802, "I29 STOK ESKI", "869" + ProductsSupport.Run + "0802", stock: 5, cost: 8);
-            var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = Card(290801), EskiUrun = Card(290802) });
+            var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = ProductsSupport.Card(290801), EskiUrun = ProductsSupport.Card(290802) });
             Assert.True(response.IsTransactionSuccess);
-            Assert.Equal((7, 8.2857m), (Card(290801).stok_miktari, Card(290801).karliliga_tabi_birim_maliyet));
+            Assert.Equal((7, 8.2857m), (ProductsSupport.Card(290801).stok_miktari, ProductsSupport.Card(290801).karliliga_tabi_birim_maliyet));
         }
     }
 }
