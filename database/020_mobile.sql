@@ -135,7 +135,7 @@ left join ralsarel_tbl_satis_recete r on r.fatura_id = s.id
 left join ralsarel_view_cari c on c.id = coalesce(f.cari_id, s.hasta_id)
 where e.urun_id = any(_urun_id_list)
   and (_baslangic_tarih is null or e.islem_tarihi >= _baslangic_tarih)
-  and (_bitis_tarih is null or e.islem_tarihi <= _bitis_tarih)
+  and (_bitis_tarih is null or e.islem_tarihi < _bitis_tarih::date + 1)
 order by e.islem_tarihi, e.id;
 $$;
 

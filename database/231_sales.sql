@@ -1948,10 +1948,10 @@ as $$
     where (coalesce(_hasta_id, 0) = 0 or hasta_id = _hasta_id)
       and (coalesce(_urun_id, 0) = 0 or urun_id = _urun_id)
       and (_emanet_tarih_baslangic is null or emanet_tarihi >= _emanet_tarih_baslangic)
-      and (_emanet_tarih_bitis is null or emanet_tarihi <= _emanet_tarih_bitis)
+      and (_emanet_tarih_bitis is null or emanet_tarihi < _emanet_tarih_bitis::date + 1)
       and (not kapandi or kapanma_tarih is null
            or ((_kapanma_tarih_baslangic is null or kapanma_tarih >= _kapanma_tarih_baslangic)
-               and (_kapanma_tarih_bitis is null or kapanma_tarih <= _kapanma_tarih_bitis)))
+               and (_kapanma_tarih_bitis is null or kapanma_tarih < _kapanma_tarih_bitis::date + 1)))
       and (not coalesce(_kapalilari_gosterme, false) or not kapandi)
     order by hasta_adi_soyadi, emanet_tarihi, id;
 $$;
@@ -2186,7 +2186,7 @@ as $$
     join ralsarel_tbl_satis_fatura_kalem k on k.satis_fatura_id = s.id
     join ralsarel_tbl_mustahzar_temel m on m.urun_id = k.urun_id
     where (_satis_tarihi_baslangic is null or s.satis_tarih >= _satis_tarihi_baslangic)
-      and (_satis_tarihi_bitis is null or s.satis_tarih <= _satis_tarihi_bitis)
+      and (_satis_tarihi_bitis is null or s.satis_tarih < _satis_tarihi_bitis::date + 1)
       and (coalesce(_ilaclar_dahil, false) or m.ilac_tipi <> 1)
       and s.islem_tipi <> 5
     group by s.id
@@ -2840,13 +2840,13 @@ as $$
     where (coalesce(_urun_id, 0) = 0 or q.urun_id = _urun_id)
       and ((coalesce(_uzerindeki_karekodlar, false) and q.stokta_mi)
            or (coalesce(_alinan_karekodlar, false) and f.fatura_id is not null
-               and (_baslangic_tarih is null or f.fatura_tarih >= _baslangic_tarih) and (_bitis_tarih is null or f.fatura_tarih <= _bitis_tarih))
+               and (_baslangic_tarih is null or f.fatura_tarih >= _baslangic_tarih) and (_bitis_tarih is null or f.fatura_tarih < _bitis_tarih::date + 1))
            or (coalesce(_takas_karekodlar, false) and t.id is not null and q.takas_tipi <> 1
-               and (_baslangic_tarih is null or t.islem_tarihi >= _baslangic_tarih) and (_bitis_tarih is null or t.islem_tarihi <= _bitis_tarih))
+               and (_baslangic_tarih is null or t.islem_tarihi >= _baslangic_tarih) and (_bitis_tarih is null or t.islem_tarihi < _bitis_tarih::date + 1))
            or (coalesce(_emanet_karekodlar, false) and em.emanet_tarihi is not null
-               and (_baslangic_tarih is null or em.emanet_tarihi >= _baslangic_tarih) and (_bitis_tarih is null or em.emanet_tarihi <= _bitis_tarih))
+               and (_baslangic_tarih is null or em.emanet_tarihi >= _baslangic_tarih) and (_bitis_tarih is null or em.emanet_tarihi < _bitis_tarih::date + 1))
            or (coalesce(_satilan_karekodlar, false) and s.id is not null
-               and (_baslangic_tarih is null or s.satis_tarih >= _baslangic_tarih) and (_bitis_tarih is null or s.satis_tarih <= _bitis_tarih)
+               and (_baslangic_tarih is null or s.satis_tarih >= _baslangic_tarih) and (_bitis_tarih is null or s.satis_tarih < _bitis_tarih::date + 1)
                and (coalesce(_satis_bilgi_durumu, 0) not in (1, 2) or (_satis_bilgi_durumu = 1) = q.satis_bildirimi)))
     order by q.qr_code_id;
 $$;

@@ -1878,7 +1878,7 @@ language sql stable
 as $$
     select distinct on (e.urun_id) e.* from ralsarel_rpt_envanter_takip e
     where (_tarih_baslangic is null or _tarih_baslangic < '1980-01-02' or e.islem_tarihi >= _tarih_baslangic)
-      and (_tarih_bitis is null or _tarih_bitis < '1980-01-02' or e.islem_tarihi <= _tarih_bitis)
+      and (_tarih_bitis is null or _tarih_bitis < '1980-01-02' or e.islem_tarihi < _tarih_bitis::date + 1)
     order by e.urun_id, e.islem_tarihi desc, e.id desc;
 $$;
 

@@ -47,6 +47,18 @@ namespace RALSAREL.Tests.Products
         }
 
         [Fact]
+        public void MovementsInAPeriodCountTheEndDaysOwnMovements()
+        {
+            ProductsSupport.Product(290202, "I29 SURUP", "869" + ProductsSupport.Run + "0202", stock: 3);
+            foreach (var gun in new[] { 1, 10, 15 })
+                ProductsSupport.Movement(290202, 0, 1, 10m, new DateTime(2020, 3, gun, 10, 0, 0));
+
+            var actions = (GetProductActionsListResponse)new GetProductActionsListWithDateTransaction().ExecuteTransaction(new GetProductActionsListRequest
+                { urunIdList = new List<int> { 290202 }, BaslangicTarih = new DateTime(2020, 2, 14), BitisTarih = new DateTime(2020, 3, 15, 9, 0, 0) });
+            Assert.Equal(3, actions.UrunHareketler.Count);
+        }
+
+        [Fact]
         public void QrCodesAreFoundUpdatedAndComparedWithTheStock()
         {
             string gtin = "0869" + ProductsSupport.Run + "0211";

@@ -44,7 +44,7 @@ namespace RALSAREL.Tests.Reports
 
             var once = Run<TarihselEnvanterResponse, EnvanterTakipSelectByUrunIdListAndTarihTransaction>(new TarihselEnvanterRequest { EnvanterTarih = gun.AddDays(-1) });
             Assert.Equal(10, once.EnvanterHareket.Single(x => x.urun_id == urunId).islem_sonrasi_toplam_envanter_adet);
-            var aralik = Run<TarihselEnvanterResponse, EnvanterTakipSelectByTarihTransaction>(new TarihselAralikliEnvanterRequest { BaslangicTarih = gun, BitisTarih = gun.AddDays(1) });
+            var aralik = Run<TarihselEnvanterResponse, EnvanterTakipSelectByTarihTransaction>(new TarihselAralikliEnvanterRequest { BaslangicTarih = gun, BitisTarih = gun });
             Assert.Equal(7, aralik.EnvanterHareket.Single(x => x.urun_id == urunId).islem_sonrasi_toplam_envanter_adet);
         }
 
