@@ -8,8 +8,17 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build RALSAREL.sln || exit 1
 project=tests/RALSAREL.Tests/RALSAREL.Tests.csproj
+# Mono's WinForms under Xvfb now and then ends a test process with a segmentation fault (exit 139, "Test host
+# process crashed"): such a process is run once more, after the licence stand-in it leaves behind is stopped.
 run() {
-  xvfb-run -a dotnet test "$project" --no-build --filter "$1" || rc=1
+  local out status
+  for attempt in 1 2; do
+    out=$(xvfb-run -a dotnet test "$project" --no-build --filter "$1" 2>&1); status=$?
+    grep -q "Test host process crashed" <<<"$out" || break
+    pkill -f LicenceServerStub.exe
+  done
+  echo "$out"
+  [ $status -eq 0 ] || rc=1
 }
 rc=0
 for test in $(dotnet test "$project" --no-build --list-tests 2>/dev/null | grep -oE 'RALSAREL\.Tests\.(Starter|Updaters)\.[A-Za-z0-9_.]+' | sort -u); do
