@@ -216,13 +216,13 @@ namespace RALSAREL.Common.Helpers.AnalyseHelper
             }
             // A rule is added only when its ratio is at least guven. The same side pair can yield
             // two rules, one per direction.
-            double oran = GuvenAl(obj1, obje, sikGorulenObjeler);
+            double oran = GuvenAl(obje, obj1, sikGorulenObjeler);
             if (oran >= guven)
             {
                 KofreAnalizUrunSonuc kurallar = new KofreAnalizUrunSonuc(obj1, obj2, oran);
                 kuralListesi.SonucListe.Add(kurallar);
             }
-            oran = GuvenAl(obj2, obje, sikGorulenObjeler);
+            oran = GuvenAl(obje, obj2, sikGorulenObjeler);
             if (oran >= guven)
             {
                 KofreAnalizUrunSonuc kurallar = new KofreAnalizUrunSonuc(obj2, obj1, oran);
