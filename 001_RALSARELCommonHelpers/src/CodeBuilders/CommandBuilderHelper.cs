@@ -58,7 +58,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             sqlconnection += "ON COMMIT DROP;\n";
 
 
-            sqlconnection += string.Format("_satis_fatura_id = (SELECT fatura_id FROM ralsarel_tbl_satis_recete WHERE islem_no like '%{0}%');\n", EscapeSqlLiteral(mRequest.SatisItem.SatisRecete.islem_no));
+            sqlconnection += string.Format("_satis_fatura_id = (SELECT fatura_id FROM ralsarel_tbl_satis_recete WHERE islem_no = '{0}');\n", EscapeSqlLiteral(mRequest.SatisItem.SatisRecete.islem_no));
 
             sqlconnection += "IF _satis_fatura_id IS NOT NULL AND _satis_fatura_id > 0 THEN\n";
             sqlconnection += string.Format("\tUPDATE ralsarel_tbl_satis_recete SET medula_fatura_tipi = '{0}' WHERE fatura_id = _satis_fatura_id;\n", EscapeSqlLiteral(mRequest.SatisItem.SatisRecete.medula_fatura_tipi));
@@ -153,7 +153,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 {
                     foreach (var qr_item in _select_qr_list)
                     {
-                        sqlconnection += string.Format("SELECT fun_satilan_qr_code_insert(\n(SELECT array_agg(qr_code_id) FROM ralsarel_tbl_qr_kod WHERE seri_numarasi like '%{0}%' AND global_ticaret_numarasi like '%{1}%'),0,(SELECT id FROM ralsarel_tbl_satis_fatura_kalem WHERE satis_fatura_id = {2} AND urun_id ={3}));\n\n", EscapeSqlLiteral(qr_item.seri_numarasi), EscapeSqlLiteral(qr_item.global_ticaret_numarasi), guncellemeRecete.fatura_id, urunId);
+                        sqlconnection += string.Format("SELECT fun_satilan_qr_code_insert(\n(SELECT array_agg(qr_code_id) FROM ralsarel_tbl_qr_kod WHERE seri_numarasi = '{0}' AND global_ticaret_numarasi = '{1}'),0,(SELECT id FROM ralsarel_tbl_satis_fatura_kalem WHERE satis_fatura_id = {2} AND urun_id ={3}));\n\n", EscapeSqlLiteral(qr_item.seri_numarasi), EscapeSqlLiteral(qr_item.global_ticaret_numarasi), guncellemeRecete.fatura_id, urunId);
                     }
                 }
 
@@ -184,7 +184,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 if (!cRequest.EFaturaAktarimi)
                 {
                     bulunduguYer = 5;
-                    var list = cRequest.Kalemler.SelectMany(x => x.QRCodes).ToList();
+                    var list = cRequest.Kalemler.Where(x => x.QRCodes != null).SelectMany(x => x.QRCodes).ToList();
                     var _eksikKontrolDesen = "IF (SELECT COUNT(*) FROM ralsarel_tbl_qr_kod WHERE global_ticaret_numarasi = '{0}' AND  seri_numarasi = '{1}' AND stokta_mi = true) = 0 THEN\n\t ekleme_musait := false; \nEND IF;\n";
                     foreach (var item in list)
                     {
@@ -284,12 +284,12 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                     var fQrFazlaCount = 0;
                     var fQrToplam = 0;
                     if (urunMiadNode != null)
-                        fQrToplam = cRequest.UrunMiadQrList.IndexOf(urunMiadNode);
+                        fQrFazlaCount = cRequest.UrunMiadQrList.IndexOf(urunMiadNode);
                     while (urunMiadNode != null && fQrToplam < fKalem.KalemBilgi.mal_adet + fKalem.KalemBilgi.mal_fazlasi_adet)
                     {
                         if (urunMiadNode.QrList.Count == 0)
                         {
-                            cRequest.UrunMiadQrList.RemoveAt(fQrFazlaCount);
+                            cRequest.UrunMiadQrList.Remove(urunMiadNode);
                         }
                         else
                         {
