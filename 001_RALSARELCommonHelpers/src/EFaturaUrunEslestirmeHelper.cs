@@ -70,11 +70,11 @@ namespace RALSAREL.Common.Helpers
                             {
                                 // Only the first matching line in each bill gets the product id;
                                 // further lines with the same barcode keep their current value.
-                                var urunKalem = item.KalemListesi.Where(ex => ex.UrunBarkod != null && (ex.UrunBarkod == eslesmisUrun.urun_barkod || eslesmisUrun.urun_barkod.TrimStart('0').Equals(ex.UrunBarkod.TrimStart('0')))).FirstOrDefault();
+                                var urunKalem = item.KalemListesi.Where(ex => ex.KalemBilgi.urun_id == 0 && ex.UrunBarkod != null && (ex.UrunBarkod == eslesmisUrun.urun_barkod || eslesmisUrun.urun_barkod.TrimStart('0').Equals(ex.UrunBarkod.TrimStart('0')))).FirstOrDefault();
                                 if (urunKalem != null)
                                 {
-                                    // This can overwrite a line that already had a nonzero
-                                    // urun_id, because this filter does not check for zero.
+                                    // Only lines still at urun_id 0 are picked, so a line that
+                                    // already had a nonzero urun_id is not overwritten.
                                     urunKalem.KalemBilgi.urun_id = eslesmisUrun.urun_id;
                                 }
                             }
