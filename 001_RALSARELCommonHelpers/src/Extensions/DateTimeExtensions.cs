@@ -60,7 +60,7 @@ namespace RALSAREL.Common.Helpers.Extensions
         public static string Yas(this DateTime dateTime)
         {
             if (dateTime != DateTime.MinValue)
-                return string.Format("(Yaş:{0})", DateTime.Now.Year - dateTime.Year);
+                return string.Format("(Yaş:{0})", DateTime.Now.Year - dateTime.Year - ((DateTime.Now.Month < dateTime.Month || (DateTime.Now.Month == dateTime.Month && DateTime.Now.Day < dateTime.Day)) ? 1 : 0));
             return "";
         }
         /// <summary>
