@@ -37,9 +37,10 @@ namespace RALSAREL.Common.Helpers.Files
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed, so callers cannot tell whether extraction
+                // Errors are logged and rethrown, so callers can tell whether extraction
                 // succeeded.
                 Log.Error("Dosyalar çıkartılırken hata oluştu : ", ex);
+                throw;
             }
         }
         /// <summary>
@@ -66,6 +67,7 @@ namespace RALSAREL.Common.Helpers.Files
             catch (Exception ex)
             {
                 Log.Error("Dosyalar çıkartılırken hata oluştu : ", ex);
+                throw;
             }
         }
     }
