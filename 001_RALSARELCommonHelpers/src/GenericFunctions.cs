@@ -60,16 +60,16 @@ namespace RALSAREL.Common.Helpers
             // MemberwiseClone makes a shallow copy first, and fields that are not primitive are
             // then replaced with deep copies.
             var cloneObject = CloneMethod.Invoke(originalObject, null);
+            // The clone is recorded before its elements and fields are copied, so a cycle back to this object
+            // resolves to the clone and does not recurse forever.
+            visited.Add(originalObject, cloneObject);
             if (typeToReflect.IsArray && !IsPrimitive(typeToReflect.GetElementType()))
             {
                 var clonedArray = (Array)cloneObject;
-                // Array elements are deep-copied in place, and this happens before the array is
-                // recorded in visited.
+                // Array elements are deep-copied in place, after the array is recorded in
+                // visited.
                 clonedArray.ForEach((array, indices) => array.SetValue(InternalCopy(clonedArray.GetValue(indices), visited), indices));
             }
-            // The clone is recorded before its fields are copied, so a cycle back to this object
-            // resolves to the clone and does not recurse forever.
-            visited.Add(originalObject, cloneObject);
             CopyFields(originalObject, visited, cloneObject, typeToReflect, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
             RecursiveCopyBaseTypePrivateFields(originalObject, visited, cloneObject, typeToReflect);
             return cloneObject;
@@ -119,15 +119,20 @@ namespace RALSAREL.Common.Helpers
                 IEnumerator enumModel = (TargetObject as IEnumerable).GetEnumerator();
                 IEnumerator enumRefModel = (refObject as IEnumerable).GetEnumerator(); //eski satırlar db den gelen satırlar ve ekranda değiştileceği için bunları referans aldım.
 
-                // Stops when either sequence runs out, so lists of different lengths can still
-                // compare equal.
-                while (enumModel.MoveNext() && enumRefModel.MoveNext())
+                // Stops when either sequence runs out; lists of different lengths compare
+                // unequal.
+                bool hasModel, hasRef;
+                while ((hasModel = enumModel.MoveNext()) & (hasRef = enumRefModel.MoveNext()))
                 {
                     IsEqual = FieldByFieldCompare<object>(enumModel.Current, enumRefModel.Current, IgnoreList);
                     if (!IsEqual)
                     {
                         break;
                     }
+                }
+                if (IsEqual && hasModel != hasRef)
+                {
+                    IsEqual = false;
                 }
             }
             else
@@ -180,11 +185,11 @@ namespace RALSAREL.Common.Helpers
                 // Values whose type is outside the System namespace are compared recursively. In
                 // that branch IgnoreList is only passed down and does not apply to the property
                 // itself.
-                if (propFirst.GetValue(objFirst, null) != null && propFirst.GetValue(objFirst, null).GetType().Namespace != "System")
+                if (propFirst.GetValue(objFirst, null) != null && propFirst.GetValue(objFirst, null).GetType().Namespace != "System" && !propFirst.GetValue(objFirst, null).GetType().IsEnum)
                 {
                     // Each property overwrites IsEqual, so the check after this block stops at the
                     // first difference.
-                    IsEqual = FieldByFieldCompare(propFirst.GetValue(objFirst, null), propFirst.GetValue(objTarget, null), IgnoreList);
+                    IsEqual = propFirst.GetValue(objTarget, null) != null && FieldByFieldCompare(propFirst.GetValue(objFirst, null), propFirst.GetValue(objTarget, null), IgnoreList);
                 }
                 else
                 {
