@@ -21,7 +21,7 @@ namespace RALSAREL.Common.Helpers.Images
             // The height is the taller of the text and the icon, for example 13 text and 16 icon
             // gives 16.
             int captchaImageHeight = System.Math.Max(textSize.Height, iconHeight);
-            Bitmap captchaImage = new Bitmap(100, captchaImageHeight);
+            Bitmap captchaImage = new Bitmap(captchaImageWidth, captchaImageHeight);
             g = Graphics.FromImage(captchaImage);
             g.FillRectangle(Brushes.Red, new Rectangle(0, 0, captchaImageWidth, captchaImageHeight));
 
