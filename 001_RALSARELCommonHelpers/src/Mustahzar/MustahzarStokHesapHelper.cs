@@ -86,7 +86,7 @@ namespace RALSAREL.Common.Helpers.Mustahzar
                 if (eHareket.gecerli_kdv_oran != 0)
                     VarsayilanKDVOranı = eHareket.gecerli_kdv_oran;
 
-                UrunGirisCikisBilgi urunSatir = new UrunGirisCikisBilgi();
+                UrunGirisCikisBilgi urunSatir = new UrunGirisCikisBilgi() { IslemTarih = eHareket.islem_tarihi };
 
                 // && binds tighter than ||, so EmanetUrunCikis always counts as an entry, whatever
                 // TakaslariIsle says. Takas entries count only when TakaslariIsle is set.
@@ -94,8 +94,8 @@ namespace RALSAREL.Common.Helpers.Mustahzar
                 {
                     //Giriş işlemi
                     urunSatir.HareketTipi = IslemTipi.AlimUrunGiris;
-                    // A row that matches neither branch is still added. It keeps default values,
-                    // including zero UrunAdet.
+                    // A row that matches neither branch is still added. Apart from its date, it
+                    // keeps default values, including zero UrunAdet.
                     urunSatir.IslemAciklama = "GİRİŞ";
                     urunSatir.IslemTarih = eHareket.islem_tarihi;
                     urunSatir.UrunAdet = eHareket.urun_miktar;
@@ -289,7 +289,7 @@ namespace RALSAREL.Common.Helpers.Mustahzar
             }
 
             // Rows with zero UrunAdet are dropped. For grouped rows, UrunAdet holds only the entry
-            // count, so a period that has exits but no entries is also dropped.
+            // count, so a single period row is dropped only when CikisAdet is also zero.
             if (IslemGormeyenleriCikar)
             {
                 IslemsizKayitlariCikar(ref retVal);
@@ -423,7 +423,7 @@ namespace RALSAREL.Common.Helpers.Mustahzar
                     retVal.Remove(iList[1]);
                 }
 
-                if (iList.Count == 1 && iList[0].UrunAdet == 0)
+                if (iList.Count == 1 && iList[0].UrunAdet == 0 && iList[0].CikisAdet == 0)
                 {
                     retVal.Remove(iList[0]);
                 }
