@@ -49,10 +49,6 @@ namespace RALSAREL.Common.Helpers
         {
             try
             {
-                // The file is deleted first because CreateFile only saves when no file exists;
-                // without the delete, a rewrite of an existing sale would be silently skipped.
-                DeleteFile(offlineSatisObject.FileName);
-
                 var root = new XDocument();
                 var satis = new XElement("Satis");
                 satis.Add(new XElement("SatisTuru", offlineSatisObject.SatisTuru));
@@ -72,9 +68,9 @@ namespace RALSAREL.Common.Helpers
                     faturaKalem.Add(new XElement("Adet", offlineSatisObject.FaturaKalemler[i].verilen_adet));
                     // Karekod ekle
                     var karekodList = new XElement("KarekodListesi");
-                    // Packages are matched to a line only by urun_id, so two lines with the same
-                    // product each get every package of that product.
-                    foreach (var karekod in offlineSatisObject.QrKodList.Count > 0 ? offlineSatisObject.QrKodList.Where(x => x.urun_id == offlineSatisObject.FaturaKalemler[i].urun_id).ToList() : new System.Collections.Generic.List<Objects.DataBaseTypes.ralsarel_tbl_qr_kod>())
+                    // Packages are matched to a line only by urun_id, so they are written only under
+                    // the first line with that product.
+                    foreach (var karekod in offlineSatisObject.QrKodList.Count > 0 && !offlineSatisObject.FaturaKalemler.Take(i).Any(k => k.urun_id == offlineSatisObject.FaturaKalemler[i].urun_id) ? offlineSatisObject.QrKodList.Where(x => x.urun_id == offlineSatisObject.FaturaKalemler[i].urun_id).ToList() : new System.Collections.Generic.List<Objects.DataBaseTypes.ralsarel_tbl_qr_kod>())
                     {
                         var xKarekod = new XElement("Karekod");
                         xKarekod.Add(new XElement("SeriNo", karekod.seri_numarasi));
@@ -89,6 +85,9 @@ namespace RALSAREL.Common.Helpers
                 }
                 satis.Add(faturaKalemler);
                 root.Add(satis);
+                // The file is deleted just before saving because CreateFile only saves when no file exists;
+                // without the delete, a rewrite of an existing sale would be silently skipped.
+                DeleteFile(offlineSatisObject.FileName);
                 CreateFile(offlineSatisObject.FileName, root);
             }
             catch (Exception ex)
