@@ -227,7 +227,10 @@ namespace RALSAREL.Common.Helpers
                     {
                         qrCode.miad = codeSplitted.Substring(2, 6).GetDateFromDateFormat();
                     }
-                    fillObject(codeSplitted.Substring(8), qrCode);
+                    if (codeSplitted.Length > 8)
+                    {
+                        fillObject(codeSplitted.Substring(8), qrCode);
+                    }
                     break;
             }
         }
