@@ -47,14 +47,15 @@ namespace RALSAREL.Common.Helpers.Satis
         private static void OdemeCariHareketOlustur(SatisFaturaInsertRequest satisInsertRequest, decimal toplamOdemeFarki)
         {
             int index = 0;
+            decimal odenenBorc = 0;
             satisInsertRequest.OdemeYapilanBorcSatisHareketleri = new List<ralsarel_tbl_cari_hareket_v2>();
-            // The index only moves on once a sale's KalanBorc is fully covered by a single type. A
+            // The index only moves on once a sale's remaining debt is fully covered. A
             // sale can therefore get several rows, for example 15 cash and then 5 card against a
             // debt of 20.
             while (index != satisInsertRequest.OdemeYapilanBorcSatislar.Count && toplamOdemeFarki > 0)
             {
                 var currentSatis = satisInsertRequest.OdemeYapilanBorcSatislar[index];
-                var kalanBorc = currentSatis.KalanBorc;
+                var kalanBorc = currentSatis.KalanBorc - odenenBorc;
                 var currentSatisNo = currentSatis.SatisNo;
                 var hastaId = currentSatis.Hasta_Id;
                 ralsarel_tbl_cari_hareket_v2 item = new ralsarel_tbl_cari_hareket_v2
@@ -72,10 +73,9 @@ namespace RALSAREL.Common.Helpers.Satis
                 if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.NakitOdenen > 0)
                 {
 
-                    // When the amount equals KalanBorc exactly, the else branch runs and the index
-                    // stays put. The next pass then books the same sale again from the next type
-                    // that has money.
-                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.NakitOdenen > kalanBorc)
+                    // When the amount equals the remaining debt exactly, the sale is covered and the
+                    // index moves on. A smaller amount leaves the rest for the next type.
+                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.NakitOdenen >= kalanBorc)
                     {
                        satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.NakitOdenen -= kalanBorc;
                         item.tutar = kalanBorc;
@@ -93,7 +93,7 @@ namespace RALSAREL.Common.Helpers.Satis
                 else if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.KrediKartiOdenen > 0)
                 {
 
-                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.KrediKartiOdenen > kalanBorc)
+                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.KrediKartiOdenen >= kalanBorc)
                     {
                         satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.KrediKartiOdenen -= kalanBorc;
                         item.tutar = kalanBorc;
@@ -110,7 +110,7 @@ namespace RALSAREL.Common.Helpers.Satis
                 }
                 else if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.CekOdenen > 0)
                 {
-                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.CekOdenen > kalanBorc)
+                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.CekOdenen >= kalanBorc)
                     {
                        satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.CekOdenen -= kalanBorc;
                         item.tutar = kalanBorc;
@@ -126,7 +126,7 @@ namespace RALSAREL.Common.Helpers.Satis
                 }
                 else if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.SenetOdenen > 0)
                 {
-                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.SenetOdenen > kalanBorc)
+                    if (satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.SenetOdenen >= kalanBorc)
                     {
                         satisInsertRequest.OdemeYapilanBorcOdemeBilgileri.SenetOdenen -= kalanBorc;
                         item.tutar = kalanBorc;
@@ -145,6 +145,10 @@ namespace RALSAREL.Common.Helpers.Satis
                 // If every per-type amount is already zero, item.tutar stays at its default and
                 // this subtraction does not shrink the excess.
                 toplamOdemeFarki -= item.tutar;
+                if (item.tutar < kalanBorc)
+                    odenenBorc += item.tutar;
+                else
+                    odenenBorc = 0;
             }
         }
       
