@@ -72,9 +72,8 @@ namespace RALSAREL.Business.DBExecuter.DBClasses.ConnectionBuilders
             catch (Exception ex)
             {
 
-                // The message carries the connection string, password included, in Source, without
-                // the inner exception.
-                throw new Exception() { Source = string.Format("Connection String Assigned As {0} But There Is an Error While Connection Opening. Inner Exception Is: {1}", tempConnString, ex.Message) };
+                // The message is in Source, without the connection string or the inner exception.
+                throw new Exception() { Source = string.Format("Connection String Assigned But There Is an Error While Connection Opening. Inner Exception Is: {0}", ex.Message) };
             }
 
 
