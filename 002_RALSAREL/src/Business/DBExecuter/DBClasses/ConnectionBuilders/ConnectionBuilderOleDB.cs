@@ -25,7 +25,7 @@ namespace RALSAREL.Business.DBExecuter.DBClasses.ConnectionBuilders
    
         /// <summary>
         /// Hides the base member and reads the live connection state; assignments are ignored,
-        /// which is why OpenConnection does not set it.
+        /// so OpenConnection and Close set the base member directly.
         /// </summary>
         public bool IsConnectionOpened
         {
@@ -94,13 +94,13 @@ namespace RALSAREL.Business.DBExecuter.DBClasses.ConnectionBuilders
                 tempConn.ConnectionString = tempConnString;
                 tempConn.Open();
                 Connection = tempConn;
+                base.IsConnectionOpened = true;
             }
             catch (Exception ex)
             {
 
-                // The connection string with any password goes into Source, without the original
-                // exception.
-                throw new Exception() { Source = string.Format("Connection String Assigned As {0} But There Is an Error While Connection Opening. Inner Exception Is: {1}", tempConnString, ex.Message) };
+                // The inner message goes into Source, without the original exception.
+                throw new Exception() { Source = string.Format("Connection String Assigned But There Is an Error While Connection Opening. Inner Exception Is: {0}", ex.Message) };
             }
 
 
@@ -134,6 +134,7 @@ namespace RALSAREL.Business.DBExecuter.DBClasses.ConnectionBuilders
 
                     Connection.Close();
                     Connection.Dispose();
+                    base.IsConnectionOpened = false;
                 }
                 catch (Exception ex)
                 {
