@@ -207,7 +207,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     catch (Exception) { }
                 }
                 Free();
-                if (cmd.Connection.State == ConnectionState.Open)
+                if (cmd.Connection != null && cmd.Connection.State == ConnectionState.Open)
                 {
                     try
                     {
@@ -339,7 +339,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     catch (Exception) { }
                 }
                 Free();
-                if (cmd.Connection.State == ConnectionState.Open)
+                if (cmd.Connection != null && cmd.Connection.State == ConnectionState.Open)
                 {
                     try
                     {
@@ -445,7 +445,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 // The connection is closed and the in-use flag cleared before the new exception is
                 // thrown, so the next call opens a fresh connection.
-                cmd.Connection.Close();
+                if (cmd.Connection != null)
+                    cmd.Connection.Close();
                 Free();
                 FileLogger.SaveLogs(string.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", ex.Message), SPName);
 
