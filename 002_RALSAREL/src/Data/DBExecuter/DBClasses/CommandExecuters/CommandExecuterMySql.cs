@@ -120,8 +120,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     throw exc;
                 }
             }
-            SqlCommand MyCommand = new SqlCommand();
-            MyCommand.Connection = DbConnectionBuilder.Connection as SqlConnection;
+            MySql.Data.MySqlClient.MySqlCommand MyCommand = new MySql.Data.MySqlClient.MySqlCommand();
+            MyCommand.Connection = DbConnectionBuilder.Connection as MySql.Data.MySqlClient.MySqlConnection;
             MyCommand.CommandType = CommandType.StoredProcedure;
             // Only the empty string is rejected before the command is built.
             if (SPName == "")
@@ -137,16 +137,16 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 {
                     foreach (ParameterContainer pContainer in Parameters.ParameterSet)
                     {
-                        MyCommand.Parameters.Add(new SqlParameter { ParameterName = pContainer.ParameterName, Value = pContainer.ParameterValue });
+                        MyCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter { ParameterName = pContainer.ParameterName, Value = pContainer.ParameterValue });
                     }
                 }
             }
             // The return-value parameter is added after the caller's parameters.
-            MyCommand.Parameters.Add("return_value", SqlDbType.Int).Direction = ParameterDirection.ReturnValue;
+            MyCommand.Parameters.Add("return_value", MySql.Data.MySqlClient.MySqlDbType.Int32).Direction = ParameterDirection.ReturnValue;
             //Execution
 
             DataSet ResultDataSet = new DataSet();
-            SqlDataAdapter MyDA = new SqlDataAdapter(MyCommand);
+            MySql.Data.MySqlClient.MySqlDataAdapter MyDA = new MySql.Data.MySqlClient.MySqlDataAdapter(MyCommand);
             try
             {
                 if (MyCommand.Connection.State != ConnectionState.Open)
@@ -315,9 +315,9 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 if (sParams.Count > 0)
                 {
-                    foreach (SqlParameter currentSqlParam in sParams)
+                    foreach (System.Data.Common.DbParameter currentSqlParam in sParams)
                     {
-                        MyCommand.Parameters.Add(currentSqlParam);
+                        MyCommand.Parameters.Add(currentSqlParam as MySql.Data.MySqlClient.MySqlParameter ?? new MySql.Data.MySqlClient.MySqlParameter { ParameterName = currentSqlParam.ParameterName, Value = currentSqlParam.Value, Direction = currentSqlParam.Direction });
                     }
                 }
             }
@@ -329,6 +329,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
             //Execution
             DataSet ResultDataSet = new DataSet();
+            ResultBag rBag = new ResultBag();
+            rBag.IsValid = true;
             MySql.Data.MySqlClient.MySqlDataAdapter MyDA = new MySql.Data.MySqlClient.MySqlDataAdapter(MyCommand);
             try
             {
@@ -336,18 +338,25 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 {
                     MyCommand.Connection.Open();
                 }
-                // When opening or filling fails, the empty data set is still returned and
-                // autoClose still applies.
+                // When opening or filling fails, the error is reported through IsValid and
+                // ErrorMessage, or thrown when throwException is true.
                 MyDA.Fill(ResultDataSet);
             }
             catch (Exception exc)
             {
+                rBag.IsValid = false;
+                rBag.ErrorMessage = String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", exc.Message);
+                if (throwException)
+                {
+                    Exception ex = new Exception();
+                    ex.Source = rBag.ErrorMessage;
+                    throw ex;
+                }
             }
             if (autoClose)
             {
                 MyCommand.Connection.Close();
             }
-            ResultBag rBag = new ResultBag();
             rBag.ResultTable = ResultDataSet;
             return rBag;
         }
@@ -406,9 +415,9 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 if (sParams.Count > 0)
                 {
-                    foreach (SqlParameter currentSqlParam in sParams)
+                    foreach (System.Data.Common.DbParameter currentSqlParam in sParams)
                     {
-                        MyCommand.Parameters.Add(currentSqlParam);
+                        MyCommand.Parameters.Add(currentSqlParam as MySql.Data.MySqlClient.MySqlParameter ?? new MySql.Data.MySqlClient.MySqlParameter { ParameterName = currentSqlParam.ParameterName, Value = currentSqlParam.Value, Direction = currentSqlParam.Direction });
                     }
                 }
             }
