@@ -76,9 +76,9 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.ConnectionBuilders
             catch (Exception ex)
             {
 
-                // The message includes the full connection string, so it can hold the password;
+                // The message leaves out the connection string;
                 // the original exception is not kept as inner.
-                throw new Exception() { Source = string.Format("Connection String Assigned As {0} But There Is an Error While Connection Opening. Inner Exception Is: {1}", tempConnString, ex.Message) };
+                throw new Exception() { Source = string.Format("Connection String Assigned But There Is an Error While Connection Opening. Inner Exception Is: {0}", ex.Message) };
             }
 
 
