@@ -72,9 +72,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.ConnectionBuilders
             catch (Exception ex)
             {
 
-                // The message holds the connection string including any password and is set in
-                // Source; the original exception is dropped.
-                throw new Exception() { Source = string.Format("Connection String Assigned As {0} But There Is an Error While Connection Opening. Inner Exception Is: {1}", tempConnString, ex.Message) };
+                // The message is set in Source; the original exception is dropped.
+                throw new Exception() { Source = string.Format("Connection String Assigned But There Is an Error While Connection Opening. Inner Exception Is: {0}", ex.Message) };
             }
 
 
