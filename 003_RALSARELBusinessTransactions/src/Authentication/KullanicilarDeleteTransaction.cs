@@ -70,6 +70,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                     CurrentItem = new ralsarel_tbl_kullanicilar();
                     prop = CurrentItem.GetType().GetProperty(IdentifyColumnField);
                     CurrentIDValue = CurrentRequest.id.ToString();
+                    prop.SetValue(CurrentItem, Convert.ChangeType(CurrentRequest.id, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType), null);
                 }
                 else
                 {
@@ -112,8 +113,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 log.log_time = DateTime.Now;
                 log.operation_type = 43;
                 log.obj_name = logItem.kullanici_adi;
-                // The cast needs a value in id; a missing id throws, and since this runs inside
-                // the try the delete is reported as failed.
+                // The id path sets id on the blank item, so the log targets the deleted user.
                 log.target_id = (int)logItem.id;
                 log.transaction_name = "KullanicilarDeleteTransaction";
                 TransactionLogs.Add(log);
