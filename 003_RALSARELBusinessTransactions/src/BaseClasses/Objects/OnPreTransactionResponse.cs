@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.BaseClasses.Objects
         /// Gets or sets the boolean type that returns the transaction is available
         /// </summary>
         [DefaultValue(true)]
-        public bool TransactionAvailable { get; set; }
+        public bool TransactionAvailable { get; set; } = true;
         
         /// <summary>
         /// Gets or sets the error message
