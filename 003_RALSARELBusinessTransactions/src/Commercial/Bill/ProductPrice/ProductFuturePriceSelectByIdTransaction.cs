@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Constants;
 using RALSAREL.Common.Exceptions;
@@ -29,7 +30,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Bill.ProductPrice
                 // The comparison is strictly later than today, so a price dated today is excluded
                 // and counts as current, not future. The query runs as a text command, not a
                 // stored function.
-                string cmdQuery = string.Format("SELECT * FROM ralsarel_tbl_urun_fiyat WHERE urun_id = {0} AND tarih > '{1}' ORDER BY tarih ASC", req.UrunId, DateTime.Today);
+                string cmdQuery = string.Format(CultureInfo.InvariantCulture, "SELECT * FROM ralsarel_tbl_urun_fiyat WHERE urun_id = {0} AND tarih > '{1:yyyy-MM-dd}' ORDER BY tarih ASC", req.UrunId, DateTime.Today);
                 // The second argument is passed as false here, unlike the stored-function calls in
                 // this folder.
                 var executer = cmd.ExecuteReaderCommand(cmdQuery, false);
