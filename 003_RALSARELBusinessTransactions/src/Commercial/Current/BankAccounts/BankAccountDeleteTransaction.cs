@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.BankAccounts
         {
             get
             {
-                return AuthenticationOperationType.Update;
+                return AuthenticationOperationType.Delete;
             }
         }
         /// <summary>
