@@ -66,12 +66,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                             // such rows are only filtered by movement type.
                             if (x.vade_tarihi > (new DateTime(1980, 1, 1)))
                             {
-                                // A row is dropped only when both bounds are given and its due
-                                // date is on or before both of them.
+                                // A row is dropped when its due date falls before a given start
+                                // bound or after a given end bound.
                                 if (CurrentRequest.VadeTarihiBaslangic != null &&
-                                    x.vade_tarihi <= ((DateTime)CurrentRequest.VadeTarihiBaslangic) &&
-                                    CurrentRequest.VadeTarihiBitis != null &&
-                                    x.vade_tarihi <= ((DateTime)CurrentRequest.VadeTarihiBitis)) return false;
+                                    x.vade_tarihi < ((DateTime)CurrentRequest.VadeTarihiBaslangic)) return false;
+                                if (CurrentRequest.VadeTarihiBitis != null &&
+                                    x.vade_tarihi > ((DateTime)CurrentRequest.VadeTarihiBitis)) return false;
                             }
 
                             // A CariHareketTipi of 0 keeps every movement type; any other value
