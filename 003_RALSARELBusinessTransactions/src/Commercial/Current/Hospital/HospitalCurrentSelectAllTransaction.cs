@@ -8,7 +8,7 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
 {
     /// <summary>
-    /// Lists every hospital record. Errors are swallowed and IsTransactionSuccess is never set.
+    /// Lists every hospital record. IsTransactionSuccess reports whether the listing succeeded.
     /// </summary>
     public class HospitalCurrentSelectAllTransaction : BaseBusinessTransaction
     {
@@ -30,10 +30,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
                 {
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_hastane>(result.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-
+                response.IsTransactionSuccess = false;
             }
             
             return response;
