@@ -40,12 +40,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
                 // response's initial value.
                 if (result.HasValue)
                 {
-                    // IsTransactionSuccess is never set here, and errors are swallowed.
                     response.hastaneList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_hastane>(result.FirstTable).ToList();
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
+                response.IsTransactionSuccess = false;
             }
 
             return response;
