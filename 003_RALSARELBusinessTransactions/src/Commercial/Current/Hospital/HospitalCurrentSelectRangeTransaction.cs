@@ -29,17 +29,18 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Hospital
                 parameters.AddNewParameter("EndRow", request.EndRow);
 
                 ResultBag result = commandExecuter.ExecuteSpReader("fun_cari_hastane_select_range", parameters);
-                // Null is assigned first, so an empty range or a swallowed error returns
-                // SelectedByRangeItem as null; IsTransactionSuccess is never set.
+                // Null is assigned first, so an empty range or an error returns
+                // SelectedByRangeItem as null; IsTransactionSuccess tells the two apart.
                 response.SelectedByRangeItem = records;
                 if (result.HasValue)
                 {
                     response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_hastane>(result.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-
+                response.IsTransactionSuccess = false;
             }
 
             return response;
