@@ -24,15 +24,16 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
             {
                 var select = Executor.ExecuteSpReader("fun_hasta_takip_selectall");
 
-                // Stays null when nothing is returned or the call throws. Callers must handle null
+                // Stays null when nothing is returned. Callers must handle null
                 // rather than an empty array.
                 response.SelectedAllItem = selectAllObject;
                 if (select.HasValue)
                 {
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_hasta_takip>(select.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { response.IsTransactionSuccess = false; }
 
             return response;
         }
