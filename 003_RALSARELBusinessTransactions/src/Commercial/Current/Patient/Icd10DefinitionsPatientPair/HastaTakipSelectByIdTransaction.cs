@@ -10,7 +10,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
 {
     /// <summary>
     /// Reads one follow-up record by id. It mirrors the ICD-10 pairing lookup, including the
-    /// empty-object default and the swallowed errors.
+    /// empty-object default; IsTransactionSuccess tells a failed lookup from a missing row.
     /// </summary>
     public class HastaTakipSelectByIdTransaction : BaseBusinessTransaction
     {
@@ -44,8 +44,9 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
                     // Only the first row is mapped.
                     response.SelectedByIdItem = MappingHelper.MapSingleObject<ralsarel_tbl_hasta_takip>(select.FirstTable.Rows[0]);
                 }
+                response.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { response.IsTransactionSuccess = false; }
 
             return response;
         }
