@@ -27,7 +27,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
         {
             get
             {
-                return AuthenticationOperationType.DELETE;
+                return AuthenticationOperationType.UPDATE;
             }
         }
 
