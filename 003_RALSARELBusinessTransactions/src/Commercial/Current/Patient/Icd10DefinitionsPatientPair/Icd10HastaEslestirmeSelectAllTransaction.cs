@@ -33,12 +33,15 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
 
                 if (tQuery.HasValue)
                     tResponseMessage.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_icd10_hasta_eslestirme>(tQuery.FirstTable);
+
+                tResponseMessage.IsTransactionSuccess = true;
             }
             catch
             {
+                tResponseMessage.IsTransactionSuccess = false;
             }
 
-            // Errors are swallowed, and IsTransactionSuccess is never set here.
+            // IsTransactionSuccess is true only when the query and mapping succeed.
             return tResponseMessage;
         }
     }
