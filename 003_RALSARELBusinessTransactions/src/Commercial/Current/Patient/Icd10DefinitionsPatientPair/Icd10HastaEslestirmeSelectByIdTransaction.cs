@@ -9,8 +9,8 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10DefinitionsPatientPair
 {
     /// <summary>
-    /// Reads one ICD-10 patient pairing by its id through a stored function. If the lookup fails or
-    /// the row is absent, the response still carries an empty object.
+    /// Reads one ICD-10 patient pairing by its id through a stored function. If the row is absent,
+    /// the response still carries an empty object; a failed lookup reports IsTransactionSuccess false.
     /// </summary>
     public class Icd10HastaEslestirmeSelectByIdTransaction : BaseBusinessTransaction
     {
@@ -45,8 +45,9 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
                     // Only the first row is mapped; any further rows are ignored.
                     response.SelectedByIdItem = MappingHelper.MapSingleObject<ralsarel_tbl_icd10_hasta_eslestirme>(select.FirstTable.Rows[0]);
                 }
+                response.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { response.IsTransactionSuccess = false; }
 
             return response;
         }
