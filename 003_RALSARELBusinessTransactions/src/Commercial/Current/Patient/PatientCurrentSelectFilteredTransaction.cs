@@ -60,13 +60,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                 {
                     selectAllRsMessage.hastaList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_hasta>(ResTbl.FirstTable).ToList();
                 }
+                selectAllRsMessage.IsTransactionSuccess = true;
             }
             catch (Exception)
             {
-
+                selectAllRsMessage.IsTransactionSuccess = false;
             }
-            // Failures are swallowed without setting any flag, so a failed search looks like an
-            // empty result.
             return selectAllRsMessage;
         }
     }
