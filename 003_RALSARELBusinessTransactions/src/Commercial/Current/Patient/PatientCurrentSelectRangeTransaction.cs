@@ -47,9 +47,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                 {
                     res.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_hasta>(result.FirstTable);
                 }
+                res.IsTransactionSuccess = true;
             }
             catch
             {
+                res.IsTransactionSuccess = false;
             }
 
             return res;
