@@ -1087,9 +1087,8 @@ update ralsarel_tbl_hasta_cari_grup set (
 where id = _id;
 $$;
 
--- HastaResimUpdateTransaction calls this name with a photo's row (ralsarel_tbl_hasta_resim: four values):
--- that form updates the photo.
-create or replace function fun_hasta_cari_grup_update(
+-- A photo's row (ralsarel_tbl_hasta_resim: four values) is updated.
+create or replace function fun_hasta_resim_update(
     _resim_id integer, _hasta_id integer, _resim_dosya text, _resim_adi text)
 returns void
 language sql

@@ -167,7 +167,6 @@ namespace RALSAREL.Tests.CurrentPatients
             var all = (ObjectSelectAllResponse)new HastaResimSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
             Assert.Contains(all.SelectedAllItem.Cast<ralsarel_tbl_hasta_resim>(), r => r.resim_id == resim.resim_id);
 
-            // The photo's update goes through the name of the customer group's update, in its four-value form.
             resim.resim_adi = "Rapor";
             Assert.True(new HastaResimUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = resim }).IsTransactionSuccess);
             var selected = (ObjectSelectByIdResponse)new HastaResimSelectByIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = resim.resim_id });

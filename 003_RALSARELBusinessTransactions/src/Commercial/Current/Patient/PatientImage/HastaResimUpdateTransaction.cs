@@ -35,7 +35,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
                 // The parameter set is built from every field of the image object.
                 var tSpParameters = UpdateParametersBuilder.Build(tHastaResimItem);
 
-                var tSqlResultBag = tCommandExecuter.ExecuteSpReader("fun_hasta_cari_grup_update", tSpParameters);
+                var tSqlResultBag = tCommandExecuter.ExecuteSpReader("fun_hasta_resim_update", tSpParameters);
                 // Success only means the procedure call did not throw, and the item returned is
                 // the one passed in, unchanged.
                 tResponseMessage.IsTransactionSuccess = true;
