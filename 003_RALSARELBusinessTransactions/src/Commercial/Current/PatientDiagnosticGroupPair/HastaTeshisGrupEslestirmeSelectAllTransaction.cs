@@ -28,7 +28,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
 
                 ResultBag TransactionResult = MyExecuter.ExecuteSpReader("fun_hasta_teshis_grup_eslestirme_selectall");
 
-                // The item is null when no rows come back; IsTransactionSuccess is never set here.
+                // The item is null when no rows come back.
                 ResponseObject.SelectedAllItem = DataBaseObject;
 
                 if (TransactionResult.HasValue)
@@ -37,9 +37,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGro
                     // for the null default.
                     ResponseObject.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_hasta_teshis_grup_eslestirme>(TransactionResult.FirstTable);
                 }
+
+                ResponseObject.IsTransactionSuccess = true;
             }
             catch
-            { }
+            {
+                ResponseObject.IsTransactionSuccess = false;
+            }
 
             return ResponseObject;
         }
