@@ -165,11 +165,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
                 // Only the second character of uparams is compared; a value shorter than two
                 // characters is never logged.
-                if (!string.IsNullOrEmpty(LogItem.uparams) && LogItem.uparams.Length > 1 && !LogItem.uparams[1].ToString().Equals(OldLogItem.uparams != null ? OldLogItem.uparams[1].ToString() : ""))
+                if (!string.IsNullOrEmpty(LogItem.uparams) && LogItem.uparams.Length > 1 && !LogItem.uparams[1].ToString().Equals(OldLogItem.uparams != null && OldLogItem.uparams.Length > 1 ? OldLogItem.uparams[1].ToString() : ""))
                 {
                     logMessage = "Yeni Yerli Ürün Bilgisi  :" + (LogItem.uparams != null ? (LogItem.uparams[1].ToString().Equals("1") ? "Yerli" : "İthal") : "");
                     if (OldLogItem != null)
-                        oldLogMessage = "Eski  Yerli Ürün Bilgisi :" + (OldLogItem.uparams != null ? (OldLogItem.uparams[1].ToString().Equals("1") ? "Yerli" : "İthal") : "");
+                        oldLogMessage = "Eski  Yerli Ürün Bilgisi :" + (OldLogItem.uparams != null && OldLogItem.uparams.Length > 1 ? (OldLogItem.uparams[1].ToString().Equals("1") ? "Yerli" : "İthal") : "");
 
                     TransactionLogs.Add(CreateTransactionLog(logMessage, oldLogMessage));
                 }
