@@ -22,7 +22,8 @@ namespace RALSAREL.Business.Transactions.Commercial.ProductGroup
         {
             var request = requestMessage as UrunGrupSelectAllRequest;
             var response = new UrunGrupSelectAllResponse();
-            response.VarsayilanGrupSecimiYap = request.VarsayilanGrupSecimiYap;
+            if (request != null)
+                response.VarsayilanGrupSecimiYap = request.VarsayilanGrupSecimiYap;
             var cmdExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
             
             try
