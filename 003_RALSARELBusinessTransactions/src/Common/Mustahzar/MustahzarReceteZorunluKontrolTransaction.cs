@@ -30,6 +30,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
                     // A null value counts as not required. Without a result set the flag keeps its
                     // default.
                     response.ReceteZorunlu = isReceteZorunlu.HasValue && isReceteZorunlu.Value == true;
+                    response.IsTransactionSuccess = true;
                 }
             }
             catch (Exception)
