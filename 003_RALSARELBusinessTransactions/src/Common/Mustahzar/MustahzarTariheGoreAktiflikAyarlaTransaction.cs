@@ -2,6 +2,7 @@ using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
+using System.Globalization;
 
 namespace RALSAREL.Business.Transactions.Common.Mustahzar
 {
@@ -25,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
             {
                 ParameterBag parameterBag = new ParameterBag();
                 // Date is sent as text in dd/MM/yyyy form, e.g. 5 March 2024 becomes "05/03/2024".
-                parameterBag.AddNewParameter(CS_AKTIFLIK_TARIH_PNAME, request.AktiflikTarih == null ? (object)null : request.AktiflikTarih.Value.ToString("dd/MM/yyyy"));
+                parameterBag.AddNewParameter(CS_AKTIFLIK_TARIH_PNAME, request.AktiflikTarih == null ? (object)null : request.AktiflikTarih.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
                 Executer.ExecuteSpNonReader("fun_mustahzar_temel_set_tarihe_gore_satis_aktiflik", parameterBag);
                 response.IsTransactionSuccess = true;
             }
