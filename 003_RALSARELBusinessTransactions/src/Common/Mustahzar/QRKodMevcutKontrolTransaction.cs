@@ -26,12 +26,13 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
 
                 if (result.HasValue)
                 {
+                    response.IsTransactionSuccess = true;
                     // Any first-column value other than "0" counts as recorded, e.g. "2" means two
                     // matches.
                     if (result.FirstTable.Rows[0][0].ToString() != "0")
                     {
-                        // When nothing matches, Mevcut stays false and IsTransactionSuccess keeps
-                        // its default, so a not-found result cannot be told apart from a failure
+                        // When nothing matches, Mevcut stays false while IsTransactionSuccess is
+                        // still true, so a not-found result can be told apart from a failure
                         // by this flag.
                         response.Mevcut = true;
                         response.IsTransactionSuccess = true;
