@@ -38,12 +38,12 @@ namespace RALSAREL.Business.Transactions.Common.Product
                 {
                     var list = MappingHelper.MapMultipleObject<ralsarel_view_urun_hareket>(result.FirstTable);
                     // Filtering happens in memory after loading all movements for the product;
-                    // with no start date (or MinValue) the end date is ignored and every row is
+                    // with no start date (or MinValue) only the end date is applied and every earlier row is
                     // returned.
                     if(gpRequest.BaslangicTarih.HasValue && gpRequest.BaslangicTarih != DateTime.MinValue)
                         response.UrunHareketler = list.Where(x => x.islem_tarihi <= BitisTarihi && x.islem_tarihi >= gpRequest.BaslangicTarih.Value).ToList();
                     else
-                        response.UrunHareketler = list;
+                        response.UrunHareketler = list.Where(x => x.islem_tarihi <= BitisTarihi).ToList();
                 }
                 else
                     response.UrunHareketler = new List<ralsarel_view_urun_hareket>();
