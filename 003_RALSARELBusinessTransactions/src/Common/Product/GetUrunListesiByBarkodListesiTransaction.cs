@@ -30,8 +30,14 @@ namespace RALSAREL.Business.Transactions.Common.Product
                 // rather than null.
                 response.UrunListesi = new System.Collections.Generic.List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_mustahzar_temel>();
                 // Example: barcodes "869" and "12-3" give %(869|12\-3)%, which matches either
-                // value anywhere in urun_barkod. Null barcodes become empty alternatives.
-                string pattern = string.Format("%({0})%", string.Join("|", request.BarkodListesi.Select(barkod => EscapeSimilarToPattern(barkod ?? string.Empty))));
+                // value anywhere in urun_barkod. Null or empty barcodes are skipped.
+                var barkodlar = request.BarkodListesi.Where(barkod => !string.IsNullOrEmpty(barkod)).Select(EscapeSimilarToPattern).ToList();
+                if (barkodlar.Count == 0)
+                {
+                    response.IsTransactionSuccess = true;
+                    return response;
+                }
+                string pattern = string.Format("%({0})%", string.Join("|", barkodlar));
                 // The pattern sits inside an E'' literal, where backslash is an escape character.
                 // So backslashes are doubled and single quotes are doubled to keep the pattern
                 // intact.
