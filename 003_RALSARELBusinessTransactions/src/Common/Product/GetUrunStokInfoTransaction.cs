@@ -38,6 +38,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
                     }
 
                     response.StokBilgi = ss;
+                    response.IsTransactionSuccess = true;
                 }
             }
             catch (Exception )
