@@ -62,8 +62,8 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
 
 
                     }
-                    // Returned without setting IsTransactionSuccess, so the reply keeps whatever
-                    // default the response type gives it.
+                    // All records were written, so the reply is marked as successful.
+                    respMssage.IsTransactionSuccess = true;
                     return respMssage;
                 }
                 // Both lists null or empty means nothing is written.
@@ -92,6 +92,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         bLayer.ExecuteSpReader("fun_qr_kod_pasif_insert", paraBag);
 
                     }
+                    respMssage.IsTransactionSuccess = true;
                 }
             }
             catch (Exception ex)
