@@ -104,13 +104,14 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                     commandExecuter.ExecuteSpReader("fun_qr_code_passive_delete_list", parameterBag3);
 
                 }
-                // The bulk status update runs only for deactivation; reactivation of coded items
-                // gets no call here. All four lists share one count, so the check passes exactly
+                // The bulk status update runs for deactivation and reactivation; only deactivation
+                // is logged. All four lists share one count, so the check passes exactly
                 // when QRKodListe is non-empty.
-                if (!request.aktif && globalTicaretNumarasiList.Count > 0 && miadList.Count > 0 && partiNumarasiList.Count > 0 && seriNumarasiList.Count > 0)
+                if (globalTicaretNumarasiList.Count > 0 && miadList.Count > 0 && partiNumarasiList.Count > 0 && seriNumarasiList.Count > 0)
                 {
                     commandExecuter.ExecuteSpReader("fun_qr_code_aktif_update", parameterBag);
-                    logItem.AddRange(urunIdList);
+                    if (!request.aktif)
+                        logItem.AddRange(urunIdList);
                 }
 
                 // Without inventory processing the call ends here, after the status changes are
@@ -121,17 +122,18 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                     return response;
                 }
 
-                // Builds one counter per product: adet counts its codes, and emanet marks
-                // consignment stock, which is left out of inventory totals.
+                // Builds one counter per product and consignment state: adet counts its codes, and
+                // emanet marks consignment stock, which is left out of inventory totals.
                 List<ProductPassiveCount> productPassiveCounts = new List<ProductPassiveCount>();
                 foreach (var item in request.QRKodListe)
                 {
-                    ProductPassiveCount count = productPassiveCounts.FirstOrDefault(x => x.urun_id == item.urun_id);
+                    bool emanet = item.emanet_id > 0 || SilinenEmanetEnvanterKontrol(item.urun_id, item.qr_code_id);
+                    ProductPassiveCount count = productPassiveCounts.FirstOrDefault(x => x.urun_id == item.urun_id && x.emanet == emanet);
                     if (count == null)
                     {
                         ProductPassiveCount productPassiveCount = new ProductPassiveCount()
                         {
-                            emanet = item.emanet_id > 0 || SilinenEmanetEnvanterKontrol(item.urun_id, item.qr_code_id),
+                            emanet = emanet,
                             urun_id = item.urun_id,
                             adet = 1,
                             envanter_kayit = GetEnvanterTakip(item.urun_id)
@@ -149,7 +151,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                 {
                     foreach (var item in request.KarekodsuzUrunler)
                     {
-                        ProductPassiveCount count = productPassiveCounts.FirstOrDefault(x => x.urun_id == item);
+                        ProductPassiveCount count = productPassiveCounts.FirstOrDefault(x => x.urun_id == item && !x.emanet);
                         if (count == null)
                         {
                             ProductPassiveCount productPassiveCount = new ProductPassiveCount()
@@ -203,7 +205,7 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                 else
                 {
                     // On reactivation the counters and stock are raised instead and islem_tipi is
-                    // 0, but this branch only changes the objects in memory and sends no command.
+                    // 0; only non-consignment products are written.
                     foreach (var item in productPassiveCounts)
                     {
                         item.envanter_kayit.id = 0;
@@ -219,6 +221,11 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         item.envanter_kayit.envanter_stok += item.adet;
                         item.envanter_kayit.fiili_stok += item.adet;
                         item.envanter_kayit.islem_tipi = 0;
+                    }
+                    if (productPassiveCounts.Where(x => !x.emanet).Any())
+                    {
+                        var cmdInventory = CommandBuilderHelper.SistemdenCikarilanUrunlerEnvanterOlustur(productPassiveCounts.Where(x => !x.emanet).ToList());
+                        commandExecuter.ExecuteCommandNonReader(cmdInventory, false);
                     }
                 }
 
