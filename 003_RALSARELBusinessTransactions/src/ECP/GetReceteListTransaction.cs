@@ -82,9 +82,14 @@ namespace RALSAREL.Business.Transactions.ECP
                                 InsertNewProduct(obj.NotMatchedProducts[i]);
                             }
 
-                            // This second conversion may return null, and the Step assignment
-                            // below would then throw, ending the whole list.
+                            // This second conversion may return null, in which case the
+                            // prescription is skipped.
                             obj = ConvertRX(oRecipe);
+
+                            if (obj == null)
+                            {
+                                continue;
+                            }
                         }
 
                         obj.Step = (RALSAREL.Common.Objects.Enums.CurrentStep)oRecipe._CurrentStep;
