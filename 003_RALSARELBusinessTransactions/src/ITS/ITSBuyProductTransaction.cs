@@ -132,8 +132,8 @@ namespace RALSAREL.Business.Transactions.ITS
                 urun.QRCode = new ProductQRCode();
                 urun.QRCode.ExpirenceDate = kod.miad;
                 urun.QRCode.GlobalTradeProductNo = kod.global_ticaret_numarasi;
-                // Batch and serial are sent upper-cased, but the later match uses the request's
-                // values as given, so a lower-case serial finds no matching result.
+                // Batch and serial are sent upper-cased, and the later match upper-cases the
+                // request's serial the same way.
                 urun.QRCode.PartyNumber = kod.parti_numarasi.ToUpper();
                 urun.QRCode.SerieNumber = kod.seri_numarasi.ToUpper();
                 // Expiry as six digits, year first; for example 2025-03-07 becomes "250307".
@@ -176,7 +176,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     // warning code that does not parse leaves the status 0.
                     int.TryParse(iBildirim.Urunler.Where(ex =>
                             ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi &&
-                            ex.QRCode.SerieNumber == currentCode.seri_numarasi).ToList()[0]
+                            ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()).ToList()[0]
                         .WarningCodes, out var karekodDurum);
                     qrKodlar[i].karekod_durum = karekodDurum;
                     var item = ITSCevapKodlari.CevapKodlari.Where(ex =>
