@@ -117,8 +117,8 @@ namespace RALSAREL.Business.Transactions.ITS
                 };
                 esRequest.ActiveUser = this.TestITSUser;
                 // The caller's original list is passed for the location lookup, not the
-                // upper-cased copy. Serial matching in the response mapping therefore uses the
-                // caller's casing.
+                // upper-cased copy. Serial matching in the response mapping therefore upper-cases
+                // the caller's serial before comparing.
                 response = MapEntegrationResponse(StokKarsilastirma.ServiceEntegration(esRequest), request.QRKodListe);
                 response.IsTransactionSuccess = true;
                 
@@ -163,7 +163,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 sBilgi.Arkaplan = CS_WHITE_COLOR;
                 // The local record is found by GTIN plus serial. When there are duplicates, the
                 // first match wins.
-                var itemRalsarelKod = qInfo.Where(ex => ex.global_ticaret_numarasi == item.qr_kod_item.global_ticaret_numarasi && ex.seri_numarasi == item.qr_kod_item.seri_numarasi).FirstOrDefault();
+                var itemRalsarelKod = qInfo.Where(ex => ex.global_ticaret_numarasi == item.qr_kod_item.global_ticaret_numarasi && ex.seri_numarasi.ToUpper() == item.qr_kod_item.seri_numarasi).FirstOrDefault();
                 if (itemRalsarelKod != null)
                 {
                     sBilgi.BulunduguYer = itemRalsarelKod.bulundugu_yer;
