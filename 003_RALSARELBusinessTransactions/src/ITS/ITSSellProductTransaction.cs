@@ -157,10 +157,10 @@ namespace RALSAREL.Business.Transactions.ITS
                 for (int i = 0; i < qrKodlar.Count; i++)
                 {
                     var currentCode = qrKodlar[i];
-                    // Matching uses GTIN plus serial. The serial was upper-cased above, so a
-                    // returned serial in different case finds no match. Indexing an empty match
-                    // list then throws, and the catch below marks the transaction unsuccessful.
-                    var currentInfo = esResponse.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi).ToList();
+                    // Matching uses GTIN plus serial. The serial was upper-cased above, so the
+                    // returned serial is upper-cased the same way before comparing. Indexing an empty
+                    // match list throws, and the catch below marks the transaction unsuccessful.
+                    var currentInfo = esResponse.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber != null && ex.QRCode.SerieNumber.ToUpper() == currentCode.seri_numarasi).ToList();
                     int karekodCevap;
                     // When the warning code is not a number, TryParse leaves 0, and that 0 is what
                     // gets looked up.
