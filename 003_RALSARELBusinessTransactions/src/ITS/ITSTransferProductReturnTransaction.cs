@@ -147,7 +147,7 @@ namespace RALSAREL.Business.Transactions.ITS
 					// Matches on GTIN and serial, and indexing [0] throws when the service returns
 					// no matching item, which lands in the catch below.
 					int.TryParse((from ex in malDevirIptalResponse.Urunler
-					where ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi
+					where ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()
 					select ex).ToList<ProductItem>()[0].WarningCodes, out karekod_durum);
 					// TryParse leaves 0 when the warning code is missing or not numeric, so 0 is
 					// stored as the status.
