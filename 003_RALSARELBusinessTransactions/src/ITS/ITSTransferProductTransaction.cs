@@ -148,10 +148,9 @@ namespace RALSAREL.Business.Transactions.ITS
 				{
 					ralsarel_tbl_qr_kod currentCode = qrKodlar[i];
 					int karekod_durum;
-					// The serial is compared exactly as stored, while the request sent it
-					// upper-cased, so a lower-case serial finds no match and [0] throws.
+					// The serial is compared upper-cased, the same way the request sent it.
 					int.TryParse((from ex in malDevirResponse.Urunler
-					where ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi
+					where ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()
 					select ex).ToList<ProductItem>()[0].WarningCodes, out karekod_durum);
 					// An unparseable or missing warning code is stored as 0.
 					qrKodlar[i].karekod_durum = karekod_durum;
