@@ -171,9 +171,10 @@ namespace RALSAREL.Business.Transactions.ITS
                                         // so that replacement does not survive.
                                         ItsSorgulaTekrar(request, response);
 
-                                        // The fallback rows are added with their stored
-                                        // karekod_durum as the warning code, so they still take
-                                        // part in the status matching below.
+                                        // The fallback rows are added with their karekod_durum as
+                                        // the warning code, which the fallback query has already
+                                        // set on these very rows, so they still take part in the
+                                        // status matching below.
                                         foreach (var item in request.QrKodList)
                                         {
                                             if (item == null) continue;
@@ -191,12 +192,12 @@ namespace RALSAREL.Business.Transactions.ITS
                                     else
                                     {
                                         log.Error("[ItsCheckStatusTransaction] ITS sorgulamasında beklenmedik bir hata oluştu. Hata : ", ex);
-
+                                        throw;
                                     }
 
-                                    // Both cursors move past the failed batch whatever the error
-                                    // was, so the loop always shrinks and ends, and rows from
-                                    // non-quota failures are left out with only a log line.
+                                    // After a quota failure both cursors move past the failed
+                                    // batch, so the loop always shrinks and ends; other errors
+                                    // end the call with an error response.
                                     if (backupList.Count > KOTA_COUNT)
                                     {
                                         backupList = backupList.Skip(KOTA_COUNT).ToList();
@@ -225,8 +226,9 @@ namespace RALSAREL.Business.Transactions.ITS
                     }
                     catch (Exception ex)
                     {
-                        // Reached when the single unbatched call fails, or when the quota check
-                        // inside the loop throws.
+                        // Reached when the single unbatched call fails, when a batch fails with
+                        // an error other than the quota, or when the quota check inside the loop
+                        // throws.
                         if (ITSCevapKodlari.CevapKodlari.FirstOrDefault(x => x.CevapKodu == 11901).CevapAciklamasi.Equals(ex.Message) || ex.Message.Equals("Kota Değeri Aşılmıştır."))
                         {
                             ItsSorgulaTekrar(request, response);
