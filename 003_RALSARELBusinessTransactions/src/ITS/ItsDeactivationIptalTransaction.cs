@@ -106,7 +106,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     productItem.QRCode.ExpirenceDate = item.miad;
                     productItem.QRCode.GlobalTradeProductNo = item.global_ticaret_numarasi;
                     // Party and serial numbers are upper-cased for the service; the result
-                    // matching below compares the serial against the stored value as-is.
+                    // matching below upper-cases the stored serial the same way.
                     productItem.QRCode.PartyNumber = item.parti_numarasi.ToUpper();
                     productItem.QRCode.SerieNumber = item.seri_numarasi.ToUpper();
                     // Expiry is also sent as a yyMMdd string, e.g. 31 March 2025 becomes "250331".
@@ -154,7 +154,7 @@ namespace RALSAREL.Business.Transactions.ITS
                         // Takes the first service entry with the same GTIN and serial; when none
                         // matches, indexing [0] throws and the outer catch marks the call failed.
                         // An unparsable warning code leaves 0.
-                        int.TryParse(itsResult.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi).ToList()[0].WarningCodes, out var warningCode);
+                        int.TryParse(itsResult.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()).ToList()[0].WarningCodes, out var warningCode);
 
                         qrKodlar[i].karekod_durum = warningCode;
 
