@@ -46,7 +46,8 @@ namespace RALSAREL.Business.Transactions.Medula
                             string mlDegeri = kutu.Split('x')[1];
                             // Takes the digits before the first 'm' after the 'x', so "5x2.5ml"
                             // gives the string "2.5" to StringToInt.
-                            mlDurum = ConvertHelper.StringToInt(mlDegeri.Substring(0, mlDegeri.IndexOf('m')));
+                            int mIndex = mlDegeri.IndexOf('m');
+                            mlDurum = ConvertHelper.StringToInt(mIndex >= 0 ? mlDegeri.Substring(0, mIndex) : mlDegeri);
                         }
 
                         // A barcode missing from the request, or sent with quantity 0, is treated
