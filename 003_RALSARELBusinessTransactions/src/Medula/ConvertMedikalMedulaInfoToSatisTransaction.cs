@@ -518,8 +518,8 @@ namespace RALSAREL.Business.Transactions.Medula
 
         /// <summary>
         /// Builds one sales line per product that has a barcode; products without a barcode are
-        /// skipped. AlanPaylastir indexes urunListesi and SatisKalemler with the same i, which
-        /// assumes both lists have the same count and order.
+        /// skipped. AlanPaylastir pairs SatisKalemler by index with the products that have a
+        /// barcode, in the same order.
         /// </summary>
         private void KalemListesiDoldur(resPack rPack, rx medulaInfo, ralsarel_tbl_satis_recete recete, List<SatisFaturaKalemler> kalemList)
         {
@@ -907,6 +907,7 @@ namespace RALSAREL.Business.Transactions.Medula
             var sfkgres = new SatisFaturaKalemSelectByFaturaIdTransaction().ExecuteTransaction(sfkgreq) as SatisFaturaKalemGetByFaturaIdResponse;
 
             decimal farkKdvDifference = 0;
+            var urunListesi = this.urunListesi.Where(x => !string.IsNullOrEmpty(x.UrunBarkod)).ToList();
 
             for (var i = 0; i < kalem.SatisRequest.SatisKalemler.Count; i++)
             {
