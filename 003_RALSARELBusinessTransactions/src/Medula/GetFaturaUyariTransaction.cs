@@ -67,9 +67,9 @@ namespace RALSAREL.Business.Transactions.Medula
                 {
                     foreach (var item in rxRequest.InfoList)
                     {
-                        // result holds the last query run, so when EReceteKontrol is on, it is the
-                        // e-prescription result and not the first one that decides this branch.
-                        if (result.HasValue)
+                        // The merged rows of both queries decide this branch, so a row found by
+                        // either query counts.
+                        if (receteler.Count > 0)
                         {
                             // Rows are matched on islem_no only; a row found only through its
                             // e-prescription number does not match here.
@@ -82,8 +82,8 @@ namespace RALSAREL.Business.Transactions.Medula
                             {
                                 parameterBag = new ParameterBag();
                                 parameterBag.AddNewParameter(CS_PARAMETER_RECETE_NO, item.ReceteNo);
-                                // A separate result is used so that the shared result checked by
-                                // the loop above is not overwritten.
+                                // A separate result is used so that the shared result is not
+                                // overwritten.
                                 ResultBag kkResult = commandExecter.ExecuteSpReader("fun_medula_kk_check", parameterBag);
 
                                 MdlRenkUyari renkMessage = null;
