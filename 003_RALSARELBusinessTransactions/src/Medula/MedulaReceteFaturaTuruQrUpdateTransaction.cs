@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Medula
             {
                 string sql = String.Empty;
                 sql = CommandBuilderHelper.GenerateMedulaQrFaturaTipiDuzenlemeSql(request);
-                db.ExecuteCommandNonReader(sql,false);
+                db.ExecuteCommandNonReader(sql,true);
                 response.IsTransactionSuccess = true;
             }
             catch(Exception ex)
@@ -28,9 +28,6 @@ namespace RALSAREL.Business.Transactions.Medula
                 RALSAREL.Common.Helpers.SystemHelpers.SaveExceptionLog(ex, "MEDULAFATQRAKTARIM");
                 response.IsTransactionSuccess = false;
             }
-            // This runs after the catch, so the response always reports success, even when the
-            // command failed.
-            response.IsTransactionSuccess = true;
             return response;
         }
     }
