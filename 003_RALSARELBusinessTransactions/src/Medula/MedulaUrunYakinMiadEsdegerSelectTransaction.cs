@@ -52,7 +52,8 @@ namespace RALSAREL.Business.Transactions.Medula
                             // stock are both positive, otherwise pharmacy price minus unit cost;
                             // for example, 50 - 30 gives 20.
                             decimal _karTutari = item.kamu_fiyat > 0 && item.stok_miktari > 0 ? item.kamu_fiyat - item.birim_maliyet : item.eczane_fiyat - item.birim_maliyet;
-                            var eskisi = urunsonuc.FirstOrDefault(x => x.Esdeger == item.esgrup);
+                            foreach (var eskisi in urunsonuc.Where(x => x.Esdeger == item.esgrup).ToList())
+                            {
                             // Only stocked rows with a positive cost can win, and only a strictly
                             // higher profit replaces the current one, so on a tie the first row
                             // seen stays.
@@ -67,6 +68,7 @@ namespace RALSAREL.Business.Transactions.Medula
                                 // grouping.
                                 urunsonuc.Remove(eskisi);
                                 urunsonuc.Add(eskisi);
+                            }
                             }
                         }
                     }
