@@ -361,10 +361,9 @@ namespace RALSAREL.Business.Transactions.Medula
                         {
                             // Unit price plus this line's share of the total difference. For
                             // example, a price of 20.00, a difference of 6.00 and 3 given gives
-                            // 22.00. With 0 given, the decimal division throws and the whole
-                            // transfer ends in the catch.
-                            ilac.kamu_fiyat = kalemInfo.secilmis_satis_fiyati + (kalemInfo.toplam_fark / kalemInfo.verilen_adet);
-                            ilac.eczane_fiyat = kalemInfo.secilmis_satis_fiyati + (kalemInfo.toplam_fark / kalemInfo.verilen_adet);
+                            // 22.00. With 0 given, no share is added and the unit price is used.
+                            ilac.kamu_fiyat = kalemInfo.secilmis_satis_fiyati + (kalemInfo.verilen_adet != 0 ? kalemInfo.toplam_fark / kalemInfo.verilen_adet : 0);
+                            ilac.eczane_fiyat = kalemInfo.secilmis_satis_fiyati + (kalemInfo.verilen_adet != 0 ? kalemInfo.toplam_fark / kalemInfo.verilen_adet : 0);
 
                             // Only drugs with no known product (negative id) go into ilacList.
                             if (ilac.urun_id < 0)
