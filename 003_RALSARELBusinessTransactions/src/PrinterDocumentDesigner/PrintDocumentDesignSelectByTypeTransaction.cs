@@ -40,6 +40,9 @@ namespace RALSAREL.Business.Transactions.PrinterDocumentDesigner
 
                 List<ralsarel_view_printdocument_designer_saves> resultList = new List<ralsarel_view_printdocument_designer_saves>();
 
+                try
+                {
+
                 while (res.ResultTableReader.Read())
                 {
                     // A database null in any column makes the typed getter throw, and the whole
@@ -55,6 +58,12 @@ namespace RALSAREL.Business.Transactions.PrinterDocumentDesigner
                         printer_type=res.ResultTableReader.GetInt32(6),
                         label_mode=res.ResultTableReader.GetInt32(7)
                     });
+                }
+                }
+                finally
+                {
+                    res.ResultTableReader.Dispose();
+                    executer.CloseConnection();
                 }
 
                 // When no rows match, the result is an empty array, not null.
