@@ -54,8 +54,8 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
                 };
                 var ozetBilgiResponse =
                     ozetBilgiTransaction.ExecuteTransaction(ozetBilgiRequest) as SatisReceteOzetBilgiResponse;
-                // If the summary lookup fails, control falls through to the end and success is
-                // returned without anything being reported.
+                // If the summary lookup fails, failure is returned without anything being
+                // reported.
                 if (ozetBilgiResponse.IsTransactionSuccess)
                 {
                     var faturaInfo = new ralsarel_tbl_satis_fatura();
@@ -118,9 +118,8 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
                         {
                             var evnoroReceteCreated = new ReceteKayit();
 
-                            // If the items lookup fails, the record keeps only the doctor-less
-                            // defaults and no entitlement check is made, yet it is still sent
-                            // below.
+                            // If the items lookup fails, failure is returned and nothing is
+                            // sent.
                             if (satisFaturaKalemGetByFaturaIdResponse.IsTransactionSuccess)
                             {
                                 
@@ -158,6 +157,11 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
 
                                 evnoroReceteCreated.Majistral = request.Majistral;
                                 evnoroReceteCreated.MajistralKod = request.MajistralKod;
+                            }
+                            else
+                            {
+                                result.IsResponseSuccess = false;
+                                return result;
                             }
 
 
@@ -346,7 +350,13 @@ namespace RALSAREL.Business.Transactions.Provizyon.Evnoro
                         
                         result.aciklama = "tc";
                         result.IsResponseSuccess = false;
+                        return result;
                     }
+                }
+                else
+                {
+                    result.IsResponseSuccess = false;
+                    return result;
                 }
                 result.IsResponseSuccess = true;
                 return result;
