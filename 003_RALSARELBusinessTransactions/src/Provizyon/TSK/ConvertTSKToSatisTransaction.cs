@@ -242,7 +242,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
                             // quantity of 3.
                             tblSatisFaturaKalemi2.verilen_adet = ilac.Karekodlar.Where(ex => GetUrunIdFromBarkod(ex.global_ticaret_numarasi) == urunIdItem).Count();
 
-                            if (!string.IsNullOrEmpty(barkodBilgisi))
+                            if (!string.IsNullOrEmpty(tblMustahzar2.urun_barkod))
                             {
                                 if (tblMustahzar2.urun_id < 0)
                                 {
@@ -538,9 +538,9 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
 
                 kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar = kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_fark + kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar;
 
-                // Net is gross reduced by the VAT rate as a plain percentage of gross, rounded to
-                // two decimals. For example, 108 at 8 gives 108 × 0.92 = 99.36.
-                kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar = RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar * ((100 - kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani) / 100), 2);
+                // Net is the VAT-inclusive gross divided by one plus the VAT rate, rounded to
+                // two decimals. For example, 108 at 8 gives 108 / 1.08 = 100.00.
+                kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar = RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar * 100 / (100 + kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani), 2);
                 kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.satir_iskontolu_brut_tutar = kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar;
                 kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.kampanya_iskontolu_brut_tutar = kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar;
 
