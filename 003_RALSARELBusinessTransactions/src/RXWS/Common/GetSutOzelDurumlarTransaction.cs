@@ -13,6 +13,8 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
 {
     public class GetSutOzelDurumlarTransaction : BaseBusinessTransaction
     {
+        private static readonly object OzelUrunListLock = new object();
+
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             var response = new GetSutOzelDurumlarResponse();
@@ -67,11 +69,14 @@ namespace RALSAREL.Business.Transactions.RXWS.Common
 
                 // Results build up in the shared static list across calls, which is what
                 // InitSutOzelDurumlarTransaction later reads; the first call starts it.
-                SutOzelDurumUrunler.OzelUrunList = SutOzelDurumUrunler.OzelUrunList ?? new List<ml_sonuc>();
-                SutOzelDurumUrunler.OzelUrunList.AddRange(response.OzelUrunList ?? new List<ml_sonuc>());
-                // Distinct uses ml_sonuc's own equality, so entries drop out as duplicates only if
-                // that type defines it.
-                SutOzelDurumUrunler.OzelUrunList = SutOzelDurumUrunler.OzelUrunList.Distinct().ToList();
+                lock (OzelUrunListLock)
+                {
+                    SutOzelDurumUrunler.OzelUrunList = SutOzelDurumUrunler.OzelUrunList ?? new List<ml_sonuc>();
+                    SutOzelDurumUrunler.OzelUrunList.AddRange(response.OzelUrunList ?? new List<ml_sonuc>());
+                    // Distinct uses ml_sonuc's own equality, so entries drop out as duplicates only if
+                    // that type defines it.
+                    SutOzelDurumUrunler.OzelUrunList = SutOzelDurumUrunler.OzelUrunList.Distinct().ToList();
+                }
 
                 response.IsTransactionSuccess = true;
             }
