@@ -77,9 +77,9 @@ namespace RALSAREL.Business.Transactions.Sayim
                         var kBilgiSelected = sayimKarekodlar.Where(ex => ex.urun_id == urunId).ToList();
                         var sayimKarekodIdler = kBilgiSelected.Select(ex => ex.qr_kod_id).ToList();
                         // Rows for this product are collapsed into one summary. The shelf place is
-                        // the first non-empty one, while stock and barcode come from the first row
-                        // as stored. Ids are set to -1 because the summary matches no single saved
-                        // row.
+                        // the first non-empty one, stock is the total over all rows, and barcode
+                        // comes from the first row as stored. Ids are set to -1 because the summary
+                        // matches no single saved row.
                         var sayimBilgi = urunSayimBilgileri.Where(ex => ex.urun_id == urunId).GroupBy(ex => ex.urun_id).Select(z => new ralsarel_tbl_sayim_urun_bilgi()
                         {
                             alt_sayim_id = -1,
@@ -87,7 +87,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                             karekodlu_sayim = kBilgiSelected.Count > 0,
                             raf_yeri = z.Select(x => x.raf_yeri).Where(k => k != string.Empty).FirstOrDefault(),
                             son_kullanici_id = -1,
-                            stok_adet = z.Select(x => x.stok_adet).FirstOrDefault(),
+                            stok_adet = z.Sum(x => x.stok_adet),
                             urun_barkod = z.Select(x => x.urun_barkod).FirstOrDefault(),
                             urun_id = urunId
                         }).FirstOrDefault();
