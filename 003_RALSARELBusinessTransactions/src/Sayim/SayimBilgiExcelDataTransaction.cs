@@ -29,8 +29,8 @@ namespace RALSAREL.Business.Transactions.Sayim
                 var sayimResponse = sayimService.ExecuteTransaction(sayimRequest) as SayimBilgiGetirObjectsResponse;
                 response.AnaSayimBilgi = sayimResponse.AnaSayimBilgi;
                 response.UrunBilgiler = sayimResponse.UrunBilgiler;
-                // Success is set regardless of the inner transaction's own success flag.
-                response.IsTransactionSuccess = true;
+                // Success follows the inner transaction's own success flag.
+                response.IsTransactionSuccess = sayimResponse.IsTransactionSuccess;
             }
             catch (Exception ex)
             {
