@@ -66,7 +66,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                 };
                 newRequest.GuncellemeBilgiList.Add(sayimBilgiGuncelleListObject);
                 // The batch transaction returns its own response type. The cast gives null for any
-                // other type, and the next line would then throw into the empty catch.
+                // other type, and the next line would then throw into the catch below.
                 var baseResponse = new SayimBilgiListGuncelleTransaction().ExecuteTransaction(newRequest) as SayimBilgiGuncelleObjecListResponse;
                 response.IsTransactionSuccess = baseResponse.IsTransactionSuccess;
                 response.MukerrerKarekod = baseResponse.MukerrerKarekod;
@@ -88,8 +88,10 @@ namespace RALSAREL.Business.Transactions.Sayim
 
                 return response;
             }
-            catch
+            catch (Exception ex)
             {
+                response.IsTransactionSuccess = false;
+                SystemHelpers.SaveExceptionLog(ex, "SayimBilgiGuncelleTransaction");
             }
             double transactionTookTime = DateTime.Now.Subtract(start).TotalMilliseconds;
             return response;
