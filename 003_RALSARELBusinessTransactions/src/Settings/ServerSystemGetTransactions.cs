@@ -8,6 +8,7 @@ using RALSAREL.Common.StaticData;
 using RALSAREL.Data;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -25,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Settings
                 var query = String.Empty;
                 if (requestMessage.control == true)
                 {
-                    query = String.Format(@"select * from ralsarel_sys_server_system_info where last_update_date >=  '{0}' limit 1;", EscapeSql(Convert.ToString(requestMessage.tarihBaslangic)));
+                    query = String.Format(@"select * from ralsarel_sys_server_system_info where last_update_date >=  '{0}' limit 1;", EscapeSql(String.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", requestMessage.tarihBaslangic)));
                 }
                 else
                 {
