@@ -34,8 +34,8 @@ namespace RALSAREL.Business.Transactions.Takas
                     .Select(x => Convert.ToInt64(x, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture))
                     .ToArray();
 
-                // An empty id list produces "in ()", which the database rejects; the error ends up
-                // in the catch block.
+                // An empty id list produces "in ()", which the database rejects; the result then
+                // comes back with IsValid false.
                 var sql =
                     $"select * from ralsarel_tbl_takas_fatura_kalem_silinen where takas_fatura_id in ({string.Join(",", idList)}); ";
 
@@ -47,11 +47,14 @@ namespace RALSAREL.Business.Transactions.Takas
                         MappingHelper.MapMultipleObject<ralsarel_tbl_takas_fatura_kalem_silinen>(resultBag.FirstTable);
                 }
 
+                // A rejected query comes back with IsValid false rather than as an exception.
+                response.IsTransactionSuccess = resultBag.IsValid;
             }
             catch (Exception e)
             {
-                // Failure is only logged; IsTransactionSuccess is never set in this method, so
-                // callers cannot tell failure from an empty result.
+                // Failure is logged and IsTransactionSuccess is set to false, so callers can tell
+                // failure from an empty result.
+                response.IsTransactionSuccess = false;
                 log.Error("[TakasSilinenFaturaKalemListTransaction] -  bir hata oluştu. ", e);
             }
 
