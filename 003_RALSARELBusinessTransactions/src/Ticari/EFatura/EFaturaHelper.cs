@@ -121,7 +121,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
         {
             // faturaTipi must not be null, because ToUpper is called on it. Because matching is
             // done in uppercase, "alim" also counts as EDepoAlis.
-            if (EDepoAlimFaturaTipleri.Contains(faturaTipi.ToUpper()))
+            if (EDepoAlimFaturaTipleri.Contains(faturaTipi.ToUpperInvariant()))
             {
                 return ProjectEnums.AlisFaturaTipleri.EDepoAlis;
             }
