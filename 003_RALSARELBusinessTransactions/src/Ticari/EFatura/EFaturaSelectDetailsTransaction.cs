@@ -97,9 +97,6 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
                         selectedFaturalar.RemoveRange(0, 50);
                     else
                         selectedFaturalar.RemoveRange(0, selectedFaturalar.Count);
-
-                    // This marks UTS products per batch, and only on the multi-select path.
-                    UTSUrunKontrol(billResponse.SelectedBillList);
                 }
             }
             #endregion
@@ -109,6 +106,11 @@ namespace RALSAREL.Business.Transactions.Ticari.EFatura
                 // Product matching runs only when at least one bill came back. cariId is the
                 // CariTypeId, not the CariId used for credentials.
                 EFaturaUrunEslestirmeHelper.FaturaUrunEslestir(returnList, cariId);
+                // This marks UTS products after matching, and only on the multi-select path.
+                if (string.IsNullOrEmpty(request.XmlFilePath))
+                {
+                    UTSUrunKontrol(returnList);
+                }
                 response.SelectedFaturaList = returnList;
                 response.IsTransactionSuccess = true;
             }
