@@ -31,9 +31,9 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                 // directly.
                 if (result.HasValue)
                 {
-                    // IsTransactionSuccess is never set true here, so callers must look at the
-                    // list instead of the flag.
+                    // IsTransactionSuccess is set true once the records are mapped.
                     response.TblEfaturaEntegrationList = MappingHelper.MapMultipleObject<ralsarel_tbl_efatura_entegration>(result.FirstTable);
+                    response.IsTransactionSuccess = true;
                 }
                 else
                 {
