@@ -280,7 +280,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                         // For each rate, the discount is shelf price minus (amount + price
                         // difference) without VAT. Each one is deducted from the running
                         // kamuIndirimBilgi, which becomes ARA TOPLAM.
-                        decimal? kamuIndirimFark = reseteDetayRaporList.Where(ex => string.IsNullOrEmpty(ex.hasta_adi_soyadi) && ex.gecerli_kki_oran == iskBilgi)
+                        decimal? kamuIndirimFark = reseteDetayRaporList.Where(ex => string.IsNullOrEmpty(ex.hasta_adi_soyadi) && ex.gecerli_kki_oran == iskBilgi && (ex.odeme_tipi == 2 || ex.odeme_tipi == 4))
                             .Select(ex => (ex.urun_gecerli_psf_fiyat - (ex.tutar + ex.fiyat_farki)) / ((100 + ex.kdv) / 100)).Sum();
 
                         kamuIndirimBilgi = kamuIndirimBilgi - kamuIndirimFark;
