@@ -126,6 +126,10 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
         protected override void GenerateLogObject()
         {
             TransactionLogs = new List<ralsarel_tbl_user_log>();
+            if (preLogFaturaList == null)
+            {
+                return;
+            }
             foreach (var item in preLogFaturaList)
             {
                 if (item != null)
