@@ -107,10 +107,10 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             catch (Exception)
             {
                 result.IsTransactionSuccess = false;
+                return result;
             }
 
-            // Sets IsTransactionSuccess to true on every path, including after an exception, which
-            // overrides the value set in the catch block.
+            // Sets IsTransactionSuccess to true on every path that completes without an exception.
             result.IsTransactionSuccess = true;
             return result;
         }
