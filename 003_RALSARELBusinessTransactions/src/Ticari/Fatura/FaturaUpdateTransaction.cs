@@ -133,6 +133,10 @@ SELECT * FROM kaldirilamayan_qr_kodlar";
                             response.ErrorMessageText = "Silinmiş bir fatura için güncelleme gerçekleştirilemez.";
                             throw new Exception(response.ErrorMessageText);
                         }
+                        else if (!string.IsNullOrEmpty(result.ErrorMessage))
+                        {
+                            throw new Exception(result.ErrorMessage);
+                        }
                     }
                 }
 
