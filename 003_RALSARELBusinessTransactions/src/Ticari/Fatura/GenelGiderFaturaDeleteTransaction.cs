@@ -58,11 +58,15 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                         var satisFaturaDeleteTransaction = new Satis.SatisFaturaDeleteTransaction();
                         var satisFaturaDeleteRequest = new RALSAREL.Common.BusinessMessages.Ticari.Fatura.SatisFaturaDeleteRequest()
                         {
-                            Header = new BusinessRequestHeader(),
+                            Header = request.Header,
                             faturaId = selectResponse.ggFatura.ggFaturaBilgi.satis_fatura_id,
                             OpenCommandExecuter = commandExecuter
                         };
-                        satisFaturaDeleteTransaction.ExecuteTransaction(satisFaturaDeleteRequest);
+                        var satisFaturaDeleteResponse = satisFaturaDeleteTransaction.ExecuteTransaction(satisFaturaDeleteRequest);
+                        if (satisFaturaDeleteResponse == null || !satisFaturaDeleteResponse.IsTransactionSuccess)
+                        {
+                            throw new Exception("Satış faturası silinemedi.");
+                        }
                     }
 
                     #region Eğer genel gider faturasına ait kalem var ise sil.
@@ -93,6 +97,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
             }
             catch (Exception ex)
             {
+                commandExecuter.RollBackTransaction();
                 response.IsTransactionSuccess = false;
             }
 
