@@ -55,7 +55,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             // set.
             updateItem.user_id = User.UserId;
 
-            var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
+            var commandExecuter = requestMessage.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
 
 
 

@@ -82,7 +82,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                             secilenKalemIdList.Add(kalem.gg_fatura_kalem_id);
                                         }
                                         else
-                                            response.IsTransactionSuccess = false;
+                                            transResult = false;
                                     }
                                     else
                                     {
@@ -90,7 +90,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                         parameters = RALSAREL.Common.Helpers.ParameterHelper.InsertParametersBuilder.Build<ralsarel_tbl_genel_gider_fatura_kalemler>(kalem);
                                         if (!commandExecuter.ExecuteSpReader("fun_genel_gider_fatura_kalem_insert", parameters).HasValue)
                                         {
-                                            response.IsTransactionSuccess = false;
+                                            transResult = false;
                                         }
                                     }
                                 }
@@ -135,8 +135,9 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                             CariHareketUpdateTransaction hareketUpdateTransaction = new CariHareketUpdateTransaction();
                             ObjectUpdateRequest hareketUpdateRequest = new ObjectUpdateRequest();
                             hareketUpdateRequest.UpdateItem = hareket;
-                            // No open executer is passed to this update, so it is not part of this
+                            // The open executer is passed to this update, so it is part of this
                             // transaction.
+                            hareketUpdateRequest.OpenCommandExecuter = commandExecuter;
                             BaseBusinessResponse hareketUpdateResponse = hareketUpdateTransaction.ExecuteTransaction(hareketUpdateRequest);
                             transResult &= hareketUpdateResponse.IsTransactionSuccess;
 
@@ -169,11 +170,19 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                 }
                             }
 
-                            // This commits regardless of transResult, so failures of the sub-steps
-                            // are not rolled back here.
-                            response.IsTransactionSuccess = true;
-                            response.IsSucceed = true;
-                            commandExecuter.CommitTransaction();
+                            // This commits only when transResult holds; failures of the sub-steps
+                            // are rolled back here.
+                            if (transResult)
+                            {
+                                response.IsTransactionSuccess = true;
+                                response.IsSucceed = true;
+                                commandExecuter.CommitTransaction();
+                            }
+                            else
+                            {
+                                response.IsTransactionSuccess = false;
+                                commandExecuter.RollBackTransaction();
+                            }
                         }
                         catch (Exception exx)
                         {
