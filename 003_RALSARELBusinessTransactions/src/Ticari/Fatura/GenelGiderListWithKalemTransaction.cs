@@ -42,9 +42,9 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                 {
                     ggFaturalar = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_genel_gider_fatura>(resultBag.FirstTable);
                 }
-                // If the header query returns nothing, ggFaturalar is null and this loop throws,
-                // so the call reports failure instead of an empty list.
-                foreach (var ggFatura in ggFaturalar)
+                // If the header query returns nothing, ggFaturalar is null and the loop runs over
+                // an empty array, so the call returns an empty list.
+                foreach (var ggFatura in ggFaturalar ?? new ralsarel_tbl_genel_gider_fatura[0])
                 {
                     var bag = new GenelGiderFaturalar();
                     bag.ggFaturaBilgi = ggFatura;
