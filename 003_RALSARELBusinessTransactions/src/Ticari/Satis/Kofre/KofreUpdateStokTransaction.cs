@@ -105,11 +105,11 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
 
                     if (!breaked)
                     {
-                        // A repeated complete set of the same bundle adds one to the existing
-                        // count rather than the computed quotient.
+                        // A repeated complete set of the same bundle adds its computed quotient
+                        // to the existing count.
                         if (adedList.Keys.Contains(kofreStokUpdateRequest.kofreUrunList[0].kofreId))
                         {
-                            adedList[kofreStokUpdateRequest.kofreUrunList[0].kofreId]++;
+                            adedList[kofreStokUpdateRequest.kofreUrunList[0].kofreId] += kofreAdetList[kofreStokUpdateRequest.kofreUrunList[0].kofreId];
                         }
                         else
                         {
