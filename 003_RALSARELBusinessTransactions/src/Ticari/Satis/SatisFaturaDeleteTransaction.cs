@@ -58,7 +58,13 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     if (iDataExecuter != null)
                     {
 
-                        int.TryParse(iDataExecuter.ExecuteSpReader("fun_satis_fatura_id_select_by_islem_no", parameterBag).FirstTable.Rows[0][0].ToString(), out faturaId);
+                        var idResult = iDataExecuter.ExecuteSpReader("fun_satis_fatura_id_select_by_islem_no", parameterBag);
+                        if (!idResult.HasValue)
+                        {
+                            response.IsTransactionSuccess = false;
+                            return response;
+                        }
+                        int.TryParse(idResult.FirstTable.Rows[0][0].ToString(), out faturaId);
                         request.faturaId = faturaId;
                     }
                 }
