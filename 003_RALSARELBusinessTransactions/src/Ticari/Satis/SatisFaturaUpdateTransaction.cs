@@ -106,10 +106,13 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             if (SatisFaturaUpdateRequest.DegistirilenKullaniciId != 0)
             {
                 var user = KullaniciListesi.UserList.FirstOrDefault(x => x.id == SatisFaturaUpdateRequest.DegistirilenKullaniciId);
-                SatisFaturaUpdateRequest.Header.User.UserId = (int)user.id;
-                SatisFaturaUpdateRequest.Header.User.UserType = (RALSARELUserTypes)user.kullanici_tipi;
-                SatisFaturaUpdateRequest.Header.User.Username = user.kullanici_adi;
-                SatisFaturaUpdateRequest.Header.User.Password = user.kullanici_sifre;
+                if (user != null)
+                {
+                    SatisFaturaUpdateRequest.Header.User.UserId = (int)user.id;
+                    SatisFaturaUpdateRequest.Header.User.UserType = (RALSARELUserTypes)user.kullanici_tipi;
+                    SatisFaturaUpdateRequest.Header.User.Username = user.kullanici_adi;
+                    SatisFaturaUpdateRequest.Header.User.Password = user.kullanici_sifre;
+                }
             }
 
             ResponseMessage.Medulali = SatisFaturaUpdateRequest.SatisFaturaBilgi.medulali;
@@ -229,7 +232,11 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         ResponseMessage.ErrorMessageText = "Fatura silinmişse veya reçeteye ait herhangi bir kalem bulunmuyorsa, güncelleme işlemi gerçekleştirilemez.";
                     }
                     else
-                        ResponseMessage.IsTransactionSuccess = true;
+                    {
+                        ResponseMessage.IsTransactionSuccess = false;
+                        ResponseMessage.HasErrorMessage = true;
+                        ResponseMessage.ErrorMessageText = faturaUpdateResultBag.ErrorMessage;
+                    }
                 }
                 else
                     ResponseMessage.IsTransactionSuccess = true;
