@@ -247,7 +247,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
                     #region Update cari id
 
-                    if(CurrentRequest.SatisCariId != fatura.cari_id)
+                    if(CurrentRequest.SatisCariId != 0 && CurrentRequest.SatisCariId != fatura.cari_id)
                     {
                         cariQuery += "UPDATE ralsarel_tbl_satis_fatura" + $" SET cari_id={CurrentRequest.SatisCariId}"
                             + $" WHERE id={CurrentRequest.SatisFaturaId};";
