@@ -25,7 +25,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         private List<string> _iadeUrunBarkodlar;
 
         public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.FATURALAR;
-        public override AuthenticationOperationType OperationType => AuthenticationOperationType.YENI;
+        public override AuthenticationOperationType OperationType => AuthenticationOperationType.SILME;
 
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
