@@ -15,9 +15,9 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.SATIS;
 
         /// <summary>
-        /// Declared as an insertion for authorization, even though this transaction deletes.
+        /// Declared as a deletion for authorization.
         /// </summary>
-        public override AuthenticationOperationType OperationType => AuthenticationOperationType.EKLEME;
+        public override AuthenticationOperationType OperationType => AuthenticationOperationType.SILME;
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             var request = RequestMessage as ObjectDeleteRequest;
