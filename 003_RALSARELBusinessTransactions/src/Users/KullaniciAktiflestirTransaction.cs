@@ -22,10 +22,11 @@ namespace RALSAREL.Business.Transactions.Users
                     EscapeSqlText(RalsarelSession.UserName), EscapeSqlText(RalsarelSession.UserPassword), EscapeSqlText(Convert.ToString(RalsarelSession.SessionGuid)), DateTime.Now.ToString("yyyy-MM-dd HH:m:s"));
                 try
                 {
-                    command.ExecuteReaderCommand(updateComand, false);
+                    response.IsTransactionSuccess = command.ExecuteReaderCommand(updateComand, false).IsValid;
                 }
                 catch (Exception ex)
                 {
+                    response.IsTransactionSuccess = false;
                     SystemHelpers.SaveLogs(ex.Message + Environment.NewLine + ex.StackTrace);
                 }
 
