@@ -45,6 +45,7 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                     ParameterBag receiptSendParams = new ParameterBag();
                     receiptSendParams.AddNewParameter("_satis_fatura_id", request.SatisFaturaId);
                     Cmd.ExecuteSpReader("fun_satis_fatura_yazarkasa_gonder", receiptSendParams);
+                    EczaciPOSSendSaleResponse.IsTransactionSuccess = true;
                 }
                 if (request.GetReceiptData)
                 {
@@ -295,9 +296,9 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
 
                         decimal iskontoTutar = iskontosuzTutar - toplamTutar;
                         // Example: a list price of 80 and a total of 72 give 8 / 80 * 100 = 10.
-                        // Math.Round uses banker's rounding, and a list price of 0 throws
-                        // DivideByZeroException.
-                        decimal iskontoOran = Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100));
+                        // Math.Round uses banker's rounding, and a list price of 0 gives
+                        // a rate of 0.
+                        decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100)) : 0;
                         var urunBarkod = dR["urun_barkod"].ToString();
                         int.TryParse(dR["uruntipi"].ToString(), out int urunTipi);
 
@@ -374,8 +375,8 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
 
                                 decimal iskontoTutar = iskontosuzTutar - toplamTutar1;
                                 // Uses the same discount-rate formula as the non-prescription
-                                // path, with the same division by zero when the list price is 0.
-                                decimal iskontoOran = Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100));
+                                // path, with the same rate of 0 when the list price is 0.
+                                decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100)) : 0;
                                 var urunBarkod = dR["urun_barkod"].ToString();
                                 int.TryParse(dR["uruntipi"].ToString(), out int urunTipi);
 
@@ -521,7 +522,7 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
 
                 foreach (DataRow row in OdemeBilgileri.FirstTable.Rows)
                 {
-                    // Only the last row's bank number is kept and applied to the card payment.
+                    // Only the last card row's bank number is kept and applied to the card payment.
                     // Payment type codes other than 1, 2, 3, 4 and 6 are ignored.
                     int.TryParse(row["odeme_tipi"].ToString(), out odemeTipi);
                     decimal.TryParse(row["tutar"].ToString(), out decimal tutar);
@@ -546,7 +547,8 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                         kkHavale += tutar;
                     }
 
-                    int.TryParse(row["pos_banka_no"].ToString(), out posBankaNo);
+                    if (odemeTipi == 2)
+                        int.TryParse(row["pos_banka_no"].ToString(), out posBankaNo);
                 }
 
                 // Each payment type appears at most once, with its amount rounded to two decimals.
