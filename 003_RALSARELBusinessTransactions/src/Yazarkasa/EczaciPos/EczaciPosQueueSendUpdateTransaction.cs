@@ -33,7 +33,7 @@ namespace RALSAREL.Business.Transactions.Yazarkasa.EczaciPos
                 parametreler.AddNewParameter("_currentdistrict", request.currentdistrict);
                 parametreler.AddNewParameter("_currentemail", request.currentemail);
                 parametreler.AddNewParameter("_currenttitle", request.currenttitle);
-                parametreler.AddNewParameter("_currenttaxofficecode ", request.currenttaxofficecode);
+                parametreler.AddNewParameter("_currenttaxofficecode", request.currenttaxofficecode);
                 parametreler.AddNewParameter("_recsource", request.recsource);
                 parametreler.AddNewParameter("_cashamount", request.cashamount);
                 parametreler.AddNewParameter("_creditcardfirstamount", request.creditcardfirstamount);
