@@ -504,6 +504,8 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                         catch (Exception ex)
                         {
                             Logger.Error("Yazarkasa işlem bulunamadı, Sunucu erişiminde sorun bulunuyorsa düzeltilmeli ya da sunucuda ki uyku durumu kontrol edilmeli.", ex);
+                            CounterValue++;
+                            Thread.Sleep(WaitDBCheck);
                         }
 
                     }
@@ -626,6 +628,10 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                             {
                                 Counter++;
                             }
+                        }
+                        else
+                        {
+                            Counter++;
                         }
 
                         if (!Processed)
