@@ -33,13 +33,14 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
             try
             {
                 // When receipt data is not requested, the call only marks the sale as sent to the
-                // register. The response keeps its default success flag.
+                // register.
                 if (!request.GetReceiptData)
                 {
 
                     ParameterBag parameters = new ParameterBag();
                     parameters.AddNewParameter("_satis_fatura_id", request.SatisFaturaId);
                     sqlCommander.ExecuteSpReader("fun_satis_fatura_yazarkasa_gonder", parameters);
+                    returnValue.IsTransactionSuccess = true;
 
 
                 }
@@ -499,8 +500,9 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
 
                         havaleTutari += Tutar;
 
-                    // The bank number from the last row wins, whatever that row's payment type is.
-                    int.TryParse(dr["pos_banka_no"].ToString(), out pos_banka_no);
+                    // The bank number is taken from the last card payment row.
+                    if (odeme_tipi == 2)
+                        int.TryParse(dr["pos_banka_no"].ToString(), out pos_banka_no);
 
                 }
 
