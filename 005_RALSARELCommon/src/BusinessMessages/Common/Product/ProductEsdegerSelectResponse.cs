@@ -18,10 +18,12 @@ namespace RALSAREL.Common.BusinessMessages.Common.Product
         #region  Public Properties
 
         /// <summary>
-        /// Neither list has a DataMember, so DataContract serialization leaves both out.
+        /// Both lists are DataMembers, so DataContract serialization includes them.
         /// </summary>
+        [DataMember]
         public List<ralsarel_tbl_mustahzar_esgrup> EsGrupMustList { get; set; }
 
+        [DataMember]
         public List<ralsarel_view_mustahzar_static_data> MustList { get; set; }
         #endregion
     }
