@@ -16,10 +16,12 @@ namespace RALSAREL.Common.BusinessMessages.Common.Product.Siparis
         #region  Public Properties
 
         /// <summary>
-        /// Neither list has a DataMember, so DataContract serialization leaves both out.
+        /// Both lists are DataMembers, so DataContract serialization carries them.
         /// </summary>
+        [DataMember]
         public List<int>  SiparisIdList { get; set; }
 
+        [DataMember]
         public List<SiparisOkuObject>  SiparisOkuObjects { get; set; }
 
         #endregion
