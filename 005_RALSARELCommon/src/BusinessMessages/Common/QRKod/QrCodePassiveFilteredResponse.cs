@@ -5,12 +5,13 @@ using System.Runtime.Serialization;
 namespace RALSAREL.Common.BusinessMessages.Common.QRKod
 {
     /// <summary>
-    /// This list has no DataMember attribute while its class is a DataContract, so the list is not
+    /// This list carries a DataMember attribute since its class is a DataContract, so the list is
     /// serialized.
     /// </summary>
     [DataContract]
     public class QrCodePassiveFilteredResponse : BaseBusinessResponse
     {
+      [DataMember]
       public List<ralsarel_view_pasif_qr_kod> QRKodListe { get; set; }
     }
 }
