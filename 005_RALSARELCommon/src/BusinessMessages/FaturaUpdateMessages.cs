@@ -21,9 +21,9 @@ namespace RALSAREL.Common.BusinessMessages
     public class FaturaKalemDetail : BaseBusinessResponse
     {
         /// <summary>
-        /// This property has no [DataMember], so the serializer never sends it. Clients always see
-        /// the default 0 here, whatever the service set.
+        /// Id of the invoice line, sent to clients so they can identify and reference the line.
         /// </summary>
+        [DataMember]
         public int fatura_kalem_id { get; set; }
         [DataMember]
         public int fatura_id { get; set; }
@@ -609,9 +609,9 @@ namespace RALSAREL.Common.BusinessMessages
         [DataMember]
         public DateTime FiyatTarih { get; set; }
         /// <summary>
-        /// This property has no [DataMember], so it is never sent to the service. It always arrives
-        /// there as false.
+        /// Free-market pricing flag, sent to the service with the request.
         /// </summary>
+        [DataMember]
         public bool serbestPiyasa { get; set; }
     }
     [DataContract]
