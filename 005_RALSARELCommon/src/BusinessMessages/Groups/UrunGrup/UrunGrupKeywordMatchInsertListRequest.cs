@@ -4,13 +4,15 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup
 {
     /// <summary>
-    /// Links every id in KeywordIdList to the single UrunId. Neither member has DataMember, so
-    /// neither is serialized under the data contract.
+    /// Links every id in KeywordIdList to the single UrunId. Both members have DataMember, so
+    /// both are serialized under the data contract.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute]
     public class UrunGrupKeywordMatchInsertListRequest : BaseBusinessRequest
     {
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int UrunId { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute]
         public List<int> KeywordIdList { get; set; }
     }
 }
