@@ -3,11 +3,12 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup
 {
     /// <summary>
-    /// UrunId has no DataMember attribute, so under DataContract serialization it is not sent.
+    /// UrunId has a DataMember attribute, so under DataContract serialization it is sent.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute]
     public class UrunGrupKeywordsSelectByUrunIdRequest : BaseBusinessRequest
     {
+        [System.Runtime.Serialization.DataMemberAttribute]
         public int UrunId { get; set; }
 
     }
