@@ -5,14 +5,16 @@ using RALSAREL.Common.Objects.DataBaseTypes;
 namespace RALSAREL.Common.BusinessMessages.Groups.UrunGrup
 {
     /// <summary>
-    /// Both GroupId and UrunGrup are present without DataMember, so neither is sent under
+    /// GroupId and UrunGrup both have DataMember, so both are sent under
     /// DataContract serialization.
     /// </summary>
     [DataContract]
     public class UrunGrupUrunListSelectWithGroupIdRequest : BaseBusinessRequest
     {
+        [DataMember]
         public int GroupId { get; set; }
 
+        [DataMember]
         public ralsarel_tbl_urun_grup UrunGrup { get; set; }
     }
 }
