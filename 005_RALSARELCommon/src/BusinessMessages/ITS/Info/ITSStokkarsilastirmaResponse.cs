@@ -6,12 +6,13 @@ using RALSAREL.Data;
 namespace RALSAREL.Common.BusinessMessages.ITS.Info
 {
     /// <summary>
-    /// StokDurumList has no DataMember attribute, so under DataContract serialization only
-    /// NotificationID crosses a WCF boundary.
+    /// StokDurumList and NotificationID carry DataMember attributes, so under DataContract
+    /// serialization both cross a WCF boundary.
     /// </summary>
     [DataContract]
     public class ITSStokKarsilastirmaResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<StokDurumBilgi> StokDurumList { get; set; }
 
         [DataMember]
