@@ -9,9 +9,10 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
         [DataMember]
         public List<string> ReceteNoList { get; set; }
         /// <summary>
-        /// Only ReceteNoList is a data member; HastaOdemeList is not serialized by
-        /// DataContractSerializer and arrives empty on the far side.
+        /// ReceteNoList and HastaOdemeList are data members serialized by
+        /// DataContractSerializer.
         /// </summary>
+        [DataMember]
         public List<decimal> HastaOdemeList { get; set; }
     }
 
@@ -29,9 +30,10 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
         [DataMember]
         public List<string> ReceteNoList { get; set; }
         /// <summary>
-        /// ReceteTutarList lacks [DataMember], so only ReceteNoList crosses a DataContract
+        /// ReceteNoList and ReceteTutarList both cross a DataContract
         /// boundary.
         /// </summary>
+        [DataMember]
         public List<decimal> ReceteTutarList { get; set; }
     }
 
@@ -48,10 +50,12 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
         [DataMember]
         public List<string> NakitKaydedilecekReceteler { get; set; }
         /// <summary>
-        /// Only NakitKaydedilecekReceteler is marked [DataMember]; this list and
-        /// OncekiIslemleriSifirla are not serialized under the DataContract.
+        /// NakitKaydedilecekReceteler, this list and
+        /// OncekiIslemleriSifirla are serialized under the DataContract.
         /// </summary>
+        [DataMember]
         public List<string> KrediKartiKaydedilecekReceteler { get; set; }
+        [DataMember]
         public bool OncekiIslemleriSifirla { get; set; }
     }
 
