@@ -15,12 +15,13 @@ namespace RALSAREL.Common.BusinessMessages.Mustahzar
     
     /// <summary>
     /// The class is marked both [Serializable] and [DataContract]. The data contract takes
-    /// precedence for DataContractSerializer, so AltGruplar, which has no [DataMember], is not
-    /// written by it.
+    /// precedence for DataContractSerializer, so only members marked [DataMember], such as
+    /// AltGruplar, are written by it.
     /// </summary>
     [Serializable, DataContract]
     public class PerakendeGrupInfoList
     {
+        [DataMember]
         public List<PerakendeGrupInfoList> AltGruplar { get; set; }
         /// <summary>
         /// This builds a copy whose child list is independent of the source, so changing the copy's
