@@ -6,8 +6,9 @@ namespace RALSAREL.Common.BusinessMessages.Mustahzar
     public class MustahzarEtiketRequest : BaseBusinessRequest
     {
         /// <summary>
-        /// This has no [DataMember], so the product id is not written into the serialized request.
+        /// The product id, written into the serialized request.
         /// </summary>
+        [DataMember]
         public int UrunId { get; set; }
     }
 }
