@@ -12,6 +12,7 @@ namespace RALSAREL.Common.BusinessMessages.Mustahzar
         /// <summary>
         /// UrunId listesi.
         /// </summary>
+        [DataMember]
         public List<int> UrunIdList { get; set; }
     }
 }
