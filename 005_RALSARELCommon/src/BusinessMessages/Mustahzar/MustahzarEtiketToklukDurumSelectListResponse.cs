@@ -13,6 +13,7 @@ namespace RALSAREL.Common.BusinessMessages.Mustahzar
         /// <summary>
         /// ralsarel_tbl_mustahzar_tokluk_durum listesi.
         /// </summary>
+        [DataMember]
         public List<ralsarel_tbl_mustahzar_tokluk_durum> ToklukDurumList { get; set; }
     }
 }
