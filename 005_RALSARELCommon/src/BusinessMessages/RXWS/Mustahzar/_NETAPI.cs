@@ -60,7 +60,7 @@ namespace RALSAREL.Common.BusinessMessages.RXWS.Mustahzar
 
         /// <summary>
         /// Read-only member computed on each get from the two amounts below; serialization emits
-        /// the value but there is no setter to accept one back.
+        /// the value and the private setter ignores any value sent back.
         /// </summary>
         [DataMember]
         public string kar_oran
@@ -77,6 +77,7 @@ namespace RALSAREL.Common.BusinessMessages.RXWS.Mustahzar
                 // The "% " prefix is always present, even when no ratio could be computed.
                 return "% " + kar_oran;
             }
+            private set { }
         }
 
         /// <summary>
