@@ -9,10 +9,13 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar
 	[DataContractAttribute]
 	public class CezaeviReceteOzetSelectRequest : BaseBusinessRequest
 	{
+		[DataMemberAttribute]
 		public DateTime StartDate { get; set; }
 
+		[DataMemberAttribute]
 		public DateTime EndDate { get; set; }
 
+		[DataMemberAttribute]
 		public int KurumId { get; set; }
 	}
 }
