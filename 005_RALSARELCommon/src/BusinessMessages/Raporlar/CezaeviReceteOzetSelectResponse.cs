@@ -10,6 +10,7 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar
 	[DataContractAttribute]
 	public class CezaeviReceteOzetSelectResponse : BaseBusinessResponse
 	{
+		[DataMember]
 		public List<ralsarel_view_cezaevi_farkli_ozet> ResultList { get; set; }
 	}
 }
