@@ -30,11 +30,12 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar
     }
 
     /// <summary>
-    /// Emanetlist has no DataMember, so serialization leaves it out.
+    /// Emanetlist is a DataMember, so serialization carries the report rows.
     /// </summary>
     [DataContract]
     public class EmanetDokumRaporSelectRespose : BaseBusinessResponse
     {
+        [DataMember]
         public List<ralsarel_view_emanet_dokum_rapor> Emanetlist { get; set; } 
     }
 }
