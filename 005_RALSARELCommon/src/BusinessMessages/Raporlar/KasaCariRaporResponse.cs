@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar
 	[DataContractAttribute]
 	public class KasaCariRaporResponse : BaseBusinessResponse
 	{
+		[DataMember]
 		public ralsarel_tmp_kasa_cari_dokum KasaCariDokum { get; set; }
 	}
 }
