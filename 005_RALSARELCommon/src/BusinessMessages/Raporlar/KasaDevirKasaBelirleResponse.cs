@@ -8,6 +8,7 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar
 	[DataContractAttribute]
 	public class KasaDevirKasaBelirleResponse : BaseBusinessResponse
 	{
+		[DataMemberAttribute]
 		public int Id { get; set; }
 	}
 }
