@@ -22,11 +22,16 @@ namespace RALSAREL.Common.BusinessMessages.Raporlar.UrunRaporlari
 
         [DataMember]
         public DateTime? IrsaliyeTarihBaslangic { get; set; }
+        [DataMember]
         public DateTime? IrsaliyeTarihBitis { get; set; }
+        [DataMember]
         public int DepoId { get; set; }
 
+        [DataMember]
         public int FaturaTipi { get; set; }
+        [DataMember]
         public int IslemTipi { get; set; }
+        [DataMember]
         public List<int> UrunIdList { get; set; }
     }
 }
