@@ -4,11 +4,12 @@ using System.Runtime.Serialization;
 namespace RALSAREL.Common.BusinessMessages.Sayim
 {
     /// <summary>
-    /// This property has no [DataMember], so it is not serialized by DataContractSerializer.
+    /// This property has [DataMember], so it is serialized by DataContractSerializer.
     /// </summary>
     [DataContract]
     public class SayimBilgiExcelRequest : BaseBusinessRequest
     {
+        [DataMember]
         public int SayimId { get; set; }
     }
 }
