@@ -18,8 +18,9 @@ namespace RALSAREL.Common.BusinessMessages.Sayim
         public List<UrunBilgi> UrunBilgiler { get; set; }
         
         /// <summary>
-        /// This property has no [DataMember], so it is not serialized by DataContractSerializer.
+        /// This property has [DataMember], so it is serialized by DataContractSerializer.
         /// </summary>
+        [DataMember]
         public List<ralsarel_view_mustahzar_static_data> SayilmayanUrunler { get; set; }
 
     }
