@@ -24,9 +24,9 @@ namespace RALSAREL.Common.BusinessMessages.Sayim
         public SayimBilgiGuncellemeIslemTipi IslemTipi { get; set; }
 
         /// <summary>
-        /// Lacks DataMember, so this count is dropped when the request crosses the service boundary
-        /// and reads as zero on the receiver.
+        /// Added quantity, carried with the request across the service boundary.
         /// </summary>
+        [DataMember]
         public int EklenenAdet { get; set; }
     }
 }
