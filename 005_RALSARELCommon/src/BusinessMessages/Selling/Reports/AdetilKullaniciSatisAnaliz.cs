@@ -26,24 +26,32 @@ namespace RALSAREL.Common.BusinessMessages.Selling.Reports
     }
 
     /// <summary>
-    /// Each list is a per-user breakdown of one sales channel. None has DataMember, so serialized
-    /// responses carry no lists.
+    /// Each list is a per-user breakdown of one sales channel. Each has DataMember, so serialized
+    /// responses carry the lists.
     /// </summary>
     [DataContract]
     public class RptKullaniciSatisAnalizResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<KullaniciMedulaBilgi> MedulaList { get; set; }
+        [DataMember]
         public List<KullaniciManuelOzelRecete> OzelSigortaList { get; set; }
 
         /// <summary>
         /// The A, B and C groups share the Medula row shape.
         /// </summary>
+        [DataMember]
         public List<KullaniciMedulaBilgi> AGrupList { get; set; }
+        [DataMember]
         public List<KullaniciMedulaBilgi> BGrupList { get; set; }
+        [DataMember]
         public List<KullaniciMedulaBilgi> CGrupList { get; set; }
 
+        [DataMember]
         public List<KullaniciManuelOzelRecete> ManuelSatisList { get; set; }
+        [DataMember]
         public List<KullaniciPerakendeBilgi> PerakendeSatisList { get; set; }
+        [DataMember]
         public List<KullaniciTahsilatBilgi> TahsilatList { get; set; } 
     }
 
