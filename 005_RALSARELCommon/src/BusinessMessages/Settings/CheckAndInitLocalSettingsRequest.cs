@@ -8,6 +8,7 @@ namespace RALSAREL.Common.BusinessMessages.Settings
     [DataContract]
     public class CheckAndInitLocalSettingsRequest : BaseBusinessRequest
     {
+        [DataMember]
         public string LocalUserKey { get; set; }
     }    
 }
