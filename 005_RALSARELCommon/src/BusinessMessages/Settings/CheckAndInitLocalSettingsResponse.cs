@@ -8,8 +8,11 @@ namespace RALSAREL.Common.BusinessMessages.Settings
     [DataContract]
     public class CheckAndInitLocalSettingsResponse : BaseBusinessResponse
     {
+        [DataMember]
         public bool fisBastirilacakAyarTamamlandi { get; set; }
+        [DataMember]
         public bool localSettingsTamamlandi { get; set; }
+        [DataMember]
         public bool yazarkasaAyarTamamlandi { get; set; }
     }
 }
