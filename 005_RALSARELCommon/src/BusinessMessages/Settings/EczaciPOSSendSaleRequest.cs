@@ -45,8 +45,9 @@ namespace RALSAREL.Common.BusinessMessages.Settings
             }
         }
         /// <summary>
-        /// This property has no [DataMember], so it is not serialized by DataContractSerializer.
+        /// Receipt type requested for the sale; serialized so the service receives it.
         /// </summary>
+        [DataMember]
         public int ReceiptType { get; set; }
         [DataMember]
         public InfoReceipt InfoReceiptData { get; set; }
