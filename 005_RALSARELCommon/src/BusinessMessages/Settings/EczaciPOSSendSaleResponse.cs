@@ -17,10 +17,12 @@ namespace RALSAREL.Common.BusinessMessages.Settings
         public bool NeedWait { get; set; }
 
         //bu response içinde eczaci POS dan fiş data çekersek buraya dolduruluyor
+        [DataMember]
         public ReceiptData ResultData { get; set; }
         /// <summary>
         /// Invoice id of the sale that this response refers to.
         /// </summary>
+        [DataMember]
         public int satisFaturaId { get; set; }
     }
 }
