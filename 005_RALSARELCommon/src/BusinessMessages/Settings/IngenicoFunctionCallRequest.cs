@@ -9,10 +9,12 @@ namespace RALSAREL.Common.BusinessMessages.Settings
     public class IngenicoFunctionCallRequest : BaseBusinessRequest
     {
         /// <summary>
-        /// Neither property here has [DataMember], so DataContractSerializer does not serialize
+        /// Both properties here have [DataMember], so DataContractSerializer serializes
         /// them.
         /// </summary>
+        [DataMember]
         public bool RestartCounter { get; set; }
+        [DataMember]
         public string RequestCommand { get; set; }
     }
 }
