@@ -8,10 +8,15 @@ namespace RALSAREL.Common.BusinessMessages.Settings
     [DataContract]
     public class IngenicoFunctionCallResponse : BaseBusinessResponse
     {
+        [DataMember]
         public int Result { get; set; }
+        [DataMember]
         public string ResultData { get; set; }
+        [DataMember]
         public string ResultData1 { get; set; }
+        [DataMember]
         public string ResultData2 { get; set; }
+        [DataMember]
         public string ResultData3 { get; set; }
 
         /// <summary>
