@@ -16,6 +16,7 @@ namespace RALSAREL.Common.BusinessMessages.Settings
         public bool NeedWait { get; set; }
 
         //bu response içinde yazar kasadan fiş data çekersek buraya dolduruluyor
+        [DataMember]
         public ReceiptData ResultData { get; set; }
     }
 }
