@@ -14,12 +14,15 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Fatura
         public int? cariId { get; set; }
 
         /// <summary>
-        /// Only cariId has DataMember, so this and the dates are dropped over WCF.
+        /// Overhead-expense item to narrow by; sent over WCF with the dates.
         /// </summary>
+        [DataMember]
         public int? ggKalemId { get; set; }
 
+        [DataMember]
         public DateTime? startDate { get; set; }
 
+        [DataMember]
         public DateTime? endDate { get; set; }
     }
 }
