@@ -16,8 +16,11 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.QrCode
         /// <summary>
         /// Trade item number, batch and serial identify the code when no id is given.
         /// </summary>
+        [DataMember]
         public string global_ticaret_numarasi { get; set; }
+        [DataMember]
         public string parti_numarasi { get; set; }
+        [DataMember]
         public string seri_numarasi { get; set; }
     }
 }
