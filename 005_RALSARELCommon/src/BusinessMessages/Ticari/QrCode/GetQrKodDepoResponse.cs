@@ -14,6 +14,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.QrCode
         [DataMember]
         public ralsarel_tbl_cari_depo depo_eleman { get; set; }
 
+        [DataMember]
         public bool showNotfy { get; set; }
     }
 }
