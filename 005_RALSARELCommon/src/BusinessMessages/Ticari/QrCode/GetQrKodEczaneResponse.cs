@@ -14,6 +14,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.QrCode
         [DataMember]
         public ralsarel_tbl_cari_eczane eczane_eleman { get; set; }
 
+        [DataMember]
         public bool showNotfy { get; set; }
     }
 }
