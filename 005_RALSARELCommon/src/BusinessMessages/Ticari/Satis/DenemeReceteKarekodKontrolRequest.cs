@@ -12,7 +12,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class DenemeReceteKarekodKontrolRequest : BaseBusinessRequest
     {
+        [DataMember]
         public string receteNo { get; set; }
+        [DataMember]
         public List<ralsarel_tbl_qr_kod> qKodList { get; set; }
     }
 }
