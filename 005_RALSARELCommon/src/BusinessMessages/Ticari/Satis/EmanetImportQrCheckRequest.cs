@@ -11,6 +11,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class EmanetImportQrCheckRequest : BaseBusinessRequest
     {
+        [DataMember]
         public List<ralsarel_tbl_qr_kod> QRKodListe { get; set; }
     }
 }
