@@ -9,15 +9,19 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class ManuelReceteSatisSelectRequest : BaseBusinessRequest
     {
+        [DataMember]
         public int hastaId { get; set; }
         /// <summary>
         /// Nullable, so the date range can be left open at either end.
         /// </summary>
+        [DataMember]
         public DateTime? baslangicTarih { get; set; }
+        [DataMember]
         public DateTime? bitisTarih { get; set; }
         /// <summary>
         /// Chooses whether only manual prescriptions are listed.
         /// </summary>
+        [DataMember]
         public bool manuelReceteler { get; set; }
     }
 }
