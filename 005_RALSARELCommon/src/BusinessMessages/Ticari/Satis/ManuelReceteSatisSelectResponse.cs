@@ -10,6 +10,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class ManuelReceteSatisSelectResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<ralsarel_view_satis_liste> SatisFaturaList { get; set; }
     }
 }
