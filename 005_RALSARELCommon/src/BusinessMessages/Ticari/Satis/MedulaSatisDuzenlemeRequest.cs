@@ -13,6 +13,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
         /// <summary>
         /// The edited QR code list; it goes with GuncelSatisRecete in the same request.
         /// </summary>
+        [DataMember]
         public List<ralsarel_tbl_qr_kod> DuzenlenmisKarekodListesi
         {
             get;
@@ -21,6 +22,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
         /// <summary>
         /// Prescription state after the edit.
         /// </summary>
+        [DataMember]
         public ralsarel_tbl_satis_recete GuncelSatisRecete
         {
             get;
@@ -29,6 +31,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
         /// <summary>
         /// Transaction number of the edited sale, kept as a string.
         /// </summary>
+        [DataMember]
         public string IslemNo
         {
             get;
@@ -37,6 +40,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
         /// <summary>
         /// Invoice type, sent as a string.
         /// </summary>
+        [DataMember]
         public string MedulaFaturaTipi
         {
             get;
