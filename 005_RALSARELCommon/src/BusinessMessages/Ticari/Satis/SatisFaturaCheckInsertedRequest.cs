@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaCheckInsertedRequest : BaseBusinessRequest
     {
+        [DataMember]
         public List<int> FaturaBelgeNoList { get; set; }
     }
 }
