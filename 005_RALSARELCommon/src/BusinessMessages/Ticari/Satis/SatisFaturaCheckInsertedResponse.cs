@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaCheckInsertedResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<int> KayitEdilmemisFaturalar { get; set; }
     }
 }
