@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaIdSelectByIslemNoRequest : BaseBusinessRequest
     {
+        [DataMember]
         public string ReceteNo { get; set; }
     }
 }
