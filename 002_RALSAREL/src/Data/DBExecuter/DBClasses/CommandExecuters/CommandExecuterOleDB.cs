@@ -250,7 +250,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 // In the catch, the connection is closed and Free is called before the log write.
                 // This way neither step depends on the logger succeeding before a new exception is
                 // thrown.
-                currentSqlCommand.Connection.Close();
+                if (currentSqlCommand.Connection != null)
+                    currentSqlCommand.Connection.Close();
                 Free();
                 FileLogger.SaveLogs(String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", ex.Message), SPName);
                 // The original exception is not kept as the inner exception. Only its message text
