@@ -8,8 +8,7 @@ using RALSAREL.Data;
 namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
 {
     /// <summary>
-    /// Lists every bank account record. Errors are swallowed and IsTransactionSuccess is never set
-    /// here.
+    /// Lists every bank account record. IsTransactionSuccess reports whether the listing succeeded.
     /// </summary>
     public class BankCurrentSelectAllTransaction : BaseBusinessTransaction
     {
@@ -29,10 +28,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 {
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_banka>(mResult.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-               
+                response.IsTransactionSuccess = false;
             }
             return response;
         }

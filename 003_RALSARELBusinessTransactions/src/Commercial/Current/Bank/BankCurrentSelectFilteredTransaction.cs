@@ -35,15 +35,16 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 var mResult = mExecuter.ExecuteSpReader("fun_cari_banka_selectfiltered", parameters);
 
                 // With no rows, or on an exception, bankaList keeps whatever the response type
-                // starts with, and success is never set.
+                // starts with; IsTransactionSuccess tells the two apart.
                 if (mResult.HasValue)
                 {
                     response.bankaList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_banka>(mResult.FirstTable).ToList();
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-
+                response.IsTransactionSuccess = false;
             }
 
             return response;

@@ -27,17 +27,19 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 parameters.AddNewParameter("StartRow", request.StartRow);
                 parameters.AddNewParameter("EndRow", request.EndRow);
                 var mResult = mExecuter.ExecuteSpReader("fun_cari_banka_select_range", parameters);
-                // Stays null if no rows come back or if the call throws; success is never flagged.
+                // Stays null if no rows come back or if the call throws; IsTransactionSuccess tells
+                // the two apart.
                 response.SelectedByRangeItem = query;
 
                 if (mResult.HasValue)
                 {
                     response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_banka>(mResult.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-               
+                response.IsTransactionSuccess = false;
             }
             return response;
         }

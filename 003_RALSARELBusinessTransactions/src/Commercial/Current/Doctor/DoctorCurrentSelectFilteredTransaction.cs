@@ -47,12 +47,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Doctor
                     objectSelectByIdResponse.doktorList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_doktor>(resultBag.FirstTable).ToList();
                 }
 
-
+                objectSelectByIdResponse.IsTransactionSuccess = true;
 
             }
             catch
             {
-
+                objectSelectByIdResponse.IsTransactionSuccess = false;
             }
 
             return objectSelectByIdResponse;

@@ -8,8 +8,8 @@ using RALSAREL.Data.DBExecuter.Interfaces;
 namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
 {
     /// <summary>
-    /// Lists every institution account record. Errors are swallowed and IsTransactionSuccess is
-    /// never set here.
+    /// Lists every institution account record. IsTransactionSuccess reports whether the listing
+    /// succeeded.
     /// </summary>
     public class InstitutionCurrentSelectAllTransaction : BaseBusinessTransaction
     {
@@ -31,10 +31,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
                 {
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_kurum>(result.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-
+                response.IsTransactionSuccess = false;
             }
             
             return response;

@@ -52,11 +52,12 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
 
                 if (select.HasValue)
                 {
-                    // kurumList stays unset when there are no rows or when an error is swallowed.
+                    // kurumList stays unset when there are no rows or when the call fails.
                     response.kurumList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_kurum>(select.FirstTable).ToList();
                 }
+                response.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { response.IsTransactionSuccess = false; }
 
             return response;
         }

@@ -36,8 +36,9 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Institution
                 {
                     response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_kurum>(select.FirstTable);
                 }
+                response.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { response.IsTransactionSuccess = false; }
 
             return response;
         }

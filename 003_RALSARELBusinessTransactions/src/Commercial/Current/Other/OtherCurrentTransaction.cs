@@ -60,8 +60,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
    #region SelectAll Transaction
 
    /// <summary>
-   /// Returns all other-customer accounts. Errors are swallowed here and success is never set, so
-   /// callers see only the null or mapped array.
+   /// Returns all other-customer accounts; IsTransactionSuccess reports whether the listing
+   /// succeeded.
    /// </summary>
    public class OtherCurrentSelectAllTransaction : BaseBusinessTransaction
    {
@@ -79,9 +79,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
             {
                _response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_other>(resultBag.FirstTable);
             }
+            _response.IsTransactionSuccess = true;
          }
          catch
          {
+            _response.IsTransactionSuccess = false;
          }
          return _response;
       }
@@ -116,9 +118,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Other
             {
                _response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_other>(resultBag.FirstTable);
             }
+            _response.IsTransactionSuccess = true;
          }
          catch
          {
+            _response.IsTransactionSuccess = false;
          }
          return _response;
       }

@@ -23,15 +23,16 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
             {
                 var ret = commandExecuter.ExecuteSpReader("fun_cari_eczane_selectall");
 
-                // An empty result leaves the list null, and success is never set here.
+                // An empty result leaves the list null.
                 response.SelectedAllItem = items;
 
                 if (ret.HasValue)
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_eczane>(ret.FirstTable);
 
+                response.IsTransactionSuccess = true;
             }
             catch
-            { }
+            { response.IsTransactionSuccess = false; }
 
             return response;
         }

@@ -43,13 +43,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
 
                 if (TransactionResult.HasValue)
                 {
-                    // The list stays at its default when nothing matches or when any step throws,
-                    // since the catch is empty.
+                    // The list stays at its default when nothing matches or when any step throws.
                     ResponseObject.eczaneList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_eczane>(TransactionResult.FirstTable).ToList();
                     
                 }
+                ResponseObject.IsTransactionSuccess = true;
             }
-            catch { }
+            catch { ResponseObject.IsTransactionSuccess = false; }
 
             return ResponseObject;
         }

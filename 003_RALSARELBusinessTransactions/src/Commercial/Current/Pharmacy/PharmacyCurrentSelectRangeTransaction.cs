@@ -32,10 +32,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Pharmacy
                 if (ret.HasValue)
                     response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_eczane>(ret.FirstTable);
         
-
+                response.IsTransactionSuccess = true;
             }
             catch
-            { }
+            { response.IsTransactionSuccess = false; }
 
             return response;
         }

@@ -37,15 +37,15 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Warehouse
                 RALSAREL.Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_cari_depo_selectfiltered",parameters);
                 if (result.HasValue)
                 {
-                    // With no rows, depoList stays at its default, and errors are swallowed, so an
-                    // empty result looks the same as a failure.
+                    // With no rows, depoList stays at its default; IsTransactionSuccess tells an
+                    // empty result from a failure.
                     response.depoList = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_depo>(result.FirstTable).ToList();
                 }
-
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-                
+                response.IsTransactionSuccess = false;
             }
             return response;
         }

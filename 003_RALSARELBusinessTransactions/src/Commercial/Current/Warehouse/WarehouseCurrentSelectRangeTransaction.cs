@@ -37,15 +37,13 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Warehouse
                 if (ret.HasValue)
                     response.SelectedByRangeItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_depo>(ret.FirstTable);
 
-
+                response.IsTransactionSuccess = true;
 
 
             }
             catch
-            { }
+            { response.IsTransactionSuccess = false; }
 
-            // Success is never set here and exceptions are swallowed, so the response alone does
-            // not show whether the query ran.
             return response;
         }
 

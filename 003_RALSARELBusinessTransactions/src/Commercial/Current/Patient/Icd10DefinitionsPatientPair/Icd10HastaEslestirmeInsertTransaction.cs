@@ -15,7 +15,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
     public class Icd10HastaEslestirmeInsertTransaction : BaseBusinessTransaction
     {
         public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
-        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Delete;
+        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Insert;
 
         /// <summary>
         /// Method that returns result and executes the business transaction

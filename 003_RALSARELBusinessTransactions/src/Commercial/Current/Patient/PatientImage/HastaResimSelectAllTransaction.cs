@@ -31,13 +31,14 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
 
                 if (tQuery.HasValue)
                     tResponseMessage.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_hasta_resim>(tQuery.FirstTable);
+
+                tResponseMessage.IsTransactionSuccess = true;
             }
             catch
             {
+                tResponseMessage.IsTransactionSuccess = false;
             }
 
-            // Errors are swallowed, so a failure looks the same as an empty result apart from
-            // whatever IsTransactionSuccess already holds.
             return tResponseMessage;
         }
     }

@@ -25,18 +25,16 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Product.ProductImage
                 RALSAREL.Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_urun_resim_selectall");
                 response.SelectedAllItem = products;
 
-                // Success is never set here, and exceptions are swallowed, so callers cannot tell
-                // an error from an empty result by this flag.
                 if (result.HasValue)
                 {
                     response.SelectedAllItem = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_urun_resim>(result.FirstTable);
 
                 }
-
+                response.IsTransactionSuccess = true;
             }
             catch
             {
-
+                response.IsTransactionSuccess = false;
             }
             return response;
         }
