@@ -167,8 +167,8 @@ namespace RALSAREL.Business.Transactions.ITS
                 p.QRCode = new ProductQRCode();
                 p.QRCode.ExpirenceDate = item.miad;
                 p.QRCode.GlobalTradeProductNo = item.global_ticaret_numarasi;
-                // Party and serial numbers are sent upper-cased, but the response matching below
-                // compares against the stored, unconverted serial number.
+                // Party and serial numbers are sent upper-cased, and the response matching below
+                // upper-cases the stored serial number the same way.
                 p.QRCode.PartyNumber = item.parti_numarasi.ToUpper();
                 p.QRCode.SerieNumber = item.seri_numarasi.ToUpper();
                 // Expiry date as six digits, year-month-day; for example 2025-03-07 becomes
@@ -210,7 +210,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     // ToList()[0] throws when the response has no item with the same GTIN and
                     // serial; the outer catch then fails the whole transaction, and codes already
                     // set stay on the request list.
-                    int.TryParse(malIadeResponse.Urunler.Where(item2 => item2.QRCode.GlobalTradeProductNo == item.global_ticaret_numarasi && item2.QRCode.SerieNumber == item.seri_numarasi).ToList()[0].WarningCodes, out ceKodu);
+                    int.TryParse(malIadeResponse.Urunler.Where(item2 => item2.QRCode.GlobalTradeProductNo == item.global_ticaret_numarasi && item2.QRCode.SerieNumber == item.seri_numarasi.ToUpper()).ToList()[0].WarningCodes, out ceKodu);
                     tempList[index].karekod_durum = ceKodu;
 
                     // Codes missing from the response code table are written to a log named with

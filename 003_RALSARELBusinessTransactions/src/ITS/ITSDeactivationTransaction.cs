@@ -161,12 +161,12 @@ namespace RALSAREL.Business.Transactions.ITS
 
                         var currentCode = qrKodlar[i];
 
-                        // Matches by GTIN and the serial as sent by the caller; a missing result
-                        // throws into the outer catch, which returns failure after the service
-                        // already deactivated codes.
+                        // Matches by GTIN and the serial upper-cased as it was sent; a missing
+                        // result throws into the outer catch, which returns failure after the
+                        // service already deactivated codes.
                         int.TryParse(iBildirim.Urunler.Where(ex =>
                             ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi &&
-                            ex.QRCode.SerieNumber == currentCode.seri_numarasi).ToList()[0].WarningCodes, out int karekodDurum);
+                            ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()).ToList()[0].WarningCodes, out int karekodDurum);
                         qrKodlar[i].karekod_durum = karekodDurum;
                         var item = ITSCevapKodlari.CevapKodlari.Where(ex =>
                             ex.CevapKodu == qrKodlar[i].karekod_durum).ToList().FirstOrDefault();

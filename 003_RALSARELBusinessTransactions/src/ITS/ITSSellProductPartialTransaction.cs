@@ -203,7 +203,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     // The match uses GTIN and serial number. If no answer matches, indexing [0]
                     // throws, and the catch marks the whole run as failed after the call itself
                     // has succeeded.
-                    RALSAREL.Common.Objects.Product.ProductItem ntdm = serviceResponse.Urunler.Where(ex=>ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi).ToList()[0];
+                    RALSAREL.Common.Objects.Product.ProductItem ntdm = serviceResponse.Urunler.Where(ex=>ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber != null && ex.QRCode.SerieNumber.ToUpper() == currentCode.seri_numarasi).ToList()[0];
                     int errorCode;
                     // If WarningCodes is not a number, errorCode becomes 0.
                     int.TryParse(ntdm.WarningCodes, out errorCode);

@@ -123,8 +123,8 @@ namespace RALSAREL.Business.Transactions.ITS
                     qrProduct.QRCode = new ProductQRCode();
                     qrProduct.QRCode.ExpirenceDate = qrCode.miad;
                     qrProduct.QRCode.GlobalTradeProductNo = qrCode.global_ticaret_numarasi;
-                    // Party and serial numbers are sent upper-cased, but the response matching
-                    // below compares against the stored, unconverted serial number.
+                    // Party and serial numbers are sent upper-cased, and the response matching
+                    // below upper-cases the stored serial number the same way.
                     qrProduct.QRCode.PartyNumber = qrCode.parti_numarasi.ToUpper();
                     qrProduct.QRCode.SerieNumber = qrCode.seri_numarasi.ToUpper();
                     // Expiry date as six digits, year-month-day; for example 2025-03-07 becomes
@@ -174,7 +174,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     var currentCode = qrKodlar[i];
                     // Items are matched by GTIN and serial number; an item with no match keeps its
                     // previous karekod_durum.
-                    var itsKarekod = eczaneSatisIptalResponse.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi).FirstOrDefault();
+                    var itsKarekod = eczaneSatisIptalResponse.Urunler.Where(ex => ex.QRCode.GlobalTradeProductNo == currentCode.global_ticaret_numarasi && ex.QRCode.SerieNumber == currentCode.seri_numarasi.ToUpper()).FirstOrDefault();
                     int cevapKodu = 0;
                     if (itsKarekod != null)
                     {
