@@ -34,7 +34,7 @@ namespace RALSAREL.Business.Transactions.Medula
                         GTINList.Add(qr_objesi.global_ticaret_numarasi);
                         // The expiry date is sent as day/month/year text, so the database function
                         // has to read that format.
-                        MiadList.Add(qr_objesi.miad.ToString("dd/MM/yyyy"));
+                        MiadList.Add(qr_objesi.miad.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                         SeriList.Add(qr_objesi.seri_numarasi);
                         PartiList.Add(qr_objesi.parti_numarasi);
                     }

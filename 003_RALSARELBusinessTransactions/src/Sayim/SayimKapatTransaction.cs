@@ -170,7 +170,7 @@ namespace RALSAREL.Business.Transactions.Sayim
                 List<string> seri_numarasi_list = request.UrunSayimBilgi.SelectMany(x => x.UrunSayimKarekodBilgi).Select(ex => ex.seri_numarasi).ToList();
                 // Expiry dates are sent as dd/MM/yyyy text. These parallel arrays line up by
                 // index, one entry per scanned code.
-                List<string> miadList = request.UrunSayimBilgi.SelectMany(x => x.UrunSayimKarekodBilgi).Select(ex => ex.miad.ToString("dd/MM/yyyy")).ToList();
+                List<string> miadList = request.UrunSayimBilgi.SelectMany(x => x.UrunSayimKarekodBilgi).Select(ex => ex.miad.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)).ToList();
                 ParameterBag pb = new ParameterBag();
                 pb.AddNewParameterSpecialType("_global_ticaret_numarasi_list", global_ticaret_numarasi_list, SpecialTypes.ArrayType);
                 pb.AddNewParameterSpecialType("_miad_list", miadList, SpecialTypes.ArrayType);

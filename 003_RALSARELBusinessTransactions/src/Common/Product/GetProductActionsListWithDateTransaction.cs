@@ -20,10 +20,10 @@ namespace RALSAREL.Business.Transactions.Common.Product
             // Parameters are built outside the try, so a null or mismatched request throws to the
             // caller instead of returning a failed response.
             parameters.AddNewParameter("_urun_id_list", request.urunIdList);
-            // Dates are sent as short date strings in the current culture, and a missing bound is
+            // Dates are sent as yyyy-MM-dd text whatever the culture, and a missing bound is
             // sent as null; the time of day is dropped.
-            parameters.AddNewParameter("_baslangic_tarih", request.BaslangicTarih.HasValue ? request.BaslangicTarih.Value.ToShortDateString() : null);
-            parameters.AddNewParameter("_bitis_tarih", request.BitisTarih.HasValue ? request.BitisTarih.Value.ToShortDateString() : null);
+            parameters.AddNewParameter("_baslangic_tarih", request.BaslangicTarih.HasValue ? request.BaslangicTarih.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : null);
+            parameters.AddNewParameter("_bitis_tarih", request.BitisTarih.HasValue ? request.BitisTarih.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : null);
             try
             {
                 var result = executer.ExecuteSpReader("fun_urun_hareket_by_urun_id_list_tarih", parameters);

@@ -78,7 +78,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
                 // literal. The date is sent as dd/MM/yyyy and read back with the matching
                 // DD/MM/YYYY mask.
                 string sql = string.Format("SELECT * FROM ralsarel_tbl_sinir_oranlar so where tur = {0} and grup = '{1}' and tarih <= to_date('{2}','DD/MM/YYYY') order by tarih desc limit 1",
-                    tur, esgrup.Replace("'", "''"), dt.ToString("dd/MM/yyyy"));
+                    tur, esgrup.Replace("'", "''"), dt.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
 
                 var table = IExecuter.ExecuteReaderCommand(sql);
                 if (table.HasValue)
@@ -106,7 +106,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
             {
                 int tur = 1;
                 string sql = string.Format("SELECT * FROM ralsarel_tbl_sinir_oranlar so where tur = {0} and tarih <= to_date('{1}','DD/MM/YYYY') order by tarih desc limit 1",
-                    tur, dt.ToString("dd/MM/yyyy"));
+                    tur, dt.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 var table = IExecuter.ExecuteReaderCommand(sql);
                 if (table.HasValue)
                 {
