@@ -44,16 +44,13 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                                 }).ToList();
                     }
                 }
-                responseMessageTemp.IsTransactionSuccess = true;
+                responseMessageTemp.IsTransactionSuccess = faturaResponse != null && faturaResponse.IsTransactionSuccess;
             }
             catch (Exception)
             {
                 responseMessageTemp.IsTransactionSuccess = false;
             }
 
-            // This assignment runs after the catch, so the response reports success even when the
-            // lookup threw.
-            responseMessageTemp.IsTransactionSuccess = true;
             return responseMessageTemp;
         }
     }
