@@ -19,7 +19,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
         public override AuthenticationOperationType OperationType
         {
-            get { return AuthenticationOperationType.LIST; }
+            get { return AuthenticationOperationType.UPDATE; }
         }
 
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
