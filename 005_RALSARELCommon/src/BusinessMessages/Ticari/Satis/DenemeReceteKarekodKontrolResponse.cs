@@ -11,8 +11,11 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class DenemeReceteKarekodKontrolResponse : BaseBusinessResponse
     {
+        [DataMember]
         public bool hasInvalidQrCode { get; set; }
+        [DataMember]
         public List<int> qrCodeIdList { get; set; }
+        [DataMember]
         public List<ralsarel_tbl_qr_kod> qrCodeList { get; set; }
     }
 }

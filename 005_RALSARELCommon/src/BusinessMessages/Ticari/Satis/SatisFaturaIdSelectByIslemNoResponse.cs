@@ -8,6 +8,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaIdSelectByIslemNoResponse : BaseBusinessResponse
     {
+        [DataMember]
         public int FaturaId { get; set; }
     }
 }
