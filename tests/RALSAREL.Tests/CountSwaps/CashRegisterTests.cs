@@ -72,6 +72,47 @@ namespace RALSAREL.Tests.CountSwaps
         }
 
         [Fact]
+        public void ASaleSentToTheRegisterIsReportedSent()
+        {
+            int hasta = NewPatient();
+            int satis = NewSale(hasta, 1, 10m);
+            Assert.True(Run<YazarkasaSendSellResponse, YazarkasaSendSellTransaction>(new YazarkasaSendSellRequest { SatisFaturaId = satis }).IsTransactionSuccess);
+            Assert.True(Run<EczaciPOSSendSaleResponse, EczaciPOSSendSaleTransaction>(new EczaciPOSSendSaleRequest { SatisFaturaId = satis }).IsTransactionSuccess);
+            Assert.Equal("-", Scalar("select yazarkasa_no from ralsarel_tbl_satis_fatura where id = @p0", satis));
+        }
+
+        [Fact]
+        public void AFreeItemIsPrintedWithoutADiscount()
+        {
+            int hasta = NewPatient();
+            int satis = NewSale(hasta, 1, 20m);
+            NewLine(satis, NewProduct(5), 1, 20m, 20m);
+            NewLine(satis, NewProduct(5), 1, 0m, 0m);
+            NewMovement(hasta, satis, 0, 20m, 0m);
+            NewMovement(hasta, satis, 1, 0m, 20m);
+
+            var response = Run<EczaciPOSSendSaleResponse, EczaciPOSSendSaleTransaction>(new EczaciPOSSendSaleRequest { SatisFaturaId = satis, GetReceiptData = true });
+            Assert.True(response.IsTransactionSuccess, response.ErrorMessageText);
+            Assert.Equal(new[] { 0m, 0m }, response.ResultData.UrunBilgiler.Select(x => x.IskontoOran));
+        }
+
+        [Fact]
+        public void ACardPaymentKeepsItsBankWhenACashPaymentFollows()
+        {
+            int hasta = NewPatient();
+            int satis = NewSale(hasta, 1, 30m);
+            NewLine(satis, NewProduct(5), 1, 30m, 30m);
+            NewMovement(hasta, satis, 0, 30m, 0m);
+            NewMovement(hasta, satis, 2, 0m, 20m, pos: 3);
+            NewMovement(hasta, satis, 1, 0m, 10m);
+
+            var okc = Run<YazarkasaSendSellResponse, YazarkasaSendSellTransaction>(new YazarkasaSendSellRequest { SatisFaturaId = satis, GetReceiptData = true }).ResultData;
+            Assert.Equal(3, okc.OdemeBilgiler.Single(x => x.OdemeTipi == SatisOdemeTipi.Pos).PosBankaNo);
+            var pos = Run<EczaciPOSSendSaleResponse, EczaciPOSSendSaleTransaction>(new EczaciPOSSendSaleRequest { SatisFaturaId = satis, GetReceiptData = true }).ResultData;
+            Assert.Equal(3, pos.OdemeBilgiler.Single(x => x.OdemeTipi == SatisOdemeTipi.KREDI_KARTI).PosBankaNo);
+        }
+
+        [Fact]
         public void APrescriptionReceiptCarriesTheContributionThePriceDifferenceAndThePrescription()
         {
             int hasta = NewPatient();

@@ -198,6 +198,29 @@ namespace RALSAREL.Tests.CountSwaps
             Assert.Equal(7, Stock(b));
         }
 
+        [Fact]
+        public void AProductCountedInTwoSubCountsIsKeptInTheHistoryWithBothAmounts()
+        {
+            int a = NewProduct(4);
+            int sayimId = OpenCount(0);
+            try
+            {
+                int ilk = AddSubCount(sayimId), ikinci = AddSubCount(sayimId);
+                Enter(Plain(ilk, a, 2, null), Plain(ikinci, a, 3, null));
+                Assert.True(Close(sayimId, ProjectEnums.SayimTipi.KismiUrunSayim).IsTransactionSuccess);
+
+                var gecmis = Run<SayimBilgiGetirObjectsResponse, GecmisSayimBilgiGetirTransaction>(new SayimBilgiGetirObjectsRequest { SayimId = sayimId });
+                Assert.True(gecmis.IsTransactionSuccess);
+                var gecmisA = gecmis.UrunBilgiler.Single(x => x.urun_id == a);
+                Assert.Equal(5, gecmisA.GirilenStok);
+                Assert.Equal(100m, gecmisA.PsdToplam);
+            }
+            finally
+            {
+                Scalar("select fun_sayim_ana_sayim_delete(@p0)", sayimId);
+            }
+        }
+
         private static void ProductsMovement(int urunId, int adet)
         {
             Scalar("insert into ralsarel_rpt_envanter_takip (urun_id, islem_tipi, urun_miktar, urun_birim_maliyet, islem_sonrasi_toplam_envanter_adet, islem_tarihi) values (@p0, 0, @p1, 8, @p1, now() - interval '1 day')", urunId, adet);

@@ -159,6 +159,19 @@ namespace RALSAREL.Tests.CountSwaps
         }
 
         [Fact]
+        public void TheLinesOfADeletedSwapInvoiceAreListed()
+        {
+            int eczane = NewPharmacy();
+            int p = NewProduct(2);
+            int alinan = Record(eczane, 1, Line(p, 2, 10m));
+            Assert.True(Run<ObjectDeleteResponse, TakasDeleteTransaction>(new ObjectDeleteRequest { id = alinan }).IsTransactionSuccess);
+
+            var silinen = Run<TakasSilinenKalemListeResponse, TakasSilinenFaturaKalemListTransaction>(new TakasListDetailSelectRequest { TakasIdList = new[] { alinan } });
+            Assert.True(silinen.IsTransactionSuccess);
+            Assert.Equal(p, Assert.Single(silinen.TakasSilinenFaturaKalem).urun_id);
+        }
+
+        [Fact]
         public void APerUnitSwapKeepsItsCodesAndIsUpdated()
         {
             int eczane = NewPharmacy();

@@ -166,6 +166,23 @@ namespace RALSAREL.Tests.CurrentAccounts
         }
 
         [Fact]
+        public void SummaryStatementWithTheEarlierBalanceKeepsWhatFallsDueWithinBothBounds()
+        {
+            int hastaId = NewPatient("Vadeli" + UniqueNumber());
+            Movement(hastaId, new DateTime(2024, 6, 1), borc: 10, vade: new DateTime(2024, 6, 30));
+            int ilkGun = Movement(hastaId, new DateTime(2024, 6, 2), borc: 20, vade: new DateTime(2024, 7, 1));
+            int icinde = Movement(hastaId, new DateTime(2024, 6, 3), borc: 30, vade: new DateTime(2024, 7, 15));
+            Movement(hastaId, new DateTime(2024, 6, 4), borc: 40, vade: new DateTime(2024, 8, 1));
+
+            var rows = (ralsarel_tmp_cari_dokum[])((ObjectSelectByCurrentIdResponse)new CariDokumOzetSelectByCariIdTransaction().ExecuteTransaction(new CariHareketSelectRequest
+            {
+                CariId = hastaId, IslemTarihiBaslangic = new DateTime(2024, 6, 1), IslemTarihiBitis = new DateTime(2024, 6, 30), OncekiBakiyeIsle = true,
+                VadeTarihiBaslangic = new DateTime(2024, 7, 1), VadeTarihiBitis = new DateTime(2024, 7, 31)
+            })).SelectedByCurrentIdItems;
+            Assert.Equal(new[] { ilkGun, icinde }, rows.Select(r => r.id));
+        }
+
+        [Fact]
         public void ChequesAndBondsAreListedByDueDateAndState()
         {
             int depoId = Int("insert into ralsarel_tbl_cari_depo (depoadi) values (@p0) returning id", "Çekli Depo " + UniqueNumber());

@@ -125,6 +125,17 @@ namespace RALSAREL.Tests.CurrentPatients
         }
 
         [Fact]
+        public void AllDiagnosisGroupPairsAreListedAsASuccess()
+        {
+            int grup = Int("insert into ralsarel_tbl_hasta_teshis_grup (grup_ismi) values (@p0) returning id", "Astım " + UniqueNumber());
+            int pairId = Int("insert into ralsarel_tbl_hasta_teshis_grup_eslestirme (teshis_grup_id, hasta_id) values (@p0, @p1) returning id",
+                             grup, NewPatient("Nefes", "Darlığı" + UniqueNumber()));
+            var allPairs = (ObjectSelectAllResponse)new HastaTeshisGrupEslestirmeSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
+            Assert.True(allPairs.IsTransactionSuccess);
+            Assert.Contains(allPairs.SelectedAllItem.Cast<ralsarel_tbl_hasta_teshis_grup_eslestirme>(), p => p.id == pairId);
+        }
+
+        [Fact]
         public void Icd10PairsAndFollowUpValuesAreKeptPerPatient()
         {
             int hasta = NewPatient("Takip", "Edilen" + UniqueNumber());

@@ -125,5 +125,32 @@ namespace RALSAREL.Tests.Data
             Assert.StartsWith("There is an error while connection open or execute operation.", spError.Source);
             Assert.Contains(function + "_yok", spError.HelpLink); // the server's text: function ... does not exist
         }
+
+        /// <summary>A server that is down (nothing listens on the port).</summary>
+        private static string DownServer(string password) =>
+            string.Format("host=127.0.0.1;user id=postgres;password={0};database=ralsarel;port=1", password);
+
+        [Fact]
+        public void AFailedOpenIsRaisedAsTheExecuterRaisesItAndFreesTheExecuter()
+        {
+            var executer = Build.GetCommandExecuter(DownServer("postgres"));
+
+            var nonReader = Assert.Throws<Exception>(() => executer.ExecuteSpNonReader(function, new ParameterBag()));
+            Assert.StartsWith("There is an error while connection open or execute operation.", nonReader.Source);
+            Assert.False(executer.InUse);
+            var reader = Assert.Throws<Exception>(() => executer.ExecuteSpReader(function, new ParameterBag()));
+            Assert.StartsWith("There is an error while connection open or execute operation.", reader.Source);
+        }
+
+        [Fact]
+        public void AFailedOpenKeepsThePasswordOutOfTheError()
+        {
+            string password = "gizli" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            var result = Build.GetCommandExecuter(DownServer(password)).ExecuteReaderCommand("select 1", false);
+
+            Assert.False(result.IsValid);
+            Assert.DoesNotContain(password, result.ErrorMessage);
+        }
     }
 }

@@ -42,6 +42,15 @@ namespace RALSAREL.Tests.ItsRxws
             return TransactionHelper.Execute<ITSBuyProductTransaction>(new ITSBuyProductRequest { QRKodListe = Liste(kod) }) as ITSBuyProductResponse;
         }
 
+        /// <summary>A QR code of this run whose stored serial is in lower case.</summary>
+        static ralsarel_tbl_qr_kod KucukHarfli()
+        {
+            var kod = StandIns.Karekod();
+            kod.seri_numarasi = kod.seri_numarasi.ToLowerInvariant();
+            TestSupport.Execute("update ralsarel_tbl_qr_kod set seri_numarasi = @p0 where qr_code_id = @p1", kod.seri_numarasi, kod.qr_code_id);
+            return kod;
+        }
+
         static QrCheckResponseItem Durum(ralsarel_tbl_qr_kod kod)
         {
             var cevap = TransactionHelper.Execute<ItsCheckStatusTransaction>(new ITSCheckStatusRequest { QrKodList = Liste(kod), TimeOut = 3000 }) as ITSCheckStatusResponse;
@@ -163,6 +172,95 @@ namespace RALSAREL.Tests.ItsRxws
             Assert.Equal(new[] { (int)QRKodStatus.OwnerStock, (int)QRKodStatus.NotReportedStock }, stok.StokDurumList.Select(s => (int)s.qr_kod_status));
             Assert.Equal(new[] { false, true }, stok.StokDurumList.Select(s => s.FarklilikDurum));
             Assert.Equal("ORNEKOL 500 MG 20 TABLET", stok.StokDurumList[0].UrunIsim);
+        }
+
+        [Fact]
+        public void APurchaseOfALowerCaseSerialGetsItsCode()
+        {
+            var alim = Al(KucukHarfli());
+            Assert.True(alim.IsTransactionSuccess, alim.ErrorMessageText);
+            Assert.Equal(0, Assert.Single(alim.QRKodListe).karekod_durum);
+        }
+
+        [Fact]
+        public void ASaleOfALowerCaseSerialIsReportedAsDone()
+        {
+            var kod = KucukHarfli();
+            Al(kod);
+            var belge = new DocumentItem { DocumentDate = DateTime.Today, DocumentNumber = TestSupport.Unique("R"), PatientTCID = "11111111110", RKN = "" };
+
+            var satis = TransactionHelper.Execute<ITSSellProductTransaction>(new ITSSellProductRequest { Products = new List<ProductItem> { Urun(kod) }, TargetStakeHolder = "0000000000000", Document = belge }) as ITSSellProductResponse;
+            Assert.True(satis.IsTransactionSuccess, satis.ErrorMessageText);
+            Assert.Equal(60011, Durum(kod).son_islem_its_kod);
+        }
+
+        [Fact]
+        public void ATransferOfALowerCaseSerialAndItsCancelGetTheirCodes()
+        {
+            var kod = KucukHarfli();
+            Al(kod);
+
+            var devir = TransactionHelper.Execute<ITSTransferProductTransaction>(new ITSTransferProductRequest { QRKodListe = Liste(kod), TargetStakeHolderCode = StandIns.BaskaGln }) as ITSTransferProductResponse;
+            Assert.True(devir.IsTransactionSuccess, devir.ErrorMessageText);
+            Assert.Equal(0, devir.QRKodListe[0].karekod_durum);
+            var devirIptal = TransactionHelper.Execute<ITSTransferProductReturnTransaction>(new ITSTransferProductReturnRequest { QRKodListe = Liste(kod) }) as ITSTransferProductReturnResponse;
+            Assert.True(devirIptal.IsTransactionSuccess);
+            Assert.Equal(0, devirIptal.QRKodListe[0].karekod_durum);
+        }
+
+        [Fact]
+        public void ADeactivationOfALowerCaseSerialAndItsCancelGetTheirCodes()
+        {
+            var kod = KucukHarfli();
+            Al(kod);
+            var belge = new DocumentItem { DocumentDate = DateTime.Today, DocumentNumber = "D1" };
+
+            var deaktivasyon = TransactionHelper.Execute<ITSDeactivationTransaction>(new ITSDeactivationRequest { QRKodListe = Liste(kod), DeaktivasyonKod = "30", DeaktivasyonAciklama = "Geri çekme", Document = belge }) as ITSDeactivationResponse;
+            Assert.True(deaktivasyon.IsTransactionSuccess, deaktivasyon.ErrorMessageText);
+            var deaktivasyonIptal = TransactionHelper.Execute<ITSDeactivationIptalTransaction>(new ITSDeactivationIptalRequest { QRKodListe = Liste(kod), DeaktivasyonKod = "30", Document = belge }) as ITSDeactivationIptalResponse;
+            Assert.True(deaktivasyonIptal.IsTransactionSuccess);
+            Assert.Equal(0, deaktivasyonIptal.QRKodListe[0].karekod_durum);
+        }
+
+        [Fact]
+        public void APurchaseReturnOfALowerCaseSerialGetsItsCode()
+        {
+            var kod = KucukHarfli();
+            Al(kod);
+
+            var iade = TransactionHelper.Execute<ITSAlimIadeTransaction>(new ITSUrunAlimIadeRequest { QRKodListe = Liste(kod), SaticiGLN = "8680380009990" }) as ITSUrunAlimIadeResponse;
+            Assert.True(iade.IsTransactionSuccess, iade.ErrorMessageText);
+            Assert.Equal(0, iade.QRKodListe[0].karekod_durum);
+        }
+
+        [Fact]
+        public void ALowerCaseSerialInOwnStockIsNoDifference()
+        {
+            var kod = KucukHarfli();
+            Al(kod);
+
+            var stok = TransactionHelper.Execute<ITSSTokSorgulaTransaction>(new ITSStokKarsilastirmaRequest { QRKodListe = Liste(kod) }) as ITSStokKarsilastirmaResponse;
+            Assert.True(stok.IsTransactionSuccess);
+            var durum = Assert.Single(stok.StokDurumList);
+            Assert.Equal((int)QRKodStatus.OwnerStock, (int)durum.qr_kod_status);
+            Assert.False(durum.FarklilikDurum);
+        }
+
+        [Fact]
+        public void AStatusCheckOfAListLongerThanTheQuotaFailsWhenItsBatchesFail()
+        {
+            var kodlar = Enumerable.Range(0, 501).Select(i => new ralsarel_tbl_qr_kod { global_ticaret_numarasi = StandIns.Gtin, miad = new DateTime(2030, 1, 31), parti_numarasi = "P38", seri_numarasi = "K" + i }).ToList();
+            try
+            {
+                TestSupport.SaveSettings("its_sifre", "yanlis");
+                var cevap = TransactionHelper.Execute<ItsCheckStatusTransaction>(new ITSCheckStatusRequest { QrKodList = kodlar, TimeOut = 3000 }) as ITSCheckStatusResponse;
+                Assert.False(cevap.IsTransactionSuccess);
+                Assert.Contains("401", cevap.ErrorMessageText);
+            }
+            finally
+            {
+                StandIns.Baslat();
+            }
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using RALSAREL.Business.Transactions.Medula;
+using RALSAREL.Business.Transactions.Ticari.Satis;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.MedulaObjects;
+using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Objects.BusinessMessages.MedulaObjects;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -187,6 +189,106 @@ namespace RALSAREL.Tests.MedulaJobs
             Assert.Equal("MJ " + receteNo, ozet.hasta_adi_soyadi);
             var ozetKalem = Assert.Single((TransactionHelper.Execute<MedulaReceteOzetKalemSelectTransaction>(new MedulaReceteOzetKalemSelectRequest { FaturaId = faturaId.ToString() }) as MedulaReceteOzetKalemSelectResponse).ReceteKalemList);
             Assert.Equal("MJ URUN " + barkod, ozetKalem.urun_adi);
+        }
+
+        [Fact]
+        public void APrescriptionsInvoiceTypeIsChangedByItsExactNumber()
+        {
+            string receteNo = Unique("MJF");
+            int faturaId = SatisEkle(receteNo, Unique("86"));
+            // Another prescription whose number holds this one's.
+            int digerId = SatisEkle(receteNo + "1", Unique("86"));
+
+            var satis = new SatisFaturaInsertRequest { SatisRecete = new ralsarel_tbl_satis_recete { islem_no = receteNo, medula_fatura_tipi = "B Grubu" } };
+            Assert.True(TransactionHelper.Execute<MedulaReceteFaturaTuruQrUpdateTransaction>(new MedulaReceteFaturaTuruQrUpdateRequest { SatisItem = satis }).IsTransactionSuccess);
+            Assert.Equal("B Grubu", Scalar("select medula_fatura_tipi from ralsarel_tbl_satis_recete where fatura_id = @p0", faturaId));
+            Assert.Equal("A Grubu", Scalar("select medula_fatura_tipi from ralsarel_tbl_satis_recete where fatura_id = @p0", digerId));
+        }
+
+        [Fact]
+        public void AnEditedSaleTakesTheQrCodeOfItsSerialAndNotOneHoldingIt()
+        {
+            string receteNo = Unique("MJD"), barkod = Unique("86");
+            int faturaId = SatisEkle(receteNo, barkod);
+            int urunId = Int("select urun_id from ralsarel_tbl_mustahzar_temel where urun_barkod = @p0", barkod);
+            var qr = InsertQr(urunId, new DateTime(2026, 6, 30));
+            var benzer = InsertQr(urunId, new DateTime(2026, 6, 30));
+            Scalar("update ralsarel_tbl_qr_kod set seri_numarasi = @p0 where qr_code_id = @p1", "X" + qr.seri_numarasi + "1", benzer.qr_code_id);
+
+            var recete = new ralsarel_tbl_satis_recete
+            {
+                id = Int("select id from ralsarel_tbl_satis_recete where fatura_id = @p0", faturaId), fatura_id = faturaId,
+                islem_tarihi = new DateTime(2024, 3, 13), recete_tarihi = new DateTime(2024, 3, 12), medula_fatura_tipi = "A Grubu"
+            };
+            Assert.True(TransactionHelper.Execute<MedulaSatisDuzenleTransaction>(new MedulaSatisDuzenlemeRequest
+            {
+                DuzenlenmisKarekodListesi = new List<ralsarel_tbl_qr_kod> { qr }, GuncelSatisRecete = recete, ForceExecute = true
+            }).IsTransactionSuccess);
+            Assert.Equal(qr.qr_code_id, Int("select q.qr_code_id from ralsarel_tbl_qr_kod q join ralsarel_tbl_satis_fatura_kalem k on k.id = q.satis_fatura_kalem_id where k.satis_fatura_id = @p0", faturaId));
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_qr_kod where qr_code_id = @p0 and stokta_mi", benzer.qr_code_id));
+        }
+
+        [Fact]
+        public void ASyringeIsCountedForABoxWhoseSizeIsWrittenApartFromItsUnit()
+        {
+            string barkod = Unique("86");
+            Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, kutu) values (@p0, 'MJ ENJEKTABL', '5x10 ml ampul')", barkod);
+
+            var response = TransactionHelper.Execute<CheckMedulaEnjektorTransaction>(new MedulaEnjektorKontrolRequest { IlacBilgi = new List<EnjecktorIlacBilgi> { new EnjecktorIlacBilgi { Barkod = barkod, Adet = 2 } } }) as MedulaEnjektorKontrolResponse;
+            Assert.True(response.IsTransactionSuccess);
+            var enjektor = Assert.Single(response.EnjektorBilgi);
+            Assert.Equal("4000000000000", enjektor.Barkod);
+            Assert.Equal(10, enjektor.Adet);
+        }
+
+        [Fact]
+        public void TwoProductsOfOneEquivalenceGroupGetTheSameMostProfitableEquivalent()
+        {
+            string esgrup = Unique("ESG");
+            Func<decimal, int> urun = kamu =>
+            {
+                int id = Convert.ToInt32(Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, kamu_fiyat, eczane_fiyat, stok_miktari, karliliga_tabi_birim_maliyet) values (@p0, 'MJ ESDEGER', @p1, @p1, 3, 20) returning urun_id", Unique("86"), kamu));
+                Scalar("insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (@p0, '2024-01-01', @p1)", id, esgrup);
+                return id;
+            };
+            int a = urun(30m), b = urun(40m), c = urun(60m);
+            InsertQr(a, new DateTime(2026, 6, 30));
+            InsertQr(b, new DateTime(2026, 9, 30));
+
+            var response = TransactionHelper.Execute<MedulaUrunYakinMiadEsdegerSelectTransaction>(new MedulaUrunYakinMiadEsdegerSelectRequest { UrunIdList = new List<int> { a, b } }) as MedulaUrunYakinMiadEsdegerSelectResponse;
+            Assert.True(response.IsTransactionSuccess);
+            Assert.Equal(new[] { a, b }, response.ResultList.Select(r => r.UrunId).OrderBy(x => x));
+            Assert.All(response.ResultList, r => Assert.Equal(c, r.EnKarliEsdegerId));
+            Assert.All(response.ResultList, r => Assert.Equal(40m, r.EnKarliEsdegerKarTutari));
+        }
+
+        [Fact]
+        public void AMedicalSupplyWithoutABarcodeLeavesTheSharesOfTheOthersInPlace()
+        {
+            string receteNo = Unique("MJM");
+            string barkod = Unique("86");
+            int urunId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, kamu_fiyat) values (@p0, 'MJ MEDIKAL', 100, 100) returning urun_id", barkod));
+            var recete = new rx
+            {
+                NvList = new List<NameValue>
+                {
+                    new NameValue("ReceteSahibiTC", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0')), new NameValue("ReceteSahibiAdi", "MJ"),
+                    new NameValue("ReceteSahibiSoyAdi", receteNo), new NameValue("TeslimAlanTC", "Kendisi"), new NameValue("ReceteNo", receteNo), new NameValue("ToplamTutar", "117"), new NameValue("IlKatPayiTutari", "12")
+                },
+                PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("KdvOrani", "10"), new NameValue("OdenecekTutar", "105") } } }
+            };
+            var urunler = new List<TibbiMalzemeUrun>
+            {
+                new TibbiMalzemeUrun { UrunAdi = "MJ BARKODSUZ", UrunBarkod = "", BirimFiyat = 12, UrunAdet = 1, ToplamFiyat = 17, FiyatFarki = 5, KatilimPayi = 2 },
+                new TibbiMalzemeUrun { UrunId = urunId, UrunAdi = "MJ MEDIKAL", UrunBarkod = barkod, BirimFiyat = 100, UrunAdet = 1, ToplamFiyat = 100, KatilimPayi = 10 }
+            };
+
+            var fatura = RalsarelMedulaHelper.ConvertRxToMedikalMedulaFaturaResponse(recete, urunler);
+            Assert.True(fatura.IsTransactionSuccess);
+            var kalem = Assert.Single(fatura.SatisRequest.SatisKalemler).SatisKalemBilgi;
+            Assert.Equal(0m, kalem.toplam_fark);
+            Assert.Equal(10m, kalem.hasta_payi_tutar);
+            Assert.Equal(90m, kalem.kurum_payi_tutar);
         }
 
         [Fact]

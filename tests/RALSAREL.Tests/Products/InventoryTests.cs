@@ -59,6 +59,28 @@ namespace RALSAREL.Tests.Products
         }
 
         [Fact]
+        public void MovementsUpToTheEndDateAreGivenWithoutAStartDate()
+        {
+            ProductsSupport.Product(290203, "I29 KAPSUL", "869" + ProductsSupport.Run + "0203", stock: 2);
+            ProductsSupport.Movement(290203, 0, 1, 10m, new DateTime(2020, 3, 1, 10, 0, 0));
+            ProductsSupport.Movement(290203, 0, 1, 10m, new DateTime(2020, 3, 20));
+
+            var actions = (GetProductActionsResponse)new GetProductActionsTransaction().ExecuteTransaction(new GetProductActionsRequest { urunId = 290203, BitisTarih = new DateTime(2020, 3, 10) });
+            Assert.True(actions.IsTransactionSuccess);
+            Assert.Equal(new DateTime(2020, 3, 1, 10, 0, 0), Assert.Single(actions.UrunHareketler).islem_tarihi);
+        }
+
+        [Fact]
+        public void AnUnrecordedQrCodeIsCheckedWithSuccess()
+        {
+            var kod = new ralsarel_tbl_qr_kod { global_ticaret_numarasi = "0869" + ProductsSupport.Run + "0212", miad = new DateTime(2030, 5, 1), parti_numarasi = "P1", seri_numarasi = "S1" };
+
+            var response = (QRKodMevcutKontrolResponse)new QRKodMevcutKontrolTransaction().ExecuteTransaction(new QRKodMevcutKontrolRequest { QRKod = kod });
+            Assert.True(response.IsTransactionSuccess);
+            Assert.False(response.Mevcut);
+        }
+
+        [Fact]
         public void QrCodesAreFoundUpdatedAndComparedWithTheStock()
         {
             string gtin = "0869" + ProductsSupport.Run + "0211";

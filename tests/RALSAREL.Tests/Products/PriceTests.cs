@@ -63,6 +63,27 @@ namespace RALSAREL.Tests.Products
         }
 
         [Fact]
+        public void FuturePricesAreFoundInTheTurkishCultureTheProgramRunsIn()
+        {
+            ProductsSupport.Product(290602, "I29 GELECEK", "869" + ProductsSupport.Run + "0602", price: 10);
+            TestSupport.Execute("insert into ralsarel_tbl_urun_fiyat (urun_id, eczane_fiyat, tarih) values (@p0, 9, @p1), (@p0, 12, @p2)",
+                                290602, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+            // The starter sets tr-TR on every thread, where a date is written day first.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                var future = (ProductPriceTableResponse)new ProductFuturePriceSelectByIdTransaction().ExecuteTransaction(new ProductPriceRequest { UrunId = 290602, FiyatTarih = DateTime.Now });
+                Assert.True(future.IsTransactionSuccess);
+                Assert.Equal(12m, Assert.Single(future.FiyatList).eczane_fiyat);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ASellingPriceFollowsTheCostTheMarginAndTheVat()
         {
             ProductsSupport.Product(290611, "I29 KARLI", "869" + ProductsSupport.Run + "0611", cost: 10, price: 11);

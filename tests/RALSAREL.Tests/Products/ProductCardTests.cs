@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using RALSAREL.Business.Transactions.Commercial.Product;
 using RALSAREL.Business.Transactions.Commercial.Product.Barcode;
 using RALSAREL.Business.Transactions.Common.Mustahzar;
+using RALSAREL.Business.Transactions.Common.Product;
 using RALSAREL.Business.Transactions.Urun;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.Common.Product;
@@ -129,6 +131,18 @@ namespace RALSAREL.Tests.Products
         }
 
         [Fact]
+        public void AnEditIsLoggedWhenTheStoredParametersAreShorterThanTwoCharacters()
+        {
+            ProductsSupport.Product(290122, "I29 YERLI", "869" + ProductsSupport.Run + "0122");
+            TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set uparams = '0' where urun_id = 290122; delete from ralsarel_tbl_user_log where target_id = 290122");
+            var card = ProductsSupport.Card(290122);
+            card.uparams = "01";
+            Assert.True(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).IsTransactionSuccess);
+            Assert.Equal("Yeni Yerli Ürün Bilgisi  :Yerli", TestSupport.Scalar<string>(
+                "select aciklama from ralsarel_tbl_user_log where target_id = 290122 and transaction_name = 'ProductUpdateTransaction' and aciklama like 'Yeni Yerli%'"));
+        }
+
+        [Fact]
         public void TwoCardsAreMergedWithTheirMovementsStockAndBarcode()
         {
             string eskiBarkod = "869" + ProductsSupport.Run + "0132";
@@ -157,6 +171,40 @@ namespace RALSAREL.Tests.Products
             var refused = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = ProductsSupport.Card(290133), EskiUrun = ProductsSupport.Card(290134) });
             Assert.True(refused.HasErrorMessage);
             Assert.NotNull(ProductsSupport.Card(290134));
+        }
+
+        [Fact]
+        public void APrescriptionRequirementIsReadWithSuccess()
+        {
+            ProductsSupport.Product(290141, "I29 RECETELI", "869" + ProductsSupport.Run + "0141");
+            TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set recetesiz_satilamaz_aktif = true where urun_id = 290141");
+
+            var response = (MustahzarReceteZorunluKontrolResponse)new MustahzarReceteZorunluKontrolTransaction().ExecuteTransaction(new MustahzarReceteZorunluKontrolRequest { urun_id = 290141 });
+            Assert.True(response.IsTransactionSuccess);
+            Assert.True(response.ReceteZorunlu);
+        }
+
+        [Fact]
+        public void TheStockOfTheCardsIsReadWithSuccess()
+        {
+            ProductsSupport.Product(290142, "I29 STOKLU", "869" + ProductsSupport.Run + "0142", stock: 7);
+
+            var response = (GetUrunStokInfoResponse)new GetUrunStokInfoTransaction().ExecuteTransaction(new GetUrunStokInfoRequest { UrunIdList = new List<int> { 290142 } });
+            Assert.True(response.IsTransactionSuccess);
+            var stok = Assert.Single(response.StokBilgi);
+            Assert.Equal((290142, 7), (stok.UrunId, stok.StokAdet));
+        }
+
+        [Fact]
+        public void ABarcodeListWithAnEmptyBarcodeFindsOnlyTheCardsOfTheOthers()
+        {
+            ProductsSupport.Product(290151, "I29 ARANAN", "869" + ProductsSupport.Run + "0151");
+            ProductsSupport.Product(290152, "I29 BASKA", "869" + ProductsSupport.Run + "0152");
+
+            var response = (GetUrunListesiByBarkodListesiObjectsResponse)new GetUrunListesiByBarkodListesiTransaction().ExecuteTransaction(
+                new GetUrunListesiByBarkodListesiObjectsRequest { BarkodListesi = new List<string> { "869" + ProductsSupport.Run + "0151", "" } });
+            Assert.True(response.IsTransactionSuccess);
+            Assert.Equal(290151, Assert.Single(response.UrunListesi).urun_id);
         }
     }
 }

@@ -157,5 +157,19 @@ namespace RALSAREL.Tests.PurchaseBills
             Assert.True(uygun(4));
             Assert.False(Run<GenelGiderFaturaUpdateResponse, GenelGiderFaturaSatisInsertTransaction>(new GenelGiderFaturaSatisInsertRequest { ggFaturaId = -gg, satisFaturaId = satis }).IsTransactionSuccess);
         }
+
+        [Fact]
+        public void AnExpenseBillIsDeletedWithItsLinkedSale()
+        {
+            int urun = NewProduct(stok: 3);
+            int gg = Int("insert into ralsarel_tbl_genel_gider_fatura (cari_id, fatura_tarihi, toplam_tutar) values (-2, localtimestamp, 50) returning gg_fatura_id");
+            int satis = NewSale();
+            NewSaleLine(urun, satis);
+            Assert.True(Run<GenelGiderFaturaUpdateResponse, GenelGiderFaturaSatisInsertTransaction>(new GenelGiderFaturaSatisInsertRequest { ggFaturaId = gg, satisFaturaId = satis }).IsTransactionSuccess);
+
+            Assert.True(Run<GenelGiderFaturaDeleteResponse, GenelGiderFaturaDeleteTransaction>(new GenelGiderFaturaDeleteRequest { FaturaId = gg }).IsTransactionSuccess);
+            Assert.Equal(0, Int("select count(*) from ralsarel_tbl_genel_gider_fatura where gg_fatura_id = @p0", gg));
+            Assert.Equal(0, Int("select count(*) from ralsarel_tbl_satis_fatura where id = @p0", satis));
+        }
     }
 }

@@ -66,6 +66,27 @@ namespace RALSAREL.Tests.PurchaseBills
         }
 
         [Fact]
+        public void APurchaseIsFoundByACodeWhoseExpiryComesLastInItsOwnPart()
+        {
+            int depo = NewWarehouse(), urun = NewProduct();
+            var qr = Qr(urun);
+            int faturaId = Save(NewBill(depo, 1, Kalem(1, urun, 1, 10m, 0, qr)));
+            string karekod = "01" + qr.global_ticaret_numarasi + "21" + qr.seri_numarasi + "&10" + qr.parti_numarasi + "&17" + qr.miad.ToString("yyMMdd");
+            var found = Run<FaturaViewSelectByFilterResponse, FaturaViewSelectByFilterTransaction>(new FaturaSelectByFilterRequest { Filtre = new FaturaListesiFiltresi { KarekodNo = karekod } });
+            Assert.Equal(faturaId, found.FilteredList.Single().fatura_id);
+        }
+
+        [Fact]
+        public void ABillFilterOnAnUnreadableQrCodeIsReportedAsFailed()
+        {
+            // A code cut short, as typed by hand, can't be read into a trade and serial number.
+            var listed = Run<FaturaSelectByFilterResponse, FaturaSelectByFilterTransaction>(new FaturaSelectByFilterRequest { Filtre = new FaturaListesiFiltresi { KarekodNo = "0186" } });
+            Assert.False(listed.IsTransactionSuccess);
+            var alimlar = Run<FaturaAlimSelectByFilterResponse, FaturaAlimSelectByFilterTransaction>(new FaturaSelectByFilterRequest { Filtre = new FaturaListesiFiltresi { KarekodNo = "0186" } });
+            Assert.False(alimlar.IsTransactionSuccess);
+        }
+
+        [Fact]
         public void ASaleIsFoundFromTheBillScreens()
         {
             int urun = NewProduct(stok: 5);

@@ -1,6 +1,7 @@
 using RALSAREL.Business.Transactions.Ticari.Fatura;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
+using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.Objects.Commercial.Bill;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -135,6 +136,35 @@ namespace RALSAREL.Tests.PurchaseBills
             Assert.False(refused.IsTransactionSuccess);
             Assert.Equal(0, Int("select count(*) from ralsarel_tbl_fatura where fatura_no = @p0", tekrar.FaturaBilgi.fatura_no));
             Assert.Equal(2, Stock(urun));
+        }
+
+        [Fact]
+        public void AReturnLineWithoutACodeListIsEntered()
+        {
+            int depo = NewWarehouse(), urun = NewProduct();
+            Save(NewBill(depo, 1, Kalem(1, urun, 2, 5m)));
+            var iade = NewBill(depo, 4, Kalem(1, urun, 1, 5m));
+            iade.Kalemler[0].QRCodes = null;
+            Save(iade);
+            Assert.Equal(1, Stock(urun));
+        }
+
+        [Fact]
+        public void ALineTakesAllItsCodesFromTheExpiryListWhereverItsEntryStands()
+        {
+            int depo = NewWarehouse(), urunA = NewProduct(), urunB = NewProduct();
+            var miad = new DateTime(2031, 5, 31);
+            var request = NewBill(depo, 1, Kalem(1, urunA, 2, 10m), Kalem(2, urunB, 1, 8m));
+            request.Kalemler.ForEach(k => k.KalemBilgi.miad = miad);
+            // The entry of the first line's product stands second in the list.
+            request.UrunMiadQrList = new List<UrunMiadQrList>
+            {
+                new UrunMiadQrList { Urun = urunB, Miad = miad, QrList = new List<ralsarel_tbl_qr_kod> { Qr(urunB) } },
+                new UrunMiadQrList { Urun = urunA, Miad = miad, QrList = new List<ralsarel_tbl_qr_kod> { Qr(urunA), Qr(urunA) } }
+            };
+            Save(request);
+            Assert.Equal(2, Int("select count(*) from ralsarel_tbl_qr_kod where alis_fatura_kalem_id = @p0", request.Kalemler[0].KalemBilgi.fatura_kalem_id));
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_qr_kod where alis_fatura_kalem_id = @p0", request.Kalemler[1].KalemBilgi.fatura_kalem_id));
         }
 
         [Fact]

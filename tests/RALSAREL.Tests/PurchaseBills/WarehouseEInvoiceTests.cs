@@ -105,5 +105,26 @@ namespace RALSAREL.Tests.PurchaseBills
             Assert.True(List(1).Single(b => b.FaturaBasligi.fatura_no == faturaNo).SilinmisMi);
             Assert.Equal(0, Stock(urun));
         }
+
+        [Fact]
+        public void ALineMatchedByItsBarcodeIsMarkedAsAUtsProduct()
+        {
+            int urun = NewProduct();
+            string faturaNo = "DLK" + Unique(), depoBarkod = "0" + "867" + Unique().Substring(0, 10);
+            Scalar("update ralsarel_tbl_mustahzar_temel set uts_urun = true where urun_id = @p0", urun);
+            Scalar("insert into ralsarel_tbl_ek_barkod (urun_id, urun_barkod, aktif) values (@p0, @p1, true)", urun, depoBarkod);
+            int port = TestSupport.FreePort();
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, "{\"bills\":{\"DILEK\":[{\"FaturaBasligi\":{\"fatura_no\":\"" + faturaNo + "\",\"fatura_tarih\":\"" + BillDate.ToString("yyyy-MM-dd") +
+                "T00:00:00\",\"islem_tipi\":1,\"cari_tipi\":2,\"cari_id\":" + Dilek + ",\"toplam_net_fiyat\":10,\"toplam_brut_fiyat\":11},\"FaturaTuru\":\"NORMAL\"," +
+                "\"OwnerCompany\":{\"Code\":\"" + Dilek + "\",\"Name\":\"DILEK\"},\"KalemListesi\":[{\"UrunBarkod\":\"" + depoBarkod + "\",\"UrunAdi\":\"UTS URUNU\"," +
+                "\"QRCodes\":[],\"KalemBilgi\":{\"urun_id\":0,\"mal_adet\":1,\"birim_net_fiyat\":10,\"toplam_net_tutar\":10,\"kdv_oran\":10,\"urun_efatura_kodu\":\"D-" + faturaNo + "\"}}]}]}}");
+            TestSupport.StartServer(BillWarehouseServer.Program.Main, port, port.ToString(), data);
+            StandInWarehouseService.BaseUrl = "http://127.0.0.1:" + port + "/";
+
+            var kalem = Detail(List(1).Single(b => b.FaturaBasligi.fatura_no == faturaNo)).KalemListesi.Single();
+            Assert.Equal(urun, kalem.KalemBilgi.urun_id);
+            Assert.True(kalem.UtsUrunmu);
+        }
     }
 }

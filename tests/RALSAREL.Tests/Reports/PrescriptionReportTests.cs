@@ -148,6 +148,28 @@ namespace RALSAREL.Tests.Reports
         }
 
         [Fact]
+        public void ThePrisonSummaryInvoiceDiscountsOnlyTheLinesItBills()
+        {
+            int kurum = Int("insert into ralsarel_tbl_cari_kurum (kurumadi) values (@p0) returning id", "Cezaevi " + UniqueNumber());
+            var liste = new List<ralsarel_view_cezaevi_farkli_ozet>();
+            // Two prison prescriptions without a patient name, each a drug of shelf price 50 sold for 30: the first
+            // paid as Normal (2), the second in another way (1), which the invoice does not bill.
+            foreach (int odemeTipi in new[] { 2, 1 })
+            {
+                int satis = NewSale(gun.AddHours(10), 0, userId, true, 0m, (NewProduct(), 1, 30m, 10m));
+                Int("update ralsarel_tbl_satis_fatura_kalem set receteli_satis_odeme_secimi = @p1, urun_gecerli_psf_fiyat = 50 where satis_fatura_id = @p0 returning id", satis, odemeTipi);
+                liste.Add(new ralsarel_view_cezaevi_farkli_ozet { recete_id = NewRecete(satis, 0, gun, "Normal", kurum) });
+            }
+
+            var fatura = Run<RALSAREL.Common.BusinessMessages.CezaeviOzetFaturaResponse, RALSAREL.Business.Transactions.Ticari.Fatura.CezaeviOzetFaturaBilgiTransaction>(
+                new RALSAREL.Common.BusinessMessages.CezaeviOzetFaturaRequest { ReceteListesi = liste, KurumBilgi = new ralsarel_view_cari { id = kurum, cariadi = "Cezaevi" } });
+            Assert.True(fatura.IsTransactionSuccess, fatura.ErrorMessageText);
+            decimal kdvBolen = (100 + (30m - Math.Round(30m / 1.1m, 2))) / 100;
+            Assert.Equal(Math.Round((50m - 30m) / kdvBolen, 4), Math.Round(fatura.KamuIndirimList.Single(x => x.IndirimBaslik.StartsWith("Kamu Kurum")).IndirimTutar, 4));
+            Assert.Equal(0m, Math.Round(fatura.KamuIndirimList.Single(x => x.IndirimBaslik == "KURUM İNDİRİMİ").IndirimTutar, 4));
+        }
+
+        [Fact]
         public void TheDoseTrackingListsTheDrugsRunningOutAndTheInvoiceTypesAreListed()
         {
             var (satis, _) = Recete("Normal", NewProduct());

@@ -74,5 +74,49 @@ namespace RALSAREL.Tests.Sales
             Assert.Equal(DateTime.Today, daily.KofreSatisBilgi.Single().tarih);
             Assert.Equal(2, daily.KofreSatisBilgi.Single().satis_miktar);
         }
+
+        [Fact]
+        public void TheBasketAnalysisKeepsOnlyTheRulesThatReachTheConfidence()
+        {
+            // Four sales on a day of their own: A with B twice, A with C twice.
+            DateTime gun = new DateTime(1950, 1, 1).AddDays(UniqueNumber() % 20000);
+            int urunA = NewProduct(), urunB = NewProduct(), urunC = NewProduct();
+            foreach (int diger in new[] { urunB, urunB, urunC, urunC })
+            {
+                int satis = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih) values (1, @p0) returning id", gun);
+                Execute("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, verilen_adet) values (@p0, @p1, 1), (@p0, @p2, 1)", satis, urunA, diger);
+            }
+
+            var analiz = Run<KofreAnalizResponse, KofreAnalizTransaction>(new KofreAnalizRequest { BaslangicTarihi = gun, BitisTarihi = gun, MinimumFrekans = 0.5, GuvenAraligi = 0.9 });
+            Assert.True(analiz.IsTransactionSuccess);
+            // B and C always come with A (confidence 1); A comes with B or C only half the time, below 0.9.
+            Assert.Equal(new[] { urunB, urunC }, analiz.AnalizSonuc.Select(r => r.AnalizUrunId).OrderBy(x => x));
+            Assert.All(analiz.AnalizSonuc, r => Assert.Equal(urunA, r.EsUrunId));
+            Assert.All(analiz.AnalizSonuc, r => Assert.Equal(1.0, r.GuvenAraligi));
+        }
+
+        [Fact]
+        public void TwoLinesOfTheSameSetEachCountTheirWholeQuantity()
+        {
+            int urunA = NewProduct(10, 20m), urunB = NewProduct(10, 30m);
+            string barkod = "2" + Unique().Substring(0, 12);
+            var created = Run<KofreInsertResponse, KofreInsertTransaction>(new KofreInsertRequest
+            {
+                KofreBilgi = new ralsarel_tbl_kofre_bilgi { kofre_adi = "Set " + barkod, toplam_adet = 10, tutar = 50m, barkod = barkod, kofre_tarih = DateTime.Now },
+                KofreUrunList = new List<ralsarel_view_kofre_urun> { new ralsarel_view_kofre_urun { urun_id = urunA, urun_adet = 1 }, new ralsarel_view_kofre_urun { urun_id = urunB, urun_adet = 1 } }
+            });
+            Assert.True(created.IsTransactionSuccess);
+
+            // Two full sets on each pair of lines: four sets in all.
+            var kalemler = new[] { Kalem(urunA, 2, 20m), Kalem(urunB, 2, 30m), Kalem(urunA, 2, 20m), Kalem(urunB, 2, 30m) };
+            foreach (var k in kalemler)
+            {
+                k.SatisKalemBilgi.kofre = true;
+                k.SatisKalemBilgi.kofre_id = created.KofreId;
+            }
+            var sold = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(PerakendeSatis(NewPatient(), kalemler));
+            Assert.True(sold.IsTransactionSuccess, sold.ErrorMessageText);
+            Assert.Equal(4, Int("select satilan_adet from ralsarel_tbl_kofre_bilgi where id = @p0", created.KofreId));
+        }
     }
 }

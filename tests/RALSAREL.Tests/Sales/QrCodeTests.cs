@@ -120,6 +120,40 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void PassivatedCodesAreReactivatedIntoTheStockAndTheInventory()
+        {
+            int urun = NewProduct(4);
+            var qr = NewQr(urun);
+            Assert.True(Run<QrCodePassiveUpdateResponse, QrCodePassiveUpdateTransaction>(new QrCodePassiveUpdateRequest { QRKodListe = new List<ralsarel_tbl_qr_kod> { qr }, aktif = false, DeaktivasyonNedeni = 3 }).IsTransactionSuccess);
+
+            var aktif = Run<QrCodePassiveUpdateResponse, QrCodePassiveUpdateTransaction>(new QrCodePassiveUpdateRequest { QRKodListe = new List<ralsarel_tbl_qr_kod> { qr }, aktif = true });
+            Assert.True(aktif.IsTransactionSuccess);
+            Assert.Equal(1, Int("select count(*) from ralsarel_tbl_qr_kod where qr_code_id = @p0 and aktif and stokta_mi", qr.qr_code_id));
+            Assert.Equal(1, Int("select urun_miktar from ralsarel_rpt_envanter_takip where urun_id = @p0 and islem_tipi = 0", urun));
+        }
+
+        [Fact]
+        public void OnlyTheOwnCodesOfAProductWithConsignedCodesLeaveTheInventory()
+        {
+            int urun = NewProduct(4);
+            var kendi = NewQr(urun);
+            var emanet = NewQr(urun);
+            emanet.emanet_id = 1;
+            Assert.True(Run<QrCodePassiveUpdateResponse, QrCodePassiveUpdateTransaction>(new QrCodePassiveUpdateRequest { QRKodListe = new List<ralsarel_tbl_qr_kod> { kendi, emanet }, aktif = false, DeaktivasyonNedeni = 3 }).IsTransactionSuccess);
+            Assert.Equal(1, Int("select urun_miktar from ralsarel_rpt_envanter_takip where urun_id = @p0 and islem_tipi = 1", urun));
+        }
+
+        [Fact]
+        public void DeactivationRecordsAreWrittenWithSuccess()
+        {
+            int urun = NewProduct(2), karekodsuz = NewProduct(2);
+            var qr = NewQr(urun);
+            Assert.True(Run<QrCodePassiveUpdateResponse, QrCodeDeaktivationInsertTransaction>(new QrCodePassiveUpdateRequest { QRKodListe = new List<ralsarel_tbl_qr_kod> { qr }, DeaktivasyonNedeni = 3 }).IsTransactionSuccess);
+            Assert.True(Run<QrCodePassiveUpdateResponse, QrCodeDeaktivationInsertTransaction>(new QrCodePassiveUpdateRequest { KarekodsuzUrunler = new List<int> { karekodsuz }, DeaktivasyonNedeni = 3 }).IsTransactionSuccess);
+            Assert.Equal(2, Int("select count(*) from ralsarel_tbl_qr_kod_pasif where urun_id in (@p0, @p1)", urun, karekodsuz));
+        }
+
+        [Fact]
         public void ManualExpiryCodesTakeTheirIdAsSerialAndAreDeleted()
         {
             int urun = NewProduct(2);

@@ -4,8 +4,10 @@ using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Ticari.Fatura;
 using RALSAREL.Common.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Objects.BusinessMessages.Current;
+using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.BusinessMessages.Ticari.Satis;
 using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.StaticData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,6 +48,20 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void ACourierRecordIsDeletedOnlyWithTheDeletePermission()
+        {
+            var added = Run<ObjectInsertResponse, SatisKuryeInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_satis_kurye { satis_id = NewSale(out _), baslik = "Kurye", icerik = "Adrese teslim" } });
+            int id = ((ralsarel_tbl_satis_kurye)added.InsertedItem).id;
+            using (OnlyPermission(new AuthenticationFunction { FunctionType = new SatisKuryeDeleteTransaction().FunctionType, OpAdd = true, OpDelete = false }))
+            {
+                Tipler.BuildData();
+                var refused = RALSAREL.Common.TransactionHelper.BaseHelpers.TransactionHelper.Execute<SatisKuryeDeleteTransaction>(new ObjectDeleteRequest { id = id });
+                Assert.False(refused.AuthenticationSuccess);
+                Assert.Equal(1, Int("select count(*) from ralsarel_tbl_satis_kurye where id = @p0", id));
+            }
+        }
+
+        [Fact]
         public void AnInstitutionInvoiceBillsPrescriptionsAndIsCancelled()
         {
             int satisId = NewSale(out _);
@@ -79,6 +95,22 @@ namespace RALSAREL.Tests.Sales
             Assert.False(Run<KurumFaturaPaketIptalResponse, SatisKurumFaturaIptalTransaction>(new KurumFaturaPaketIptalRequest { FaturaId = faturaId }).IsTransactionSuccess);
             Assert.Null(Run<KurumFaturaSelectResponse, KurumFaturaSelectByIslemNoTransaction>(new KurumFaturaSelectRequest { IslemNo = islemNo }).KurumFaturaBilgisi);
             Assert.Equal(0, Int("select kurum_fatura_id from ralsarel_tbl_satis_recete where fatura_id = @p0", satisId));
+        }
+
+        [Fact]
+        public void EditingASalesPaymentsWithoutNamingAnAccountKeepsTheSalesAccount()
+        {
+            int hasta = NewPatient();
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(PerakendeSatis(hasta, Kalem(NewProduct(), 1, 25m)));
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+
+            var edited = Run<SatisHastaCariHareketDuzenleResponse, SatisHastaCariHareketDuzenleTransaction>(new SatisHastaCariHareketDuzenleRequest
+            {
+                SatisFaturaId = saved.SatisFaturaId, SatisCariId = 0, HastaPayi = 25m,
+                SatisCariHareket = new List<ralsarel_tbl_cari_hareket_v2> { new ralsarel_tbl_cari_hareket_v2 { cari_id = hasta, islem_tipi = 2, odeme_tipi = 1, tutar = 25m, tarih = DateTime.Now, islem_tarihi = DateTime.Now } }
+            });
+            Assert.True(edited.IsTransactionSuccess, edited.ErrorMessageText);
+            Assert.Equal(hasta, Int("select cari_id from ralsarel_tbl_satis_fatura where id = @p0", saved.SatisFaturaId));
         }
 
         [Fact]

@@ -109,11 +109,57 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void APaymentAboveTheSaleIsSpreadOverOldDebtsWithoutPayingOneTwice()
+        {
+            int urun = NewProduct(5), hasta = NewPatient();
+            int eski1 = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, hasta_id, cari_id, toplam_brut_fiyat) values (1, localtimestamp, @p0, @p0, 20) returning id", hasta);
+            int eski2 = Int("insert into ralsarel_tbl_satis_fatura (islem_tipi, satis_tarih, hasta_id, cari_id, toplam_brut_fiyat) values (1, localtimestamp, @p0, @p0, 30) returning id", hasta);
+            // A sale of 50 paid with 15 cash and 70 card: the 35 above it pays old debts of 20 and 30 in their order.
+            var request = PerakendeSatis(hasta, Kalem(urun, 2, 25m));
+            request.HastaCariHareketKaydet = true;
+            request.CariHareket.Add(new ralsarel_tbl_cari_hareket_v2 { cari_id = hasta, islem_tipi = 2, odeme_tipi = 1, tutar = 15m, tarih = DateTime.Now });
+            request.CariHareket.Add(new ralsarel_tbl_cari_hareket_v2 { cari_id = hasta, islem_tipi = 2, odeme_tipi = 2, tutar = 70m, tarih = DateTime.Now });
+            request.OdemeYapilanBorcSatislar = new List<EskiVeresiyeTahsilatBilgi>
+            {
+                new EskiVeresiyeTahsilatBilgi { Hasta_Id = hasta, SatisNo = eski1, KalanBorc = 20m },
+                new EskiVeresiyeTahsilatBilgi { Hasta_Id = hasta, SatisNo = eski2, KalanBorc = 30m }
+            };
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(request);
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+
+            const string odenen = "select coalesce(sum(tutar), 0) from ralsarel_tbl_cari_hareket_v2 where islem_id = @p0 and aciklama = 'GEÇMİŞ VERESİYE ODEME'";
+            Assert.Equal(20m, Dec(odenen, eski1));
+            Assert.Equal(15m, Dec(odenen, eski2));
+        }
+
+        [Fact]
         public void DeletingAnUnknownSaleFailsWithTheDatabasesMessage()
         {
             var response = Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { faturaId = -7 });
             Assert.False(response.IsTransactionSuccess);
             Assert.Contains("bulunamadı", response.ErrorMessageText);
+        }
+
+        [Fact]
+        public void DeletingByATransactionNumberThatNoSaleHasFails()
+        {
+            var response = Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { islemNo = "YOK" + Unique() });
+            Assert.False(response.IsTransactionSuccess);
+        }
+
+        [Fact]
+        public void ASaleEditedForAUserMissingFromTheUserListIsSaved()
+        {
+            int urun = NewProduct(10);
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(PerakendeSatis(0, Kalem(urun, 1, 25m)));
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+
+            var edit = PerakendeSatis(0, Kalem(urun, 2, 25m));
+            edit.SatisFaturaBilgi.id = saved.SatisFaturaId;
+            edit.DegistirilenKullaniciId = short.MaxValue;
+            var updated = Run<SatisFaturaInsertResponse, SatisFaturaUpdateTransaction>(edit);
+            Assert.True(updated.IsTransactionSuccess, updated.ErrorMessageText);
+            Assert.Equal(8, Stock(urun));
         }
 
         [Fact]

@@ -12,7 +12,9 @@ using RALSAREL.Common.BusinessMessages.Settings;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Xunit;
 using static RALSAREL.Tests.UsersSettings.UsersSettingsSupport;
 using static RALSAREL.Tests.TestSupport;
@@ -62,6 +64,32 @@ namespace RALSAREL.Tests.UsersSettings
                 Run<ObjectInsertResponse, ServerInternetInfoInsertTransactions>(new ObjectInsertRequest { InsertItem = new ralsarel_sys_server_internet_speed_info { connection_type = type, connection_speed = speed } });
             var last = (ralsarel_sys_server_internet_speed_info[])Run<ObjectSelectAllResponse, ServerInternetInfoSelectTransactions>(new InternetInfoSelectRequestObject { Limit = 1 }).SelectedAllItem;
             Assert.Equal(new object[] { type, 100m }, new object[] { last.Single().connection_type, last.Single().connection_speed });
+        }
+
+        /// <summary>The starter runs in Turkish culture; a start date with a day past 12 still finds the information.</summary>
+        [Fact]
+        public void ServerInformationIsReadSinceADateInTheTurkishCulture()
+        {
+            string os = "Linux " + Unique();
+            Assert.True(Run<ObjectInsertResponse, ServerSystemSaveOrUpdateTransactions>(new ObjectInsertRequest
+            {
+                InsertItem = new ralsarel_sys_server_system_info { os = os, ram = "8 GB", connection_type = "Ethernet", disk_size = 512m, processor_name = "Arm" }
+            }).IsTransactionSuccess);
+
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            ObjectInsertResponse read;
+            try
+            {
+                read = Run<ObjectInsertResponse, ServerSystemGetTransactions>(new ObjectSelectByDateAndControlRequest { control = true, tarihBaslangic = new DateTime(2000, 1, 13) });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            var info = (ralsarel_sys_server_system_info)read.InsertedItem;
+            Assert.NotNull(info);
+            Assert.Equal(os, info.os);
         }
 
         [Fact]
