@@ -789,12 +789,12 @@ namespace RALSAREL.Business.Transactions.ECP
                         kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_fark
                         + kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.toplam_iskontosuz_tutar;
 
-                    // Net is gross minus the VAT rate as a straight percentage. For example, 110
-                    // at 10% gives 99.00. Both gross and net are scaled by the discount multiplier
+                    // Net is the VAT-inclusive gross divided by one plus the VAT rate. For example, 110
+                    // at 10% gives 100.00. Both gross and net are scaled by the discount multiplier
                     // only afterwards.
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar =
-                        RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar *
-                        ((100 - kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani) / 100), 2);
+                        RALSAREL.Common.Helpers.RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar * 100 /
+                        (100 + kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.gecerli_kdv_orani), 2);
 
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_brut_tutar *= toplamEczaneIskontoMk;
                     kalem.SatisRequest.SatisKalemler[i].SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar *= toplamEczaneIskontoMk;
