@@ -281,10 +281,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 {
                     var urunMiadNode = cRequest.UrunMiadQrList.Where(x => x.Urun == fKalem.KalemBilgi.urun_id && x.Miad == fKalem.KalemBilgi.miad)
                         .FirstOrDefault();
-                    var fQrFazlaCount = 0;
                     var fQrToplam = 0;
-                    if (urunMiadNode != null)
-                        fQrFazlaCount = cRequest.UrunMiadQrList.IndexOf(urunMiadNode);
                     while (urunMiadNode != null && fQrToplam < fKalem.KalemBilgi.mal_adet + fKalem.KalemBilgi.mal_fazlasi_adet)
                     {
                         if (urunMiadNode.QrList.Count == 0)

@@ -193,14 +193,6 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         }
                         item.envanter_kayit.islem_tipi = 1;//imhadan geliyor.Çıkan
                     }
-                    // Only non-consignment products are written; if all are consignment no command
-                    // runs.
-                    if (productPassiveCounts.Where(x=>!x.emanet).Any())
-                    {
-                        var cmdInventory = CommandBuilderHelper.SistemdenCikarilanUrunlerEnvanterOlustur(productPassiveCounts.Where(x => !x.emanet).ToList());
-                        commandExecuter.ExecuteCommandNonReader(cmdInventory, false);
-                    }
-                    
                 }
                 else
                 {
@@ -222,11 +214,13 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                         item.envanter_kayit.fiili_stok += item.adet;
                         item.envanter_kayit.islem_tipi = 0;
                     }
-                    if (productPassiveCounts.Where(x => !x.emanet).Any())
-                    {
-                        var cmdInventory = CommandBuilderHelper.SistemdenCikarilanUrunlerEnvanterOlustur(productPassiveCounts.Where(x => !x.emanet).ToList());
-                        commandExecuter.ExecuteCommandNonReader(cmdInventory, false);
-                    }
+                }
+                // Only non-consignment products are written; if all are consignment no command
+                // runs.
+                if (productPassiveCounts.Where(x=>!x.emanet).Any())
+                {
+                    var cmdInventory = CommandBuilderHelper.SistemdenCikarilanUrunlerEnvanterOlustur(productPassiveCounts.Where(x => !x.emanet).ToList());
+                    commandExecuter.ExecuteCommandNonReader(cmdInventory, false);
                 }
 
                 response.IsTransactionSuccess = true;
