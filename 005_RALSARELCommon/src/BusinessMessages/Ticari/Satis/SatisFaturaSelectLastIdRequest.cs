@@ -8,8 +8,11 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaSelectLastIdRequest : BaseBusinessRequest
     {
+        [DataMember]
         public bool Filtre { get; set; }
+        [DataMember]
         public bool Receteli { get; set; }
+        [DataMember]
         public bool Medulali { get; set; }
     }
 }
