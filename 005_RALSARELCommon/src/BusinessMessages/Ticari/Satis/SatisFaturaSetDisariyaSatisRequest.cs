@@ -9,7 +9,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaSetDisariyaSatisRequest : BaseBusinessRequest
     {
+        [DataMember]
         public List<int> SatisFaturaIdList { get; set; }
+        [DataMember]
         public bool disariyaSatis { get; set; }
     }
 }
