@@ -9,7 +9,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisFaturaSetFisNoRequest : BaseBusinessRequest
     {
+        [DataMember]
         public List<int> SatisFaturaIdList { get; set; }
+        [DataMember]
         public string FisNo { get; set; }
     }
 }
