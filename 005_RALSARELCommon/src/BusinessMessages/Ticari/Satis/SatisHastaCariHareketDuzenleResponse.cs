@@ -8,7 +8,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisHastaCariHareketDuzenleResponse : BaseBusinessResponse
     {
+        [DataMember]
         public int SatisFaturaId { get; set; }
+        [DataMember]
         public bool FaturaGuncellenecek { get; set; }
     }
 }
