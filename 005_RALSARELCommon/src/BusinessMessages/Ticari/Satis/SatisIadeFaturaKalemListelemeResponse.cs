@@ -10,6 +10,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisIadeFaturaKalemListelemeResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<ralsarel_tbl_satis_iade_fatura_kalem> SatisIadeKalemList { get; set; }
     }
 }
