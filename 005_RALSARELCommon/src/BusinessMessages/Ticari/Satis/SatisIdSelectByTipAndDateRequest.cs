@@ -12,8 +12,11 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
         /// <summary>
         /// Nullable bounds; either may be left out.
         /// </summary>
+        [DataMember]
         public DateTime? StartDate { get; set; }
+        [DataMember]
         public DateTime? EndDate { get; set; }
+        [DataMember]
         public bool Receteli { get; set; }
     }
 }
