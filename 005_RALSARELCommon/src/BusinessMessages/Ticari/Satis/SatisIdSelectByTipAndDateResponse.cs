@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisIdSelectByTipAndDateResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<int> SatisIdList { get; set; }
     }
 }
