@@ -8,6 +8,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisKullaniciBilgiRequest : BaseBusinessRequest
     {
+        [DataMemberAttribute]
         public int SatisFaturaId { get; set; }
     }
 }
