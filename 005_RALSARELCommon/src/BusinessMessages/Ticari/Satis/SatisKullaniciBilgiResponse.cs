@@ -10,6 +10,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisKullaniciBilgiResponse : BaseBusinessResponse
     {
+        [DataMemberAttribute]
         public List<ralsarel_view_satis_kalem_kullanici> KullaniciBilgi { get; set; }
     }
 }
