@@ -9,6 +9,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisLogGetirRequest : BaseBusinessRequest
     {
+        [DataMemberAttribute]
         public int SatisFaturaId { get; set; }
     }
 }
