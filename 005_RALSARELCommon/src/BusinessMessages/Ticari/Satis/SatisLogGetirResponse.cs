@@ -11,6 +11,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisLogGetirResponse : BaseBusinessResponse
     {
+        [DataMemberAttribute]
         public List<ralsarel_view_user_log> UserLogList { get; set; }
     }
 }
