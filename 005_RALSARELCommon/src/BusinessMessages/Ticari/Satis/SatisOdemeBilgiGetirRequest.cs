@@ -8,6 +8,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisOdemeBilgiGetirRequest : BaseBusinessRequest
     {
+        [DataMember]
         public int SatisFaturaId { get; set; }
     }
 }
