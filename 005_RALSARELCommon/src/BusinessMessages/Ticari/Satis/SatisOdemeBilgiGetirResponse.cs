@@ -10,6 +10,7 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisOdemeBilgiGetirResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<ralsarel_tbl_cari_hareket_v2> OdemeBilgi { get; set; }  
     }
 }
