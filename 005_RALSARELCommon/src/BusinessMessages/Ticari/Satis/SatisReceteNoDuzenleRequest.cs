@@ -8,7 +8,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContract]
     public class SatisReceteNoDuzenleRequest : BaseBusinessRequest
     {
+        [DataMember]
         public int satisId { get; set; }
+        [DataMember]
         public string receteNo { get; set; }
     }
 }
