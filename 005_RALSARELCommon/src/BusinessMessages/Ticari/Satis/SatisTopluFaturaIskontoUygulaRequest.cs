@@ -9,7 +9,9 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     [DataContractAttribute]
     public class SatisTopluFaturaIskontoUygulaRequest : BaseBusinessRequest
     {
+        [DataMemberAttribute]
         public List<int> SatisFaturaIdList { get; set; }
+        [DataMemberAttribute]
         public decimal IskontoOran { get; set; }
     }
 }
