@@ -12,10 +12,15 @@ namespace RALSAREL.Common.BusinessMessages.Ticari.Satis
     {
         [DataMember]
         public DateTime EmanetStartDate { get; set; }
+        [DataMember]
         public DateTime EmanetEndDate { get; set; }
+        [DataMember]
         public DateTime IslemStartDate { get; set; }
+        [DataMember]
         public DateTime IslemEndDate { get; set; }
+        [DataMember]
         public int UrunId { get; set; }
+        [DataMember]
         public int HastaId { get; set; }
     }
 }
