@@ -116,7 +116,7 @@ namespace RALSAREL.Common.Constants.MedulaConstants
         /// The format placeholders are {0} user, {1} password and {2} security code. The same order
         /// holds in SecurityOldRaw.
         /// </summary>
-        private static string SecurityNewRaw = "j_id_jsp_2072829783_2:text1={0}&j_id_jsp_2072829783_2:secret1={1}&j_id_jsp_2072829783_2:3Aj_id_jsp_2072829783_5={2}&j_id_jsp_2072829783_2:kvkkTaahhut=true&j_id_jsp_2072829783_2:button1=GirişYap&j_id_jsp_2072829783_2_SUBMIT=1";
+        private static string SecurityNewRaw = "j_id_jsp_2072829783_2:text1={0}&j_id_jsp_2072829783_2:secret1={1}&j_id_jsp_2072829783_2:j_id_jsp_2072829783_5={2}&j_id_jsp_2072829783_2:kvkkTaahhut=true&j_id_jsp_2072829783_2:button1=GirişYap&j_id_jsp_2072829783_2_SUBMIT=1";
 
         /// <summary>
         /// Static field initializers run once, on first use of MedulaConstants. Setting
