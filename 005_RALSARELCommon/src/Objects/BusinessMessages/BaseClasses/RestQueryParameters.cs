@@ -13,6 +13,6 @@ namespace RALSAREL.Common.Objects.BusinessMessages.BaseClasses
         /// </summary>
         public string ToQueryParams() =>
             string.Join("&", GetType().GetProperties().ToList()
-                .Select(p => $"{p.Name}={p.GetValue(this, null)}").ToArray());
+                .Select(p => $"{p.Name}={System.Uri.EscapeDataString($"{p.GetValue(this, null)}")}").ToArray());
     }
 }
