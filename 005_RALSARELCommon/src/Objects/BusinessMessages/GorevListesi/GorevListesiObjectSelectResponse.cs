@@ -11,6 +11,7 @@ namespace RALSAREL.Common.Objects.BusinessMessages.GorevListesi
     [DataContract]
     public class GorevListesiObjectSelectResponse : BaseBusinessResponse
     {
+        [DataMember]
         public List<ralsarel_view_appointment_kullanici_job_history> selectedList { get; set; }
     }
 }
