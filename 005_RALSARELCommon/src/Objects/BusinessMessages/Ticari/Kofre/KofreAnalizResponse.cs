@@ -10,9 +10,7 @@ namespace RALSAREL.Common.Objects.BusinessMessages.Ticari.Kofre
     [DataContract]
     public class KofreAnalizBilgi
     {
-        /// <summary>
-        /// Has no DataMember, so only the Id is serialized here.
-        /// </summary>
+        [DataMember]
         public string AnalizUrun { get; set; }
         [DataMember]
         public int AnalizUrunId { get; set; }
@@ -31,8 +29,9 @@ namespace RALSAREL.Common.Objects.BusinessMessages.Ticari.Kofre
     public class KofreAnalizResponse : BaseBusinessResponse
     {
         /// <summary>
-        /// Has no DataMember, so the DataContract serializer leaves it out.
+        /// The pairs found by the analysis.
         /// </summary>
+        [DataMember]
         public KofreAnalizBilgi[] AnalizSonuc { get; set; }
     }
 }
