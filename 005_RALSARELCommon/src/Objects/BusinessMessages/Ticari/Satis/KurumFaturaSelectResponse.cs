@@ -11,8 +11,9 @@ namespace RALSAREL.Common.Objects.BusinessMessages.Ticari.Satis
     public class KurumFaturaSelectResponse : BaseBusinessResponse
     {
         /// <summary>
-        /// Has no DataMember, so the DataContract serializer leaves it out.
+        /// The institution invoice found.
         /// </summary>
+        [DataMember]
         public ralsarel_view_kurum_fatura KurumFaturaBilgisi { get; set; }
     }
 }
