@@ -13,10 +13,13 @@ namespace RALSAREL.Common.Objects.BusinessMessages.UTS
         [DataMember]
         public int yeni_islem_id { get; set; }
         /// <summary>
-        /// These fields have no DataMember, so only yeni_islem_id is serialized.
+        /// These fields identify the old transaction, its type and the notification to move.
         /// </summary>
+        [DataMember]
         public int eski_islem_id { get; set; }
+        [DataMember]
         public int islem_tipi { get; set; }
+        [DataMember]
         public string bildirim_id { get; set; }
     }
 }
