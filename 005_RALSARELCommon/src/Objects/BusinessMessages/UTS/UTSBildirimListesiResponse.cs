@@ -12,8 +12,9 @@ namespace RALSAREL.Common.Objects.BusinessMessages.UTS
     public class UTSBildirimListesiResponse : BaseBusinessResponse
     {
         /// <summary>
-        /// Has no DataMember, so the DataContract serializer leaves this list out.
+        /// The notifications found, sent to the client by the DataContract serializer.
         /// </summary>
+        [DataMember]
         public List<ralsarel_tbl_uts_bildirimler> Bildirimler { get; set; }
     }
 }
