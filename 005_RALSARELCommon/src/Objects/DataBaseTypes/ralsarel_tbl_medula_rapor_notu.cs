@@ -141,7 +141,7 @@ namespace RALSAREL.Common.Objects.DataBaseTypes
             public const string id = "id";
             public const string recete_no = "recete_no";
             public const string rapor_no = "rapor_no";
-            public const string rapor_notu = "recete_notu";
+            public const string rapor_notu = "rapor_notu";
             public const string rapor_not_tipi = "rapor_not_tipi";
             public const string created_date = "created_date";
             public const string modified_date = "modified_date";
