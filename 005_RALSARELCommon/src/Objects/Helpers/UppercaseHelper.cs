@@ -25,7 +25,7 @@ namespace RALSAREL.Common.Objects.Helpers
 
         public static string ToLowerCaseString(string input)
         {
-            string tempStr = strtr(input, "ğüşıiçöĞÜŞİÇÖ", "gusiicogusico").ToLower();
+            string tempStr = strtr(input, "ğüşıiçöĞÜŞİÇÖ", "gusiicogusico").ToLowerInvariant();
 
             return strtr(tempStr, "o", "o");
         }
