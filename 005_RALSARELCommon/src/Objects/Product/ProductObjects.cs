@@ -391,12 +391,16 @@ namespace RALSAREL.Common.Objects.Product
         #region ICloneable Members
 
         /// <summary>
-        /// This returns the same instance rather than a new object, so changes made through the
-        /// result also show on the source.
+        /// This returns a new object filled member by member, so changes made through the
+        /// result do not show on the source.
         /// </summary>
         public object Clone()
         {
-            ProductBasicInfo item = this;
+            ProductBasicInfo item = new ProductBasicInfo();
+            item.Name = this.Name;
+            item.Barcode = this.Barcode;
+            item.DrugCode = this.DrugCode;
+            item.DrugType = this.DrugType;
             return item;
         }
 
@@ -692,8 +696,8 @@ namespace RALSAREL.Common.Objects.Product
 
         /// <summary>
         /// Clone calls Clone on BasicInfo, DiscountInfo, FinancialInfo and QRCode, so all four must
-        /// be non-null or this throws NullReferenceException. ProductorGLN and WarningCodes are
-        /// values or immutable strings and are assigned directly.
+        /// be non-null or this throws NullReferenceException. ProductorGLN, GLN1, GLN2 and
+        /// WarningCodes are values or immutable strings and are assigned directly.
         /// </summary>
         public object Clone()
         {
@@ -702,6 +706,8 @@ namespace RALSAREL.Common.Objects.Product
             item.DiscountInfo = this.DiscountInfo.Clone() as ProductDiscountInfo;
             item.FinancialInfo = this.FinancialInfo.Clone() as ProductFinancialInfo;
             item.ProductorGLN = this.ProductorGLN;
+            item.GLN1 = this.GLN1;
+            item.GLN2 = this.GLN2;
             item.QRCode = this.QRCode.Clone() as ProductQRCode;
             item.WarningCodes = this.WarningCodes;
 
@@ -783,6 +789,7 @@ namespace RALSAREL.Common.Objects.Product
             item.ExpirenceDate = this.ExpirenceDate;
             item.XDString = this.XDString;
             item.PartyNumber = this.PartyNumber;
+            item.SerieNumber = this.SerieNumber;
             return item;
         }
 
@@ -839,8 +846,8 @@ namespace RALSAREL.Common.Objects.Product
     }
 
     /// <summary>
-    /// A deactivated QR code row. The three properties after depocu_fiyati are get-only and are
-    /// worked out from birim_maliyet, kdv_oran and adet.
+    /// A deactivated QR code row. The three properties after depocu_fiyati have no public setter
+    /// and are worked out from birim_maliyet, kdv_oran and adet.
     /// </summary>
     [DataContract]
     public class PassivedQrObject
@@ -866,18 +873,18 @@ namespace RALSAREL.Common.Objects.Product
         /// rate 10 gives 5. Dividing first keeps the decimal result exact for two-place prices.
         /// </summary>
         [DataMember]
-        public decimal kdv_tutar { get { return (birim_maliyet / 100) * kdv_oran; } }
+        public decimal kdv_tutar { get { return (birim_maliyet / 100) * kdv_oran; } private set { } }
         /// <summary>
         /// Gross unit cost is net cost plus its tax: 50 + 5 = 55.
         /// </summary>
         [DataMember]
-        public decimal brut_birim_maliyet { get { return birim_maliyet + kdv_tutar; } }
+        public decimal brut_birim_maliyet { get { return birim_maliyet + kdv_tutar; } private set { } }
         /// <summary>
         /// Gross total is the gross unit cost times adet: 55 * 3 = 165. Because adet is decimal,
         /// fractional quantities are also priced.
         /// </summary>
         [DataMember]
-        public decimal toplam_brut_maliyet { get { return brut_birim_maliyet * adet; } }
+        public decimal toplam_brut_maliyet { get { return brut_birim_maliyet * adet; } private set { } }
         [DataMember]
         public ralsarel_view_pasif_qr_kod QrKodBilgi { get; set; }
         [DataMember]
@@ -1056,7 +1063,7 @@ namespace RALSAREL.Common.Objects.Product
         /// 12.5 * 4 = 50. A negative stock gives a negative total.
         /// </summary>
         [DataMember]
-        public decimal ToplamMaliyet { get { return BirimMaliyet * (decimal)MevcutStok; } }
+        public decimal ToplamMaliyet { get { return BirimMaliyet * (decimal)MevcutStok; } private set { } }
         [DataMember]
         public DateTime? Miad { get; set; }
         [DataMember]
