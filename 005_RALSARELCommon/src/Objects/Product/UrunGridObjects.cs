@@ -279,10 +279,10 @@ namespace RALSAREL.Common.Objects.Product
         public decimal BirimKarlilik { set; get; }
         /// <summary>
         /// urun_id is a read-only alias of UrunId, so grids and code using either name see the same
-        /// value; having no setter it cannot be read back in on deserialization.
+        /// value; its private setter lets deserialization write the value back to UrunId.
         /// </summary>
         [DataMember()]
-        public int urun_id { get { return this.UrunId; } }
+        public int urun_id { get { return this.UrunId; } private set { this.UrunId = value; } }
         [DataMember()]
         public decimal DepoFiyati { set; get; }
         [DataMember()]
