@@ -313,21 +313,25 @@ namespace RALSAREL.Common.Objects
         [EnumMember]
         OZUNTEKS = 124,
         /// <summary>
-        /// AKVITA has no number comment. CAGANITRIYAT through ECZA1 below have no EnumMember, so
-        /// DataContract serialization does not know them; their listed order also differs from
-        /// their numbers.
+        /// AKVITA has no number comment. CAGANITRIYAT through ECZA1 below are listed in an
+        /// order that differs from their numbers.
         /// </summary>
         [EnumMember]
         AKVITA = 125,
         //127
+        [EnumMember]
         CAGANITRIYAT = 127,
         //126
+        [EnumMember]
         SIMGE = 126,
         //128
+        [EnumMember]
         VIVENTUS = 128,
         //129
+        [EnumMember]
         VEGA = 129,
         //130
+        [EnumMember]
         ECZA1 = 130,
         //131
         [EnumMember]
