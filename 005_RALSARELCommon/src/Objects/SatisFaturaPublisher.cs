@@ -30,16 +30,16 @@ namespace RALSAREL.Common.Objects
         }
 
         /// <summary>
-        /// Only RalsarelNotifier subclasses are stored; any other observer is cast to null and a null
-        /// entry is added.
+        /// Only RalsarelNotifier subclasses are stored; any other observer is not added.
         /// </summary>
         public override IDisposable Subscribe(IObserver<SatisBilgi> observer)
         {
             // Duplicate subscriptions are ignored, but each call still returns its own
             // unsubscriber.
-            if (!observers.Contains(observer))
+            var notifier = observer as RalsarelNotifier<SatisBilgi>;
+            if (notifier != null && !observers.Contains(notifier))
             {
-                observers.Add(observer as RalsarelNotifier<SatisBilgi>);
+                observers.Add(notifier);
             }
 
             return new Unsubscriber(observers, observer);
