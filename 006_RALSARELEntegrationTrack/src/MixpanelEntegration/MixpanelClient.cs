@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
+using System.Text;
 using System.Threading.Tasks;
 using RALSAREL.Common.Objects.Logs;
 
@@ -48,7 +50,11 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration
         private async Task<bool> PostAsync(string url, string formData)
         {
             // ConfigureAwait(false) keeps the continuation off the UI thread.
-            var res = await HttpClient.PostAsync(url, new StringContent(formData)).ConfigureAwait(false);
+            var separator = formData.IndexOf('=');
+            HttpContent content = separator < 0
+                ? (HttpContent)new StringContent(formData, Encoding.UTF8, "application/x-www-form-urlencoded")
+                : new FormUrlEncodedContent(new[] { new KeyValuePair<string, string>(formData.Substring(0, separator), formData.Substring(separator + 1)) });
+            var res = await HttpClient.PostAsync(url, content).ConfigureAwait(false);
 
             if (!CheckResponseStatus(res)) return false;
 
