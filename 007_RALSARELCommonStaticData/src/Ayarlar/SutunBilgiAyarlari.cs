@@ -77,7 +77,7 @@ namespace RALSAREL.Common.StaticData.Ayarlar
         /// </summary>
         public static List<string> SutunGetir(string view)
         {
-            sutunList?.Clear();
+            sutunList = null;
             if (_SutunBilgi != null && _SutunBilgi.view_name != null && _SutunBilgi.view_name != "")
             {
                 var nesne = Serializer.Deserialize(_SutunBilgi.view_name, typeof(View)) as View;
