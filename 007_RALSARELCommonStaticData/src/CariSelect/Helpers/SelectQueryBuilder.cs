@@ -3,6 +3,7 @@ using RALSAREL.Common.Objects.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace RALSAREL.Common.StaticData.CariSelect.Helpers
 {
@@ -13,6 +14,11 @@ namespace RALSAREL.Common.StaticData.CariSelect.Helpers
         private static string SqlMetniKacisla(string deger)
         {
             return deger == null ? null : deger.Replace("'", "''");
+        }
+
+        private static bool GecerliSutunAdi(string sutun)
+        {
+            return sutun != null && Regex.IsMatch(sutun, @"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
         }
 
         internal static string SutunListesiGetir(AramaDetay aramaDetay)
@@ -37,7 +43,7 @@ namespace RALSAREL.Common.StaticData.CariSelect.Helpers
                         sutunListesi += string.Format(" COALESCE(raf_yeri, '') as raf_yeri, ");
                     else if (sutun == "fiyat_tarih")
                         sutunListesi += string.Format(" COALESCE(fiyat_tarih, '1980-01-01'::date) as fiyat_tarih, ");
-                    else
+                    else if (GecerliSutunAdi(sutun))
                         sutunListesi += string.Format("{0},", sutun);
                 }
                 sutunListesi += ("count(*) OVER() AS full_count ");
