@@ -960,7 +960,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 $"({fResultInfo.SadeceKamuFiyatiOlmayanlar.ToString()}=FALSE OR kamu_fiyat <= 0) AND " +
                 $"({fResultInfo.SadeceKamuFiyatiOlanlar.ToString()}=FALSE OR kamu_fiyat > 0) AND " +
                 $"({fResultInfo.SerbestPiyasaUrunleri.ToString()}=FALSE OR kaynak<>1 OR (uparams NOTNULL AND coalesce(uparams, '') <> '' AND " +
-                $"substring(uparams from 4 for 1)='1' OR substring(uparams from 6 for 1)='1' OR substring(uparams from 8 for 1)='1' OR substring(uparams from 11 for 1)='1'" +
+                $"substring(oparams from 4 for 1)='1' OR substring(uparams from 6 for 1)='1' OR substring(uparams from 8 for 1)='1' OR substring(uparams from 11 for 1)='1'" +
                 $" OR ruhsat_veren > 1 )) AND " +
                 $"({hasTarih.ToString()}=FALSE OR (fiyat_tarih >='{baslangicTarihi.ToString("yyyy-MM-dd")}' AND fiyat_tarih <='{bitisTarihi.ToString("yyyy-MM-dd")}')) AND " +
                 $"({hasTarih.ToString()}=FALSE OR (eczane_fiyat != 0 AND eczane_fiyat IS NOT NULL))";
