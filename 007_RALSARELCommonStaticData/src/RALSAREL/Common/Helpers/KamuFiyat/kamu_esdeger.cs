@@ -161,6 +161,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
 
             var refesgrup = new List<string>();
             Dictionary<int, double> pariteDic = GetKurBilgi(kontrolDatee);
+            refgrup = null;
             if (refbak)
             {
                 refgrup = getMustRefGrup(esgrup, kontrol_date);
@@ -599,14 +600,15 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
 
 
         public List<System.Data.DataRow> tempMustEsGrupListData { get; set; }
+        private DateTime? tempMustEsGrupListDate;
 
         /// <summary>
-        /// Lists the equivalent groups that share refgrup as of dt. The ranked rows are cached on
-        /// first use, so later calls reuse the first call's date even if dt differs.
+        /// Lists the equivalent groups that share refgrup as of dt. The ranked rows are cached and
+        /// rebuilt when dt differs from the date they were ranked for.
         /// </summary>
         List<string> getRefGrup_EsGrup(string refgrup, DateTime dt)
         {
-            if (tempMustEsGrupListData == null)
+            if (tempMustEsGrupListData == null || tempMustEsGrupListDate != dt)
             {
                 var used_amb = -1;
                 var num_amb = 1;
@@ -641,6 +643,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
 
                 esGrupRows = esGrupRows.Where(x => int.Parse(x["ROW_NUMBER"].ToString()) == 1).ToList();
                 tempMustEsGrupListData = esGrupRows;
+                tempMustEsGrupListDate = dt;
             }
             return tempMustEsGrupListData.Where(x => x["refgrup"].ToString() == refgrup).Select(x => x["esgrup"].ToString()).Distinct().ToList();
 
@@ -1027,18 +1030,19 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
                                     bool iecz = false;
                                     foreach (var item in refesgrup)
                                     {
-                                        k.tavanTabanObj = GetMustahzarTavanFiyat(item, dt);
-                                        if (k.tavanTabanObj != null)
+                                        var grupTavan = GetMustahzarTavanFiyat(item, dt);
+                                        if (grupTavan != null)
                                         {
                                             if (tavan == -1 && taban == -1)
                                             {
-                                                taban = k.tavanTabanObj.taban_fiyat;
-                                                tavan = k.tavanTabanObj.tavan_fiyat;
-                                                iecz = k.tavanTabanObj.ecz_indirim_uygula;
+                                                taban = grupTavan.taban_fiyat;
+                                                tavan = grupTavan.tavan_fiyat;
+                                                iecz = grupTavan.ecz_indirim_uygula;
+                                                k.tavanTabanObj = grupTavan;
                                             }
-                                            else if (k.tavanTabanObj.taban_fiyat != taban ||
-                                                k.tavanTabanObj.tavan_fiyat != tavan ||
-                                                k.tavanTabanObj.ecz_indirim_uygula != iecz)
+                                            else if (grupTavan.taban_fiyat != taban ||
+                                                grupTavan.tavan_fiyat != tavan ||
+                                                grupTavan.ecz_indirim_uygula != iecz)
                                             {
                                                 k.tavanTabanObj = null;
                                                 break;
@@ -1183,11 +1187,11 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
         /// </summary>
         public int kamuliste_fiyatfark_compare(kamuliste a, kamuliste b)
         {
-            if (a.pasif)
+            if (a.pasif && !b.pasif)
             {
                 return 1;
             }
-            if (b.pasif)
+            if (b.pasif && !a.pasif)
             {
                 return -1;
             }
