@@ -24,10 +24,11 @@ namespace RALSAREL.Common.Helpers
         public static KamuFiyatBilgi KamuOdenenGetir(ralsarel_view_mustahzar_static_data eTemel, decimal ein, DateTime dt, bool kamuHariciKontrol = false)
         {
             KamuFiyatBilgi fr = new KamuFiyatBilgi();
+            Mutex held = mut;
 
             try
             {
-                mut.WaitOne();
+                held.WaitOne();
 
                 // The executer is rebuilt on every call while the mutex is held, so
                 // getmustkamuodenen always uses the instance set here.
@@ -96,7 +97,7 @@ namespace RALSAREL.Common.Helpers
             {
                 // Runs after every path, so any exception thrown before WaitOne succeeds reaches
                 // ReleaseMutex without ownership.
-                mut.ReleaseMutex();
+                held.ReleaseMutex();
             }
 
             return fr;
