@@ -12,7 +12,7 @@ namespace RALSAREL.Common.StaticData
         {
             { "", "Tümü" },
             { "ALMA", "Alma" },
-            { "GECICI_KULLANIMA_VERME ", "Geçici Kullanıma Verme" },
+            { "GECICI_KULLANIMA_VERME", "Geçici Kullanıma Verme" },
             { "GECICI_KULLANIMA_VERME_IPTAL", "Geçici Kullanıma Verme İptal" },
             { "GERI_CEKME_ALMA", "Geri Çekme Alma" },
             { "GERI_CEKME_VERME", "Geri Çekme Verme" },
