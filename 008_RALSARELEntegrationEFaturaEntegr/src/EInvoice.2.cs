@@ -298,12 +298,12 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                     TaxAmount = new Invoice.TaxAmountType() { currencyID = currency.CurrencyCode, Value = eInvoiceItem.TaxPrice },
                     TaxSubtotal = new Invoice.TaxSubtotalType[] { new Invoice.TaxSubtotalType()
                     {
-                        // The taxable amount is the unit price, while TaxAmount is the line's
+                        // The taxable amount is the line total, while TaxAmount is the line's
                         // TaxPrice. For example, quantity 2 at unit price 10 gives a taxable
-                        // amount of 10, not 20, next to the line total.
+                        // amount of 20, matching the line total.
                         TaxableAmount = new Invoice.TaxableAmountType()
                         {
-                            Value = eInvoiceItem.UnitPrice,
+                            Value = eInvoiceItem.TotalPrice,
                             currencyID = currency.CurrencyCode
                         },
                         TaxAmount = new Invoice.TaxAmountType()
