@@ -7,7 +7,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Factory
     {
         #region Cevap
         /// <summary>
-        /// Processing is checked first, then no-response. Every other status gets the success text.
+        /// Processing is checked first, then no-response, then error. Every other status gets the success text.
         /// </summary>
         public static UiNotification CreateRespondResponseNotification(EInvoiceQueueItem queueItem)
         {
@@ -19,6 +19,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Factory
             else if (queueItem.FaturaDurumu.IsNoResponse)
             {
                 return UiNotification.ErrorNotification(invoiceTypeDesc, queueItem.FaturaNo + " nolu fatura durumu tespit edilemedi.", 0);
+            }
+            else if (queueItem.FaturaDurumu.IsError)
+            {
+                return UiNotification.ErrorNotification(invoiceTypeDesc, $"{queueItem.FaturaNo} nolu fatura için {queueItem.FaturaTicariIslemTuru} cevabınızın iletimi hatalı.", 0);
             }
             return UiNotification.SuccessNotification(invoiceTypeDesc, $"{queueItem.FaturaNo} nolu fatura için {queueItem.FaturaTicariIslemTuru} cevabınız başarıyla alındı.", 2);
         }
