@@ -277,7 +277,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
             return new RALSARELPreviewResponse()
             {
-                previewContent = getInvoiceResponse.CONTENT.Value,
+                previewContent = getInvoiceResponse.CONTENT?.Value,
                 status = getInvoiceResponse.HEADER.STATUS,
                 success = true
             };
