@@ -160,8 +160,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services.Kolaysoft
                 // real cause; the real state is only in the log.
                 if (lastDocumentResult.queryState == 0)
                 {
-                    // Assumes at least one document is returned on success; an empty list throws
-                    // an index error here.
+                    // A null or empty document list means no invoice has been issued yet; null is
+                    // returned then.
+                    if (lastDocumentResult.documents == null || lastDocumentResult.documents.Length == 0)
+                        return null;
                     return lastDocumentResult.documents[0].document_id;
                 }
                 else
@@ -402,9 +404,8 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services.Kolaysoft
             if (!string.IsNullOrEmpty(cancelled) && cancelled.Equals("1"))
                 return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.IptalEdildi, stateCode, statusDesc);
 
-            // statusDesc is dereferenced here, so a null description throws; the later null checks
-            // only cover empty text.
-            if (statusDesc.Equals(CancelledStatus))
+            // A null statusDesc does not match here; the later checks treat it like empty text.
+            if (CancelledStatus.Equals(statusDesc))
                 return EInvoiceStatus.GenerateInvoiceStatus(EInvoiceStatusEnum.GonderimIptali, stateCode, statusDesc);
 
             if (ProcessingStatusCodes.Contains(stateCode))
