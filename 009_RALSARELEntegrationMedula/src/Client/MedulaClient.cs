@@ -94,12 +94,12 @@ namespace RALSAREL.Entegration.Medula.Client
 
         }
         /// <summary>
-        /// In a form-urlencoded body a raw '+' decodes as a space, so it is sent as %2B. No other
-        /// character is escaped here.
+        /// In a form-urlencoded body a raw '+' decodes as a space, so it is sent as %2B. Every other
+        /// reserved character is percent-encoded as well.
         /// </summary>
         private string FixUserPass(string userpass){
 
-            userpass = userpass.Replace("+","%2B");
+            userpass = Uri.EscapeDataString(userpass);
             
             return userpass;
         }
@@ -134,7 +134,12 @@ namespace RALSAREL.Entegration.Medula.Client
                     stOut.Write(byte1, 0, byte1.Length);
                     stOut.Close();
                 }
-                string data = new StreamReader(WebReq.GetResponse().GetResponseStream()).ReadToEnd();
+                string data;
+                using (WebResponse resp = WebReq.GetResponse())
+                using (StreamReader sr = new StreamReader(resp.GetResponseStream()))
+                {
+                    data = sr.ReadToEnd();
+                }
                 getData.ResPageData = data;
                 LatestPage = getData;
                 referrer = url;
