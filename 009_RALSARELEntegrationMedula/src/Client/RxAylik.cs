@@ -131,6 +131,7 @@ namespace RALSAREL.Entegration.Medula.Client
             for (int i = 0; i < receteTurleri.Count && this.CanCountinue; i++)
             {
                 IsListEnded = false;
+                pageReferenceToConfirm = null;
                 List<rxBasicInfo> receteNoList = new List<rxBasicInfo>();
                 page_Listing = _listelemeAc(receteTurleri[i].Value, Donem);
 
@@ -166,8 +167,9 @@ namespace RALSAREL.Entegration.Medula.Client
                         if (page_Listing.ResPageData.Contains("form1:tableExFaturaList:1:rowActionFaturaSec"))
                         {
                             int _tableIndex = 0;
+                            string _tableListPageData = page_Listing.ResPageData;
 
-                            while (page_Listing.ResPageData.Contains("form1:tableExFaturaList:" + _tableIndex.ToString() + ":rowActionFaturaSec"))
+                            while (_tableListPageData.Contains("form1:tableExFaturaList:" + _tableIndex.ToString() + ":rowActionFaturaSec"))
                             {
                                 page_Listing = _yurtDisilistelemeAc(receteTurleri[i].Value, Donem, "form1:tableExFaturaList:" + _tableIndex.ToString() + ":rowActionFaturaSec__hidden_action");
 
