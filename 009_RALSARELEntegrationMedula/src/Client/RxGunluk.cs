@@ -134,9 +134,9 @@ namespace RALSAREL.Entegration.Medula.Client
                     {
                         DateTime gun = baslangicTarihi;
                         List<rxBasicInfo> receteNoList = new List<rxBasicInfo>();
-                        // Whole days between start and end. Day j runs from 0 to gunSayisi - 1,
-                        // and zero or a negative span queries no day for that type.
-                        int gunSayisi = (int)(bitisTarihi - baslangicTarihi).TotalDays;
+                        // Days from start to end, both included. Day j runs from 0 to gunSayisi - 1,
+                        // and an end before the start queries no day for that type.
+                        int gunSayisi = (int)(bitisTarihi.Date - baslangicTarihi.Date).TotalDays + 1;
                         for (int j = 0; j < gunSayisi; j++)
                         {
                             gun = baslangicTarihi.AddDays(j);
@@ -264,7 +264,8 @@ namespace RALSAREL.Entegration.Medula.Client
                 if (step3Page_listeleme_gunsonuc.ResPageData.Contains("form1:tableExFaturaList:1:rowActionFaturaSec"))
                 {
                     int c = 0;
-                    while (step3Page_listeleme_gunsonuc.ResPageData.Contains("form1:tableExFaturaList:" + c + ":rowActionFaturaSec"))
+                    string faturaListesi = step3Page_listeleme_gunsonuc.ResPageData;
+                    while (faturaListesi.Contains("form1:tableExFaturaList:" + c + ":rowActionFaturaSec"))
                     {
                         List<NameValue> nv_innerfatura = new List<NameValue>();
                         nv_innerfatura.Add(new NameValue("form1:menu1", receteTur));
