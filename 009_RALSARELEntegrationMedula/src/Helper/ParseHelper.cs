@@ -109,11 +109,10 @@ namespace RALSAREL.Entegration.Medula.Helper
                 for (int i = 0; i < mp.packList[0].ResList.Count; i++)
                 {
                     //ilk 2 deger Ilac Adı : yazisi, barkod: diger degerler ise ilac adet ilac dozu KULLANIM DOZU DEGIL
-                    if ((i + 4) < mp.packList[0].ResList.Count && mp.packList[0].ResList[i + 1].Value == "Adı : " && mp.packList[0].ResList[i + 3].Value == "Adet : ")
+                    if ((i + 8) < mp.packList[0].ResList.Count && mp.packList[0].ResList[i + 1].Value == "Adı : " && mp.packList[0].ResList[i + 3].Value == "Adet : ")
                     {
-                        // The guard only proves i+4 is in range, but reads go up to i+11. A short
-                        // trailing row throws ArgumentOutOfRangeException rather than returning
-                        // null, so the null checks below do not guard against a short list.
+                        // The guard proves i+8 is in range; reads beyond it (i+9 to i+11) are
+                        // checked against the list length before use.
                         EReceteYazilanIlac Yilac = new EReceteYazilanIlac();
 
                         //ilaç barkodu bölünüyor
@@ -132,11 +131,11 @@ namespace RALSAREL.Entegration.Medula.Helper
                         // A value wrapped in parentheses at i+9 is treated as a warning, which
                         // shifts the diagnosis one slot further to i+11; otherwise the diagnosis
                         // is read from i+10.
-                        if (mp.packList[0].ResList[i + 9] != null && mp.packList[0].ResList[i + 9].Value.StartsWith("(") && mp.packList[0].ResList[i + 9].Value.EndsWith(")"))
+                        if ((i + 9) < mp.packList[0].ResList.Count && mp.packList[0].ResList[i + 9] != null && mp.packList[0].ResList[i + 9].Value.StartsWith("(") && mp.packList[0].ResList[i + 9].Value.EndsWith(")"))
                         {
                             //burada tani ayni zamanda predicate de var ,saglayıcı muhtemelen uyarı coktan duzelmıs
                             Yilac.Uyari = mp.packList[0].ResList[i + 9].Value;
-                            if(mp.packList[0].ResList[i+11]!= null)
+                            if((i + 11) < mp.packList[0].ResList.Count && mp.packList[0].ResList[i+11]!= null)
                             {
                                 Yilac.TeshisTani = mp.packList[0].ResList[i + 11].Value;
                             }
@@ -145,7 +144,7 @@ namespace RALSAREL.Entegration.Medula.Helper
                         else
                         {
                             Yilac.Uyari = string.Empty;
-                            if (mp.packList[0].ResList[i + 10] != null)
+                            if ((i + 10) < mp.packList[0].ResList.Count && mp.packList[0].ResList[i + 10] != null)
                             {
                                 //burada tani ayni zamanda predicate de var ,saglayıcı muhtemelen uyarı coktan duzelmıs
                                 Yilac.TeshisTani = mp.packList[0].ResList[i + 10].Value;
