@@ -227,6 +227,7 @@ namespace RALSAREL.Entegration.Medula
             // Starts from the whole page. The container match then narrows dumbHtml to its inner
             // value.
             dumbHtml = pageHtml;
+            pResult = new List<NameValue>();
             this.processTarget(tp.htmltarget.target, "", "", "");
             if (pResult != null && pResult.Count > 0)
             {
@@ -386,7 +387,7 @@ namespace RALSAREL.Entegration.Medula
 
             // Cells are taken in groups of five, one group per equivalent drug. Ten td cells give
             // two packs, EsdegerList0 and EsdegerList1.
-            for (int itm = 0; itm < liste.Count(); itm += 5)
+            for (int itm = 0; itm + 4 < liste.Count(); itm += 5)
             {
                 resPack rp = new resPack();
                 rp.PackName = "EsdegerList" + i.ToString();
@@ -514,8 +515,13 @@ namespace RALSAREL.Entegration.Medula
             dumbHtml = pageHtml;
             if (mtargetcounter.htmltarget != null)
             {
+                pResult = new List<NameValue>();
                 this.processTarget(mtargetcounter.htmltarget.target, "", "", "");
-                // Reads pResult[0], so this rests on the container target matching at least once.
+                // Reads pResult[0]. Without a container match there is nothing to count.
+                if (pResult.Count == 0)
+                {
+                    return;
+                }
                 dumbHtml = pResult[0].Value;
             }
             //hapdoc e çevir
@@ -586,7 +592,7 @@ namespace RALSAREL.Entegration.Medula
                 
                 #region Regex ini yap
                 //regex gelmişse çalıştır
-                if (mTarget.regex != null && mTarget.regex.start != null && mTarget.regex.start != "")
+                if (mTarget.regex != null && mTarget.regex.start != null && mTarget.regex.start != "" && resList.Count > 0)
                 {
                     string strData = "";
                     string strName = "";
@@ -778,7 +784,7 @@ namespace RALSAREL.Entegration.Medula
                             if (!string.IsNullOrEmpty(_target.contains))
                             {
                                 //hedeflenenler contains ile almacak
-                                if (nv.Value.Contains(_target.contains))
+                                if (nv.Value != null && nv.Value.Contains(_target.contains))
                                 {
                                     resList.Add(nv);
                                 }
@@ -810,13 +816,13 @@ namespace RALSAREL.Entegration.Medula
             RALSAREL.Entegration.Medula.Helper.Model.target rTarget = rxResult.target;
             string uQuery = getHAPQuery(uTarget, "","");
             string rQuery = getHAPQuery(rTarget, "","");
-            NameValue uValue = startHAPQuery(uQuery, uTarget, "","")[0];
-            NameValue rValue = startHAPQuery(rQuery, rTarget, "","")[0];
+            NameValue uValue = startHAPQuery(uQuery, uTarget, "","").FirstOrDefault();
+            NameValue rValue = startHAPQuery(rQuery, rTarget, "","").FirstOrDefault();
             
             // The page matches only when both the URL marker and the result marker equal their
-            // catalogue values. Each of the two queries is indexed at [0], so both have to match
-            // something.
-            return (rxUrl.value == uValue.Value && rxResult.value == rValue.Value);
+            // catalogue values. Only the first match of each query is used, and a query that
+            // matches nothing means no match.
+            return (uValue != null && rValue != null && rxUrl.value == uValue.Value && rxResult.value == rValue.Value);
         }
 
         #region Get Function
