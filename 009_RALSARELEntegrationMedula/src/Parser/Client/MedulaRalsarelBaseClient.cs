@@ -500,6 +500,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 try
                 {
                     _pakeIndex = i;
+                    _listeReceteIndex = -1;
                     if (paket[i].ReceteListesi != null && paket[i].ReceteListesi.Count > 0)
                     {
                         List<rxBasicInfo> receteNoList = paket[i].ReceteListesi;
@@ -519,7 +520,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             if (pageSorguDetay?.ResPageData == null || !pageSorguDetay.ResPageData.Contains(ReceteNoHtmlCode))
                             {
                                 // If the response or its page data is null this line throws, and
-                                // the exception is caught for the whole package, skipping its
+                                // the exception is caught for the whole package, queueing its
                                 // remaining recetes.
                                 if (pageSorguDetay.ResPageData.Contains("re&#231;ete numaras&#305;na ait re&#231;ete bulunamad&#305"))
                                 {
@@ -880,18 +881,20 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 catch (MedulaException exc)
                 {
                     log.Error("Medula aktarımı hatası", exc);
+                    KalanReceteleriKuyrugaAl(paket[i].ReceteListesi);
                 }
                 catch (Exception exc) {
                     log.Error("[ReceteleriAktar] Aktarım sırasında hata: ", exc);
+                    KalanReceteleriKuyrugaAl(paket[i].ReceteListesi);
                 }
 
                 totalContPreSend += paket[i].ReceteListesi.Count;
             }
 
             // Queues every recete after the last one reached; with _pakeIndex still -1 the loop
-            // starts at index -1 and throws. The inner start applies only to the first package,
+            // starts at the first package. The inner start applies only to the first package,
             // then resets to 0.
-            for (int i = _pakeIndex; i < paket.Count; i++)
+            for (int i = Math.Max(_pakeIndex, 0); i < paket.Count; i++)
             {
                 for (int j = _listeReceteIndex + 1; j < paket[i].ReceteListesi.Count; j++)
                 {
@@ -904,7 +907,22 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             return true;
         }
 
-        
+        private void KalanReceteleriKuyrugaAl(List<rxBasicInfo> receteNoList)
+        {
+            if (receteNoList == null)
+            {
+                return;
+            }
+            for (int j = Math.Max(_listeReceteIndex, 0); j < receteNoList.Count; j++)
+            {
+                string receteNo = receteNoList[j].ReceteNo;
+                if (!RxList.Any(x => x != null && x.receteNo == receteNo) && !RxListAktarilmayan.Any(x => x != null && x.receteNo == receteNo) && !RxListKuyruktaKalanlar.Contains(receteNo))
+                {
+                    RxListKuyruktaKalanlar.Add(receteNo);
+                }
+            }
+            _listeReceteIndex = receteNoList.Count - 1;
+        }
 
         /// <summary>
         /// Writes each drug line's pharmacy difference as a KalemEczaneFark value, prorated from
