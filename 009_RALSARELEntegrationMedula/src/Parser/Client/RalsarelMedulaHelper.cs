@@ -1612,10 +1612,10 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     kalem.genel_iskonto_sonrasi_toplam_net_tutar =
                         RoundHelper.RoundToDecimal((kalem.genel_iskonto_sonrasi_toplam_brut_tutar/
                                                     (100 + kalem.gecerli_kdv_orani)*100), 2);
-                    // This multiplies the net total by the quantity given. Example: 86.36 * 2 =
-                    // 172.72.
+                    // This divides the net total by the quantity given. Example: 172.72 / 2 =
+                    // 86.36.
                     kalem.net_birim_tutar =
-                        RoundHelper.RoundToDecimal((kalem.genel_iskonto_sonrasi_toplam_net_tutar*kalem.verilen_adet), 2);
+                        RoundHelper.RoundToDecimal((kalem.genel_iskonto_sonrasi_toplam_net_tutar/kalem.verilen_adet), 2);
                     kalem.secilmis_satis_fiyati = provizyonKalem.Tutar;
                     var kalemFatura = new SatisFaturaKalemler
                     {
