@@ -169,8 +169,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
 
             JsResponse jsResponse = new JsResponse
             {
-                Message = task.Result.Message,
-                Result = task.Result.Result,
+                Message = done ? task.Result.Message : null,
+                Result = done ? task.Result.Result : null,
                 Success = done
             };
 
