@@ -58,8 +58,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
                 return;
             }
 
-            // A disposed callback after progress ends is reported as a cancellation.
-            if (callback.IsDisposed)
+            // A disposed callback or an unfinished item after progress ends is reported as a cancellation.
+            if (callback.IsDisposed || !downloadItem.IsComplete)
             {
                 //iptal edildi
                 this.Browser.DownloadHandler?.CancelledDownload();
