@@ -28,24 +28,26 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
         public bool OnJSDialog(IWebBrowser browserControl, IBrowser browser, string originUrl, string acceptLang, CefJsDialogType dialogType, string messageText, string defaultPromptText, IJsDialogCallback callback, ref bool suppressMessage)
         {
             
-            if (dialogType == CefJsDialogType.Alert)
+            if (dialogType == CefJsDialogType.Alert && this.Browser.JsDialogHandler != null)
             {
                 this.Browser.JsDialogHandler?.AlertHandler(string.Empty, messageText, string.Empty, originUrl);
+                callback.Continue(true);
+                return true;
             }
             else if (dialogType == CefJsDialogType.Confirm)
             {
                 var result = this.Browser.JsDialogHandler?.ConfirmHandler(string.Empty, messageText, string.Empty, string.Empty, originUrl);
-                // Only a true answer continues the callback; false or no handler leaves it
-                // uncalled.
+                // Only a true answer continues the callback and takes the dialog; false or no
+                // handler leaves it to CEF, which asks the user, as the DotNetBrowser handler does.
                 if (result != null && result.Value)
                 {
                     callback.Continue(true);
+                    return true;
                 }
             }
 
 
-            // Returning false lets CEF handle the dialog by default even after the host was
-            // notified.
+            // Returning false lets CEF handle the dialog by default when no host handler took it.
             return false;
         }
 
