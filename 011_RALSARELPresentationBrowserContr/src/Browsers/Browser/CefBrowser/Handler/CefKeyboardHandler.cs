@@ -51,7 +51,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
                      // raw key down of any key except P
                      (type == KeyType.RawKeyDown && windowsKeyCode != (int)System.Windows.Forms.Keys.P) ||
                      // CTRL + P
-                     (key.CtrlDown == true && windowsKeyCode == (int)System.Windows.Forms.Keys.P)
+                     (type == KeyType.RawKeyDown && key.CtrlDown == true && windowsKeyCode == (int)System.Windows.Forms.Keys.P)
                 )
                 {
                     this.Browser.OnPressKeyEvent(key);
