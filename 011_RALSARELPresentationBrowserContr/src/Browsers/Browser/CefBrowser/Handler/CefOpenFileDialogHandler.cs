@@ -30,8 +30,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
 
             var results = this.Browser.OpenFileDialogHandler?.OnFileDialog(this.Browser,fileDialogMode);
 
-            // results is null when no host handler is set, and ToList on null throws.
-            callback.Continue(selectedAcceptFilter, results.ToList());
+            // results is null when no host handler is set; an empty selection is passed then.
+            callback.Continue(selectedAcceptFilter, results?.ToList() ?? new List<string>());
 
             // Returning true tells CEF the dialog was handled here.
             return true;
