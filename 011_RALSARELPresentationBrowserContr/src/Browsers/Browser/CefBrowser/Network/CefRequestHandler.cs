@@ -16,10 +16,10 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
     {
         readonly EBrowser Browser;
         /// <summary>
-        /// One buffer per filter, not per URL, so overlapping requests that match the same filter
-        /// write into the same stream.
+        /// One buffer per request, keyed by the request identifier, so overlapping requests that
+        /// match the same filter keep their bodies apart.
         /// </summary>
-        readonly Dictionary<EResponseDataFilter, MemoryStream> ResponseDataList = new Dictionary<EResponseDataFilter, MemoryStream>();
+        readonly Dictionary<ulong, MemoryStream> ResponseDataList = new Dictionary<ulong, MemoryStream>();
         public CefRequestHandler(EBrowser browser)
         {
             this.Browser = browser;
@@ -39,14 +39,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
 
             if (filter != null)
             {
-                MemoryStream stream = null;
-                this.ResponseDataList.TryGetValue(filter, out stream);
-
-                if (stream == null)
-                {
-                    stream = new MemoryStream();
-                    this.ResponseDataList.Add(filter, stream);
-                }
+                var stream = new MemoryStream();
+                this.ResponseDataList[request.Identifier] = stream;
 
                 return new CefStreamResponseFilter(stream);
             }
@@ -131,14 +125,14 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
         public void OnResourceLoadComplete(IWebBrowser browserControl, IBrowser browser, IFrame frame, IRequest request, IResponse response, UrlRequestStatus status, long receivedContentLength)
         {
 
-            // Must match the filter chosen in GetResourceResponseFilter so the indexer finds the
-            // stream created there.
+            // Must match the filter chosen in GetResourceResponseFilter; the stream created there
+            // is found by this request's identifier.
             var filter = this.Browser.RequestHandler?.GetResponseDataFilters()?
                .FirstOrDefault(x => request.Url.Contains(x.UrlInclude));
 
-            if (filter != null)
+            MemoryStream stream;
+            if (filter != null && ResponseDataList.TryGetValue(request.Identifier, out stream))
             {
-                var stream = ResponseDataList[filter];
 
                 this.Browser.RequestHandler?.ResponseDataReceived(new EBrowserResponseDataReceivedEventArgs()
                 {
@@ -146,8 +140,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
                      Url = request.Url
                 });
 
-                // Removing the entry means the next matching request starts with an empty stream.
-                ResponseDataList.Remove(filter);
+                // Removing the entry drops this request's buffer.
+                ResponseDataList.Remove(request.Identifier);
             }
             
 
