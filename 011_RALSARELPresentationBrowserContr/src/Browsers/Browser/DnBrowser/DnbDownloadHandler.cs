@@ -48,15 +48,19 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// <param name="e"></param>
         internal void Download_Finished(object sender, FinishedEventArgs e)
         {
+            FinishDownload(e, DownloadedPath);
+        }
+        private void FinishDownload(FinishedEventArgs e, string path)
+        {
             // Permissions are set before the finished item is reported. A null path makes FileInfo
             // throw, which is logged inside FixFilePermissions.
-            FixFilePermissions(DownloadedPath);
+            FixFilePermissions(path);
             var downloadItem = new EBrowserDownloadItem()
             {
                 Browser = Browser,
                 Info = new EBrowserDownloadInfo()
                 {
-                    FullPath = DownloadedPath,
+                    FullPath = path,
                     SuggestedFileName = e.Download.Info.SuggestedFileName
                 },
                 State = EBrowserDownloadState.InProgress,
@@ -73,7 +77,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         internal StartDownloadResponse DownloadStart(IDownload download)
         {
             // Events are subscribed per download and never detached in this class.
-            download.Finished += Download_Finished;
+            string path = null;
+            download.Finished += (s, e) => FinishDownload(e, path);
             download.Canceled += Download_Canceled;
             download.Disposed += Download_Disposed;                 //Disposed olduğunda tetiklenir...
             download.Interrupted += Download_Interrupted;
@@ -97,9 +102,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
             // there becomes the target path.
             var cancel = Browser.DownloadHandler?.StartDownload(downloadItem);
 
-            if (cancel.Value)
+            if (cancel == true)
             {
-                DownloadedPath = downloadItem.Info.SuggestedFileName;
+                path = DownloadedPath = downloadItem.Info.SuggestedFileName;
                 return StartDownloadResponse.DownloadTo(downloadItem.Info.SuggestedFileName);
             }
             else
