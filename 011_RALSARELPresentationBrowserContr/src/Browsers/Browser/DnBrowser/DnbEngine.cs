@@ -82,10 +82,13 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
                 catch (ChromiumBinariesMissingException cbme)
                 {
                     Logger.Error("DnbEngine GetEngine", cbme);
-                    // After a successful extraction, CreateEngine runs inside SwapChromium only;
-                    // the default extraction path does not set the engine, so this call may still
-                    // return null.
+                    // After a successful extraction, SwapChromium may already have created the engine;
+                    // otherwise it is created here from the default directory.
                     ExtractChromium();
+                    if (engine == null)
+                    {
+                        CreateEngine();
+                    }
                 }
                 catch (System.Exception ex)
                 {
