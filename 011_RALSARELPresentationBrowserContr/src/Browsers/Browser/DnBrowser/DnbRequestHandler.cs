@@ -23,10 +23,13 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         private readonly EDotNetBrowser browser;
 
         /// <summary>
-        /// One buffer per matched filter. It collects a response body across its chunks until the
-        /// end-of-body signal removes it.
+        /// One buffer per request whose URL matched a filter, so bodies of separate responses stay
+        /// apart. It collects a response body across its chunks until the end-of-body signal
+        /// removes it.
         /// </summary>
-        Dictionary<EResponseDataFilter, MemoryStream> ResponseDataList = new Dictionary<EResponseDataFilter, MemoryStream>();
+        Dictionary<DotNetBrowser.Net.UrlRequest, MemoryStream> ResponseDataList = new Dictionary<DotNetBrowser.Net.UrlRequest, MemoryStream>();
+
+        private readonly object responseDataLock = new object();
 
         public DnbRequestHandler(EDotNetBrowser eDotnetBrowser)
         {
@@ -44,7 +47,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
             if (filter != null)
             {
                 MemoryStream ms = null;
-                ResponseDataList.TryGetValue(filter, out ms);
+                lock (responseDataLock) ResponseDataList.TryGetValue(e.UrlRequest, out ms);
 
                 //Her bir response handlerın ölçütlerine uygunsa response datalar geliyor. Body bilgisine ihtiyacı olan durumlar ve belirli bir url bilgisine ihtiyacı olan durumlar ayrı olarak handler tanımlaması yaptığında eleniyor.
                 if (e.Data == null)
@@ -53,7 +56,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
                     // array if none arrived, are handed over. The buffer is then dropped so the
                     // next matching response starts fresh.
                     browser.RequestHandler?.ResponseDataReceived(new EBrowserResponseDataReceivedEventArgs { Data = ms != null ? ms.ToArray() : new byte[0], Url = e.UrlRequest.Url });
-                    ResponseDataList.Remove(filter);
+                    lock (responseDataLock) ResponseDataList.Remove(e.UrlRequest);
                     return;
                 }
 
@@ -61,7 +64,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
                 if (ms == null)
                 {
                     ms = new MemoryStream();
-                    ResponseDataList.Add(filter, ms);
+                    lock (responseDataLock) ResponseDataList[e.UrlRequest] = ms;
                 }
 
                 ms.Write(e.Data, 0, e.Data.Length);
