@@ -1,3 +1,4 @@
+using System.Linq;
 using DotNetBrowser.Browser.Dialogs.Handlers;
 using DotNetBrowser.Handlers;
 using RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItems;
@@ -22,13 +23,23 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         public OpenFileResponse Handle(OpenFileParameters parameters)
         {
             // Single-file mode takes only the first path of the returned list.
-            return OpenFileResponse.SelectFile((Browser.OpenFileDialogHandler?.OnFileDialog(Browser, EBrowserDialogItem.EBrowserFileDialogMode.Open))[0]);
+            var selectedFile = Browser.OpenFileDialogHandler?.OnFileDialog(Browser, EBrowserDialogItem.EBrowserFileDialogMode.Open)?.FirstOrDefault();
+            if (selectedFile == null)
+            {
+                return OpenFileResponse.Cancel();
+            }
+            return OpenFileResponse.SelectFile(selectedFile);
         }
 
         public OpenMultipleFilesResponse Handle(OpenMultipleFilesParameters parameters)
         {
-            // Multiple-file mode passes the returned list as it is.
-            return OpenMultipleFilesResponse.SelectFiles(Browser.OpenFileDialogHandler?.OnFileDialog(Browser, EBrowserDialogItem.EBrowserFileDialogMode.OpenMultiple));
+            // Multiple-file mode passes the returned list as it is; no list or an empty one cancels.
+            var selectedFiles = Browser.OpenFileDialogHandler?.OnFileDialog(Browser, EBrowserDialogItem.EBrowserFileDialogMode.OpenMultiple);
+            if (selectedFiles == null || selectedFiles.Length == 0)
+            {
+                return OpenMultipleFilesResponse.Cancel();
+            }
+            return OpenMultipleFilesResponse.SelectFiles(selectedFiles);
         }
     }
 }
