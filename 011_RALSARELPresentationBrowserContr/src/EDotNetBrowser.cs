@@ -180,6 +180,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components
 
         private void Navigation_LoadFinished(object sender, LoadFinishedEventArgs e)
         {
+            isLoading = false;
             OnLoadFinished();
         }
 
@@ -189,12 +190,14 @@ namespace RALSAREL.Presentation.BrowserControls.Components
             // partial progress to true.
             if (e.Progress < 1.0)
             {
+                isLoading = true;
                 EBrowserOnLoadingChangedEventArgs arg = new EBrowserOnLoadingChangedEventArgs(this, Convert.ToBoolean(e.Progress));
                 OnLoadProgressChanged(arg);
             }
         }
 
-        public override bool IsLoading => browser.IsDisposed;
+        private bool isLoading;
+        public override bool IsLoading => isLoading;
         public override string Address => browser.Url;
 
         public override void Back()
@@ -206,12 +209,12 @@ namespace RALSAREL.Presentation.BrowserControls.Components
         {
             Task<object> response = browser.MainFrame.ExecuteJavaScript<object>(searchScript);
             // With the default timeout of -1 this blocks until the script finishes; on timeout,
-            // reading Result still blocks.
+            // Result is left empty.
             var hasExecuted = response.Wait(timeoutMs);
             return new JsResponse
             {
                 Message = "",
-                Result = response.Result,
+                Result = hasExecuted ? response.Result : null,
                 Success = hasExecuted
             };
         }
@@ -381,6 +384,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components
 
             browser?.Dispose();
             browserView?.Dispose();
+            base.Dispose(disposing);
         }
     }
 
