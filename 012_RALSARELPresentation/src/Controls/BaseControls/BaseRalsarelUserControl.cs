@@ -219,12 +219,12 @@ namespace RALSAREL.Presentation.Controls.BaseControls
 
         public void HideForm()
         {
-            _userControlForm.Hide();
+            (_userControlForm ?? (ParentForm as RalsarelForm))?.Hide();
         }
 
         public void ShowForm()
         {
-            _userControlForm.Show();
+            (_userControlForm ?? (ParentForm as RalsarelForm))?.Show();
         }
 
         private void FormClosing(object sender, FormClosingEventArgs e)
