@@ -72,8 +72,8 @@ namespace RALSAREL.Presentation.Controls.BaseControls
       get { return _textShow; }
       set
       {
-        SetButtonText(value);
         _textShow = value;
+        SetButtonText(value);
       }
     }
 
@@ -233,8 +233,8 @@ namespace RALSAREL.Presentation.Controls.BaseControls
           if (_imageShow == ShowImage.Yes || _imageShow == ShowImage.Default)
             Image = image;
         }
-        // Reads _textShow, which the TextShow setter updates only after this runs. The check
-        // therefore uses the previous text setting.
+        // Reads _textShow, which the TextShow setter stores before this runs. The check
+        // therefore uses the new text setting.
         if (_textShow == ShowText.Yes || _textShow == ShowText.Default)
           Text = caption;
       }
@@ -276,6 +276,10 @@ namespace RALSAREL.Presentation.Controls.BaseControls
               {
                   SetSize(Helper.GetObject<string>("VerticalButtonSizeMedium"));
               }
+              else if (value == RalsarelButtonSize.Small)
+              {
+                  SetSize(Helper.GetObject<string>("VerticalButtonSizeSmall"));
+              }
               if (value == RalsarelButtonSize.ContainerFill)
               {
                   SetSize(Helper.GetObject<string>("HorizontalButtonSizeContainerFill"));
@@ -294,6 +298,10 @@ namespace RALSAREL.Presentation.Controls.BaseControls
               else if (value == RalsarelButtonSize.Medium)
               {
                   SetSize(Helper.GetObject<string>("HorizontalButtonSizeMedium"));
+              }
+              else if (value == RalsarelButtonSize.Small)
+              {
+                  SetSize(Helper.GetObject<string>("HorizontalButtonSizeSmall"));
               }
               if (value == RalsarelButtonSize.ContainerFill)
               {
