@@ -299,28 +299,31 @@ namespace RALSAREL.Presentation.Controls.BaseControls
     public static ConfirmPromptEnum.Result Show(string message, string title = "Uyarı", string optionButtonText1 = "Tamam", string optionButtonText2 = "", bool isOptionButton2Visible = false,        
         Form owner = null,string cancelButtonText = "Vazgeç")
     {
-      // Falls back to the main window. Show needs a non-null owner at this point because
-      // owner.InvokeRequired is read next.
+      // Falls back to the main window. The owner may still be null here, in which case the
+      // dialog is shown on the calling thread without an owner.
       if (owner == null)
       {
         owner = Application.OpenForms["RalsarelMainWindow"] as MainForm;
       }
+      ConfirmPromptEnum.Result choice = ConfirmPromptEnum.Result.Cancel;
       // When called off the UI thread, the dialog is built and shown on the owner's thread. Show
-      // then returns at once, without waiting for the dialog.
-      if (owner.InvokeRequired)
-        owner.BeginInvoke((Action)(() =>
+      // then waits for the dialog and returns its choice.
+      if (owner != null && owner.InvokeRequired)
+        owner.Invoke((Action)(() =>
         {
           RalsarelConfirmPrompt PromptBox = new RalsarelConfirmPrompt(message, title, optionButtonText1, optionButtonText2, isOptionButton2Visible, owner, cancelButtonText);
           PromptBox.OnButtonClicked += new EventHandler(OnButtonClicked);
           PromptBox.ShowDialog();
+          choice = Result;
         }));
       else
       {
         RalsarelConfirmPrompt PromptBox = new RalsarelConfirmPrompt(message, title, optionButtonText1, optionButtonText2, isOptionButton2Visible, owner, cancelButtonText);
         PromptBox.OnButtonClicked += new EventHandler(OnButtonClicked);
         PromptBox.ShowDialog();  
+        choice = Result;
       }
-      return Result;
+      return choice;
     }
     /// <summary>
     /// Unsubscribes before closing and disposing, so the same dialog cannot report twice. The
