@@ -237,37 +237,39 @@ namespace RALSAREL.Presentation.Controls.BaseControls
                     // ticks on the modal message loop after 2000 ms, that is 2 seconds. It is
                     // created only when the caller allows it and the pharmacy setting enables
                     // auto-close.
+                    AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
                     if (uyariKapatIzinVer && EczaneAyarlari.Ayarlar.uyari_pencere_kapat)
                     {
                         var timer = new System.Windows.Forms.Timer
                         {
                             Enabled = true,
-                            Interval = 2000
+                            Interval = 2000,
+                            Tag = AlertBox
                         };
 
                         timer.Tick += TimerEventProcessor;
                         timer.Start();
                     }
-                    AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
                     AlertBox.StartPosition = FormStartPosition.CenterParent;
                     AlertBox.ShowDialog();
                 }));
                 return;
             }
 
+            AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
             if (uyariKapatIzinVer && EczaneAyarlari.Ayarlar.uyari_pencere_kapat)
             {
                 var timer = new System.Windows.Forms.Timer
                 {
                     Enabled = true,
-                    Interval = 2000
+                    Interval = 2000,
+                    Tag = AlertBox
                 };
 
                 timer.Tick += TimerEventProcessor;
                 timer.Start();
             }
 
-            AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
             AlertBox.StartPosition = FormStartPosition.CenterScreen;
             AlertBox.ShowDialog();
         }
@@ -359,7 +361,7 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         #region Private Section
         /// <summary>
         /// One-shot: the handler detaches and stops the timer on its first tick. It then closes
-        /// whatever alert AlertBox refers to at that moment, which is the latest one created.
+        /// the alert stored in the timer's Tag, if it is still shown.
         /// </summary>
         private static void TimerEventProcessor(Object sender, EventArgs e)
         {
@@ -367,8 +369,10 @@ namespace RALSAREL.Presentation.Controls.BaseControls
             if (myTimer == null) return;
             myTimer.Tick -= TimerEventProcessor;
             myTimer.Stop();
+            var alert = myTimer.Tag as RalsarelAlert;
             myTimer = null;
-            AlertBox.Close();
+            if (alert != null && !alert.IsDisposed && alert.Visible)
+                alert.Close();
         }
         #endregion
     }
@@ -380,7 +384,7 @@ namespace RALSAREL.Presentation.Controls.BaseControls
     {
         internal static void DestroyUserControl(Control ralsarelControl)
         {
-            foreach (Control item in ralsarelControl.Controls)
+            foreach (Control item in ralsarelControl.Controls.Cast<Control>().ToList())
             {
                 if (item is DevExpress.XtraEditors.GroupControl)
                 {
