@@ -167,6 +167,10 @@ namespace RALSAREL.Presentation.Controls.Components
             catch (Exception)
             {
             }
+            finally
+            {
+                items.EndUpdate();
+            }
         }
 
         public sealed override object EditValue { get => base.EditValue; set => base.EditValue = value; }
@@ -259,7 +263,7 @@ namespace RALSAREL.Presentation.Controls.Components
         public static void RegisterCustomEdit()
         {
             System.Drawing.Image img = null;
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(CustomEditName, typeof(RepositoryItemCustomEdit), typeof(RepositoryItemCustomEdit),
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(CustomEditName, typeof(RalsarelComboBox), typeof(RepositoryItemCustomEdit),
                 typeof(DevExpress.XtraEditors.ViewInfo.ComboBoxViewInfo), new DevExpress.XtraEditors.Drawing.ButtonEditPainter(), true, img));
         }
     }
