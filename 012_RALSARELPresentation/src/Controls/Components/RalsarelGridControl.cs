@@ -231,6 +231,8 @@ namespace RALSAREL.Presentation.Controls.Components
                 _mBinder.DataSource = null;
                 _mBinder = null;
             }
+
+            base.Dispose(disposing);
         }
 
         /// <summary>
