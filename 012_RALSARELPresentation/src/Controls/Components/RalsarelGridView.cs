@@ -511,6 +511,7 @@ namespace RALSAREL.Presentation.Controls.Components
             {
                 _delayedSelectionChangedTimer.Tick -= this.HandleDelayedSelectionChangedTimerTick;
             }
+            base.Dispose(disposing);
         }
 
         /// <summary>
