@@ -846,9 +846,9 @@ namespace RALSAREL.Presentation.Controls.Components
 						}
 						break;
 					case RalsarelInputType.PictureBox:
-						var panel = this._editControl as Panel;
-						if (panel != null)
-							(panel.Controls[0] as PictureBox).Click += value;
+						var pic = this._editControl as PictureBox;
+						if (pic != null)
+							pic.Click += value;
 						break;
 					case RalsarelInputType.ImageComboboxEdit:
 						var imgComboEdit = this._editControl as ImageComboBoxEdit;
@@ -891,9 +891,9 @@ namespace RALSAREL.Presentation.Controls.Components
 						}
 						break;
 					case RalsarelInputType.PictureBox:
-						var panel = this._editControl as Panel;
-						if (panel != null)
-							(panel.Controls[0] as PictureBox).Click -= value;
+						var pic = this._editControl as PictureBox;
+						if (pic != null)
+							pic.Click -= value;
 						break;
 					case RalsarelInputType.StaticComboBox:
 					case RalsarelInputType.StaticComboBoxKullanici:
@@ -1002,6 +1002,7 @@ namespace RALSAREL.Presentation.Controls.Components
 				case RalsarelInputType.Combobox:
 					var comboBox = this._editControl as RalsarelComboBox;
 					if (comboBox?.SeciliSatir == null) return default(T);
+					if (comboBox.SeciliSatir is T) return (T)(object)comboBox.SeciliSatir;
 					return (T)Convert.ChangeType(comboBox.SeciliSatir, typeof(T));
 				case RalsarelInputType.Checkbox:
 					return (T)Convert.ChangeType((this._editControl as RalsarelCheckBox).CheckedAsycControl, typeof(T));
@@ -1010,18 +1011,23 @@ namespace RALSAREL.Presentation.Controls.Components
 						return default(T);
 
 					var panel = this._editControl as Panel;
-					return (T)Convert.ChangeType(new Tuple<bool, bool>((panel.Controls[0] as RalsarelCheckBox).CheckedAsycControl, (panel.Controls[1] as RalsarelCheckBox).CheckedAsycControl), typeof(T));
+					object checks = new Tuple<bool, bool>((panel.Controls[0] as RalsarelCheckBox).CheckedAsycControl, (panel.Controls[1] as RalsarelCheckBox).CheckedAsycControl);
+					if (checks is T) return (T)checks;
+					return (T)Convert.ChangeType(checks, typeof(T));
 				case RalsarelInputType.PictureBox:
 					var pBox = this._editControl as PictureBox;
 					if (pBox?.Image == null) return default(T);
+					if (pBox.Image is T) return (T)(object)pBox.Image;
 					return (T)Convert.ChangeType(pBox.Image, typeof(T));
 				case RalsarelInputType.ImageComboboxEdit:
 					var imgComboEdit = this._editControl as ImageComboBoxEdit;
 					if (imgComboEdit == null || imgComboEdit.EditValue == null) return default(T);
+					if (imgComboEdit.SelectedItem is T) return (T)imgComboEdit.SelectedItem;
 					return (T)Convert.ChangeType(imgComboEdit.SelectedItem, typeof(T));
 				case RalsarelInputType.TimeSpanEdit:
 					var timeSpan = this._editControl as TimeSpanEdit;
 					if (timeSpan == null || timeSpan.EditValue == null) return default(T);
+					if (timeSpan.EditValue is T) return (T)timeSpan.EditValue;
 					return (T)Convert.ChangeType(timeSpan.EditValue, typeof(T));
 
 				default:
@@ -1080,9 +1086,10 @@ namespace RALSAREL.Presentation.Controls.Components
 				case RalsarelInputType.RichTextEdit:
 					var richTxt = this._editControl as RichTextBox;
 					if (richTxt != null)
-						richTxt.Text = (string)value;
-					else
-						richTxt.Rtf = (string)value;
+						if (_rictTextEditRtf)
+							richTxt.Rtf = (string)value;
+						else
+							richTxt.Text = (string)value;
 					break;
 				case RalsarelInputType.Label:
 				case RalsarelInputType.LabelNumeric:
@@ -1225,8 +1232,6 @@ namespace RALSAREL.Presentation.Controls.Components
 					picBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp);
 					break;
 				case RalsarelInputType.TextEdit:
-					this._editControl = new Control();
-					if (_textEditCreatedCount < 1)
 					{
 						var txt = new RalsarelTextBox { Name = "ralsarelTextBox", DrawBorder = false };
 						TextEdit txtEdit = txt;
@@ -1451,14 +1456,14 @@ namespace RALSAREL.Presentation.Controls.Components
 				this.Invoke(new Action(() =>
 				{
 					panel1.Controls.Remove(this._editControl);
-					_editControl?.Dispose();
+					if (_editControl != panel1) _editControl?.Dispose();
 					_editControl = null;
 					panel1.Controls.Clear();
 				}));
 			else
 			{
 				panel1.Controls.Remove(this._editControl);
-				_editControl?.Dispose();
+				if (_editControl != panel1) _editControl?.Dispose();
 				_editControl = null;
 				panel1.Controls.Clear();
 			}
@@ -1806,7 +1811,7 @@ namespace RALSAREL.Presentation.Controls.Components
 				case RalsarelInputType.ImageComboboxEdit:
 					var imgCombo = this._editControl as ImageComboBoxEdit;
 					if (imgCombo != null)
-						imgCombo.Properties.Items.AddRange(bindSource as List<ImageComboBoxEdit>);
+						imgCombo.Properties.Items.AddRange(bindSource as List<DevExpress.XtraEditors.Controls.ImageComboBoxItem>);
 					break;
 				case RalsarelInputType.StaticComboBox:
 				case RalsarelInputType.StaticComboBoxKullanici:
