@@ -14,9 +14,9 @@ namespace RALSAREL.Presentation.Controls.Components
          }
          set
          {
-            // The text is kept only in the private setup args; this class never passes these args
-            // to the tooltip itself.
+            // The text is kept in the private setup args, which are then applied to the tooltip.
             args.Contents.Text = value;
+            Setup(args);
          }
       }
 
