@@ -24,6 +24,7 @@ namespace RALSAREL.Presentation.Starter.Pages
         const string RxRuntimeTemp = @"Temp\RxRuntime";
 
         const string ResourcesName = "Resources";
+        const int DbServiceStartRetries = 60;
         private static readonly RalsarelLogger log = RalsarelLogger.GetLogger(MethodBase.GetCurrentMethod()?.DeclaringType);
 
         public string RxUDID { get; set; }
@@ -32,7 +33,7 @@ namespace RALSAREL.Presentation.Starter.Pages
         public Guid _userSessionGuid = Guid.NewGuid();
         public bool loginLock = false;
 
-        public bool CheckDbServiceRunning()
+        public bool CheckDbServiceRunning(int retry = 0)
         {
             bool isTerminalMode = string.IsNullOrEmpty(RegHelper.ISPROD);
 
@@ -66,7 +67,8 @@ namespace RALSAREL.Presentation.Starter.Pages
                         {
                             CheckPostgreSQLLocalizeError();
 
-                            return CheckDbServiceRunning();
+                            // Checks again while the service starts, up to DbServiceStartRetries times (about 30 seconds).
+                            return retry < DbServiceStartRetries && CheckDbServiceRunning(retry + 1);
                         }
                         return true;
                     }
