@@ -62,7 +62,7 @@ namespace RALSAREL.Presentation.Starter.Updaters
         {
             try
             {
-                Process[] processes = processList.Where(x => x.ProcessName.Contains(processName) && (string.IsNullOrEmpty(moduleName) || !string.IsNullOrEmpty(moduleName) && x.MainModule.ModuleName.Equals(moduleName))).ToArray();
+                Process[] processes = processList.Where(x => x.ProcessName.Contains(processName) && (string.IsNullOrEmpty(moduleName) || !string.IsNullOrEmpty(moduleName) && ModuleMatches(x, moduleName))).ToArray();
 
                 if (processes != null)
                 {
@@ -89,6 +89,18 @@ namespace RALSAREL.Presentation.Starter.Updaters
             }
 
         }
+        private static bool ModuleMatches(Process process, string moduleName)
+        {
+            try
+            {
+                return process.MainModule.ModuleName.Equals(moduleName);
+            }
+            catch (Win32Exception)
+            {
+                return true;
+            }
+        }
+
         public static string GetProcessOwner(int processId)
         {
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ProcessID = " + processId);
@@ -191,6 +203,8 @@ namespace RALSAREL.Presentation.Starter.Updaters
                     string directoryName = Path.GetDirectoryName(extractFilePath);
                     if (directoryName.Length > 0)
                         Directory.CreateDirectory(directoryName);
+                    if (entry.IsDirectory)
+                        continue;
 
                     try
                     {
