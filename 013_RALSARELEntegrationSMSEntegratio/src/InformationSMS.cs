@@ -257,13 +257,17 @@ namespace RALSAREL.Entegration.SMSEntegration
                     dynamic KrediGetir = RALSAREL.Common.Helpers.JsonHelper.DeserializeObject(client.DownloadString(smsApiLink + u + h2 + op));
                     Kredi = KrediGetir.credit;
                 }
-                // An empty or missing credit leaves StatusCode at its default and StatusText
-                // unset, with no error reported.
+                // An empty or missing credit is reported as an error with code -1.
                 if (!string.IsNullOrEmpty(Kredi))
                 {
                     // Success is reported as 200 here, while the other providers use 0.
                     result.StatusCode = 200;
                     result.StatusText = Kredi + " krediniz kalmıştır.";
+                }
+                else
+                {
+                    result.StatusCode = -1;
+                    result.StatusText = "";
                 }
             }
             catch (Exception ex)
