@@ -23,12 +23,13 @@ namespace RALSAREL.Entegration.SMSEntegration.SMSFirma.NetGsm
             };
             var result = smsClient.paketkampanya(input);
             // The package reply is pipe-separated and only its first two fields are shown; for
-            // example, "a|b|c" becomes "a b".
+            // example, "a|b|c" becomes "a b". A reply without a pipe, such as an error code, is
+            // shown as it stands, and an error code gives -1 as on sending.
             var parseResult = result.@return.Split('|');
             SmsResponse response = new SmsResponse()
             {
-                StatusCode = 0,
-                StatusText = $"{parseResult[0]} {parseResult[1]}"
+                StatusCode = NetGsmHataKontrol.HataliSonucMu(result.@return) ? -1 : 0,
+                StatusText = parseResult.Length > 1 ? $"{parseResult[0]} {parseResult[1]}" : result.@return
             };
             return response;
         }
