@@ -132,7 +132,12 @@ namespace RALSAREL.Entegration.SMSEntegration
                         // untrimmed string.
                         numaraList[i].Trim();
                         // A 12-digit number such as "905321112233" loses leading 9s and then
-                        // leading 0s, giving "5321112233". Any other length leaves Tel empty.
+                        // leading 0s, giving "5321112233". A 10-digit number is used as is; any
+                        // other length leaves Tel empty.
+                        if (numaraList[i].Count() == 10)
+                        {
+                            Tel = numaraList[i];
+                        }
                         if (numaraList[i].Count() == 12)
                         {
                             Tel = numaraList[i].TrimStart('9').TrimStart('0');
@@ -153,10 +158,8 @@ namespace RALSAREL.Entegration.SMSEntegration
 
                         if (mesajList.Length == 1)
                         {
-                            // Indexes mesajList by the number index, so mesajList needs at least
-                            // as many entries as numaraList or an exception turns the result into
-                            // null.
-                            TurkHostMessageType = TurkHostMessageType + "" + Uri.EscapeDataString(mesajList[i] ?? "") + "";
+                            // A single message is shared by every number.
+                            TurkHostMessageType = TurkHostMessageType + "" + Uri.EscapeDataString(mesajList[0] ?? "") + "";
                         }
                         else
                         {
@@ -222,7 +225,11 @@ namespace RALSAREL.Entegration.SMSEntegration
                     
                     numaraList[i].Trim();
                     // Same normalisation as TurkHost: 12 or 11 digits become the 10-digit form,
-                    // any other length sends an empty number.
+                    // 10 digits are used as they are, any other length sends an empty number.
+                    if (numaraList[i].Count() == 10)
+                    {
+                        Tel = numaraList[i];
+                    }
                     if (numaraList[i].Count() == 12)
                     {
                         Tel = numaraList[i].TrimStart('9').TrimStart('0');
@@ -381,9 +388,8 @@ namespace RALSAREL.Entegration.SMSEntegration
                         gonderilemeyenMesajlar.Add(numaraList[i]);
                     }
 
-                    // Unlike the EkoMesaj path this dereferences without null checks, so a null
-                    // response throws, reaches the catch and skips the event.
-                    success &= response.Response.Status.Code == 200;
+                    // Null-safe, so a null response counts as failure instead of throwing.
+                    success &= response != null && response.Response?.Status?.Code == 200;
                 }
 
                 if (!success)
