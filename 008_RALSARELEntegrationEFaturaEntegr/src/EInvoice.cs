@@ -649,7 +649,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                         {
                             TaxableAmount = new Invoice.TaxableAmountType
                             {
-                                Value = taxItems.Sum(x => x.UnitPrice),
+                                Value = taxItems.Sum(x => x.TotalPrice),
                                 currencyID = eFatura.Currency.CurrencyCode
                             },
                             TaxAmount = new Invoice.TaxAmountType()
@@ -694,7 +694,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                         {
                             TaxableAmount = new Invoice.TaxableAmountType
                             {
-                                Value = item.UnitPrice,
+                                Value = item.TotalPrice,
                                 currencyID = eFatura.Currency.CurrencyCode
                             },
                             TaxAmount = new Invoice.TaxAmountType()
@@ -727,7 +727,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                     {
                         // This adds to the subtotal already in the list, so the grouped totals
                         // build up in place.
-                        vat.TaxableAmount.Value += item.UnitPrice;
+                        vat.TaxableAmount.Value += item.TotalPrice;
                         vat.TaxAmount.Value += item.TaxPrice;
                     }
                 }

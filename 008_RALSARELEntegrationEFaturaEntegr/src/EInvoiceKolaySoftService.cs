@@ -105,8 +105,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
 
             // Takes everything after the first seven characters of the returned string as the
             // number, so for "ABC2017000000042" it parses "000000042" as 42; a string of seven
-            // characters or fewer makes Substring throw.
-            return int.Parse(kolaysoft.GetLastInvoiceIdAndDate(EczaneAyarlari.Ayarlar.efatura_vkn, prefix + year).Substring(7));
+            // characters or fewer makes Substring throw. No invoice yet (null) gives 0.
+            var lastInvoiceId = kolaysoft.GetLastInvoiceIdAndDate(EczaneAyarlari.Ayarlar.efatura_vkn, prefix + year);
+            return lastInvoiceId == null ? 0 : int.Parse(lastInvoiceId.Substring(7));
 
 
         }

@@ -261,8 +261,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services.Kolaysoft
 
                 if (response.queryState == 0)
                 {
-                    // Returns the document id of the first document only; an empty documents array
-                    // throws.
+                    // Returns the document id of the first document only; a null or empty document
+                    // list means no invoice has been issued yet, and null is returned then.
+                    if (response.documents == null || response.documents.Length == 0)
+                        return null;
                     return response.documents[0].document_id;
                 }
                 else
