@@ -55,6 +55,7 @@ namespace CefSharp
 
     public interface IRequest
     {
+        ulong Identifier { get; }
         string Url { get; }
         string Method { get; }
         string ReferrerUrl { get; }
@@ -91,6 +92,7 @@ namespace CefSharp
         public string FullPath { get; set; }
         public string SuggestedFileName { get; set; }
         public bool IsInProgress { get; set; }
+        public bool IsComplete { get; set; }
     }
 
     public class JavascriptResponse

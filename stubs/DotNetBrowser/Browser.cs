@@ -197,6 +197,7 @@ namespace DotNetBrowser.Navigation
             if (url != "about:blank")
             {
                 var network = browser.Profile.Network;
+                var request = new UrlRequest { Url = url };
                 var transaction = network.StartTransactionHandler?.Handle(new StartTransactionParameters { Headers = new IHttpHeader[0] });
                 var message = new HttpRequestMessage(HttpMethod.Get, url);
                 foreach (var header in transaction?.Headers ?? Enumerable.Empty<IHttpHeader>())
@@ -211,8 +212,8 @@ namespace DotNetBrowser.Navigation
                         byte[] body = reply.Content.ReadAsByteArrayAsync().Result;
                         status = reply.StatusCode;
                         html = Decode(body, reply.Content.Headers.ContentType?.CharSet);
-                        network.OnResponseBytesReceived(url, body);
-                        network.OnResponseBytesReceived(url, null);
+                        network.OnResponseBytesReceived(request, body);
+                        network.OnResponseBytesReceived(request, null);
                     }
                 }
                 catch (Exception)
@@ -225,7 +226,7 @@ namespace DotNetBrowser.Navigation
                 {
                     ShowHttpErrorPageHandler?.Handle(new ShowHttpErrorPageParameters { Url = url, HttpStatus = status });
                 }
-                network.OnRequestCompleted(url, status);
+                network.OnRequestCompleted(request, status);
             }
             frame.Url = url;
             frame.Html = html;

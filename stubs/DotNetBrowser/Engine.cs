@@ -109,11 +109,11 @@ namespace DotNetBrowser.Profile
         public event EventHandler<RequestCompletedEventArgs> RequestCompleted;
         public IHandler<StartTransactionParameters, StartTransactionResponse> StartTransactionHandler { get; set; }
 
-        internal void OnResponseBytesReceived(string url, byte[] data)
-            => ResponseBytesReceived?.Invoke(this, new ResponseBytesReceivedEventArgs { UrlRequest = new Net.UrlRequest { Url = url }, Data = data });
+        internal void OnResponseBytesReceived(Net.UrlRequest request, byte[] data)
+            => ResponseBytesReceived?.Invoke(this, new ResponseBytesReceivedEventArgs { UrlRequest = request, Data = data });
 
-        internal void OnRequestCompleted(string url, System.Net.HttpStatusCode? status)
-            => RequestCompleted?.Invoke(this, new RequestCompletedEventArgs { UrlRequest = new Net.UrlRequest { Url = url }, Status = status });
+        internal void OnRequestCompleted(Net.UrlRequest request, System.Net.HttpStatusCode? status)
+            => RequestCompleted?.Invoke(this, new RequestCompletedEventArgs { UrlRequest = request, Status = status });
     }
 
     public interface IProfile : IAutoDisposable

@@ -96,11 +96,13 @@ namespace DotNetBrowser.Browser.Dialogs.Handlers
     {
         public string File { get; private set; }
         public static OpenFileResponse SelectFile(string file) => new OpenFileResponse { File = file };
+        public static OpenFileResponse Cancel() => new OpenFileResponse();
     }
     public class OpenMultipleFilesResponse
     {
         public IList<string> Files { get; private set; }
         public static OpenMultipleFilesResponse SelectFiles(IEnumerable<string> files) => new OpenMultipleFilesResponse { Files = files?.ToList() };
+        public static OpenMultipleFilesResponse Cancel() => new OpenMultipleFilesResponse();
     }
 }
 

@@ -20,6 +20,7 @@ namespace CefSharp.WinForms
         private readonly PageFrame mainFrame = new PageFrame();
         private readonly IBrowser host = new BrowserHost();
         private int historyIndex = -1;
+        private static long lastRequestId;
         private string initialAddress;
         private string html = string.Empty;
         private double zoomLevel;
@@ -94,7 +95,7 @@ namespace CefSharp.WinForms
             SetLoading(true);
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
-            var request = new PageRequest { Url = url, Method = "GET", ReferrerUrl = string.Empty, Headers = new NameValueCollection() };
+            var request = new PageRequest { Identifier = (ulong)System.Threading.Interlocked.Increment(ref lastRequestId), Url = url, Method = "GET", ReferrerUrl = string.Empty, Headers = new NameValueCollection() };
             var handler = RequestHandler;
             byte[] body;
             var response = new PageResponse { StatusCode = 200, MimeType = "text/html" };
@@ -204,6 +205,7 @@ namespace CefSharp.WinForms
 
         private class PageRequest : IRequest
         {
+            public ulong Identifier { get; set; }
             public string Url { get; set; }
             public string Method { get; set; }
             public string ReferrerUrl { get; set; }
