@@ -34,9 +34,14 @@ namespace MixpanelStub
                     body = reader.ReadToEnd();
                 }
 
-                var data = body.StartsWith("data=") ? body.Substring(5) : body;
-                if (!data.TrimStart().StartsWith("{") && !data.TrimStart().StartsWith("["))
+                // A form body is read as the service reads it: the "data" field ends at the next
+                // '&', and '+' and %XX are decoded.
+                var data = body;
+                if (body.StartsWith("data="))
                 {
+                    data = body.Substring(5);
+                    int end = data.IndexOf('&');
+                    if (end >= 0) data = data.Substring(0, end);
                     data = Uri.UnescapeDataString(data.Replace('+', ' '));
                 }
 
