@@ -3,7 +3,10 @@ using System.Collections.Concurrent;
 using System.Net;
 using System.Text;
 using System.Threading;
+using CefSharp;
 using RALSAREL.Presentation.BrowserControls.Components;
+using RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefBrowser.Handler;
+using RALSAREL.Presentation.BrowserControls.Components.Browsers.EBrowserItems;
 using Xunit;
 
 namespace RALSAREL.Tests.Browser
@@ -86,6 +89,48 @@ namespace RALSAREL.Tests.Browser
             Assert.Contains("DocumentFrameLoadFinished", events);
             Assert.Contains("FrameLoadFinished", events);
             Assert.DoesNotContain(events, e => e.StartsWith("LoadError"));
+        }
+
+        class KeyCounter : IBrowserKeyboardHandler
+        {
+            public int PreKeyEvents;
+            public bool OnPreKeyEvent(KeyPressObject keyPressObject) { PreKeyEvents++; return false; }
+            public bool OnKeyEvent() { return false; }
+        }
+
+        [Fact]
+        public void CefKeyboardHandler_CtrlP_IsReportedOnceForKeyDownAndKeyUp()
+        {
+            using (EBrowser browser = new BrowserFactory().CreateBrowser(BrowserModel.CefSharp, "about:blank", false))
+            {
+                var counter = new KeyCounter();
+                int pressed = 0;
+                browser.KeyboardHandler = counter;
+                browser.PressKeyEvent += (s, e) => pressed++;
+                var handler = new CefKeyboardHandler(browser);
+                bool shortcut = false;
+                handler.OnPreKeyEvent(null, null, KeyType.RawKeyDown, (int)System.Windows.Forms.Keys.P, 0, CefEventFlags.ControlDown, false, ref shortcut);
+                handler.OnPreKeyEvent(null, null, KeyType.KeyUp, (int)System.Windows.Forms.Keys.P, 0, CefEventFlags.ControlDown, false, ref shortcut);
+                Assert.Equal(1, pressed);
+                Assert.Equal(1, counter.PreKeyEvents);
+            }
+        }
+
+        [Fact]
+        public void DotNetBrowser_IsLoading_IsTrueWhileThePageLoads()
+        {
+            using (EBrowser browser = new BrowserFactory().CreateBrowser(BrowserModel.DotNetBrowser, "about:blank", false))
+            {
+                var duringLoad = new ConcurrentQueue<bool>();
+                var afterLoad = new ConcurrentQueue<bool>();
+                var loaded = new ManualResetEventSlim();
+                browser.LoadProgressChanged += (s, e) => duringLoad.Enqueue(browser.IsLoading);
+                browser.LoadFinished += (s, e) => { afterLoad.Enqueue(browser.IsLoading); if (!duringLoad.IsEmpty) loaded.Set(); };
+                browser.Load("about:blank");
+                Assert.True(loaded.Wait(TimeSpan.FromSeconds(20)), "page not loaded");
+                Assert.All(duringLoad, v => Assert.True(v));
+                Assert.All(afterLoad, v => Assert.False(v));
+            }
         }
     }
 }

@@ -137,6 +137,26 @@ namespace RALSAREL.Tests.EInvoice
             Assert.Contains("FATURA " + invoice.DocumentID, Encoding.UTF8.GetString(preview.previewContent));
         }
 
+        [Fact]
+        public void AHeaderOnlyPreviewGivesTheStatusWithoutContent()
+        {
+            var preview = Account(1).PreviewInvoice(SgkInvoice(), EFaturaIcerikTipi.NONE, SgkAlias);
+
+            Assert.True(preview.success);
+            Assert.Null(preview.previewContent);
+        }
+
+        /// <summary>Two at 29.50 with tax: the taxable amounts are the line total 50, not the unit price 25.</summary>
+        [Fact]
+        public void TheTaxableAmountsAreTheLineTotals()
+        {
+            Account(0);
+            var ubl = XElement.Parse(NewInvoice(EInvoiceProfileCode.TEMELFATURA, "ECZ", Depot).ToEInvoiceXML());
+
+            Assert.Equal(new[] { 50m, 50m }, ubl.Descendants().Where(e => e.Name.LocalName == "TaxableAmount")
+                .Select(e => decimal.Parse(e.Value, System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
         [Theory]
         [InlineData(0)]
         [InlineData(1)]
@@ -186,6 +206,15 @@ namespace RALSAREL.Tests.EInvoice
             service.SendInvoice(invoice, SgkAlias);
 
             Assert.Equal(_lastNumber, service.GetLastInvoiceId(EFaturaTuru.EFATURA, "SGK", DateTime.Now.Year));
+        }
+
+        /// <summary>Kolaysoft with no invoice under the prefix and year gives 0, as EDM and Turkcell do.</summary>
+        [Theory]
+        [InlineData(EFaturaTuru.EFATURA)]
+        [InlineData(EFaturaTuru.EARSIV)]
+        public void KolaysoftGivesZeroAsTheLastNumberOfAYearWithoutInvoices(EFaturaTuru type)
+        {
+            Assert.Equal(0, Account(0).GetLastInvoiceId(type, "SGK", 2000));
         }
 
         [Theory]

@@ -6,6 +6,7 @@ using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace RALSAREL.Tests.MedulaJobs
@@ -82,6 +83,14 @@ namespace RALSAREL.Tests.MedulaJobs
             var donemlik = new RxGunluk(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi())
                 .ReceteleriAl("", "", RalsarelEnum.KarekodDurum.Sonlandirilmadi, Turler("A Grubu"), Mesgul, false, false, false, false, false, false, new DateTime(2024, 3, 10), new DateTime(2024, 3, 25), true);
             Assert.Equal(new[] { "MJ0002B" }, donemlik[0].ReceteListesi.Select(r => r.ReceteNo));
+        }
+
+        [Fact]
+        public void APeriodOfOneDayListsThatDaysPrescriptions()
+        {
+            var tekGun = new RxGunluk(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi())
+                .ReceteleriAl("", "", RalsarelEnum.KarekodDurum.NONE, Turler("A Grubu"), Mesgul, false, false, false, false, false, false, new DateTime(2024, 3, 13), new DateTime(2024, 3, 13), true);
+            Assert.Equal(new[] { "MJ0001A", "MJ0002B" }, tekGun[0].ReceteListesi.Select(r => r.ReceteNo));
         }
 
         [Fact]
@@ -169,6 +178,36 @@ namespace RALSAREL.Tests.MedulaJobs
             var kayitlar = (TransactionHelper.Execute<MedulaAktarilayanReceteSelectByReceteNumarasiTransaction>(
                 new MedulaAktarilmayanReceteSelectByUserIdRequest { ReceteNo = MedulaPortal.KarekodsuzReceteNo }) as MedulaAktarilmayanReceteSelectByUserIdResponse).ReceteList;
             Assert.Equal(1, Assert.Single(kayitlar).tekrar_sayisi);
+        }
+
+        /// <summary>The portal stops answering when MJ0003C is queried.</summary>
+        class KopanPortal : RxReceteNoAktarim
+        {
+            public KopanPortal() : base(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi()) { }
+
+            protected override RalsarelMedulaResponse _sorguYap(string receteNo, string referrer)
+            {
+                if (receteNo == "MJ0003C")
+                {
+                    throw new WebException("Sayfaya ulaşılamadı");
+                }
+                return base._sorguYap(receteNo, referrer);
+            }
+        }
+
+        [Fact]
+        public void ThePrescriptionsLeftInAPackageThePortalFailedOnAreQueued()
+        {
+            var client = new KopanPortal();
+            var paketler = new List<MdlReceteListePaket>
+            {
+                new MdlReceteListePaket("A Grubu", new List<rxBasicInfo> { new rxBasicInfo { ReceteNo = "MJ0003C" }, new rxBasicInfo { ReceteNo = "YOK0003" } }),
+                new MdlReceteListePaket("B Grubu", new List<rxBasicInfo> { new rxBasicInfo { ReceteNo = "YOK0004" } })
+            };
+            Assert.True(client.ReceteleriAktar(paketler, Mesgul));
+
+            Assert.Equal(new[] { "MJ0003C", "YOK0003" }, client.RxListKuyruktaKalanlar);
+            Assert.Equal("YOK0004", Assert.Single(client.RxListAktarilmayan).receteNo);
         }
 
         [Fact]

@@ -105,5 +105,23 @@ namespace RALSAREL.Tests.Products
             var none = (UrunGrupKeywordsSelectByUrunIdResponse)new UrunGrupKeywordsSelectByUrunIdTransaction().ExecuteTransaction(new UrunGrupKeywordsSelectByUrunIdRequest { UrunId = 290311 });
             Assert.False(none.IsTransactionSuccess);
         }
+
+        [Fact]
+        public void TheFreeMarketFilterTakesAnRxCardMarkedInItsOwnParameters()
+        {
+            ProductsSupport.Product(290321, "I29 SERBEST", "869" + ProductsSupport.Run + "0321", kaynak: 1);
+            TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set oparams = '0001000', uparams = '00000000000' where urun_id = 290321");
+
+            var filtered = (UrunFiltreObjects.UrunFiltreResponse)new UrunFiltreleTransaction().ExecuteTransaction(new UrunFiltreObjects.UrunFiltreRequest
+            {
+                FilterResult = new FilterResult
+                {
+                    UrunGrupUrunListesi = new List<ralsarel_view_mustahzar_static_data> { new ralsarel_view_mustahzar_static_data { urun_id = 290321 } },
+                    KDVOran = -1, SerbestPiyasaUrunleri = true, RXUrunleri = false, PerakendeUrunleri = false, KullaniciUrunleri = false,
+                    KontroleTabi = false, IsikVeNemdenKorunacak = false, SadeceStoktakiler = false, SadeceKamuFiyatiOlmayanlar = false, SadeceKamuFiyatiOlanlar = false
+                }
+            });
+            Assert.Equal(290321, Assert.Single(filtered.UrunList).urun_id);
+        }
     }
 }

@@ -163,6 +163,30 @@ namespace RALSAREL.Tests.Products
         }
 
         [Fact]
+        public void TheCeilingSharedByTheMemberGroupsOfAReferenceGroupHoldsWhenAnotherMemberHasNone()
+        {
+            string refgrup = "I29R" + ProductsSupport.Run;
+            ProductsSupport.Product(290641, "I29 TAVAN 1", "869" + ProductsSupport.Run + "0641", price: 20, kaynak: 1);
+            ProductsSupport.Product(290642, "I29 TAVAN 2", "869" + ProductsSupport.Run + "0642", price: 20, kaynak: 1);
+            ProductsSupport.Product(290643, "I29 TAVAN 3", "869" + ProductsSupport.Run + "0643", price: 20, kaynak: 1);
+            TestSupport.Execute(@"insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup, refgrup)
+                values (290641, '2020-01-01', @p0 || '1', @p0), (290642, '2020-01-01', @p0 || '2', @p0), (290643, '2020-01-01', @p0 || '3', @p0);
+                insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, kamu_tarih, eczane_fiyat, kamu_fiyat, varmi)
+                values (290641, '2020-01-01', '2020-01-01', 20, 15, true), (290642, '2020-01-01', '2020-01-01', 20, 15, true), (290643, '2020-01-01', '2020-01-01', 20, 15, true)", refgrup);
+            var tavanlar = new[] { refgrup + "1", refgrup + "2" }.Select(g => new RALSAREL.Common.Helpers.KamuFiyat.kamu_esdeger.RxEsdegerTabanFiyat { grup = g, baslangic_tarihi = new DateTime(2020, 1, 1), tavan_fiyat = 10 }).ToList();
+            RALSAREL.Common.Helpers.KamuFiyat.kamu_esdeger.ESDEGER_TABAN_FIYAT_LIST.AddRange(tavanlar);
+            try
+            {
+                var kamu = KamuHelper.KamuOdenenGetir(RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunById(290641), 0, DateTime.Now);
+                Assert.Equal(10m, kamu.KamuOdenen);
+            }
+            finally
+            {
+                RALSAREL.Common.Helpers.KamuFiyat.kamu_esdeger.ESDEGER_TABAN_FIYAT_LIST.RemoveAll(tavanlar.Contains);
+            }
+        }
+
+        [Fact]
         public void ExchangeRatesAreReplacedBySymbolAndClearedByAnEmptyList()
         {
             KurBilgiInsertUpdateListRequet Rates(decimal value) => new KurBilgiInsertUpdateListRequet

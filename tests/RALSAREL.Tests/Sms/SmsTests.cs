@@ -145,16 +145,44 @@ namespace RALSAREL.Tests.Sms
 
             Assert.Null(SendSMS.SendSms(new[] { NewNumber() }, new[] { "Red" }));
             var credit = (SMSResult)InformationSMS.SmsBilgiGetir();
-            Assert.Equal(0, credit.StatusCode);
-            Assert.Null(credit.StatusText);
+            Assert.Equal(-1, credit.StatusCode);
+            Assert.Equal("", credit.StatusText);
+        }
+
+        /// <summary>
+        /// TurkHost and MesajPaneli send a number without its leading 0 as it is given.
+        /// </summary>
+        [Theory]
+        [InlineData(70)]
+        [InlineData(80)]
+        public void ATenDigitNumberIsSentAsItIs(int firma)
+        {
+            Settings(firma, "eczane");
+            string number = NewNumber().Substring(1);
+
+            SendSMS.SendSms(new[] { number }, new[] { "On hane" });
+
+            Assert.Contains(Recorded(), m => m[3] == number);
+        }
+
+        [Fact]
+        public void TurkHostSendsOneMessageToEveryNumber()
+        {
+            Settings(80, "eczane");
+            string[] numbers = { NewNumber(), NewNumber() };
+
+            Assert.NotNull(SendSMS.SendSms(numbers, new[] { "Ortak" }));
+
+            Assert.All(numbers, n => Assert.Contains(Recorded(), m => m[3] == n.Substring(1) && m[4] == "Ortak"));
         }
 
         /// <summary>
         /// The credit query's refusal paths: MobilPark and MesajPaneli pass the provider's error on,
-        /// Mobilisim counts anything but 200 as failure.
+        /// NetGSM its error code, Mobilisim counts anything but 200 as failure.
         /// </summary>
         [Theory]
         [InlineData(10, "Kullanıcı adı veya şifre hatalı.")]
+        [InlineData(40, "30")]
         [InlineData(50, "False")]
         [InlineData(70, "Kullanıcı adı veya şifre hatalı.")]
         public void ARefusedCreditQueryIsAFailure(int firma, string statusText)

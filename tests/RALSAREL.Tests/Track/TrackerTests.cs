@@ -25,5 +25,20 @@ namespace RALSAREL.Tests.Track
             Assert.Contains("LicenceCheck", track);
             Assert.Contains("\"distinct_id\"", track);
         }
+
+        [Fact]
+        public void AMessageWithAPlusAndAnAmpersandReachesTheTrackingServiceWhole()
+        {
+            TestSupport.ConnectDatabase();
+            int port = TestSupport.FreePort();
+            string received = Path.GetTempFileName();
+            TestSupport.StartServer(MixpanelStub.Program.Main, port, port.ToString(), received);
+            ApiConstants.PostBaseUrl = "http://127.0.0.1:" + port + "/";
+
+            Assert.True(TrackerSingleton.GetTracker().SendProcessFailCriticalEvent("LicenceCheck", "C++ & SQL").Result);
+
+            var track = File.ReadAllLines(received).Single(l => l.StartsWith("/track"));
+            Assert.Contains("C++ & SQL", track);
+        }
     }
 }

@@ -64,6 +64,38 @@ namespace RALSAREL.Tests.Updaters
         }
 
         [Fact]
+        public void ARuntimePackageWithAFolderEntryIsAppliedAndItsVersionRecorded()
+        {
+            using (var run = new UpdateRun())
+            using (var mainApp = new MainApp())
+            {
+                string appPath = Path.Combine(run.Folder, "app") + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(appPath);
+                Directory.CreateDirectory(Path.Combine(run.Folder, "runtime"));
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(Path.Combine(run.Folder, "runtime", "3.1.0.3.zip"))))
+                {
+                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("Eklentiler/"));
+                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("Eklentiler/RuntimeBilgisi.txt"));
+                    var bytes = System.Text.Encoding.UTF8.GetBytes("3.1.0.3");
+                    zip.Write(bytes, 0, bytes.Length);
+                }
+                using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", appPath, "RuntimeVersion", "3.1.0.0")))
+                {
+                    state.AddUser("w025_eczaci", "s1fre");
+                    using (var starter = new StarterWindow())
+                    {
+                        starter.Page<KullaniciGiris>();
+                        UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
+                        Assert.Equal("CS_APP_UPDATED", mainApp.Started()[1].Split('|')[3]);
+                        starter.WaitForClose();
+                    }
+                    Assert.Equal("3.1.0.3", RegHelper.RuntimeVersion);
+                }
+                Assert.Equal("3.1.0.3", File.ReadAllText(Path.Combine(appPath, "Eklentiler", "RuntimeBilgisi.txt")));
+            }
+        }
+
+        [Fact]
         public void WithTheUpdateServerDownThePageShowsItsFailureScreenAndGoesBackToTheLogin()
         {
             // Nothing answers at the tests' UpdateServiceUrl.
