@@ -278,7 +278,7 @@ namespace RALSAREL.Common.Objects.Product
         [DataMember()]
         public decimal BirimKarlilik { set; get; }
         /// <summary>
-        /// urun_id is a read-only alias of UrunId, so grids and code using either name see the same
+        /// urun_id is an alias of UrunId, so grids and code using either name see the same
         /// value; its private setter lets deserialization write the value back to UrunId.
         /// </summary>
         [DataMember()]

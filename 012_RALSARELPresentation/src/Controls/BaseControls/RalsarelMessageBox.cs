@@ -197,8 +197,8 @@ namespace RALSAREL.Presentation.Controls.BaseControls
 	}
 
     /// <summary>
-    /// Static entry points for alerts. AlertBox holds the most recently created alert so the timer
-    /// tick can close it.
+    /// Static entry points for alerts. AlertBox holds the most recently created alert; each
+    /// auto-close timer keeps the alert it closes in its Tag.
     /// </summary>
     public static class RalsarelCustomAlert
     {
@@ -233,11 +233,11 @@ namespace RALSAREL.Presentation.Controls.BaseControls
             {
                 owner.BeginInvoke(new Action(() =>
                 {
+                    AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
                     // The timer must be started before ShowDialog, because ShowDialog blocks. It
                     // ticks on the modal message loop after 2000 ms, that is 2 seconds. It is
                     // created only when the caller allows it and the pharmacy setting enables
                     // auto-close.
-                    AlertBox = new RalsarelAlert(message, title, type, owner, hideIcon);
                     if (uyariKapatIzinVer && EczaneAyarlari.Ayarlar.uyari_pencere_kapat)
                     {
                         var timer = new System.Windows.Forms.Timer

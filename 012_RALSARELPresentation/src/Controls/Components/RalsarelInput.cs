@@ -965,8 +965,9 @@ namespace RALSAREL.Presentation.Controls.Components
 
 		/// <summary>
 		/// Empty selections return default(T). For reference types such as string that is null, and
-		/// for value types it is the zero value. Conversion goes through Convert.ChangeType, so T
-		/// must be reachable from the stored value's type.
+		/// for value types it is the zero value. A value already of type T is returned as it is;
+		/// otherwise conversion goes through Convert.ChangeType, so T must be reachable from the
+		/// stored value's type.
 		/// </summary>
 		public T GetValue<T>()
 		{
@@ -1243,7 +1244,6 @@ namespace RALSAREL.Presentation.Controls.Components
 						this._editControl = txtEdit;
 						txtEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp);
 					}
-					_textEditCreatedCount++;
 					break;
 				case RalsarelInputType.PasswordBox:
 					{
@@ -1492,7 +1492,6 @@ namespace RALSAREL.Presentation.Controls.Components
 		private bool _kurumListesiKurumHariciGoster;
 		private HorzAlignment _textHorizontaAlignment;
 		private Padding _textPadding;
-		private int _textEditCreatedCount;
 		private Color _controlForeColor;
 		private string _ralsarelToolTip;
 		private bool _textRightToLeft;

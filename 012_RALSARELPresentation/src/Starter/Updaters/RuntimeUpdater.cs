@@ -89,6 +89,7 @@ namespace RALSAREL.Presentation.Starter.Updaters
             }
 
         }
+
         private static bool ModuleMatches(Process process, string moduleName)
         {
             try

@@ -19,11 +19,6 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
     internal class DnbDownloadHandler : IHandler<StartDownloadParameters, StartDownloadResponse>
     {
         static RalsarelLogger Log = RalsarelLogger.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        /// <summary>
-        /// Shared by all downloads. Each Handle call clears it, each accepted start sets it, and
-        /// Download_Finished reads whatever was set last.
-        /// </summary>
-        private string DownloadedPath;
 
         private EBrowser Browser;
         public DnbDownloadHandler(EBrowser browser)
@@ -37,19 +32,13 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// <returns></returns>
         public StartDownloadResponse Handle(StartDownloadParameters parameters)
         {
-            // Cleared first so a cancelled download keeps no path from an earlier one.
-            DownloadedPath = null;
             return DownloadStart(parameters.Download);
         }
         /// <summary>
         /// Bu metod indirme işlemi bittiğinde çağırılır
         /// </summary>
-        /// <param name="sender"></param>
         /// <param name="e"></param>
-        internal void Download_Finished(object sender, FinishedEventArgs e)
-        {
-            FinishDownload(e, DownloadedPath);
-        }
+        /// <param name="path"></param>
         private void FinishDownload(FinishedEventArgs e, string path)
         {
             // Permissions are set before the finished item is reported. A null path makes FileInfo
@@ -104,7 +93,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
 
             if (cancel == true)
             {
-                path = DownloadedPath = downloadItem.Info.SuggestedFileName;
+                path = downloadItem.Info.SuggestedFileName;
                 return StartDownloadResponse.DownloadTo(downloadItem.Info.SuggestedFileName);
             }
             else

@@ -53,8 +53,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
                 if (e.Data == null)
                 {
                     // A null chunk marks the end of the body. The collected bytes, or an empty
-                    // array if none arrived, are handed over. The buffer is then dropped so the
-                    // next matching response starts fresh.
+                    // array if none arrived, are handed over. This request's buffer is then
+                    // dropped.
                     browser.RequestHandler?.ResponseDataReceived(new EBrowserResponseDataReceivedEventArgs { Data = ms != null ? ms.ToArray() : new byte[0], Url = e.UrlRequest.Url });
                     lock (responseDataLock) ResponseDataList.Remove(e.UrlRequest);
                     return;
