@@ -185,11 +185,13 @@ namespace RALSAREL.Common.Helpers
                 // Values whose type is outside the System namespace are compared recursively. In
                 // that branch IgnoreList is only passed down and does not apply to the property
                 // itself.
-                if (propFirst.GetValue(objFirst, null) != null && propFirst.GetValue(objFirst, null).GetType().Namespace != "System" && !propFirst.GetValue(objFirst, null).GetType().IsEnum)
+                var valueFirst = propFirst.GetValue(objFirst, null);
+                if (valueFirst != null && valueFirst.GetType().Namespace != "System" && !valueFirst.GetType().IsEnum)
                 {
                     // Each property overwrites IsEqual, so the check after this block stops at the
                     // first difference.
-                    IsEqual = propFirst.GetValue(objTarget, null) != null && FieldByFieldCompare(propFirst.GetValue(objFirst, null), propFirst.GetValue(objTarget, null), IgnoreList);
+                    var valueTarget = propFirst.GetValue(objTarget, null);
+                    IsEqual = valueTarget != null && FieldByFieldCompare(valueFirst, valueTarget, IgnoreList);
                 }
                 else
                 {

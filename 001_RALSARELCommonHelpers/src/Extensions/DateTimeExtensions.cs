@@ -60,7 +60,10 @@ namespace RALSAREL.Common.Helpers.Extensions
         public static string Yas(this DateTime dateTime)
         {
             if (dateTime != DateTime.MinValue)
-                return string.Format("(Yaş:{0})", DateTime.Now.Year - dateTime.Year - ((DateTime.Now.Month < dateTime.Month || (DateTime.Now.Month == dateTime.Month && DateTime.Now.Day < dateTime.Day)) ? 1 : 0));
+            {
+                var now = DateTime.Now;
+                return string.Format("(Yaş:{0})", now.Year - dateTime.Year - ((now.Month < dateTime.Month || (now.Month == dateTime.Month && now.Day < dateTime.Day)) ? 1 : 0));
+            }
             return "";
         }
         /// <summary>

@@ -97,7 +97,6 @@ namespace RALSAREL.Common.Helpers.Mustahzar
                     // A row that matches neither branch is still added. Apart from its date, it
                     // keeps default values, including zero UrunAdet.
                     urunSatir.IslemAciklama = "GİRİŞ";
-                    urunSatir.IslemTarih = eHareket.islem_tarihi;
                     urunSatir.UrunAdet = eHareket.urun_miktar;
                     urunSatir.UrunTutar = eHareket.urun_toplam_maliyet;
                     urunSatir.StokMiktari = eHareket.islem_sonrasi_toplam_envanter_adet;
@@ -107,7 +106,6 @@ namespace RALSAREL.Common.Helpers.Mustahzar
                     //Cikis İşlemi
                     urunSatir.HareketTipi = IslemTipi.SatisUrunCikis;
                     urunSatir.IslemAciklama = "ÇIKIŞ";
-                    urunSatir.IslemTarih = eHareket.islem_tarihi;
                     urunSatir.UrunAdet = eHareket.urun_miktar;
                     urunSatir.StokMiktari = eHareket.islem_sonrasi_toplam_envanter_adet;
                     // Sales exits are valued at the sale total, not at cost.

@@ -70,7 +70,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                     CurrentItem = new ralsarel_tbl_kullanicilar();
                     prop = CurrentItem.GetType().GetProperty(IdentifyColumnField);
                     CurrentIDValue = CurrentRequest.id.ToString();
-                    prop.SetValue(CurrentItem, Convert.ChangeType(CurrentRequest.id, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType), null);
+                    CurrentItem.id = Convert.ToInt16(CurrentRequest.id);
                 }
                 else
                 {

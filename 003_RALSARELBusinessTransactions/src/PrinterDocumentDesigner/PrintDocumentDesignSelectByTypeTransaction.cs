@@ -62,7 +62,7 @@ namespace RALSAREL.Business.Transactions.PrinterDocumentDesigner
                 }
                 finally
                 {
-                    res.ResultTableReader.Dispose();
+                    res.Dispose();
                     executer.CloseConnection();
                 }
 

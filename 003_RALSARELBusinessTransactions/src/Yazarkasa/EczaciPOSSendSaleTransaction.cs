@@ -533,6 +533,7 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                     else if (odemeTipi == 2)
                     {
                         kk += tutar;
+                        int.TryParse(row["pos_banka_no"].ToString(), out posBankaNo);
                     }
                     else if (odemeTipi == 3)
                     {
@@ -546,9 +547,6 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                     {
                         kkHavale += tutar;
                     }
-
-                    if (odemeTipi == 2)
-                        int.TryParse(row["pos_banka_no"].ToString(), out posBankaNo);
                 }
 
                 // Each payment type appears at most once, with its amount rounded to two decimals.

@@ -483,8 +483,11 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
 
 
                     else if (odeme_tipi == 2)
-
+                    {
                         posTutari += Tutar;
+                        // The bank number is taken from the last card payment row.
+                        int.TryParse(dr["pos_banka_no"].ToString(), out pos_banka_no);
+                    }
 
 
                     else if (odeme_tipi == 3)
@@ -499,10 +502,6 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                     else if (odeme_tipi == 6)
 
                         havaleTutari += Tutar;
-
-                    // The bank number is taken from the last card payment row.
-                    if (odeme_tipi == 2)
-                        int.TryParse(dr["pos_banka_no"].ToString(), out pos_banka_no);
 
                 }
 

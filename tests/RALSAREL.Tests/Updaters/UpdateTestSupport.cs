@@ -33,11 +33,14 @@ namespace RALSAREL.Tests.Updaters
             File.WriteAllText(Path.Combine(Folder, kind, version + ".upd"), EncryptBuilder.EncryptText(sql), Encoding.ASCII);
         }
 
-        public void RuntimePackage(string version, string fileName, string content)
+        /// <summary>Puts a runtime package in the folder: the given folder entries ("name/"), then the one file.</summary>
+        public void RuntimePackage(string version, string fileName, string content, params string[] folders)
         {
             Directory.CreateDirectory(Path.Combine(Folder, "runtime"));
             using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(Path.Combine(Folder, "runtime", version + ".zip"))))
             {
+                foreach (string folder in folders)
+                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(folder));
                 zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(fileName));
                 var bytes = Encoding.UTF8.GetBytes(content);
                 zip.Write(bytes, 0, bytes.Length);

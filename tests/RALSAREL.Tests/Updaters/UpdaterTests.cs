@@ -71,14 +71,7 @@ namespace RALSAREL.Tests.Updaters
             {
                 string appPath = Path.Combine(run.Folder, "app") + Path.DirectorySeparatorChar;
                 Directory.CreateDirectory(appPath);
-                Directory.CreateDirectory(Path.Combine(run.Folder, "runtime"));
-                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(Path.Combine(run.Folder, "runtime", "3.1.0.3.zip"))))
-                {
-                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("Eklentiler/"));
-                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("Eklentiler/RuntimeBilgisi.txt"));
-                    var bytes = System.Text.Encoding.UTF8.GetBytes("3.1.0.3");
-                    zip.Write(bytes, 0, bytes.Length);
-                }
+                run.RuntimePackage("3.1.0.3", "Eklentiler/RuntimeBilgisi.txt", "3.1.0.3", "Eklentiler/");
                 using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", appPath, "RuntimeVersion", "3.1.0.0")))
                 {
                     state.AddUser("w025_eczaci", "s1fre");

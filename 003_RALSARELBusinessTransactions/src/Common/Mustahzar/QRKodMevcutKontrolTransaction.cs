@@ -35,7 +35,6 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
                         // still true, so a not-found result can be told apart from a failure
                         // by this flag.
                         response.Mevcut = true;
-                        response.IsTransactionSuccess = true;
                     }
                 }
             }

@@ -17,7 +17,6 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         #region private variables
         private UserControlSize _userControlSize;
         protected System.Windows.Forms.Control _focusedControl;
-        private RalsarelForm _userControlForm;
         private System.ComponentModel.IContainer components;
         #endregion
         #region properties
@@ -219,12 +218,12 @@ namespace RALSAREL.Presentation.Controls.BaseControls
 
         public void HideForm()
         {
-            (_userControlForm ?? (ParentForm as RalsarelForm))?.Hide();
+            (ParentForm as RalsarelForm)?.Hide();
         }
 
         public void ShowForm()
         {
-            (_userControlForm ?? (ParentForm as RalsarelForm))?.Show();
+            (ParentForm as RalsarelForm)?.Show();
         }
 
         private void FormClosing(object sender, FormClosingEventArgs e)

@@ -1003,8 +1003,7 @@ namespace RALSAREL.Presentation.Controls.Components
 				case RalsarelInputType.Combobox:
 					var comboBox = this._editControl as RalsarelComboBox;
 					if (comboBox?.SeciliSatir == null) return default(T);
-					if (comboBox.SeciliSatir is T) return (T)(object)comboBox.SeciliSatir;
-					return (T)Convert.ChangeType(comboBox.SeciliSatir, typeof(T));
+					return ToValue<T>(comboBox.SeciliSatir);
 				case RalsarelInputType.Checkbox:
 					return (T)Convert.ChangeType((this._editControl as RalsarelCheckBox).CheckedAsycControl, typeof(T));
 				case RalsarelInputType.MultiCheckBox:
@@ -1012,28 +1011,32 @@ namespace RALSAREL.Presentation.Controls.Components
 						return default(T);
 
 					var panel = this._editControl as Panel;
-					object checks = new Tuple<bool, bool>((panel.Controls[0] as RalsarelCheckBox).CheckedAsycControl, (panel.Controls[1] as RalsarelCheckBox).CheckedAsycControl);
-					if (checks is T) return (T)checks;
-					return (T)Convert.ChangeType(checks, typeof(T));
+					return ToValue<T>(new Tuple<bool, bool>((panel.Controls[0] as RalsarelCheckBox).CheckedAsycControl, (panel.Controls[1] as RalsarelCheckBox).CheckedAsycControl));
 				case RalsarelInputType.PictureBox:
 					var pBox = this._editControl as PictureBox;
 					if (pBox?.Image == null) return default(T);
-					if (pBox.Image is T) return (T)(object)pBox.Image;
-					return (T)Convert.ChangeType(pBox.Image, typeof(T));
+					return ToValue<T>(pBox.Image);
 				case RalsarelInputType.ImageComboboxEdit:
 					var imgComboEdit = this._editControl as ImageComboBoxEdit;
 					if (imgComboEdit == null || imgComboEdit.EditValue == null) return default(T);
-					if (imgComboEdit.SelectedItem is T) return (T)imgComboEdit.SelectedItem;
-					return (T)Convert.ChangeType(imgComboEdit.SelectedItem, typeof(T));
+					return ToValue<T>(imgComboEdit.SelectedItem);
 				case RalsarelInputType.TimeSpanEdit:
 					var timeSpan = this._editControl as TimeSpanEdit;
 					if (timeSpan == null || timeSpan.EditValue == null) return default(T);
-					if (timeSpan.EditValue is T) return (T)timeSpan.EditValue;
-					return (T)Convert.ChangeType(timeSpan.EditValue, typeof(T));
+					return ToValue<T>(timeSpan.EditValue);
 
 				default:
 					return default(T);
 			}
+		}
+
+		/// <summary>
+		/// A value already of type T is returned as it is; any other goes through Convert.ChangeType.
+		/// </summary>
+		private static T ToValue<T>(object value)
+		{
+			if (value is T) return (T)value;
+			return (T)Convert.ChangeType(value, typeof(T));
 		}
 
 		public void SetValue(object value)

@@ -125,13 +125,10 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.CefB
         public void OnResourceLoadComplete(IWebBrowser browserControl, IBrowser browser, IFrame frame, IRequest request, IResponse response, UrlRequestStatus status, long receivedContentLength)
         {
 
-            // Must match the filter chosen in GetResourceResponseFilter; the stream created there
-            // is found by this request's identifier.
-            var filter = this.Browser.RequestHandler?.GetResponseDataFilters()?
-               .FirstOrDefault(x => request.Url.Contains(x.UrlInclude));
-
+            // A stream exists only for a request whose URL matched a filter in
+            // GetResourceResponseFilter; it is found by this request's identifier.
             MemoryStream stream;
-            if (filter != null && ResponseDataList.TryGetValue(request.Identifier, out stream))
+            if (ResponseDataList.TryGetValue(request.Identifier, out stream))
             {
 
                 this.Browser.RequestHandler?.ResponseDataReceived(new EBrowserResponseDataReceivedEventArgs()
