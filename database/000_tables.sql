@@ -1,4 +1,4 @@
--- Every table that a row type of 005_RALSARELCommon/src/Objects/DataBaseTypes declares: its columns in
+-- Every table that a row type of RALSAREL.Common/src/Objects/DataBaseTypes declares: its columns in
 -- the row type's order and types (int integer, short smallint, long bigint, decimal numeric(18, 4),
 -- DateTime timestamp, bool boolean, string text, sbyte[] bytea), the id-like first column as its serial
 -- key. Value-type columns are not null with a zero default, as the row types always carry a value.

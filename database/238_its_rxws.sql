@@ -1,5 +1,5 @@
 -- The functions of the ITS (drug tracking) and RXWS (drug information) transactions of part 003
--- (003_RALSARELBusinessTransactions/src/ITS, src/RXWS). bildirim_tipi is ItsIslemTipleri:
+-- (RALSAREL.Business.Transactions/src/ITS, src/RXWS). bildirim_tipi is ItsIslemTipleri:
 -- 1 sale, 2 sale cancel, 3 purchase, 4 purchase return, 5 transfer, 6 transfer cancel,
 -- 7 deactivation, 8 verification, 9 deactivation cancel.
 

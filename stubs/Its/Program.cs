@@ -3,7 +3,7 @@
 // DATAFILE is JSON: { "kullanicilar": [ { "Username", "Password", "GLN" } ],
 //                     "urunler": [ { "GTIN", "Name", "ProductorGLN" } ] } (stubs/Its/its.json).
 // Listens on http://127.0.0.1:PORT/ for the JSON POSTs of the client
-// (003_RALSARELBusinessTransactions/src/ITS/Entegration/ItsEntegration.cs): the last part of the path
+// (RALSAREL.Business.Transactions/src/ITS/Entegration/ItsEntegration.cs): the last part of the path
 // is the operation. Every call carries ActiveUser; a user that DATAFILE does not list (user name,
 // password and GLN) gets 401. It keeps the state of each product serial (GTIN and serial) it is
 // told of: who holds it and whether it is in stock, being transferred to another GLN, sold or

@@ -2,7 +2,7 @@
 // can't be had here. Usage: RxwsStub.exe PORT DATAFILE [LOGFILE]
 // Listens on http://127.0.0.1:PORT/ for the SOAP 1.1 calls (document/literal, namespace urn:RXWS,
 // SOAPAction "urn:RXWS/RXWSPortType/OPERATION") of the client
-// 003_RALSARELBusinessTransactions/src/RXWS/Entegration/RXWSClient.cs and answers each operation it
+// RALSAREL.Business.Transactions/src/RXWS/Entegration/RXWSClient.cs and answers each operation it
 // declares from DATAFILE, a JSON file of drugs (stubs/Rxws/ilaclar.json shows every field):
 //   "ilaclar": each drug (ambalaj = product id) with its barcode, name, producer, equivalence group,
 //              active (etkin) and auxiliary (yardimci) substances, equivalents (tam, tamff, yakin,
