@@ -19,15 +19,15 @@ namespace RALSAREL.Common.Helpers
         /// </summary>
         public static string OnDorteTamamla(string value)
         {
-            string onDortHaneTamamlaNeel = "";
+            string sifirlar = "";
             if (value != null)
             {
                 for (int i = 0; i < 14 - value.Length; i++)
                 {
-                    onDortHaneTamamlaNeel = onDortHaneTamamlaNeel + "0";
+                    sifirlar = sifirlar + "0";
                 }
             }
-            return onDortHaneTamamlaNeel + value;
+            return sifirlar + value;
         }
 
         public static ralsarel_tbl_qr_kod CodeToQRObject(string code)
@@ -47,19 +47,19 @@ namespace RALSAREL.Common.Helpers
                     // searching for "17". A hit at 1 or 2 lies inside the serial's "21" prefix or
                     // too early to be a field, so the search restarts after the first two
                     // characters.
-                    int indexNeel = code.IndexOf("17");
-                    if (indexNeel == 1)
+                    int miadIndex = code.IndexOf("17");
+                    if (miadIndex == 1)
                     {
-                        indexNeel = code.Substring(2).IndexOf("17") + 2;
+                        miadIndex = code.Substring(2).IndexOf("17") + 2;
                     }
-                    else if (indexNeel < 3)
+                    else if (miadIndex < 3)
                     {
-                        indexNeel = code.Substring(2).IndexOf("17", indexNeel) + 2;
+                        miadIndex = code.Substring(2).IndexOf("17", miadIndex) + 2;
                     }
                     // tryToFillObject skips any "17" that is not followed by a valid date and then
                     // "10", so a "17" inside the serial is not taken for the expiry. Example:
                     // "21AB17XY" followed by "17250600" and "10L1" yields "17250600" + "10L1".
-                    string areaIndexWord = tryToFillObject(code.Substring(indexNeel));
+                    string areaIndexWord = tryToFillObject(code.Substring(miadIndex));
                     // IndexOf finds the first occurrence of the returned tail. If the same text
                     // appears earlier in the serial, the '&' is inserted too early.
                     code = code.Insert(code.IndexOf(areaIndexWord), "&");

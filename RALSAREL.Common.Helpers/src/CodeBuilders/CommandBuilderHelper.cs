@@ -172,7 +172,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             s_item_touch += "DECLARE faturaId integer;faturaKalemId integer;ekleme_musait boolean;";
             s_item_touch += "s_kontrol sayim_kontrol;_sayim_bilgi_id int;qr_id int;BEGIN\n";
             string s_query_procedure_bottom = "END IF;\nEND " + bodyTag + ";";
-            string exucateItemSqlPattern = "faturaKalemId :=  (SELECT fun_fatura_kalem_insert({0}));\n";
+            string executeItemSqlPattern = "faturaKalemId :=  (SELECT fun_fatura_kalem_insert({0}));\n";
             string executeQrItemSqlPattern;
             int bulunduguYer = 0;
             bool stokta_mi = true;
@@ -213,7 +213,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             {
                 kalem_order = fKalem.KalemBilgi.fatura_kalem_id;
                 cParamaters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(fKalem.KalemBilgi, "fatura_id", "faturaId", false);
-                var itemTouchq = string.Format(exucateItemSqlPattern, cParamaters);
+                var itemTouchq = string.Format(executeItemSqlPattern, cParamaters);
                 s_item_touch += itemTouchq;
                 s_item_touch += string.Format("s_kontrol = (SELECT fun_sayim_durum_getir((SELECT fatura_tarih FROM ralsarel_tbl_fatura WHERE fatura_id = faturaId),{0}));\n", fKalem.KalemBilgi.urun_id);
                 s_item_touch += string.Format("INSERT INTO fatura_kalem_id_list (kalem_id,fatura_no,kalem_order,id_tipi) VALUES (faturaKalemId, '{0}', {1},1);\n", EscapeSqlLiteral(cRequest.FaturaBilgi.fatura_no), kalem_order);
@@ -310,9 +310,9 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             {
                 vadeItem.kasaya_dahil = 0;
                 vadeItem.cari_id = cRequest.FaturaBilgi.cari_id;
-                var exucateCariHareketSqlPattern = "PERFORM fun_cari_hareket_insert({0});\n";
+                var executeCariHareketSqlPattern = "PERFORM fun_cari_hareket_insert({0});\n";
                 cParamaters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(vadeItem, "islem_id", "faturaId", false);
-                var itemTouchh = string.Format(exucateCariHareketSqlPattern, cParamaters);
+                var itemTouchh = string.Format(executeCariHareketSqlPattern, cParamaters);
                 s_item_touch += itemTouchh;
             }
             s_item_touch += GetInsertFaturaLog(cRequest);

@@ -30,10 +30,10 @@ namespace RALSAREL.Common.Helpers.Extensions
             var datePattern = @"(\d{1,4})(\|-|.|\s)\d{1,2}(/|-|.|.|\s)(\d{1,4})";
             Regex r = new Regex(datePattern);
 
-            string eyetParseString = r.Match(str).Value;
+            string tarihMetni = r.Match(str).Value;
 
             DateTime d;
-            DateTime.TryParseExact(eyetParseString, formats, null, DateTimeStyles.None, out d);
+            DateTime.TryParseExact(tarihMetni, formats, null, DateTimeStyles.None, out d);
 
             return d;
         }
