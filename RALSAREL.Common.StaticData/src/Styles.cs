@@ -38,7 +38,7 @@ namespace RALSAREL.Common.StaticData
         public static string fkucuk = "font-size:11px;";
         public static string forta = "font-size:12px;";
         public static string fbuyuk = "font-size:14px;";
-        #region CSS Görünüm Cosntruct.
+        #region CSS Görünüm Construct.
         /// <summary>
         /// The stylesheet resources are strings, so they are first turned into bytes with
         /// Encoding.Default. On .NET Framework that is the machine's ANSI code page. Any non-ASCII

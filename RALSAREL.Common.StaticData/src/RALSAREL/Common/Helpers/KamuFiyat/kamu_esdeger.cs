@@ -145,14 +145,14 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
         /// group is processed. eczaciIndirimi is a percentage, and siralama picks the pre-sort: 1
         /// by name, 2 by discounted price, anything else keeps the order.
         /// </summary>
-        public bool kamu_hepsini_doldur(bool refbak, string esgrup, DateTime kontrolDatee, double eczaciIndirimi, int siralama)
+        public bool kamu_hepsini_doldur(bool refbak, string esgrup, DateTime kontrolDate, double eczaciIndirimi, int siralama)
         {
             string mainEsgrup = esgrup;
 
 
             //Ecz Ind
             ecz_ind = eczaciIndirimi;
-            kontrol_date = kontrolDatee;
+            kontrol_date = kontrolDate;
             //End Ecz Ind
 
             bool ret = false;
@@ -160,7 +160,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
             #region ReferansEsDeger Grup Hesapla
 
             var refesgrup = new List<string>();
-            Dictionary<int, double> pariteDic = GetKurBilgi(kontrolDatee);
+            Dictionary<int, double> pariteDic = GetKurBilgi(kontrolDate);
             refgrup = null;
             if (refbak)
             {
@@ -188,7 +188,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
             // All groups are sent in one call so their limit ratios come back together instead of
             // one query per group.
             pb.AddNewParameter("_sinir_oran_grup", refesgrup);
-            pb.AddNewParameter("_tarih", kontrolDatee);
+            pb.AddNewParameter("_tarih", kontrolDate);
             try
             {
                 var fsinir = IExecuter.ExecuteSpReader("fun_mustahzar_esgrup_sinir_oran_getir", pb);
@@ -222,7 +222,7 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
 
                     ParameterBag pb2 = new ParameterBag();
                     pb2.AddNewParameter("_esgrup", esgrup);
-                    pb2.AddNewParameter("_tarih", kontrolDatee);
+                    pb2.AddNewParameter("_tarih", kontrolDate);
                     // The connection is closed before each procedure call, so each reader runs on
                     // a fresh connection rather than one left open by an earlier reader.
                     IExecuter.CloseConnection();
@@ -445,11 +445,11 @@ namespace RALSAREL.Common.Helpers.KamuFiyat
         /// Maps currency type to its rate for the date. A repeated kur_tipi in the result makes Add
         /// throw ArgumentException.
         /// </summary>
-        private Dictionary<int, double> GetKurBilgi(DateTime kontrolDatee)
+        private Dictionary<int, double> GetKurBilgi(DateTime kontrolDate)
         {
             Dictionary<int, double> jsonResult = new Dictionary<int, double>();
             ParameterBag pb = new ParameterBag();
-            pb.AddNewParameter("_kur_tarih", kontrolDatee);
+            pb.AddNewParameter("_kur_tarih", kontrolDate);
 
             var ds = IExecuter.ExecuteSpReader("fun_sys_kur_bilgi_getir", pb);
             if (ds.HasValue)
