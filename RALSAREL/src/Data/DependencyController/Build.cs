@@ -181,7 +181,7 @@ namespace RALSAREL.Data.DependencyController
         private static void OrganiseConnectionPool()
         {
             // abandoned connections
-            var forRemoves = BuilderConnectionPool.Where(ex => ex.LastAccessTime < DateTime.Now.AddSeconds(-45) && ex.InUse == false).ToList();
+            var forRemoves = BuilderConnectionPool.Where(item => item.LastAccessTime < DateTime.Now.AddSeconds(-45) && item.InUse == false).ToList();
             if (forRemoves.Count > 0)
             {
                 foreach (var forRemove in forRemoves)
@@ -202,7 +202,7 @@ namespace RALSAREL.Data.DependencyController
             }
 
 
-            var waitingConnections = BuilderConnectionPool.Where(ex => ex.LastAccessTime < DateTime.Now.AddSeconds(-15) && ex.CurrentCommandExecuter.DbConnectionBuilder.Connection.State == ConnectionState.Open && ex.InUse == false).ToList();
+            var waitingConnections = BuilderConnectionPool.Where(item => item.LastAccessTime < DateTime.Now.AddSeconds(-15) && item.CurrentCommandExecuter.DbConnectionBuilder.Connection.State == ConnectionState.Open && item.InUse == false).ToList();
             if (waitingConnections.Count > 0)
             {
                 foreach (var waitingConnection in waitingConnections)

@@ -314,12 +314,12 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     DbConnectionBuilder.OpenConnection();
                 }
                 cmd.Connection = DbConnectionBuilder.Connection as PgSqlConnection;
-                PgSqlDataReader da = cmd.ExecuteReader();
+                PgSqlDataReader reader = cmd.ExecuteReader();
                 // Returning inside the try means the DataSet result below is reached only when the
                 // catch does not throw.
                 return new ResultBag()
                 {
-                    ResultTableReader = da
+                    ResultTableReader = reader
                 };
             }
             catch (Exception ex)
