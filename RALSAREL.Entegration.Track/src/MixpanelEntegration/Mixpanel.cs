@@ -34,9 +34,9 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration
         {
             var url = Model.Constants.ApiConstants.PostBaseUrl + Model.Constants.ApiConstants.CreateUserUrl;
             // Only the given properties are set. The user object supplies only the distinct id.
-            var m = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Set, user, propertyList);
+            var data = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Set, user, propertyList);
 
-            _client.Post(url, m);
+            _client.Post(url, data);
         }
 
         /// <summary>
@@ -45,9 +45,9 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration
         public void UserSetPropertyOnce(BaseUser user, object propertyList)
         {
             var url = Model.Constants.ApiConstants.PostBaseUrl + Model.Constants.ApiConstants.SetUserPropertyOnceUrl;
-            var m = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.SetOnce, user, propertyList);
+            var data = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.SetOnce, user, propertyList);
 
-            _client.Post(url, m);
+            _client.Post(url, data);
         }
 
         /// <summary>
@@ -56,27 +56,27 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration
         public void UserIncrementalProperty(BaseUser user, object propertyList)
         {
             var url = Model.Constants.ApiConstants.PostBaseUrl + Model.Constants.ApiConstants.IncrementalPropUrl;
-            var m = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Add, user, propertyList);
+            var data = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Add, user, propertyList);
 
-            _client.Post(url, m);
+            _client.Post(url, data);
         }
 
         public void DeleteUserProfile(BaseUser user)
         {
             var url = Model.Constants.ApiConstants.PostBaseUrl + Model.Constants.ApiConstants.DeleteUserUrl;
             // The service expects a value for "$delete", so an empty string is sent.
-            var m = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Delete, user, "");
+            var data = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Delete, user, "");
 
-            _client.Post(url, m);
+            _client.Post(url, data);
         }
 
         public void DeleteUserProperty(BaseUser user, List<string> userPropertyList)
         {
             var url = Model.Constants.ApiConstants.PostBaseUrl + Model.Constants.ApiConstants.DeleteUserPropUrl;
             // The list holds property names to remove, not values.
-            var m = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Unset, user, userPropertyList);
+            var data = _messageBuilder.BuildUserActionMessage(Model.Constants.Actions.Unset, user, userPropertyList);
 
-            _client.Post(url, m);
+            _client.Post(url, data);
         }
     }
 }
