@@ -1570,7 +1570,7 @@ END IF;
             destahakkuk.tarih = DateTime.Now;
             destahakkuk.islem_tarihi = DateTime.Now;
 
-            destahakkuk.islem_tipi = 2;
+            destahakkuk.islem_tipi = (int)CariDefines.eCariIslemTipi.Satis;
             decimal borcTutar = 0;
             if (guncelFatura.SatisFaturaBilgi.receteli)
             {
@@ -1587,8 +1587,8 @@ END IF;
                     {
                         tarih = DateTime.Now,
                         islem_tarihi = DateTime.Now,
-                        islem_tipi = 2,
-                        odeme_tipi = 5,
+                        islem_tipi = (int)CariDefines.eCariIslemTipi.Satis,
+                        odeme_tipi = (int)CariDefines.eCariOdemeTipi.HastaIndirimi,
                         aciklama = "Yuvarlama Farkı",
                         tutar = guncelFatura.hastaIndirimTutar,
                         borc = 0,
@@ -1606,7 +1606,7 @@ END IF;
 
                 if (guncelFatura.SatisFaturaBilgi.receteli == false)
                 {
-                    ralsarel_tbl_cari_hareket_v2 checkSatisIndirim = guncelFatura.CariHareket.FirstOrDefault(x => x.odeme_tipi == 5);
+                    ralsarel_tbl_cari_hareket_v2 checkSatisIndirim = guncelFatura.CariHareket.FirstOrDefault(x => x.odeme_tipi == (int)CariDefines.eCariOdemeTipi.HastaIndirimi);
                     if (checkSatisIndirim != null)
                     {
                         borcTutar += checkSatisIndirim.tutar;
@@ -1740,9 +1740,9 @@ END IF;
                         String bPosIds = $"ANY('{{{string.Join(",", gcsRecord.BankaPos.Distinct())}}}'::integer[])";
                         String krKartiIds = $"ANY('{{{string.Join(",", gcsRecord.KrediKarti.Distinct())}}}'::integer[])";
 
-                        if (gcsRecord.OdemeTipi == 1 // nakit icin -> mevcutların arasinda banka, kart bilgisi fark etmez
-                            || gcsRecord.OdemeTipi == 2 // kk icin -> mevcutların arasinda banka pod, kart bilgisi fark etmez
-                            || gcsRecord.OdemeTipi == 5) // İndirim icin -> mevcutların arasinda banka pod, kart bilgisi fark etmez
+                        if (gcsRecord.OdemeTipi == (int)CariDefines.eCariOdemeTipi.Nakit // nakit icin -> mevcutların arasinda banka, kart bilgisi fark etmez
+                            || gcsRecord.OdemeTipi == (int)CariDefines.eCariOdemeTipi.KrediKarti // kk icin -> mevcutların arasinda banka pod, kart bilgisi fark etmez
+                            || gcsRecord.OdemeTipi == (int)CariDefines.eCariOdemeTipi.HastaIndirimi) // İndirim icin -> mevcutların arasinda banka pod, kart bilgisi fark etmez
                         {
                             query = query + String.Format("insert into tmp_cari_eski(Select id,cari_id from ralsarel_tbl_cari_hareket_v2 where islem_id = {0} and islem_tipi = 2 and odeme_tipi  = {1} and (kredi_karti_banka_id <> {2} or banka_pos_id <> {3} or kredi_karti_id <> {4}) );", "mevcut_fatura_id", gcsRecord.OdemeTipi, kbBankalari, bPosIds, krKartiIds) + Environment.NewLine;
                         }

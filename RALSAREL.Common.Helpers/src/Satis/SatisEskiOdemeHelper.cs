@@ -64,7 +64,7 @@ namespace RALSAREL.Common.Helpers.Satis
                     cari_id = hastaId,
                     islem_id = currentSatisNo,
                     user_id = satisInsertRequest.Header.User.UserId,
-                    islem_tipi = 2,
+                    islem_tipi = (int)CariDefines.eCariIslemTipi.Satis,
                     islem_tarihi = DateTime.Now,
                     tarih = DateTime.Now,
 
