@@ -35,8 +35,7 @@ namespace RALSAREL.Common.Helpers
 
                 // Execution only reaches here when the count is zero, so this always returns
                 // false.
-                var hasCardReader = cihazlar.Count > 0;
-                return hasCardReader;
+                return cihazlar.Count > 0;
             }
             catch(Exception ex)
             {

@@ -127,9 +127,7 @@ namespace RALSAREL.Common.Helpers
                     writer.QuoteChar = '"';
 
                     serializer.Serialize(writer, obj);
-                    string output = sw.ToString();
-
-                    return output;
+                    return sw.ToString();
                 }
             }
         }

@@ -37,8 +37,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -126,9 +125,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
                 if (result.HasValue)
                 {
 
-                    ralsarel_tbl_cari_hasta hastaIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_tbl_cari_hasta>();
-
-                    return hastaIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_tbl_cari_hasta>();
                 }
 
             }
@@ -300,8 +297,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -336,8 +332,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -372,8 +367,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.MapMultipleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.MapMultipleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -402,8 +396,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
             }
             catch (Exception ex)
@@ -432,8 +425,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
             }
             catch (Exception ex)
@@ -462,8 +454,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -493,8 +484,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -524,8 +514,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
 
             }
@@ -549,8 +538,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    decimal total = Convert.ToDecimal(result.FirstTable.Rows[0].ItemArray[0]);
-                    return total;
+                    return Convert.ToDecimal(result.FirstTable.Rows[0].ItemArray[0]);
                 }
             }
             catch (Exception ex)
@@ -579,8 +567,7 @@ as tbl where  (tbl.vergi_no is not null and tbl.vergi_no !='' ) and tbl.vergi_no
 
                 if (result.HasValue)
                 {
-                    var cariIceriSonuc = result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
-                    return cariIceriSonuc;
+                    return result.FirstTable.Rows[0].MapSingleObject<ralsarel_view_cari>();
                 }
             }
             catch (Exception ex)

@@ -308,8 +308,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
 
                 if (reader.HasValue)
                 {
-                    var urun_adi = reader.FirstTable.Rows[0].Field<string>("urun_adi");
-                    return urun_adi;
+                    return reader.FirstTable.Rows[0].Field<string>("urun_adi");
                 }
             }
             catch (Exception ex)
@@ -342,8 +341,7 @@ namespace RALSAREL.Common.StaticData.CariSelect
 
                 if (reader.HasValue)
                 {
-                    string urunVal = reader.FirstTable.Rows[0].Field<string>(field);
-                    return urunVal;
+                    return reader.FirstTable.Rows[0].Field<string>(field);
                 }
             }
             catch (Exception ex)
