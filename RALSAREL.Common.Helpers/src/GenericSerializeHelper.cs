@@ -22,7 +22,7 @@ namespace RALSAREL.Common.Helpers
                 XmlSerializer serializer = new XmlSerializer(DestinationObject.GetType());
                 using (MemoryStream stream = new MemoryStream())
                 {
-                    serializer.Serialize((Stream)stream, DestinationObject);
+                    serializer.Serialize(stream, DestinationObject);
                     // The stream is rewound so that XmlDocument reads the serializer output from
                     // its beginning.
                     stream.Position = 0;
@@ -50,7 +50,7 @@ namespace RALSAREL.Common.Helpers
                     XmlSerializer serializer = new XmlSerializer(DestinationObject.GetType());
                     using (MemoryStream stream = new MemoryStream())
                     {
-                        serializer.Serialize((Stream)stream, DestinationObject);
+                        serializer.Serialize(stream, DestinationObject);
                         stream.Position = 0;
                         xmlDocument.Load(stream);
                         string result = xmlDocument.InnerXml;

@@ -1180,7 +1180,7 @@ END IF;
 
             #region Log Insert
             var urun_idleri = "array[" + string.Join(",", guncelFatura.SatisKalemler.Select(x => x.SatisKalemBilgi.urun_id).Distinct()) + "]";
-            query += $"PERFORM fun_satis_duzenleme_log_insert({guncelFatura.SatisFaturaBilgi.id},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 1).Sum(x => x.tutar).ToString()?.Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 2).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 4).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 3).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 1 && x.doviz_miktari != 0).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.SatisFaturaBilgi.toplam_brut_fiyat.ToString().Replace(",", ".")},{((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId},cari_adi,'{DateTime.Now.TimeOfDay.ToString()}',{hastaCariHareketKaydet},{guncelFatura.MedulaOtomatikAktarim},{guncelFatura.SatisRecete?.kurum_id}, {urun_idleri});\n";
+            query += $"PERFORM fun_satis_duzenleme_log_insert({guncelFatura.SatisFaturaBilgi.id},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 1).Sum(x => x.tutar).ToString()?.Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 2).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 4).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 3).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.CariHareket?.Where(x => x.odeme_tipi == 1 && x.doviz_miktari != 0).Sum(x => x.tutar).ToString().Replace(",", ".") ?? "0"},{guncelFatura.SatisFaturaBilgi.toplam_brut_fiyat.ToString().Replace(",", ".")},{guncelFatura.Header.User.UserId},cari_adi,'{DateTime.Now.TimeOfDay.ToString()}',{hastaCariHareketKaydet},{guncelFatura.MedulaOtomatikAktarim},{guncelFatura.SatisRecete?.kurum_id}, {urun_idleri});\n";
             #endregion
 
             #region Backups
@@ -1632,7 +1632,7 @@ END IF;
                 if (guncelFatura.SatisRecete.fiyat_farki_kuruma_yansit != true)
                     destahakkuk.borc += guncelFatura.SatisRecete.fiyat_farki;
             }
-            destahakkuk.user_id = ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId == 0 ? 0 : ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId;
+            destahakkuk.user_id = guncelFatura.Header == null || guncelFatura.Header.User == null || guncelFatura.Header.User.UserId == 0 ? 0 : guncelFatura.Header.User.UserId;
             if (guncelFatura.CariHareket == null)
                 guncelFatura.CariHareket = new List<ralsarel_tbl_cari_hareket_v2>();
             destahakkuk.cari_id = desValue == null || desValue.cari_id == 0 ? guncelFatura.SatisFaturaBilgi.cari_id : desValue.cari_id;
@@ -1682,7 +1682,7 @@ END IF;
                 if (guncelFatura.isMedulaUpdate || guncelFatura.IsBrowserOperation != true)
                 {
 
-                    guncelFatura.CariHareket.ForEach(x => x.user_id = ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId == 0 ? 0 : ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId);
+                    guncelFatura.CariHareket.ForEach(x => x.user_id = guncelFatura.Header == null || guncelFatura.Header.User == null || guncelFatura.Header.User.UserId == 0 ? 0 : guncelFatura.Header.User.UserId);
 
                     string odemeTipileri = $"{{{string.Join(",", guncelFatura.CariHareket.Select(x => x.odeme_tipi).Distinct())}}}";
 
@@ -1764,7 +1764,7 @@ END IF;
                     }
                     #endregion
 
-                    query = query + string.Format("Perform fun_cari_hasta_hareket_harici_hareketleri_sifirla({0}, {1});", "ARRAY(select eski.cari_hareket_id from tmp_cari_eski eski)", ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId) + Environment.NewLine;
+                    query = query + string.Format("Perform fun_cari_hasta_hareket_harici_hareketleri_sifirla({0}, {1});", "ARRAY(select eski.cari_hareket_id from tmp_cari_eski eski)", guncelFatura.Header.User.UserId) + Environment.NewLine;
                 }
             }
             #endregion
@@ -1795,7 +1795,7 @@ END IF;
             }
             #endregion
 
-            query += $"PERFORM fun_satis_fatura_user_info_update(mevcut_fatura_id,{((((BusinessMessages.BaseBusinessRequest)guncelFatura).Header == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User == null || ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId == 0) ? -1 : ((BusinessMessages.BaseBusinessRequest)guncelFatura).Header.User.UserId)});\n";
+            query += $"PERFORM fun_satis_fatura_user_info_update(mevcut_fatura_id,{((guncelFatura.Header == null || guncelFatura.Header.User == null || guncelFatura.Header.User.UserId == 0) ? -1 : guncelFatura.Header.User.UserId)});\n";
             query += $"UPDATE ralsarel_tbl_satis_fatura SET toplam_net_fiyat = (SELECT SUM(genel_iskonto_sonrasi_toplam_net_tutar) FROM ralsarel_tbl_satis_fatura_kalem WHERE satis_fatura_id = {guncelFatura.SatisFaturaBilgi.id})" +
                 $"WHERE id = {guncelFatura.SatisFaturaBilgi.id};" +
                 $"UPDATE ralsarel_tbl_satis_fatura SET kdv_tutar = (toplam_brut_fiyat - toplam_net_fiyat) WHERE id = {guncelFatura.SatisFaturaBilgi.id};";

@@ -51,7 +51,7 @@ namespace RALSAREL.Entegration.Track.MixpanelEntegration
         {
             var separator = formData.IndexOf('=');
             HttpContent content = separator < 0
-                ? (HttpContent)new StringContent(formData, Encoding.UTF8, "application/x-www-form-urlencoded")
+                ? new StringContent(formData, Encoding.UTF8, "application/x-www-form-urlencoded")
                 : new FormUrlEncodedContent(new[] { new KeyValuePair<string, string>(formData.Substring(0, separator), formData.Substring(separator + 1)) });
             // ConfigureAwait(false) keeps the continuation off the UI thread.
             var res = await HttpClient.PostAsync(url, content).ConfigureAwait(false);
