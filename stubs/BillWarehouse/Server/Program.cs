@@ -37,7 +37,7 @@ namespace BillWarehouseServer
                 var context = listener.GetContext();
                 var section = context.Request.Url.AbsolutePath.Trim('/');
                 var company = context.Request.QueryString["company"] ?? "";
-                object answer = section == "warehouses" ? (object)new Dictionary<string, object>() : new object[0];
+                object answer = section == "warehouses" ? new Dictionary<string, object>() : new object[0];
                 if (data.TryGetValue(section, out var part) && part is Dictionary<string, object> byCompany && byCompany.TryGetValue(company, out var found))
                 {
                     answer = found;
