@@ -35,7 +35,7 @@ namespace RALSAREL.Common.StaticData
             }
         }
 
-        static void GetObjectLenght(object responseObject)
+        static void GetObjectLength(object responseObject)
         {
             
         }

@@ -50,17 +50,17 @@ namespace RALSAREL.Common.StaticData
         }
 
         /// <summary>
-        /// When startReceipent is false, a new alerter is created but no handlers are attached and
+        /// When startRecipient is false, a new alerter is created but no handlers are attached and
         /// it is not started.
         /// </summary>
-        bool StartConnection(bool startReceipent = true)
+        bool StartConnection(bool startRecipient = true)
         {
             if (_connection.State != System.Data.ConnectionState.Open)
             {
                 try
                 {
                     _recipient = new PgSqlAlerter(_connection, AlerterName);
-                    if (startReceipent)
+                    if (startRecipient)
                     {
                         _recipient.Alert += recipient_Alert;
                         _recipient.Error += recipient_Error;

@@ -202,8 +202,8 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             s_item_touch += "IF ekleme_musait = true THEN\n";
 
             string executeBillSqlPattern = "faturaId := (SELECT fun_fatura_insert({0}));\n";
-            var cParamaters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(cRequest.FaturaBilgi, (List<string>)null, (List<object>)null, false);
-            var itemTouch = string.Format(executeBillSqlPattern, cParamaters);
+            var cParameters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(cRequest.FaturaBilgi, (List<string>)null, (List<object>)null, false);
+            var itemTouch = string.Format(executeBillSqlPattern, cParameters);
             s_item_touch += itemTouch;
             s_item_touch += "INSERT INTO fatura_kalem_id_list (kalem_id,fatura_no,kalem_order,id_tipi) VALUES (faturaId, '" + EscapeSqlLiteral(cRequest.FaturaBilgi.fatura_no) + "', 0,0);\n";
             s_item_touch += string.Format("s_kontrol = (SELECT fun_sayim_durum_getir((SELECT fatura_tarih FROM ralsarel_tbl_fatura WHERE fatura_id = faturaId)));\n");
@@ -212,8 +212,8 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             foreach (var fKalem in cRequest.Kalemler)
             {
                 kalem_order = fKalem.KalemBilgi.fatura_kalem_id;
-                cParamaters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(fKalem.KalemBilgi, "fatura_id", "faturaId", false);
-                var itemTouchq = string.Format(executeItemSqlPattern, cParamaters);
+                cParameters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(fKalem.KalemBilgi, "fatura_id", "faturaId", false);
+                var itemTouchq = string.Format(executeItemSqlPattern, cParameters);
                 s_item_touch += itemTouchq;
                 s_item_touch += string.Format("s_kontrol = (SELECT fun_sayim_durum_getir((SELECT fatura_tarih FROM ralsarel_tbl_fatura WHERE fatura_id = faturaId),{0}));\n", fKalem.KalemBilgi.urun_id);
                 s_item_touch += string.Format("INSERT INTO fatura_kalem_id_list (kalem_id,fatura_no,kalem_order,id_tipi) VALUES (faturaKalemId, '{0}', {1},1);\n", EscapeSqlLiteral(cRequest.FaturaBilgi.fatura_no), kalem_order);
@@ -226,16 +226,16 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                         itemQrCode.bulundugu_yer = bulunduguYer;
                         if (cRequest.FaturaBilgi.islem_tipi == 4)
                         {
-                            cParamaters = CommonCodeBuilderMethods.QrCodeIadeInsertItemParameterGenerate(itemQrCode);
-                            cParamaters += string.Format(",to_date('{0}','yyyy-MM-dd')", cRequest.FaturaBilgi.fatura_tarih.ToString("yyyy-MM-dd"));
+                            cParameters = CommonCodeBuilderMethods.QrCodeIadeInsertItemParameterGenerate(itemQrCode);
+                            cParameters += string.Format(",to_date('{0}','yyyy-MM-dd')", cRequest.FaturaBilgi.fatura_tarih.ToString("yyyy-MM-dd"));
                         }
                         else
                         {
-                            cParamaters = CommonCodeBuilderMethods.QrCodeInsertItemParameterGenerate(itemQrCode);
+                            cParameters = CommonCodeBuilderMethods.QrCodeInsertItemParameterGenerate(itemQrCode);
                         }
 
                         s_item_touch += "IF s_kontrol.stok_duzenleme_yap THEN\n";
-                        var itemTouch2 = string.Format(executeQrItemSqlPattern, cParamaters);
+                        var itemTouch2 = string.Format(executeQrItemSqlPattern, cParameters);
                         s_item_touch += itemTouch2;
 
                         s_item_touch += "ELSE\n";
@@ -243,14 +243,14 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                         itemQrCode.stokta_mi = false;
                         if (cRequest.FaturaBilgi.islem_tipi == 4)
                         {
-                            cParamaters = CommonCodeBuilderMethods.QrCodeIadeInsertItemParameterGenerate(itemQrCode);
-                            cParamaters += string.Format(",to_date('{0}','yyyy-MM-dd')", cRequest.FaturaBilgi.fatura_tarih.ToString("yyyy-MM-dd"));
+                            cParameters = CommonCodeBuilderMethods.QrCodeIadeInsertItemParameterGenerate(itemQrCode);
+                            cParameters += string.Format(",to_date('{0}','yyyy-MM-dd')", cRequest.FaturaBilgi.fatura_tarih.ToString("yyyy-MM-dd"));
                         }
                         else
                         {
-                            cParamaters = CommonCodeBuilderMethods.QrCodeInsertItemParameterGenerate(itemQrCode);
+                            cParameters = CommonCodeBuilderMethods.QrCodeInsertItemParameterGenerate(itemQrCode);
                         }
-                        itemTouch2 = string.Format(executeQrItemSqlPattern, cParamaters);
+                        itemTouch2 = string.Format(executeQrItemSqlPattern, cParameters);
                         s_item_touch += itemTouch2;
 
 
@@ -311,8 +311,8 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 vadeItem.kasaya_dahil = 0;
                 vadeItem.cari_id = cRequest.FaturaBilgi.cari_id;
                 var executeCariHareketSqlPattern = "PERFORM fun_cari_hareket_insert({0});\n";
-                cParamaters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(vadeItem, "islem_id", "faturaId", false);
-                var itemTouchh = string.Format(executeCariHareketSqlPattern, cParamaters);
+                cParameters = CommonCodeBuilderMethods.InsertItemParamaterGenerate(vadeItem, "islem_id", "faturaId", false);
+                var itemTouchh = string.Format(executeCariHareketSqlPattern, cParameters);
                 s_item_touch += itemTouchh;
             }
             s_item_touch += GetInsertFaturaLog(cRequest);
@@ -1120,7 +1120,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
 
             String query = string.Empty;
 
-            #region Query Defines and Initalizations
+            #region Query Defines and Initializations
             query += @"DO $DOUPDATE$
 DECLARE yeni_iskonto_tutar numeric;
 DECLARE satis_gecmis_iskonto_tutar numeric;
@@ -1562,7 +1562,7 @@ END IF;
                 }
             });
 
-            var desValue = guncelFatura.CariHareket?.FirstOrDefault(x => x.odeme_tipi == 0);
+            var defaultVadeRequestObject = guncelFatura.CariHareket?.FirstOrDefault(x => x.odeme_tipi == 0);
             guncelFatura.CariHareket?.RemoveAll(x => x.odeme_tipi == 0);
 
 
@@ -1617,12 +1617,12 @@ END IF;
             destahakkuk.borc = borcTutar;
 
             string hasta_cari_adi = guncelFatura.SatisFaturaBilgi.cari_id != guncelFatura.SatisFaturaBilgi.hasta_id ? CariHelper.CariAdSoyadById(guncelFatura.SatisFaturaBilgi.hasta_id) : "";
-            destahakkuk.aciklama = "SATIŞ > " + (guncelFatura.SatisFaturaBilgi.receteli ? CariHelper.CariAdSoyadById(guncelFatura.SatisFaturaBilgi.hasta_id) : "") + " " + hasta_cari_adi + desValue?.aciklama;
+            destahakkuk.aciklama = "SATIŞ > " + (guncelFatura.SatisFaturaBilgi.receteli ? CariHelper.CariAdSoyadById(guncelFatura.SatisFaturaBilgi.hasta_id) : "") + " " + hasta_cari_adi + defaultVadeRequestObject?.aciklama;
 
-            if (desValue != null && desValue.vade_tarihi != DateTime.MaxValue)
+            if (defaultVadeRequestObject != null && defaultVadeRequestObject.vade_tarihi != DateTime.MaxValue)
             {
-                if (desValue.vade_tarihi != null)
-                    destahakkuk.vade_tarihi = desValue.vade_tarihi;
+                if (defaultVadeRequestObject.vade_tarihi != null)
+                    destahakkuk.vade_tarihi = defaultVadeRequestObject.vade_tarihi;
             }
 
             if (guncelFatura.SatisFaturaBilgi.receteli && guncelFatura.SatisFaturaBilgi.medulali != true)
@@ -1635,7 +1635,7 @@ END IF;
             destahakkuk.user_id = guncelFatura.Header == null || guncelFatura.Header.User == null || guncelFatura.Header.User.UserId == 0 ? 0 : guncelFatura.Header.User.UserId;
             if (guncelFatura.CariHareket == null)
                 guncelFatura.CariHareket = new List<ralsarel_tbl_cari_hareket_v2>();
-            destahakkuk.cari_id = desValue == null || desValue.cari_id == 0 ? guncelFatura.SatisFaturaBilgi.cari_id : desValue.cari_id;
+            destahakkuk.cari_id = defaultVadeRequestObject == null || defaultVadeRequestObject.cari_id == 0 ? guncelFatura.SatisFaturaBilgi.cari_id : defaultVadeRequestObject.cari_id;
             guncelFatura.CariHareket.Add(destahakkuk);
 
             if (guncelFatura.KasaAktifMi && RegHelper.KasaEkran == false)

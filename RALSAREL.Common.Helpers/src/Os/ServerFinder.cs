@@ -117,8 +117,8 @@ namespace RALSAREL.Common.Helpers.Os
                         string ipInString = ip.ToString();
                         Logger.Info($"{ipInString} IP bloğu taranacak...");
                         int lastIndex = ipInString.LastIndexOf('.');
-                        string remaningPart = ipInString.Substring(0, lastIndex);
-                        string fullIp = remaningPart + ".0";
+                        string remainingPart = ipInString.Substring(0, lastIndex);
+                        string fullIp = remainingPart + ".0";
 
                         // Checks hosts .1 to .254 of the /24 block, which includes this machine's
                         // own address.
