@@ -88,7 +88,7 @@ namespace RALSAREL.Common.Objects.Logs
             {
                 case MaskCategory.Identity:
                 case MaskCategory.Phone:
-                    return PartialMaskDigits(value, 3, 2);
+                    return PartialMaskDigits(value, LogMaskingOptions.NumericKeepStart, LogMaskingOptions.NumericKeepEnd);
                 case MaskCategory.Name:
                     return MaskName(value);
                 case MaskCategory.Email:
@@ -190,7 +190,7 @@ namespace RALSAREL.Common.Objects.Logs
 
         static string EvaluateNumericMatch(Match m)
         {
-            return PartialMaskDigits(m.Value, 3, 2);
+            return PartialMaskDigits(m.Value, LogMaskingOptions.NumericKeepStart, LogMaskingOptions.NumericKeepEnd);
         }
 
         static string EvaluateEmailMatch(Match m)

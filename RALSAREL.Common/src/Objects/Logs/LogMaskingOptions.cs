@@ -11,8 +11,7 @@ namespace RALSAREL.Common.Objects.Logs
     {
         public const string GenericMask = "***";
         /// <summary>
-        /// Partial masking in LogMasker uses literal 3 and 2 instead of these constants, so
-        /// changing them here changes nothing.
+        /// Digits that partial masking in LogMasker leaves visible at the start and at the end.
         /// </summary>
         public const int NumericKeepStart = 3;
         public const int NumericKeepEnd = 2;
