@@ -41,8 +41,8 @@ namespace RALSAREL.Common.Objects.Logs
 			LogLog.InternalDebugging = false;
 
 			// Log4net settings
-			Hierarchy hierarcy = (Hierarchy)LogManager.GetRepository();
-			hierarcy.Root.RemoveAllAppenders();
+			Hierarchy hierarchy = (Hierarchy)LogManager.GetRepository();
+			hierarchy.Root.RemoveAllAppenders();
 
 			//Layout pattern
 			PatternLayout patternLayout = new PatternLayout();
@@ -69,18 +69,18 @@ namespace RALSAREL.Common.Objects.Logs
 			roller.Encoding = System.Text.Encoding.UTF8;
 			roller.ActivateOptions();
 
-			hierarcy.Root.AddAppender(roller);
+			hierarchy.Root.AddAppender(roller);
             
 			//memory appender
 			MemoryAppender memory = new MemoryAppender();
 			memory.ActivateOptions();
-			hierarcy.Root.AddAppender(memory);
+			hierarchy.Root.AddAppender(memory);
 
-			hierarcy.Root.Level = log4net.Core.Level.All;
+			hierarchy.Root.Level = log4net.Core.Level.All;
 
 			// Attaches the already built root to the repository; do not replace it with a
 			// configurator that adds a console appender.
-			BasicConfigurator.Configure(hierarcy);
+			BasicConfigurator.Configure(hierarchy);
         }
 
 		public void Debug(string message)
