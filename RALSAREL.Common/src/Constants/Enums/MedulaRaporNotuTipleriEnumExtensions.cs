@@ -8,11 +8,11 @@ namespace RALSAREL.Common.Constants.Enums
     /// </summary>
     public static class MedulaRaporNotuTipleriEnumExtensions
     {
-        public static string GetName(this ProjectEnums.MedulaRaporNotuTipleri tedaviSchema)
+        public static string GetName(this ProjectEnums.MedulaRaporNotuTipleri raporNotuTipi)
         {
             // GetField returns null for a value that is not a declared member, such as a cast
             // integer, and the call then throws.
-            NameAttribute[] attributesType = (NameAttribute[])tedaviSchema.GetType().GetField(tedaviSchema.ToString()).GetCustomAttributes(typeof(NameAttribute), false);
+            NameAttribute[] attributesType = (NameAttribute[])raporNotuTipi.GetType().GetField(raporNotuTipi.ToString()).GetCustomAttributes(typeof(NameAttribute), false);
             // A member without a NameAttribute yields an empty string rather than an exception.
             if (attributesType.Length == 0)
                 return "";
