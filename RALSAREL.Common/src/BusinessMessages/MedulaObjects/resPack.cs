@@ -109,13 +109,13 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
             // ResList must be set first, or this throws. Only the first entry with the name is
             // updated. If none exists, a new entry is appended, so names stay unique when set only
             // through here.
-            var fw = ResList.FirstOrDefault(x => x.Name == fieldName);
-            if (fw == null)
+            var entry = ResList.FirstOrDefault(x => x.Name == fieldName);
+            if (entry == null)
             {
                 ResList.Add(new NameValue(fieldName, value));
                 return;
             }
-            fw.Value = value;
+            entry.Value = value;
         }
     }
 }
