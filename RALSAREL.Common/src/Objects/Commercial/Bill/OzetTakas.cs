@@ -40,7 +40,7 @@ namespace RALSAREL.Common.Objects.Commercial.Bill
         {
             // The {0:F2} round trip cuts values to two decimals, for example 3.14159 becomes 3.14.
             // Formatting and parsing both use the current culture.
-            OzetTakas test = new OzetTakas()
+            return new OzetTakas()
             {
                 id = kalem.id,
                 urun_id = kalem.urun_id,
@@ -62,7 +62,6 @@ namespace RALSAREL.Common.Objects.Commercial.Bill
                 adet_aciklama = kalem.adet_aciklama,
                 urun_adi_kdv = kalem.urun_adi + "   (%" + Convert.ToInt32(kalem.kdv_oran).ToString() + ")"
             };
-            return test;
         }
     }
 }
