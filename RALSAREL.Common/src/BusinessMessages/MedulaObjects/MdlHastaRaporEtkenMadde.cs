@@ -23,7 +23,7 @@ namespace RALSAREL.Common.BusinessMessages.MedulaObjects
         /// </summary>
         public bool CiftTedaviSemaKontrol()
         {
-            return this.tedavi_sema.Split('|').ToArray().Length > 1;
+            return this.tedavi_sema.Split('|').Length > 1;
         }
         public bool PeriyotAdetMi()
         {
