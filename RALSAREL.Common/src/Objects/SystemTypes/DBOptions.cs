@@ -35,7 +35,7 @@ namespace RALSAREL.Common.Objects.SystemTypes
             get
             {
                 if (dbPortField != null)
-                    return Convert.ToInt32(EncryptBuilder.DecryptText(dbPortField.ToString()));
+                    return Convert.ToInt32(EncryptBuilder.DecryptText(dbPortField));
 
                 return 0;
             }
