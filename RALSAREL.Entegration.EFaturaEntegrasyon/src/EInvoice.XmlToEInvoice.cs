@@ -47,19 +47,19 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             EInvoiceProfileCode enumType = (EInvoiceProfileCode)Enum.Parse(typeof(EInvoiceProfileCode), invoiceObj.ProfileID.Value);
             #region OZEL GENERATORS
 
-            var f = new EInvoice(enumType);
+            var eInvoice = new EInvoice(enumType);
             // The constructor may or may not create Currency, so it is created here when absent
             // before the code is written.
-            if (f.Currency == null)
-                f.Currency = new EInvoiceCurrency(); 
-            f.Currency.CurrencyCode= invoiceObj.DocumentCurrencyCode.Value;
-            f.AccountingCost = invoiceObj.AccountingCost?.Value;
-            f.ProfileID = enumType;
-            f.UUID = invoiceObj.UUID.Value;
-            f.DocumentID = invoiceObj.ID.Value;
-            f.InvoiceTypeCode = (EInvoiceTypeCode)Enum.Parse(typeof(EInvoiceTypeCode), invoiceObj.InvoiceTypeCode.Value);
-            f.InvoinceDate = invoiceObj.IssueDate.Value;
-            f.InvoinceTime = invoiceObj.IssueTime.Value;
+            if (eInvoice.Currency == null)
+                eInvoice.Currency = new EInvoiceCurrency(); 
+            eInvoice.Currency.CurrencyCode= invoiceObj.DocumentCurrencyCode.Value;
+            eInvoice.AccountingCost = invoiceObj.AccountingCost?.Value;
+            eInvoice.ProfileID = enumType;
+            eInvoice.UUID = invoiceObj.UUID.Value;
+            eInvoice.DocumentID = invoiceObj.ID.Value;
+            eInvoice.InvoiceTypeCode = (EInvoiceTypeCode)Enum.Parse(typeof(EInvoiceTypeCode), invoiceObj.InvoiceTypeCode.Value);
+            eInvoice.InvoinceDate = invoiceObj.IssueDate.Value;
+            eInvoice.InvoinceTime = invoiceObj.IssueTime.Value;
 
             if (invoiceObj.AdditionalDocumentReference != null)
             {
@@ -70,72 +70,72 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                     if (item.DocumentTypeCode != null)
                     {
                         if (item.DocumentTypeCode.Value.Equals(EFaturaSGKConstants.DOSYA_NO))
-                            f.FileNo = item.DocumentType.Value;
+                            eInvoice.FileNo = item.DocumentType.Value;
                         if (item.DocumentTypeCode.Value.Equals(EFaturaSGKConstants.MUKELLEF_KODU))
-                            f.MukellefKodu = item.DocumentType.Value;
+                            eInvoice.MukellefKodu = item.DocumentType.Value;
                         if (item.DocumentTypeCode.Value.Equals(EFaturaSGKConstants.MUKELLEF_ADI))
-                            f.MukellefAdi = item.DocumentType.Value;
+                            eInvoice.MukellefAdi = item.DocumentType.Value;
                         // The sending-type text must match an EArsivGonderimTuru member name
                         // exactly, otherwise Enum.Parse throws.
                         if (item.DocumentTypeCode.Value.Equals(EFaturaCodeConstants.EARSIV_GONDERIM_SEKLI))
-                            f.GonderimTuru = (Models.EArsivGonderimTuru)Enum.Parse(typeof(Models.EArsivGonderimTuru), item.DocumentType.Value);
+                            eInvoice.GonderimTuru = (Models.EArsivGonderimTuru)Enum.Parse(typeof(Models.EArsivGonderimTuru), item.DocumentType.Value);
                     }
                 }
             }
             if (invoiceObj.Note != null)
                 for (int i = 0; i < invoiceObj.Note.Length; i++)
-                    f.Notes.Add(invoiceObj.Note[i].Value);
+                    eInvoice.Notes.Add(invoiceObj.Note[i].Value);
 
             if (invoiceObj.InvoicePeriod != null && invoiceObj.InvoicePeriod.StartDate != null)
-                f.PeriodStartDate = invoiceObj.InvoicePeriod.StartDate.Value;
+                eInvoice.PeriodStartDate = invoiceObj.InvoicePeriod.StartDate.Value;
 
             if (invoiceObj.InvoicePeriod != null && invoiceObj.InvoicePeriod.EndDate != null)
-                f.PeriodEndDate = invoiceObj.InvoicePeriod.EndDate.Value;
+                eInvoice.PeriodEndDate = invoiceObj.InvoicePeriod.EndDate.Value;
 
             #region CustomerInfoFill
-            f.CustomerInfo = new EInvoiceCustomerInfo();
-            f.CustomerInfo.Region = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.Region?.Value;
-            f.CustomerInfo.City = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.CityName?.Value;
-            f.CustomerInfo.CitySubdivisionName = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.CitySubdivisionName?.Value;
-            f.CustomerInfo.Country = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.Country?.Name?.Value;
+            eInvoice.CustomerInfo = new EInvoiceCustomerInfo();
+            eInvoice.CustomerInfo.Region = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.Region?.Value;
+            eInvoice.CustomerInfo.City = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.CityName?.Value;
+            eInvoice.CustomerInfo.CitySubdivisionName = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.CitySubdivisionName?.Value;
+            eInvoice.CustomerInfo.Country = invoiceObj.AccountingCustomerParty.Party?.PostalAddress?.Country?.Name?.Value;
             // Name and surname are read only when a Person element exists. A Person without
             // FirstName or FamilyName still throws here.
             if (invoiceObj.AccountingCustomerParty.Party.Person != null)
             {
-                f.CustomerInfo.Name = invoiceObj.AccountingCustomerParty.Party.Person.FirstName.Value;
-                f.CustomerInfo.Surname = invoiceObj.AccountingCustomerParty.Party.Person.FamilyName.Value;
+                eInvoice.CustomerInfo.Name = invoiceObj.AccountingCustomerParty.Party.Person.FirstName.Value;
+                eInvoice.CustomerInfo.Surname = invoiceObj.AccountingCustomerParty.Party.Person.FamilyName.Value;
             }
 
-            f.CustomerInfo.TaxAdministration = invoiceObj.AccountingCustomerParty.Party.PartyTaxScheme.TaxScheme.Name.Value;
+            eInvoice.CustomerInfo.TaxAdministration = invoiceObj.AccountingCustomerParty.Party.PartyTaxScheme.TaxScheme.Name.Value;
 
             // PartyIdentification must hold at least one entry. The second entry is used only when
             // the first is null, and that case needs a second entry to exist.
             if (invoiceObj.AccountingCustomerParty.Party.PartyIdentification[0] == null)
-                f.CustomerInfo.VknTckn = invoiceObj.AccountingCustomerParty.Party.PartyIdentification[1].ID.Value;
+                eInvoice.CustomerInfo.VknTckn = invoiceObj.AccountingCustomerParty.Party.PartyIdentification[1].ID.Value;
             else
-                f.CustomerInfo.VknTckn = invoiceObj.AccountingCustomerParty.Party.PartyIdentification[0].ID.Value;
+                eInvoice.CustomerInfo.VknTckn = invoiceObj.AccountingCustomerParty.Party.PartyIdentification[0].ID.Value;
 
-            f.CustomerInfo.Title = invoiceObj.AccountingCustomerParty.Party.PartyName?.Name?.Value;
+            eInvoice.CustomerInfo.Title = invoiceObj.AccountingCustomerParty.Party.PartyName?.Name?.Value;
 
-            f.CustomerInfo.Telephone = invoiceObj.AccountingCustomerParty.Party?.Contact?.Telephone?.Value;
-            f.CustomerInfo.Telefax = invoiceObj.AccountingCustomerParty.Party?.Contact?.Telefax?.Value;
-            f.CustomerInfo.ElectronicMail = invoiceObj.AccountingCustomerParty.Party?.Contact?.ElectronicMail?.Value;
+            eInvoice.CustomerInfo.Telephone = invoiceObj.AccountingCustomerParty.Party?.Contact?.Telephone?.Value;
+            eInvoice.CustomerInfo.Telefax = invoiceObj.AccountingCustomerParty.Party?.Contact?.Telefax?.Value;
+            eInvoice.CustomerInfo.ElectronicMail = invoiceObj.AccountingCustomerParty.Party?.Contact?.ElectronicMail?.Value;
 
             #region PaymentMeansFill
             // Only the first PaymentMeans is read. Its account, means code and channel code are
             // all dereferenced, so each must be present.
             if (invoiceObj.PaymentMeans != null && invoiceObj.PaymentMeans.Length > 0)
             {
-                f.PayeeFinancialAccountId = invoiceObj.PaymentMeans[0].PayeeFinancialAccount.ID.Value;
-                f.PaymentMeansCode = invoiceObj.PaymentMeans[0].PaymentMeansCode.Value;
-                f.PaymentChannelCode = invoiceObj.PaymentMeans[0].PaymentChannelCode.Value;
+                eInvoice.PayeeFinancialAccountId = invoiceObj.PaymentMeans[0].PayeeFinancialAccount.ID.Value;
+                eInvoice.PaymentMeansCode = invoiceObj.PaymentMeans[0].PaymentMeansCode.Value;
+                eInvoice.PaymentChannelCode = invoiceObj.PaymentMeans[0].PaymentChannelCode.Value;
             }
             #endregion
             #endregion
             #region TotalPriceFill
             // The invoice-level tax type comes from the first subtotal of the first TaxTotal only.
-            f.TaxType = invoiceObj.TaxTotal[0].TaxSubtotal[0].TaxCategory.TaxScheme.Name.Value;
-            f.Items = new List<EInvoiceItem>();
+            eInvoice.TaxType = invoiceObj.TaxTotal[0].TaxSubtotal[0].TaxCategory.TaxScheme.Name.Value;
+            eInvoice.Items = new List<EInvoiceItem>();
             for (int i = 0; i < invoiceObj.InvoiceLine.Length; i++)
             {
                 var item = new EInvoiceItem();
@@ -156,9 +156,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                 item.TaxPrice = invoiceObj.InvoiceLine[i].TaxTotal.TaxSubtotal[0].TaxAmount.Value;
                 item.Quantity = invoiceObj.InvoiceLine[i].InvoicedQuantity.Value;
                 item.ItemName = invoiceObj.InvoiceLine[i].Item.Name.Value;
-                f.Items.Add(item);
+                eInvoice.Items.Add(item);
             }
-            f.TotalPrice = new EInvoiceTotalPrice()
+            eInvoice.TotalPrice = new EInvoiceTotalPrice()
             {
                 TotalLineExtensionAmount = invoiceObj.LegalMonetaryTotal.LineExtensionAmount.Value,
                 TotalAllowanceTotalAmount = invoiceObj.LegalMonetaryTotal.AllowanceTotalAmount.Value,
@@ -175,9 +175,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             {
 
                 var iadeKayitlari = invoiceObj.BillingReference.Where(t => t.InvoiceDocumentReference != null).ToList();
-                f.EInvoiceIades = new List<EInvoiceIade>();
+                eInvoice.EInvoiceIades = new List<EInvoiceIade>();
                 foreach (var item in iadeKayitlari)
-                    f.EInvoiceIades.Add(new EInvoiceIade()
+                    eInvoice.EInvoiceIades.Add(new EInvoiceIade()
                     {
                         IadeInvoinceNo = item.InvoiceDocumentReference.ID.Value,
                         IadeInvoinceDate = item.InvoiceDocumentReference.IssueDate.Value
@@ -185,7 +185,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             }
             #endregion
             #endregion
-            return f;
+            return eInvoice;
         }
 
         /// <summary>

@@ -377,10 +377,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             {
                 // Setting value 2 picks the Turkcell builder, which can return several references.
                 // Every other value adds one delivery-type reference.
-                if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(2))
+                if (EczaneAyarlari.Ayarlar.efatura_firma.Equals(RALSAREL.Common.StaticData.Tipler.EFaturaTurkcell))
                 {
-                    var additionalDocumentReferenceTypeList2 = CreateGonderimSekliTurkcell(eFatura, iliskiKodu);
-                    additionalDocumentReferenceTypeList.AddRange(additionalDocumentReferenceTypeList2); //TURKCELL EFATURA EKSTRA EKLENDİ
+                    var turkcellDocumentReferenceTypeList = CreateGonderimSekliTurkcell(eFatura, iliskiKodu);
+                    additionalDocumentReferenceTypeList.AddRange(turkcellDocumentReferenceTypeList); //TURKCELL EFATURA EKSTRA EKLENDİ
                 }
                 else
                 {
@@ -746,15 +746,15 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             // A line's own discount and its share of the general discount are added and rounded
             // per line.
             decimal totalAllowanceTotalAmount = Items.Sum(x => RoundHelper.RoundToDecimal(x.DiscountPrice + x.DiscountAmountForGeneral, 2));
-            decimal totalTaxAmout = RoundHelper.RoundToDecimal(Items.Sum(x => x.TaxPrice), 2);
+            decimal totalTaxAmount = RoundHelper.RoundToDecimal(Items.Sum(x => x.TaxPrice), 2);
             TotalPrice = new EInvoiceTotalPrice
             {
                 TotalLineExtensionAmount = totalLineExtensionAmount,
                 TotalAllowanceTotalAmount = RoundHelper.RoundToDecimal(totalAllowanceTotalAmount < 0 ? totalAllowanceTotalAmount * -1 : totalAllowanceTotalAmount, 2),
-                TotalTaxAmout = RoundHelper.RoundToDecimal(totalTaxAmout, 2),
-                TotalTaxInclusiveAmount = totalLineExtensionAmount + totalTaxAmout - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2),
+                TotalTaxAmout = RoundHelper.RoundToDecimal(totalTaxAmount, 2),
+                TotalTaxInclusiveAmount = totalLineExtensionAmount + totalTaxAmount - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2),
                 TotalTaxExclusiveAmount = totalLineExtensionAmount - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2),
-                TotalPayableAmount = totalLineExtensionAmount + totalTaxAmout - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2)
+                TotalPayableAmount = totalLineExtensionAmount + totalTaxAmount - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2)
             };
 
             // The totals are stored before this check. When the payable amount is zero, TotalPrice
@@ -772,7 +772,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
         {
             decimal totalLineExtensionAmount = Items.Sum(x => RoundHelper.RoundToDecimal(x.LineExtensionAmount, 2));
             // When calculateTaxWithItems is true, toplamKDV is ignored.
-            decimal totalTaxAmout = calculateTaxWithItems ? Items.Sum(x => x.TaxPrice) : toplamKDV;
+            decimal totalTaxAmount = calculateTaxWithItems ? Items.Sum(x => x.TaxPrice) : toplamKDV;
             TotalPrice = new EInvoiceTotalPrice
             {
                 TotalLineExtensionAmount = totalLineExtensionAmount,
@@ -780,7 +780,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
 
                 TotalTaxInclusiveAmount = RoundHelper.RoundToDecimal(totalPayableAmount, 2),
                 TotalTaxExclusiveAmount = totalLineExtensionAmount - RoundHelper.RoundToDecimal(totalAllowanceTotalAmount, 2),
-                TotalTaxAmout = RoundHelper.RoundToDecimal(totalTaxAmout, 2),
+                TotalTaxAmout = RoundHelper.RoundToDecimal(totalTaxAmount, 2),
                 TotalPayableAmount = RoundHelper.RoundToDecimal(totalPayableAmount, 2)
             };
             log.Debug("[SetTotalPrices] - E-Fatura toplam tutar hesaplamaları yapıldı.");
@@ -871,8 +871,8 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             // A negative amount is written as a positive charge, with ChargeIndicator set to true,
             // and the rate is negated too. Example: -5 becomes a charge of 5. Zero or a positive
             // amount stays an allowance.
-            bool signal = allowanceAmount < 0;
-            if (signal)
+            bool isCharge = allowanceAmount < 0;
+            if (isCharge)
             {
                 allowanceAmount *= -1;
                 allowanceRate *= -1;
@@ -881,7 +881,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             {
                 ChargeIndicator = new Invoice.ChargeIndicatorType
                 {
-                    Value = signal
+                    Value = isCharge
                 },
                 MultiplierFactorNumeric = new Invoice.MultiplierFactorNumericType
                 {
@@ -912,14 +912,14 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
         {
             // Each of the two entries is flipped on its own sign, so one can be a charge while the
             // other is an allowance.
-            bool signal1 = allowanceAmount1 < 0;
-            bool signal2 = allowanceAmount2 < 0;
-            if (signal1)
+            bool isCharge1 = allowanceAmount1 < 0;
+            bool isCharge2 = allowanceAmount2 < 0;
+            if (isCharge1)
             {
                 allowanceAmount1 *= -1;
                 allowanceRate1 *= -1;
             }
-            if (signal2)
+            if (isCharge2)
             {
                 allowanceAmount2 *= -1;
                 allowanceRate2 *= -1;
@@ -929,7 +929,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                 {
                     ChargeIndicator = new Invoice.ChargeIndicatorType
                     {
-                        Value = signal1
+                        Value = isCharge1
                     },
                     MultiplierFactorNumeric = new Invoice.MultiplierFactorNumericType
                     {
@@ -949,7 +949,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
                 {
                     ChargeIndicator = new Invoice.ChargeIndicatorType
                     {
-                        Value = signal2
+                        Value = isCharge2
                     },
                     MultiplierFactorNumeric = new Invoice.MultiplierFactorNumericType
                     {

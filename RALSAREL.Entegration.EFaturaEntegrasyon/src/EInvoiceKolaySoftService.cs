@@ -243,10 +243,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             var eFaturaKolaysoftService = CreatePort(i != 0);
             var eArsivKolaysoftService = CreatePort(i == 0);
 
-            var eFaturaFrefixList = eFaturaKolaysoftService.CallGetPrefixList();
+            var eFaturaPrefixList = eFaturaKolaysoftService.CallGetPrefixList();
             var eArsivPrefixList = eArsivKolaysoftService.CallGetPrefixList();
 
-            eFaturaFrefixList.ForEach(prefix =>
+            eFaturaPrefixList.ForEach(prefix =>
             {
                 // Dictionary.Add throws on a repeated key, so a prefix listed twice by the
                 // service, or already in the map, ends the method with an exception.

@@ -32,9 +32,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Constant
         /// </summary>
         static Dictionary<int, Func<EFaturaEntegrator>> _factory = new Dictionary<int, Func<EFaturaEntegrator>>
         {
-            {0, () => new KolaySoftEntegrator()},
-            {1, () => new EDMEntegrator()},
-            {2, () => new TurkcellEfaturaEntegrator()}
+            {RALSAREL.Common.StaticData.Tipler.EFaturaKolaysoft, () => new KolaySoftEntegrator()},
+            {RALSAREL.Common.StaticData.Tipler.EFaturaEdm, () => new EDMEntegrator()},
+            {RALSAREL.Common.StaticData.Tipler.EFaturaTurkcell, () => new TurkcellEfaturaEntegrator()}
         };
         public static EFaturaEntegrator Create()
         {

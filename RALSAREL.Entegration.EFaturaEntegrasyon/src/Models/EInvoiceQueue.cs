@@ -36,9 +36,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Models
 
         public void Notify()
         {
-            foreach (IObserver o in _observers)
+            foreach (IObserver observer in _observers)
             {
-                o.Update(this);
+                observer.Update(this);
             }
         }
 

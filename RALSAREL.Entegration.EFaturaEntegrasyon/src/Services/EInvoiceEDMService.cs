@@ -405,24 +405,24 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
         /// When NONE is requested, only headers are asked for. XML is still named as the content
         /// type so the request carries a concrete format.
         /// </summary>
-        private List<RalsarelResponseDocument> GetInvoice(GetInvoiceRequestINVOICE_SEARCH_KEY getInvoiceRequest,
+        private List<RalsarelResponseDocument> GetInvoice(GetInvoiceRequestINVOICE_SEARCH_KEY invoiceSearchKey,
             EFaturaIcerikTipi contentType)
         {
-            var getInvoiceRequest2 = new GetInvoiceRequest()
+            var getInvoiceRequest = new GetInvoiceRequest()
             {
                 HEADER_ONLY = contentType.Equals(EFaturaIcerikTipi.NONE) ? "Y" : "N",
                 INVOICE_CONTENT_TYPE = contentType.Equals(EFaturaIcerikTipi.NONE) ? INVOICE_CONTENT_TYPE.XML : _invoiceContentTypes[contentType],
-                INVOICE_SEARCH_KEY = getInvoiceRequest
+                INVOICE_SEARCH_KEY = invoiceSearchKey
             };
-            INVOICE[] responseDocuments = (INVOICE[])CallServiceMethod("GetInvoice", getInvoiceRequest2);
+            INVOICE[] responseDocuments = (INVOICE[])CallServiceMethod("GetInvoice", getInvoiceRequest);
 
             // The provider's read flag is worked out with a second query. READ_INCLUDED false
             // returns only unread invoices, so every invoice whose ID is missing from that list is
             // marked read in its header. This costs a second round trip for each incoming query.
-            if (getInvoiceRequest.DIRECTION.Equals("IN"))
+            if (invoiceSearchKey.DIRECTION.Equals("IN"))
             {
-                getInvoiceRequest2.INVOICE_SEARCH_KEY.READ_INCLUDED = false;
-                INVOICE[] unReadInvoiceList = (INVOICE[])CallServiceMethod("GetInvoice", getInvoiceRequest2);
+                getInvoiceRequest.INVOICE_SEARCH_KEY.READ_INCLUDED = false;
+                INVOICE[] unReadInvoiceList = (INVOICE[])CallServiceMethod("GetInvoice", getInvoiceRequest);
                 
                 responseDocuments.Where(x=> !unReadInvoiceList.Select(y=>y.ID).ToList().Contains(x.ID)).ToList()
                     .ForEach(x=> x.HEADER.MARKED = true);
@@ -568,17 +568,17 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
             // The prefixes go into dictionaries keyed by serial code. Send types other than the
             // two named constants are ignored.
-            foreach (var x in serialResponse.Items)
+            foreach (var serial in serialResponse.Items)
             {
-                if (!string.IsNullOrWhiteSpace(x.INVOICESERIALCODE))
+                if (!string.IsNullOrWhiteSpace(serial.INVOICESERIALCODE))
                 {
-                    if (x.INVOİCESENDTYPE.Equals(SendTypeEInvoice))
+                    if (serial.INVOİCESENDTYPE.Equals(SendTypeEInvoice))
                     {
-                        response.EFaturaPrefixList.Add(x.INVOICESERIALCODE, x.INVOICESERIALCODE);
+                        response.EFaturaPrefixList.Add(serial.INVOICESERIALCODE, serial.INVOICESERIALCODE);
                     }
-                    else if (x.INVOİCESENDTYPE.Equals(SendTypeEArsiv))
+                    else if (serial.INVOİCESENDTYPE.Equals(SendTypeEArsiv))
                     {
-                        response.EArsivPrefixList.Add(x.INVOICESERIALCODE, x.INVOICESERIALCODE);
+                        response.EArsivPrefixList.Add(serial.INVOICESERIALCODE, serial.INVOICESERIALCODE);
                     }
                 }
             }

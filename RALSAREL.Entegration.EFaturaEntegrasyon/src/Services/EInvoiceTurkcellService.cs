@@ -118,13 +118,13 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 throw new Exception("Kullanıcı posta bilgisi bulunamadı.");
             }
 
-            foreach (var r in result)
+            foreach (var alias in result)
             {
                 // Aliases with an empty value are dropped, so the returned list can be empty even
                 // after the empty check above passes.
-                if (!string.IsNullOrEmpty(r.Value))
+                if (!string.IsNullOrEmpty(alias.Value))
                 {
-                    eInvoiceAlias.Add(r.Value);
+                    eInvoiceAlias.Add(alias.Value);
                 }
             }
 
@@ -297,12 +297,12 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
         private static List<TurkcellDynamicFilter> BuildCommonFilters(bool isArchived, int minStatus)
         {
-            var f = new List<TurkcellDynamicFilter>();
-            AddFilter(f, "IsArchived", null, "eşittir", isArchived);
+            var filters = new List<TurkcellDynamicFilter>();
+            AddFilter(filters, "IsArchived", null, "eşittir", isArchived);
             // Only records whose status is greater than minStatus are kept. With StatusValue 19, a
             // status of 19 itself is excluded and 20 is included.
-            AddFilter(f, "Status", null, "büyüktür", minStatus);
-            return f;
+            AddFilter(filters, "Status", null, "büyüktür", minStatus);
+            return filters;
         }
 
         private static void AddDateRangeFilters(List<TurkcellDynamicFilter> list,

@@ -83,10 +83,10 @@ namespace RALSAREL.Entegration.EFaturaTurkcell.Service
         /// The parameter is appended verbatim, so it must begin with "?" and already be
         /// URL-encoded. Example: "?pageIndex=1" gives "/v1/earchive/list?pageIndex=1".
         /// </summary>
-        public GetEarsivListMain eArsivGetList(string querysStringParamete = null)
+        public GetEarsivListMain eArsivGetList(string queryStringParameter = null)
         {
             // A whitespace-only argument is treated as no query.
-            string query = string.IsNullOrWhiteSpace(querysStringParamete) ? TurkcellEndPoint.eArsivGetList : TurkcellEndPoint.eArsivGetList + querysStringParamete;
+            string query = string.IsNullOrWhiteSpace(queryStringParameter) ? TurkcellEndPoint.eArsivGetList : TurkcellEndPoint.eArsivGetList + queryStringParameter;
             TurkcellEFaturaRestHelperGeneric<GetEarsivListMain> helperGeneric = new TurkcellEFaturaRestHelperGeneric<GetEarsivListMain>();
             return helperGeneric.MakeGetRequest(query, null, client);
         }
@@ -222,9 +222,9 @@ namespace RALSAREL.Entegration.EFaturaTurkcell.Service
             TurkcellEFaturaRestHelperGeneric<EArsivSilResponse> helperGeneric = new TurkcellEFaturaRestHelperGeneric<EArsivSilResponse>();
             return helperGeneric.MakePutRequest(TurkcellEndPoint.EArsivTaslakSil, eFaturaDeleteRequest, client);
         }
-        public GetGidenEFaturaListMain GidenEFaturaGetList(string querysStringParamete = null)
+        public GetGidenEFaturaListMain GidenEFaturaGetList(string queryStringParameter = null)
         {
-            string query = string.IsNullOrWhiteSpace(querysStringParamete) ? TurkcellEndPoint.GidenEFaturaGetList : TurkcellEndPoint.GidenEFaturaGetList + querysStringParamete;
+            string query = string.IsNullOrWhiteSpace(queryStringParameter) ? TurkcellEndPoint.GidenEFaturaGetList : TurkcellEndPoint.GidenEFaturaGetList + queryStringParameter;
             TurkcellEFaturaRestHelperGeneric<GetGidenEFaturaListMain> helperGeneric = new TurkcellEFaturaRestHelperGeneric<GetGidenEFaturaListMain>();
             return helperGeneric.MakeGetRequest(query, null, client);
         }
@@ -232,9 +232,9 @@ namespace RALSAREL.Entegration.EFaturaTurkcell.Service
         /// Uses IsNullOrEmpty rather than IsNullOrWhiteSpace, so a whitespace-only argument is
         /// appended to the path.
         /// </summary>
-        public GetGelenEFaturaListMain GelenEFaturaGetList(string querysStringParamete = null)
+        public GetGelenEFaturaListMain GelenEFaturaGetList(string queryStringParameter = null)
         {
-            string query = string.IsNullOrEmpty(querysStringParamete) ? TurkcellEndPoint.GelenEFaturaGetList : TurkcellEndPoint.GelenEFaturaGetList + querysStringParamete;
+            string query = string.IsNullOrEmpty(queryStringParameter) ? TurkcellEndPoint.GelenEFaturaGetList : TurkcellEndPoint.GelenEFaturaGetList + queryStringParameter;
             TurkcellEFaturaRestHelperGeneric<GetGelenEFaturaListMain> helperGeneric = new TurkcellEFaturaRestHelperGeneric<GetGelenEFaturaListMain>();
             return helperGeneric.MakeGetRequest(query, null, client);
         }
