@@ -239,22 +239,22 @@ namespace RALSAREL.Entegration.SMSEntegration
             try
             {
                 string smsApiLink = System.Configuration.ConfigurationManager.AppSettings["TurkHostSmsApi"] ?? "https://smsportal.turkhost.net.tr/index.php/?app=ws";
-                string u = "&u=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi;
-                string p = "&p=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre;
-                string h = "";
+                string userName = "&u=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_kullanici_adi;
+                string password = "&p=" + RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_sifre;
+                string token = "";
                 using (System.Net.WebClient client = new System.Net.WebClient())
                 {
                     // First request gets a session token using user name and password; the second
                     // request sends the token instead of the password.
-                    dynamic TokenGetir = RALSAREL.Common.Helpers.JsonHelper.DeserializeObject(client.DownloadString(smsApiLink + u + p + "&op=get_token"));
-                    h = TokenGetir.token;
+                    dynamic TokenGetir = RALSAREL.Common.Helpers.JsonHelper.DeserializeObject(client.DownloadString(smsApiLink + userName + password + "&op=get_token"));
+                    token = TokenGetir.token;
                 }
-                string h2 = "&h=" + h;
+                string tokenParameter = "&h=" + token;
                 string op = "&op=cr";
                 string Kredi = "";
                 using (System.Net.WebClient client = new System.Net.WebClient())
                 {
-                    dynamic KrediGetir = RALSAREL.Common.Helpers.JsonHelper.DeserializeObject(client.DownloadString(smsApiLink + u + h2 + op));
+                    dynamic KrediGetir = RALSAREL.Common.Helpers.JsonHelper.DeserializeObject(client.DownloadString(smsApiLink + userName + tokenParameter + op));
                     Kredi = KrediGetir.credit;
                 }
                 // An empty or missing credit is reported as an error with code -1.

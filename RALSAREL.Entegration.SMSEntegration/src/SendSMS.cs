@@ -105,15 +105,15 @@ namespace RALSAREL.Entegration.SMSEntegration
             try
             {
                 string TurkHostLink = System.Configuration.ConfigurationManager.AppSettings["TurkHostSmsApi"] ?? "https://smsportal.turkhost.net.tr/index.php/?app=ws";
-                string TunnrkHostUserName = "&u=" + EczaneAyarlari.Ayarlar.sms_kullanici_adi;
-                string TunnrkHostPassword = "&p=" + EczaneAyarlari.Ayarlar.sms_sifre;
+                string TurkHostUserName = "&u=" + EczaneAyarlari.Ayarlar.sms_kullanici_adi;
+                string TurkHostPassword = "&p=" + EczaneAyarlari.Ayarlar.sms_sifre;
                 string TurkHostToken = "";
 
                 using (var client = new System.Net.WebClient())
                 {
                     // The token call sends the password in the query string; the response is read
                     // dynamically, so a missing field surfaces at runtime.
-                    dynamic tokenGetJsonString = JsonHelper.DeserializeObject(client.DownloadString(TurkHostLink + TunnrkHostUserName + TunnrkHostPassword + "&op=get_token"));
+                    dynamic tokenGetJsonString = JsonHelper.DeserializeObject(client.DownloadString(TurkHostLink + TurkHostUserName + TurkHostPassword + "&op=get_token"));
                     TurkHostToken=tokenGetJsonString.token;                   
                 }
 
@@ -170,12 +170,12 @@ namespace RALSAREL.Entegration.SMSEntegration
                         // Sends the username and token, not the password; the message is
                         // percent-encoded so spaces and Turkish characters survive the query
                         // string.
-                        string turFinalLink = TurkHostLink + TunnrkHostUserName + TurkHostUserCode + TurkHostOpType + TurkHostPhoneType + TurkHostMessageType;
+                        string turkHostFinalLink = TurkHostLink + TurkHostUserName + TurkHostUserCode + TurkHostOpType + TurkHostPhoneType + TurkHostMessageType;
 
                         string istekSonucu = "";
                         using (var client = new System.Net.WebClient())
                         {
-                            dynamic JsonData = JsonHelper.DeserializeObject(client.DownloadString(turFinalLink));
+                            dynamic JsonData = JsonHelper.DeserializeObject(client.DownloadString(turkHostFinalLink));
                             istekSonucu = JsonData.status;
                         }
 

@@ -41,12 +41,12 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public UserInfo GetInfo(string username, string company_code, string password)
         {
-            GetInfoRequest f = new GetInfoRequest();
-            f.Body = new GetInfoRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            return ((APISoap)this).GetInfo(f).Body.GetInfoResult;
+            GetInfoRequest inValue = new GetInfoRequest();
+            inValue.Body = new GetInfoRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            return ((APISoap)this).GetInfo(inValue).Body.GetInfoResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -57,16 +57,16 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public SMSResult SMSToMany(string username, string company_code, string password, string originator, string sendDate, string message, string numbers)
         {
-            SMSToManyRequest f = new SMSToManyRequest();
-            f.Body = new SMSToManyRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.originator = originator;
-            f.Body.sendDate = sendDate;
-            f.Body.message = message;
-            f.Body.numbers = numbers;
-            return ((APISoap)this).SMSToMany(f).Body.SMSToManyResult;
+            SMSToManyRequest inValue = new SMSToManyRequest();
+            inValue.Body = new SMSToManyRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.originator = originator;
+            inValue.Body.sendDate = sendDate;
+            inValue.Body.message = message;
+            inValue.Body.numbers = numbers;
+            return ((APISoap)this).SMSToMany(inValue).Body.SMSToManyResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -77,16 +77,16 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public SMSResult SMSToManyConcat(string username, string company_code, string password, string originator, string sendDate, string message, string numbers)
         {
-            SMSToManyConcatRequest f = new SMSToManyConcatRequest();
-            f.Body = new SMSToManyConcatRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.originator = originator;
-            f.Body.sendDate = sendDate;
-            f.Body.message = message;
-            f.Body.numbers = numbers;
-            return ((APISoap)this).SMSToManyConcat(f).Body.SMSToManyConcatResult;
+            SMSToManyConcatRequest inValue = new SMSToManyConcatRequest();
+            inValue.Body = new SMSToManyConcatRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.originator = originator;
+            inValue.Body.sendDate = sendDate;
+            inValue.Body.message = message;
+            inValue.Body.numbers = numbers;
+            return ((APISoap)this).SMSToManyConcat(inValue).Body.SMSToManyConcatResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -97,15 +97,15 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public SMSResult SMSMultiSenders(string username, string company_code, string password, string originator, string senddate, SMSInfo[] smsInfoArray)
         {
-            SMSMultiSendersRequest f = new SMSMultiSendersRequest();
-            f.Body = new SMSMultiSendersRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.originator = originator;
-            f.Body.senddate = senddate;
-            f.Body.smsInfoArray = smsInfoArray;
-            return ((APISoap)this).SMSMultiSenders(f).Body.SMSMultiSendersResult;
+            SMSMultiSendersRequest inValue = new SMSMultiSendersRequest();
+            inValue.Body = new SMSMultiSendersRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.originator = originator;
+            inValue.Body.senddate = senddate;
+            inValue.Body.smsInfoArray = smsInfoArray;
+            return ((APISoap)this).SMSMultiSenders(inValue).Body.SMSMultiSendersResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -116,15 +116,15 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public SMSResult SMSMultiSendersConcat(string username, string company_code, string password, string originator, string senddate, SMSInfo[] smsInfoArray)
         {
-            SMSMultiSendersConcatRequest f = new SMSMultiSendersConcatRequest();
-            f.Body = new SMSMultiSendersConcatRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.originator = originator;
-            f.Body.senddate = senddate;
-            f.Body.smsInfoArray = smsInfoArray;
-            return ((APISoap)this).SMSMultiSendersConcat(f).Body.SMSMultiSendersConcatResult;
+            SMSMultiSendersConcatRequest inValue = new SMSMultiSendersConcatRequest();
+            inValue.Body = new SMSMultiSendersConcatRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.originator = originator;
+            inValue.Body.senddate = senddate;
+            inValue.Body.smsInfoArray = smsInfoArray;
+            return ((APISoap)this).SMSMultiSendersConcat(inValue).Body.SMSMultiSendersConcatResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -135,14 +135,14 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public ReportResult DateReport(string username, string company_code, string password, string fDate, string eDate)
         {
-            DateReportRequest f = new DateReportRequest();
-            f.Body = new DateReportRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.fDate = fDate;
-            f.Body.eDate = eDate;
-            return ((APISoap)this).DateReport(f).Body.DateReportResult;
+            DateReportRequest inValue = new DateReportRequest();
+            inValue.Body = new DateReportRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.fDate = fDate;
+            inValue.Body.eDate = eDate;
+            return ((APISoap)this).DateReport(inValue).Body.DateReportResult;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -153,13 +153,13 @@ namespace RALSAREL.Entegration.SMSEntegration.JetSMSSender
 
         public ReportResult TimerIDReport(string username, string company_code, string password, string timerId)
         {
-            TimerIDReportRequest f = new TimerIDReportRequest();
-            f.Body = new TimerIDReportRequestBody();
-            f.Body.username = username;
-            f.Body.company_code = company_code;
-            f.Body.password = password;
-            f.Body.timerId = timerId;
-            return ((APISoap)this).TimerIDReport(f).Body.TimerIDReportResult;
+            TimerIDReportRequest inValue = new TimerIDReportRequest();
+            inValue.Body = new TimerIDReportRequestBody();
+            inValue.Body.username = username;
+            inValue.Body.company_code = company_code;
+            inValue.Body.password = password;
+            inValue.Body.timerId = timerId;
+            return ((APISoap)this).TimerIDReport(inValue).Body.TimerIDReportResult;
         }
     }
 }

@@ -16,10 +16,10 @@ namespace RALSAREL.Entegration.SMSEntegration.SMSFirma.JetSms
         /// </summary>
         public SmsResponse SendSMS(SmsInformation smsInfo)
         {
-            List<SMSMessages> mesages = new List<SMSMessages>();
+            List<SMSMessages> messages = new List<SMSMessages>();
             for (int i = 0; i < smsInfo.numberList.Length; i++)
             {
-                mesages.Add(new SMSMessages
+                messages.Add(new SMSMessages
                 {
                     messagetext = smsInfo.messageList[i],
                     receipent = smsInfo.numberList[i]
@@ -39,7 +39,7 @@ namespace RALSAREL.Entegration.SMSEntegration.SMSFirma.JetSms
             {
                 user = smsInfo.username,
                 password = smsInfo.password,
-                smsmessages = mesages.ToArray(),
+                smsmessages = messages.ToArray(),
                 originator = smsInfo.channelCode,
             };
             if (smsInfo.iysFiltelenme)
