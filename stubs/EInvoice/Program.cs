@@ -1,4 +1,4 @@
-// Stands in for the e-invoice providers' services, which can't be had here (part 008's
+// Stands in for the e-invoice providers' services, which can't be had here (the library's
 // EInvoiceService picks one by the setting efatura_firma: 0 Kolaysoft, 1 EDM, 2 Turkcell):
 //   EDM's SOAP service (App.config endpoint "EFaturaEDMPort") at /edm,
 //   Kolaysoft's SOAP services "InvoiceWS", "QueryDocumentWS", "UserServiceWS", "EArchiveInvoiceWS" at

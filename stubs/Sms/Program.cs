@@ -1,9 +1,9 @@
-// Stands in for the SMS providers that part 013 calls (MobilPark, JetSMS, MobilDev, NetGSM, Mobilisim,
+// Stands in for the SMS providers that the library calls (MobilPark, JetSMS, MobilDev, NetGSM, Mobilisim,
 // EkoMesaj, MesajPaneli, TurkHost), which can't be had here.
 // Usage: SmsStub.exe PORT RECORDFILE SENDERS USER PASSWORD BALANCE [USER PASSWORD BALANCE ...]
 // SENDERS is the comma-separated list of sender names every account has; each USER PASSWORD BALANCE
 // is an account and its credit. Listens on http://127.0.0.1:PORT/ and speaks each provider's
-// protocol as the 013 clients call it:
+// protocol as the library's clients call it:
 //   /mobilpark                    MobilPark SOAP: OpenSession, GetAccountInfo, ProcessSendMessage
 //   /jetsms/api/sendsms           JetSMS REST send (JSON)
 //   /jetsms                       JetSMS SOAP: GetInfo, DateReport
