@@ -465,8 +465,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
         {
             var kolaysoft = CreatePort(eFaturaTuru.Equals(EFaturaTuru.EARSIV));
             // Returns null when no outbox document matches the ID.
-            var response = kolaysoft.QueryOutboxDocument("Document_ID", documentID, contentType.ToString()).FirstOrDefault();
-            return response;
+            return kolaysoft.QueryOutboxDocument("Document_ID", documentID, contentType.ToString()).FirstOrDefault();
         }
 
         public override RalsarelResponseDocument GetInvoice(EFaturaTuru eFaturaTuru, EFaturaYonu efaturaYonu, string UUID, EFaturaIcerikTipi contentType)
@@ -475,13 +474,11 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon
             // Any direction other than GIDEN is looked up in the inbox.
             if (efaturaYonu.Equals(EFaturaYonu.GIDEN))
             {
-                var response = kolaysoft.QueryOutboxDocument("Document_UUID", UUID, contentType.ToString()).FirstOrDefault();
-                return response;
+                return kolaysoft.QueryOutboxDocument("Document_UUID", UUID, contentType.ToString()).FirstOrDefault();
             }
             else
             {
-                var response = kolaysoft.QueryInboxDocument("Document_UUID", UUID, contentType.ToString()).FirstOrDefault();
-                return response;
+                return kolaysoft.QueryInboxDocument("Document_UUID", UUID, contentType.ToString()).FirstOrDefault();
 
             }
         }

@@ -36,8 +36,7 @@ namespace RALSAREL.Entegration.SMSEntegration
 
         public static T FromValue<T>(int value) where T : Enumeration
         {
-            var matchingItem = Parse<T>(item => item.Id == value);
-            return matchingItem;
+            return Parse<T>(item => item.Id == value);
         }
         private static T Parse<T>(Func<T, bool> predicate) where T : Enumeration
         {

@@ -85,8 +85,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 // the stale one.
                 request.REQUEST_HEADER = CreateRequestHeader();
 
-                var result = _service.GetType().GetMethod(method)?.Invoke(_service, new object[] {request});
-                return result;
+                return _service.GetType().GetMethod(method)?.Invoke(_service, new object[] {request});
             }
             catch (TargetInvocationException e) when (e.InnerException is System.ServiceModel.FaultException<REQUEST_ERRORType>)
             {

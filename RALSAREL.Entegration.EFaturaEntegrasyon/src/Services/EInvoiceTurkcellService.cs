@@ -150,8 +150,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             }
             else
             {
-                var result = EArsivGetlist(queryRequest);
-                return result;
+                return EArsivGetlist(queryRequest);
             }
         }
 
