@@ -1,3 +1,4 @@
+using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
 using System;
 using MesajPaneli.Models;
@@ -26,9 +27,9 @@ namespace RALSAREL.Entegration.SMSEntegration
             var smsfirmid = RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_firma;
             // These three providers are served through the ISmsServices strategy; all other ids
             // fall through to the switch.
-            if (smsfirmid == (int)SmsFirmalari.JetSMS.Id ||
-                smsfirmid == (int)SmsFirmalari.NetGsm.Id ||
-                smsfirmid == (int)SmsFirmalari.MobilDevSms.Id)
+            if (smsfirmid == SmsFirmalari.JetSMS.Id ||
+                smsfirmid == SmsFirmalari.NetGsm.Id ||
+                smsfirmid == SmsFirmalari.MobilDevSms.Id)
             {
                 // FromValue throws if the id has no matching SmsFirmalari field, which cannot
                 // happen inside this branch.
@@ -50,15 +51,15 @@ namespace RALSAREL.Entegration.SMSEntegration
             // above, returns null, so callers must handle a null result.
             switch (RALSAREL.Common.StaticData.Ayarlar.EczaneAyarlari.Ayarlar.sms_firma)
             {
-                case 10:
+                case (int)SmsServices.MobilParkSms:
                     return SMSBilgiMobilPark();
-                case 50:
+                case (int)SmsServices.MobilBilisim:
                     return SmsBilgiMobilBilisim();
-                case 60:
+                case (int)SmsServices.EkoMesaj:
                     return SMSBilgiEkoMesaj();
-                case 70:
+                case (int)SmsServices.SMSVitrin:
                     return SMSBilgiSMSVitrin();
-                case 80:
+                case (int)SmsServices.TurkHost:
                     return SMSBilgiTurkHost();
             }
 

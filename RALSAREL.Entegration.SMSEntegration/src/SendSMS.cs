@@ -1,3 +1,4 @@
+using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Common.Objects.Logs;
 using RALSAREL.Common.StaticData.Ayarlar;
 using System;
@@ -42,7 +43,7 @@ namespace RALSAREL.Entegration.SMSEntegration
         {
             // This branch returns before spaces are stripped, so numbers reach SmsContext exactly
             // as given.
-            if (EczaneAyarlari.Ayarlar.sms_firma == 20 || EczaneAyarlari.Ayarlar.sms_firma == 40 || EczaneAyarlari.Ayarlar.sms_firma == 30)
+            if (EczaneAyarlari.Ayarlar.sms_firma == SmsFirmalari.JetSMS.Id || EczaneAyarlari.Ayarlar.sms_firma == SmsFirmalari.NetGsm.Id || EczaneAyarlari.Ayarlar.sms_firma == SmsFirmalari.MobilDevSms.Id)
             {
                 // Maps the numeric setting to the SmsFirmalari entry whose smsFirma selects the
                 // strategy.
@@ -80,15 +81,15 @@ namespace RALSAREL.Entegration.SMSEntegration
 
             switch (EczaneAyarlari.Ayarlar.sms_firma)
             {
-                case 10:
+                case (int)SmsServices.MobilParkSms:
                     return SendMobilParkSms(numaraList, mesajList);   // 10 => MOBILPARK
-                case 50:
+                case (int)SmsServices.MobilBilisim:
                     return SendMobilBilisimSms(numaraList, mesajList); // 50 => MOBILIS
-                case 60:
+                case (int)SmsServices.EkoMesaj:
                     return EkoMesajSms(numaraList, mesajList); // 60 => EKOMESAJ
-                case 70:
+                case (int)SmsServices.SMSVitrin:
                     return SendSMSVitrin(numaraList, mesajList); // 70 => SMSVITRIN
-                case 80:
+                case (int)SmsServices.TurkHost:
                     return SendTurkHost(numaraList, mesajList); // 80 => TURKHOST
                 default:
                     return null;

@@ -16,8 +16,8 @@ namespace RALSAREL.Entegration.SMSEntegration
         /// <summary>
         /// These instances are created once and shared by every lookup.
         /// </summary>
-        public static SmsFirmalari JetSMS = new SmsFirmalari(20, new JetSmsService());
-        public static SmsFirmalari MobilDevSms = new SmsFirmalari(30, new MobilDevService());
-        public static SmsFirmalari NetGsm = new SmsFirmalari(40, new NetGsmService());
+        public static SmsFirmalari JetSMS = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.JetSms, new JetSmsService());
+        public static SmsFirmalari MobilDevSms = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.MobilDevSms, new MobilDevService());
+        public static SmsFirmalari NetGsm = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.NetGsm, new NetGsmService());
     }
 }
