@@ -29,7 +29,7 @@ namespace RALSAREL.Entegration.SMSEntegration
         /// </summary>
         public static event EventHandler MesajGonderimiTamamlandi; 
 
-        private static string ShowSquares(string numara)
+        private static string RemoveSpaces(string numara)
         {
             return numara.Replace(" ", "");
         }
