@@ -18,7 +18,7 @@ namespace RALSAREL.Entegration.Medula.Client
     {
         private RalsarelMedulaResponse LatestPage;
         public string Referrer = "";
-        private CookieContainer LastestCookieContainer;
+        private CookieContainer LatestCookieContainer;
         private static readonly RalsarelLogger log = RalsarelLogger.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>
         /// Shares the OCR object's cookie container, so the session cookies set while fetching the
@@ -26,7 +26,7 @@ namespace RALSAREL.Entegration.Medula.Client
         /// </summary>
         public MedulaClient(MedulaOcrObject medulaOcrObject)
         {
-            LastestCookieContainer = medulaOcrObject.CookieCont;
+            LatestCookieContainer = medulaOcrObject.CookieCont;
         }
         /// <summary>
         /// Returns the first page after login, or null when the security check sets no cookie or
@@ -39,7 +39,7 @@ namespace RALSAREL.Entegration.Medula.Client
             WebReq.Referer = MedulaUrls.MainUrlWithEczane;
             WebReq.Accept = "image/gif, image/jpeg, image/pjpeg, image/pjpeg, application/x-shockwave-flash, application/x-ms-application, application/x-ms-xbap, application/vnd.ms-xpsdocument, application/xaml+xml, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, */*";
             WebReq.KeepAlive = true;
-            WebReq.CookieContainer = LastestCookieContainer;
+            WebReq.CookieContainer = LatestCookieContainer;
             // Redirects are not followed, so the Set-Cookie header of the security check response
             // itself can be read below.
             WebReq.AllowAutoRedirect = false;
@@ -69,7 +69,7 @@ namespace RALSAREL.Entegration.Medula.Client
 
             // İlk sayfa requesti
             HttpWebRequest WebReq2 = (HttpWebRequest)HttpWebRequest.Create(new Uri(MedulaUrls.MainUrlWithEczane));
-            WebReq2.CookieContainer = LastestCookieContainer;
+            WebReq2.CookieContainer = LatestCookieContainer;
             
             try
             {
@@ -99,9 +99,7 @@ namespace RALSAREL.Entegration.Medula.Client
         /// </summary>
         private string FixUserPass(string userpass){
 
-            userpass = Uri.EscapeDataString(userpass);
-            
-            return userpass;
+            return Uri.EscapeDataString(userpass);
         }
         /// <summary>
         /// Returns null on any failure after logging it; callers must check for null. The referrer
@@ -118,7 +116,7 @@ namespace RALSAREL.Entegration.Medula.Client
             WebReq.Accept = requestAccept;
             WebReq.AllowAutoRedirect = autoDirect;
             WebReq.KeepAlive = true;
-            WebReq.CookieContainer = LastestCookieContainer;
+            WebReq.CookieContainer = LatestCookieContainer;
             WebReq.ContentType = "application/x-www-form-urlencoded";
             WebReq.Method = requestMethod;
             WebReq.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64) AppleWebKit/537.31 (KHTML, like Gecko) Chrome/26.0.1410.64 Safari/537.31";
@@ -128,10 +126,10 @@ namespace RALSAREL.Entegration.Medula.Client
                 {
                     // ASCII encoding is enough because ListToString has already percent-encoded
                     // the body when isHtml is true.
-                    byte[] byte1 = new ASCIIEncoding().GetBytes(postData);
-                    WebReq.ContentLength = byte1.Length;
+                    byte[] postBytes = new ASCIIEncoding().GetBytes(postData);
+                    WebReq.ContentLength = postBytes.Length;
                     Stream stOut = WebReq.GetRequestStream();
-                    stOut.Write(byte1, 0, byte1.Length);
+                    stOut.Write(postBytes, 0, postBytes.Length);
                     stOut.Close();
                 }
                 string data;

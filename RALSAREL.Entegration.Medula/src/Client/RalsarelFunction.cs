@@ -28,9 +28,9 @@ namespace RALSAREL.Entegration.Medula.Client
         {
             // The not-authenticated callback passed here does nothing, so only
             // onTransactionCompleted reports the outcome.
-            TransactionHelper.ExecuteAsync<T>(transactionRequest, onTransactionCompleted, OnTransationNotAuthenticated, pArgs);
+            TransactionHelper.ExecuteAsync<T>(transactionRequest, onTransactionCompleted, OnTransactionNotAuthenticated, pArgs);
         }
-        static void OnTransationNotAuthenticated(object sender, RALSAREL.Business.Transactions.BaseClasses.Objects.TransactionCompletedEventArgs transactionCompletedEventArgs)
+        static void OnTransactionNotAuthenticated(object sender, RALSAREL.Business.Transactions.BaseClasses.Objects.TransactionCompletedEventArgs transactionCompletedEventArgs)
         {
         }
 

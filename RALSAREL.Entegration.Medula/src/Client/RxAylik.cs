@@ -174,7 +174,7 @@ namespace RALSAREL.Entegration.Medula.Client
                                 page_Listing = _yurtDisilistelemeAc(receteTurleri[i].Value, Donem, "form1:tableExFaturaList:" + _tableIndex.ToString() + ":rowActionFaturaSec__hidden_action");
 
                                 // Yurt Dışı Bilgileri Scrap
-                                ReceteleNumaraliriniAl(ref page_Listing, ref _ReceteListesiRx, receteTurleri[i], ref receteNoList, Donem, ref TotalCount);
+                                ReceteNumaralariniAl(ref page_Listing, ref _ReceteListesiRx, receteTurleri[i], ref receteNoList, Donem, ref TotalCount);
 
                                 _tableIndex++;
                             }
@@ -186,7 +186,7 @@ namespace RALSAREL.Entegration.Medula.Client
                         #endregion
 
 
-                        ReceteleNumaraliriniAl(ref page_Listing, ref _ReceteListesiRx, receteTurleri[i], ref receteNoList, Donem, ref TotalCount);
+                        ReceteNumaralariniAl(ref page_Listing, ref _ReceteListesiRx, receteTurleri[i], ref receteNoList, Donem, ref TotalCount);
 
 
                         //Bu iki şartı sağlıyorsa listeleme bitmesidir
@@ -231,7 +231,7 @@ namespace RALSAREL.Entegration.Medula.Client
         /// <param name="_ReceteListesiRx"></param>
         /// <param name="receteTuru"></param>
         /// <param name="receteNoList"></param>
-        private void ReceteleNumaraliriniAl(ref RalsarelMedulaResponse page_listing, ref rx _ReceteListesiRx, NameValue receteTuru, ref List<rxBasicInfo> receteNoList, string donem,ref int tc)
+        private void ReceteNumaralariniAl(ref RalsarelMedulaResponse page_listing, ref rx _ReceteListesiRx, NameValue receteTuru, ref List<rxBasicInfo> receteNoList, string donem,ref int totalCount)
         {
             Mp.SetParser(page_listing.ResPageData, RALSAREL.Entegration.Medula.Helper.BaseHelpers.RalsarelEnum.LoadType.String);
             Mp.StartInnerAsBlock(TargetpackRecetelist, 0, true);
@@ -264,7 +264,7 @@ namespace RALSAREL.Entegration.Medula.Client
                 if (addRxbi)
                 {
                     receteNoList.Add(pRxbi);
-                    tc = tc + 1;
+                    totalCount = totalCount + 1;
                 }
             }
 

@@ -25,7 +25,7 @@ namespace RALSAREL.Entegration.Medula.Client
     {
         #region Variables
         private Action<string, string, string, string> _busyFunc;
-        private int tc;
+        private int totalCount;
 
         #endregion
         #region Constructor
@@ -97,9 +97,9 @@ namespace RALSAREL.Entegration.Medula.Client
             List<MdlReceteListePaket> packs = new List<MdlReceteListePaket>();
             try
             {
-                // tc is the running total across all types and days of this call. It is shown in
+                // totalCount is the running total across all types and days of this call. It is shown in
                 // the progress text, and ReceteNumaralariniAl increases it.
-                tc = 0;
+                totalCount = 0;
                 this._busyFunc.Invoke("", "", "", "Aktarım işlemi başladı..");
 
                 this.KkAktarim = KKAktarim;
@@ -148,7 +148,7 @@ namespace RALSAREL.Entegration.Medula.Client
                             // Every later day and type uses the daily list page, because that is
                             // where the session is by then.
                             _listelemeAc("0", receteTurleri[i].Value, Donem, Gun, j == 0 && i == 0 ? listpage_Referer : entPage_Referer, receteNoList);
-                            this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTurleri[i].Value) + " grubu reçete bilgileri alınıyor. Tarih :" + gun.ToShortDateString(), "", "", "Grupta " + receteNoList.Count + " adet reçete,\n\nToplam : " + tc + " reçete bulundu.");
+                            this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTurleri[i].Value) + " grubu reçete bilgileri alınıyor. Tarih :" + gun.ToShortDateString(), "", "", "Grupta " + receteNoList.Count + " adet reçete,\n\nToplam : " + totalCount + " reçete bulundu.");
                         }
                         // In period mode, all days of one invoice type are gathered into a single
                         // pack.
@@ -162,7 +162,7 @@ namespace RALSAREL.Entegration.Medula.Client
                         // and lead to the daily list. When the login is reused from an earlier
                         // call, those steps are skipped and the query is sent directly.
                         _listelemeAc("0", receteTurleri[i].Value, Donem, Gun, i == 0 ? listpage_Referer : entPage_Referer, receteNoList, !login_Referer);
-                        this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTurleri[i].Value) + " grubu reçete bilgileri alınıyor", "", "", "Grupta " + receteNoList.Count + " adet reçete,\n\nToplam : " + tc + " reçete bulundu.");
+                        this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTurleri[i].Value) + " grubu reçete bilgileri alınıyor", "", "", "Grupta " + receteNoList.Count + " adet reçete,\n\nToplam : " + totalCount + " reçete bulundu.");
                         packs.Add(new MdlReceteListePaket(receteTurleri[i].Value, receteNoList, null));
                     }
                 }
@@ -289,7 +289,7 @@ namespace RALSAREL.Entegration.Medula.Client
                 {
                     ReceteNumaralariniAl(pagingCounter, step3Page_listeleme_gunsonuc, receteTur, ref receteNoList);
                 }
-                this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTur) + " kontrol ediliyor", "", "", "Grupta " + receteNoList.Count + " adet reçete,\nToplam : " + tc + " reçete bulundu.");
+                this._busyFunc.Invoke(MUIHelper.GetFaturaTuru(receteTur) + " kontrol ediliyor", "", "", "Grupta " + receteNoList.Count + " adet reçete,\nToplam : " + totalCount + " reçete bulundu.");
             } while (pagingCounter < pageCount && CanCountinue);
             st.Stop();
             log.Debug(String.Format("Günlük listeleme tamamlandı. Gün: {0} Sayfa Sayısı: {1} Süre:{2}", gun, pagingCounter, st.ElapsedMilliseconds));
@@ -322,7 +322,7 @@ namespace RALSAREL.Entegration.Medula.Client
             // Offset of the rows already seen, assuming 20 rows per page. Callers pass the counter
             // after it has been incremented, so the first page gives (1 - 1) * 20 = 0 and the
             // third gives (3 - 1) * 20 = 40.
-            oncekiReceteSayisi = (Convert.ToInt32(innerPagingCounter) - 1) * 20;
+            oncekiReceteSayisi = (innerPagingCounter - 1) * 20;
             this.Mp.SetParser(step3Page_listeleme_gunsonuc.ResPageData, RalsarelEnum.LoadType.FILE);
             this.Mp.StartInnerAsBlock(TargetpackRecetelist, oncekiReceteSayisi, true);
             rx m_sonuc = this.Mp.getRx();
@@ -355,7 +355,7 @@ namespace RALSAREL.Entegration.Medula.Client
                     receteNoList.Add(rbi);
                     // Counts only the rows that were kept, so the total matches what is added to
                     // the lists.
-                    tc++;
+                    totalCount++;
                 }
             }
         }

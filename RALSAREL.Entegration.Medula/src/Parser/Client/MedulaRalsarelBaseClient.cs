@@ -49,7 +49,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
         public MedulaClient MedulaClient;
         public string UName;
         public string UPass;
-        int _pakeIndex = -1;
+        int _paketIndex = -1;
         int _listeReceteIndex = -1;
 
         public string Csrt;
@@ -187,9 +187,9 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     var date = DateTime.Now;
                     // The value is the Unix time in milliseconds 180 seconds ahead; for example a
                     // login at 12:00:00 UTC gives the epoch milliseconds of 12:03:00 UTC.
-                    var newDatae = date.AddMilliseconds(180000); //2masaüstüyle uyumlu olması için 180sn yapıldı
+                    var newDate = date.AddMilliseconds(180000); //2masaüstüyle uyumlu olması için 180sn yapıldı
                     var timespan = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                    var milliseconds = (long)(newDatae.ToUniversalTime() - timespan).TotalMilliseconds;
+                    var milliseconds = (long)(newDate.ToUniversalTime() - timespan).TotalMilliseconds;
                     HiddenOdak = milliseconds.ToString();
                     log.Debug(" HiddenOdak:" + HiddenOdak);
                 }
@@ -491,15 +491,15 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             if (loginFailed) {
                 return loginFailed;
             }
-            var totalContPreSend = 0;
-            _pakeIndex = -1;
+            var totalCountPreSend = 0;
+            _paketIndex = -1;
             _listeReceteIndex = -1;
             // CanCountinue is checked between recetes, so clearing it from outside stops the run
             // after the current recete.
             for (int i = 0; i < paket.Count && CanCountinue; i++) {
                 try
                 {
-                    _pakeIndex = i;
+                    _paketIndex = i;
                     _listeReceteIndex = -1;
                     if (paket[i].ReceteListesi != null && paket[i].ReceteListesi.Count > 0)
                     {
@@ -513,7 +513,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             // The step counter restarts at 1 for each recete and is only used to
                             // number the progress messages.
                             var headerCount = 1;
-                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete aktarımı başladı");
+                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete aktarımı başladı");
                             RalsarelMedulaResponse pageSorguDetay = _sorguYap(receteNo, referrer);
                             // A missing detail page either means the number does not exist (not
                             // imported) or the query failed for another reason (queued for retry).
@@ -549,14 +549,14 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             mRx2.ERecete = new EreceteDetay();
                             // An empty report-drug authority value is treated like "Var", so the
                             // old drugs and reports are fetched unless the page says otherwise.
-                            var isAvilableInAgreement = MainParser.GetRxDetail(mRx2, "RaporIlacYetki");
-                            bool ereceteVarmi = isAvilableInAgreement == "Var" || string.IsNullOrEmpty(isAvilableInAgreement);
+                            var isAvailableInAgreement = MainParser.GetRxDetail(mRx2, "RaporIlacYetki");
+                            bool ereceteVarmi = isAvailableInAgreement == "Var" || string.IsNullOrEmpty(isAvailableInAgreement);
 
                             mRx2.BasicInfo = cRx;
                             mRx2.receteNo = receteNo;
                             mRx2.ReceteFaturaTuru = "";
 
-                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". E-Reçete bilgileri alınıyor");
+                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". E-Reçete bilgileri alınıyor");
                             bool success = true;
                             // The invoice type is required; without it the recete is marked not
                             // imported and the loop moves on without stepping back from the detail
@@ -583,10 +583,10 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 pageSorguDetay = ereceteResponse;
                             }
 
-                            RalsarelMedulaResponse raporsecimResidsponse = SeciliRaporlariAl(mRx2, pageSorguDetay.ResPageData, pageSorguDetay);
-                            if (raporsecimResidsponse != null)
+                            RalsarelMedulaResponse raporSecimResponse = SeciliRaporlariAl(mRx2, pageSorguDetay.ResPageData, pageSorguDetay);
+                            if (raporSecimResponse != null)
                             {
-                                pageSorguDetay = raporsecimResidsponse;
+                                pageSorguDetay = raporSecimResponse;
                             }
 
                             // Saving is tried only when that option is on, and only for whichever
@@ -607,7 +607,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             // drug; a failed fetch marks the recete not imported.
                             if (mRx2.KkDurum != "Karekodlu ilaç yok")
                             {
-                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Karekodlar alınıyor");
+                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Karekodlar alınıyor");
                                 if (!KKAL(ref mRx2, pageSorguDetay.ResPageData))
                                 {
                                     log.Error("[ReceteleriAktar] Karekod bilgileri alınırken bir hata ile karşılaşıldı.");
@@ -628,7 +628,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             {
                                 if ((sistemde_hasta != null && !sistemde_hasta.ilac_dozaj_takip_iptal) || sistemde_hasta == null)
                                 {
-                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hastaya ait eski ilaç bilgileri aktarılıyor");
+                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hastaya ait eski ilaç bilgileri aktarılıyor");
                                     RalsarelMedulaResponse eskiIlaclarResponse = _eskiIlaclariAl(mRx2, pageSorguDetay, "");
                                     if (eskiIlaclarResponse != null)
                                     {
@@ -655,7 +655,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 // As with old drugs, reports are skipped only for a known patient
                                 // with report tracking switched off.
                                 if ((sistemde_hasta != null && !sistemde_hasta.rapor_takip_iptal) || sistemde_hasta == null){
-                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hasta raporları alınıyor");
+                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hasta raporları alınıyor");
                                     RalsarelMedulaResponse raporlarResponse = _raporlariAl(mRx2, pageSorguDetay.ResPageData);
                                     if (raporlarResponse != null)
                                     {
@@ -694,7 +694,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                         List<MedulaTanimBilgi> medulaTanimiOlmayanMed = RalsarelMedulaHelper.MedulaTanimiOlmayanIlaclariBul(medulaTanimBilgisi);
                                         if (medulaTanimiOlmayanMed.Count > 0)
                                         {
-                                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Medula ilaç tanımları alınıyor");
+                                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Medula ilaç tanımları alınıyor");
                                             // The drug query screen leaves the recete page, so the
                                             // usual step back at the end of the recete is skipped.
                                             isGitSorguGeriyeGeldi = true;
@@ -769,7 +769,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             // insertion throws.
                             newId = -9;
 
-                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". İşleniyor");
+                            busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". İşleniyor");
 
                             faturaObj = null;
 
@@ -785,11 +785,11 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 if(faturaObj.NotMatchedProducts != null && faturaObj.NotMatchedProducts.Count > 0)
                                 {
                                     mRx2.NotMatchedProducts = faturaObj.NotMatchedProducts;
-                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler bulundu");
+                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler bulundu");
 
                                     if (UrunleriAktar)
                                     {
-                                        busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler aktarılıyor");
+                                        busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler aktarılıyor");
                                         for(int y = 0; y < mRx2.NotMatchedProducts.Count; y++)
                                         {
                                             RalsarelMedulaHelper.InsertNewProduct(mRx2.NotMatchedProducts[y]);
@@ -800,7 +800,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                         faturaObj.SatisRequest.SatisRecete.toplu_aktarim = topluAktarim;
                                         faturaObj.SatisRequest.MedulaOtomatikAktarim = true;
                                         newId = RalsarelMedulaHelper.InsertOrUpdateBill(faturaObj.SatisRequest).SatisFaturaId;
-                                        busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete içeri alınıyor");
+                                        busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete içeri alınıyor");
 
 
                                     }
@@ -810,7 +810,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                     faturaObj.SatisRequest.MedulaOtomatikAktarim = true;
                                     faturaObj.SatisRequest.SatisRecete.toplu_aktarim = topluAktarim;
                                     newId = RalsarelMedulaHelper.InsertOrUpdateBill(faturaObj.SatisRequest).SatisFaturaId;
-                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete içeri alınıyor");
+                                    busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete içeri alınıyor");
 
                                 }
 
@@ -825,12 +825,12 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             if (newId == -9 || newId == 0) {
                                 mRx2.ralsarelId = newId;
                                 RxListAktarilmayan.Add(mRx2);
-                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hata oluştu");
+                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hata oluştu");
                             }
                             else {
                                 mRx2.ralsarelId = newId;
                                 RxList.Add(mRx2);
-                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalContPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete kaydedildi");
+                                busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete kaydedildi");
 
                             }
 
@@ -888,13 +888,13 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     KalanReceteleriKuyrugaAl(paket[i].ReceteListesi);
                 }
 
-                totalContPreSend += paket[i].ReceteListesi.Count;
+                totalCountPreSend += paket[i].ReceteListesi.Count;
             }
 
-            // Queues every recete after the last one reached; with _pakeIndex still -1 the loop
+            // Queues every recete after the last one reached; with _paketIndex still -1 the loop
             // starts at the first package. The inner start applies only to the first package,
             // then resets to 0.
-            for (int i = Math.Max(_pakeIndex, 0); i < paket.Count; i++)
+            for (int i = Math.Max(_paketIndex, 0); i < paket.Count; i++)
             {
                 for (int j = _listeReceteIndex + 1; j < paket[i].ReceteListesi.Count; j++)
                 {
@@ -990,8 +990,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             values.Add(new NameValue("javax.faces.ViewState", ViewState));
             values.Add(new NameValue("CSRT", Csrt));
             string postData = MedulaClient.ListToString(values, "&", true);
-            var res = PageRequest(MedulaUrls.listPageReferer, MedulaUrls.MainUrlWithEczane, postData, "POST", true);
-            return res;
+            return PageRequest(MedulaUrls.listPageReferer, MedulaUrls.MainUrlWithEczane, postData, "POST", true);
         }
 
         /// <summary>
@@ -1315,8 +1314,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             values.Add(new NameValue("javax.faces.ViewState", ViewState));
             values.Add(new NameValue("CSRT", Csrt));
             postData = MedulaClient.ListToString(values, "&", true);
-            var res= PageRequest(MedulaUrls.MainUrlWithEczane + "/faces/pages/haksahibi/RaporListe.jsp", MedulaUrls.MainUrlWithEczane + "/faces/pages/recete/ReceteIslem2.jsp", postData, "POST", true);
-            return res;
+            return PageRequest(MedulaUrls.MainUrlWithEczane + "/faces/pages/haksahibi/RaporListe.jsp", MedulaUrls.MainUrlWithEczane + "/faces/pages/recete/ReceteIslem2.jsp", postData, "POST", true);
         }
 
         /// <summary>
@@ -1825,7 +1823,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 return rxList;
             }
             _sorguSayfasiAc("0");
-            _pakeIndex = -1;
+            _paketIndex = -1;
             listeReceteIndex = -1;
             if (paket.ReceteListesi != null && paket.ReceteListesi.Count > 0)
             {

@@ -446,13 +446,13 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             new MustahzarAramaDetay());
                     if (barkodAmbalajListesi != null)
                     {
-                        var uruTemelAciklamaRequest = new MustahzarUrunAciklamaSelectByUrunIdListRequest();
-                        uruTemelAciklamaRequest.ForceExecute = true;
-                        uruTemelAciklamaRequest.UrunIdList =
+                        var urunTemelAciklamaRequest = new MustahzarUrunAciklamaSelectByUrunIdListRequest();
+                        urunTemelAciklamaRequest.ForceExecute = true;
+                        urunTemelAciklamaRequest.UrunIdList =
                             barkodAmbalajListesi.UrunListe.Select(x => x.urun_id).ToList();
                         var urunTemelResponse =
                             CallTransaction<MustahzarUrunAciklamaSelectByUrunIdListTransaction>(
-                                uruTemelAciklamaRequest) as MustahzarUrunAciklamaSelectByUrunIdListResponse;
+                                urunTemelAciklamaRequest) as MustahzarUrunAciklamaSelectByUrunIdListResponse;
 
                         if (urunTemelResponse != null && urunTemelResponse.IsTransactionSuccess &&
                             urunTemelResponse.UrunAciklamaList != null)
@@ -506,12 +506,12 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     {
                         if (listResponse.patient_list.Any(x => string.IsNullOrEmpty(x.tel1) && string.IsNullOrEmpty(x.gsm1)))
                         {
-                            var temp = listResponse.patient_list.FirstOrDefault(x => x.id == teslimAlanTckn.id);
-                            var tempHasta = listResponse.patient_list.FirstOrDefault(x => x.id == hastaTckn.id);
+                            var bulunanTeslimAlan = listResponse.patient_list.FirstOrDefault(x => x.id == teslimAlanTckn.id);
+                            var bulunanHasta = listResponse.patient_list.FirstOrDefault(x => x.id == hastaTckn.id);
                             // A looked-up record is preferred over the object that was passed in.
                             // The passed object is used when the lookup missed it.
-                            medulaCheckMessage.Hastsa = tempHasta ?? hastaTckn;
-                            medulaCheckMessage.TeslimAlan = temp ?? teslimAlanTckn;
+                            medulaCheckMessage.Hastsa = bulunanHasta ?? hastaTckn;
+                            medulaCheckMessage.TeslimAlan = bulunanTeslimAlan ?? teslimAlanTckn;
                         }
                     }
                 }
@@ -530,10 +530,10 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 {
                     if (apiResponse.matched_list.Any(x => string.IsNullOrEmpty(x.tel1) && string.IsNullOrEmpty(x.gsm1)))
                     {
-                        var temp = apiResponse.matched_list.FirstOrDefault(x => x.tckn == teslimAlanTckn.tckn);
-                        var temp2 = apiResponse.matched_list.FirstOrDefault(x => x.tckn == hastaTckn.tckn);
-                        medulaCheckMessage.Hastsa = temp2 ?? hastaTckn;
-                        medulaCheckMessage.TeslimAlan = temp ?? teslimAlanTckn;
+                        var bulunanTeslimAlan = apiResponse.matched_list.FirstOrDefault(x => x.tckn == teslimAlanTckn.tckn);
+                        var bulunanHasta = apiResponse.matched_list.FirstOrDefault(x => x.tckn == hastaTckn.tckn);
+                        medulaCheckMessage.Hastsa = bulunanHasta ?? hastaTckn;
+                        medulaCheckMessage.TeslimAlan = bulunanTeslimAlan ?? teslimAlanTckn;
                     }
                     else
                     {
@@ -845,8 +845,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             request.ForceExecute = true;
             request.TCKN = tc;
             request.ListeVarmi = listeVarmi;
-            var response = CallTransaction<MedulaTCKNSorguTransaction>(request) as MedulaTCKNSorguResponse;
-            return response;
+            return CallTransaction<MedulaTCKNSorguTransaction>(request) as MedulaTCKNSorguResponse;
         }
 
         /// <summary>
@@ -953,8 +952,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
         public static SatisBilgiAktarimResponse SatisBilgiAktarim(rx recete)
         {
-            var b = CallTransaction<SatisBilgiAktarimTransaction>(recete) as SatisBilgiAktarimResponse;
-            return b;
+            return CallTransaction<SatisBilgiAktarimTransaction>(recete) as SatisBilgiAktarimResponse;
         }
 
         /// <summary>
@@ -1969,8 +1967,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     SatisFaturaKalemGetByFaturaIdResponse;
             if (responseRequest != null && responseRequest.IsTransactionSuccess)
             {
-                var result = responseRequest.SatisFaturaKalemler;
-                return result;
+                return responseRequest.SatisFaturaKalemler;
             }
             return new List<SatisFaturaKalemler>();
         }
@@ -2033,10 +2030,10 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             {
                 // A stored code matches only when both serial number and GTIN match. Serial number
                 // alone is used only to narrow the lookup.
-                var test = responseList.QrCodeList.FirstOrDefault(x => x.seri_numarasi == ralsarelTblQrKod.seri_numarasi && x.global_ticaret_numarasi == ralsarelTblQrKod.global_ticaret_numarasi);
-                if (test!=null)
+                var kayitliQrKod = responseList.QrCodeList.FirstOrDefault(x => x.seri_numarasi == ralsarelTblQrKod.seri_numarasi && x.global_ticaret_numarasi == ralsarelTblQrKod.global_ticaret_numarasi);
+                if (kayitliQrKod!=null)
                 {
-                    ralsarelTblQrKod.qr_code_id = test.qr_code_id;
+                    ralsarelTblQrKod.qr_code_id = kayitliQrKod.qr_code_id;
                 }
                 else
                 {
