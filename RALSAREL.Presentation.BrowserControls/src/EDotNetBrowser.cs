@@ -351,11 +351,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components
 
         public override void AddDynamicContextMenu(ToolStripItem[] dynamicContextMenu)
         {
-            var dN = contextMenuHandler;
-
-            if (dN.DynamicContextMenuItems == null)
+            if (contextMenuHandler.DynamicContextMenuItems == null)
             {
-                dN.DynamicContextMenuItems = dynamicContextMenu;
+                contextMenuHandler.DynamicContextMenuItems = dynamicContextMenu;
             }
         }
 

@@ -95,9 +95,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components
 
                     // Copy acts on the focused frame, while cut and paste act on the browser
                     // control.
-                    var copyMeter = BrowserControl.GetFocusedFrame();
+                    var focusedFrame = BrowserControl.GetFocusedFrame();
 
-                    copyMeter.Copy();
+                    focusedFrame.Copy();
 
                     break;
                 case "Kes":

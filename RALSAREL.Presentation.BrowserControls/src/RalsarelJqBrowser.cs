@@ -42,12 +42,12 @@ namespace RALSAREL.Presentation.BrowserControls.Components
             // Runs on every completed load, so the script is injected again after each navigation.
             if (!args.IsLoading)
             {
-                string jqueFile = GetDirectory("Resources/MedulaFiles/Script", "jquery-3.2.1.js");
+                string jqueryFile = GetDirectory("Resources/MedulaFiles/Script", "jquery-3.2.1.js");
 
                 // If the file is absent, nothing is injected and no error is raised.
-                if (File.Exists(jqueFile))
+                if (File.Exists(jqueryFile))
                 {
-                    string fileContents = File.ReadAllText(jqueFile);
+                    string fileContents = File.ReadAllText(jqueryFile);
 
                     this.ExecuteScriptAsync(fileContents);
                 }

@@ -31,7 +31,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers
         /// <summary>
         /// Does nothing by default.
         /// </summary>
-        public virtual void ResponseDataReceived(EBrowserResponseDataReceivedEventArgs dataReceievedEventArg)
+        public virtual void ResponseDataReceived(EBrowserResponseDataReceivedEventArgs dataReceivedEventArg)
         {
 
         }

@@ -64,7 +64,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers
             return MainMenu;
         }
 
-        private ToolStripItem BuildMenuItem(string text, bool isEnabled, EventHandler EventHanderSet)
+        private ToolStripItem BuildMenuItem(string text, bool isEnabled, EventHandler clickHandler)
         {
             var newMenuItem = new ToolStripMenuItem
             {
@@ -73,8 +73,8 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers
             };
 
             // Passing a null handler gives an item that does nothing on click.
-            if (EventHanderSet != null)
-                newMenuItem.Click += EventHanderSet;
+            if (clickHandler != null)
+                newMenuItem.Click += clickHandler;
 
             return newMenuItem;
         }

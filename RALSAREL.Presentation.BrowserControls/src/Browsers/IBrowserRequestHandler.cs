@@ -10,7 +10,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers
     {
 
 
-        void ResponseDataReceived(EBrowserResponseDataReceivedEventArgs dataReceievedEventArg);
+        void ResponseDataReceived(EBrowserResponseDataReceivedEventArgs dataReceivedEventArg);
 
         /// <summary>
         /// Each filter's UrlInclude is matched as a substring of the request URL.

@@ -14,9 +14,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Exception
         public EBrowserException(string Message, System.Exception Exception) : base(Message, Exception)
         {
             // A null inner exception throws NullReferenceException here.
-            string oo = EDnBrowserExceptionControl(GetRalsarelDnBrowserExceptionType(Exception.GetType().Name));
+            string exceptionMessage = EDnBrowserExceptionControl(GetRalsarelDnBrowserExceptionType(Exception.GetType().Name));
 
-            log.Error("[RalsarelBrowserException] construction metodunda bir hata oluştu.{0} RalsarelBrowserException: {1}", Exception.Message, oo);
+            log.Error("[RalsarelBrowserException] construction metodunda bir hata oluştu.{0} RalsarelBrowserException: {1}", Exception.Message, exceptionMessage);
         }
 
         public string EDnBrowserExceptionControl(EDnBrowserType tip)

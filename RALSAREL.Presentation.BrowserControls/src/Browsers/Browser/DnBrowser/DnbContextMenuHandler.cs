@@ -69,9 +69,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
 
                     popupMenu.Closed += menuOnClosed;
 
-                    var bizImToParamLocation = new Point(parameters.Location.X, parameters.Location.Y);
+                    var menuLocation = new Point(parameters.Location.X, parameters.Location.Y);
 
-                    popupMenu.Show(browserView.Parent, bizImToParamLocation);
+                    popupMenu.Show(browserView.Parent, menuLocation);
 
                     // Show returns without waiting for the menu to close, so the task completes
                     // with Close while the menu is still open.

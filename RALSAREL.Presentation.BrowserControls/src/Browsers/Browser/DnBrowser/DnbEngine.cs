@@ -35,7 +35,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// With false, points to a sibling folder with a "_Temp" suffix; for example "...\Chromium"
         /// becomes "...\Chromium_Temp\WindowsX86".
         /// </summary>
-        private static EngineOptions SetEngineOptions(bool isUseDefault = true)
+        private static EngineOptions BuildEngineOptions(bool isUseDefault = true)
         {
             var extractor = new ChromiumBinariesExtractor();
             string chromiumPath;
@@ -68,7 +68,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         /// </summary>
         private static void CreateEngine()
         {
-            engine = EngineFactory.Create(SetEngineOptions());
+            engine = EngineFactory.Create(BuildEngineOptions());
         }
         public static IEngine GetEngine()
         {
@@ -101,7 +101,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
         }
         private static void ExtractBinariesIfNecessary(bool isUseDefault = true)
         {
-            EngineOptions options = SetEngineOptions(isUseDefault);
+            EngineOptions options = BuildEngineOptions(isUseDefault);
             var extractor = new ChromiumBinariesExtractor();
             extractor.ExtractBinariesIfNecessary(options);
         }
