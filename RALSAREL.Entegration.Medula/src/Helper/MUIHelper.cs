@@ -84,15 +84,15 @@ namespace RALSAREL.Entegration.Medula.Helper
         /// </summary>
         public static RalsarelEnum.SgkProvizyonPageType getRxPageType(dynamic webDocument)
         {
-            var nameValues = "";
+            var pageHtml = "";
             if (webDocument.GetType() == typeof(string))
             {
-                nameValues = webDocument;
+                pageHtml = webDocument;
             }else
             {
-                nameValues = webDocument.documentElement.InnerHtml;
+                pageHtml = webDocument.documentElement.InnerHtml;
             }
-            return getRxPageType(nameValues,true);
+            return getRxPageType(pageHtml,true);
         }
 
         /// <summary>

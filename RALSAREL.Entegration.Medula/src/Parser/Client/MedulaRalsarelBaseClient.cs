@@ -373,12 +373,12 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
             RxIleriGeriList = Mp.getRx().NvList;
             Mp.SetParser(responseDetaySorgu.ResPageData, RalsarelEnum.LoadType.HTML);
             Mp.StartInner(RxCatalog, true, false);
-            rx mRx2 = Mp.getRx();
-            mRx2.receteNo = receteNo;
-            ReceteUyariKoduAl(ref mRx2, responseDetaySorgu.ResPageData);
+            rx mRx = Mp.getRx();
+            mRx.receteNo = receteNo;
+            ReceteUyariKoduAl(ref mRx, responseDetaySorgu.ResPageData);
             SystemHelpers.LogInfo("{0} nolu reçete için uyarı kodu {1}.", receteNo,
-                mRx2.UyariKoduVar ? "Var" : "Yok");
-            return mRx2.TeshisList;
+                mRx.UyariKoduVar ? "Var" : "Yok");
+            return mRx.TeshisList;
         }
 
         /// <summary>
@@ -397,12 +397,12 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 RxIleriGeriList = Mp.getRx().NvList;
                 Mp.SetParser(responseDetaySorgu.ResPageData, RalsarelEnum.LoadType.HTML);
                 Mp.StartInner(RxCatalog, true, false);
-                rx mRx2 = Mp.getRx();
+                rx mRx = Mp.getRx();
                 bool success;
                 // The success flag is ignored; an unread type leaves ReceteFaturaTuru as parsed,
                 // possibly empty.
-                _ereceteBilgiAl(ref mRx2, responseDetaySorgu, "", out success);
-                return mRx2.ReceteFaturaTuru;
+                _ereceteBilgiAl(ref mRx, responseDetaySorgu, "", out success);
+                return mRx.ReceteFaturaTuru;
             }
 
             return string.Empty;
@@ -545,27 +545,27 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             RxIleriGeriList = Mp.getRx().NvList;
                             Mp.SetParser(pageSorguDetay.ResPageData, RalsarelEnum.LoadType.HTML);
                             Mp.StartInner(RxCatalog, true, false);
-                            rx mRx2 = Mp.getRx();
-                            mRx2.ERecete = new EreceteDetay();
+                            rx mRx = Mp.getRx();
+                            mRx.ERecete = new EreceteDetay();
                             // An empty report-drug authority value is treated like "Var", so the
                             // old drugs and reports are fetched unless the page says otherwise.
-                            var isAvailableInAgreement = MainParser.GetRxDetail(mRx2, "RaporIlacYetki");
+                            var isAvailableInAgreement = MainParser.GetRxDetail(mRx, "RaporIlacYetki");
                             bool ereceteVarmi = isAvailableInAgreement == "Var" || string.IsNullOrEmpty(isAvailableInAgreement);
 
-                            mRx2.BasicInfo = cRx;
-                            mRx2.receteNo = receteNo;
-                            mRx2.ReceteFaturaTuru = "";
+                            mRx.BasicInfo = cRx;
+                            mRx.receteNo = receteNo;
+                            mRx.ReceteFaturaTuru = "";
 
                             busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". E-Reçete bilgileri alınıyor");
                             bool success = true;
                             // The invoice type is required; without it the recete is marked not
                             // imported and the loop moves on without stepping back from the detail
                             // page.
-                            RalsarelMedulaResponse ereceteBilgiResponse = _ereceteBilgiAl(ref mRx2, pageSorguDetay, "", out success);
+                            RalsarelMedulaResponse ereceteBilgiResponse = _ereceteBilgiAl(ref mRx, pageSorguDetay, "", out success);
                             if(!success)
                             {
                                 log.Error("[ReceteleriAktar] Fatura türü alınırken bir hata ile karşılaşıldı.");
-                                RxListAktarilmayan.Add(mRx2);
+                                RxListAktarilmayan.Add(mRx);
                                 continue;
                             }
 
@@ -577,13 +577,13 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 pageSorguDetay = ereceteBilgiResponse;
                             }
 
-                            RalsarelMedulaResponse ereceteResponse = _ereceteDetayAl(mRx2, pageSorguDetay, "");
+                            RalsarelMedulaResponse ereceteResponse = _ereceteDetayAl(mRx, pageSorguDetay, "");
                             if (ereceteResponse != null)
                             {
                                 pageSorguDetay = ereceteResponse;
                             }
 
-                            RalsarelMedulaResponse raporSecimResponse = SeciliRaporlariAl(mRx2, pageSorguDetay.ResPageData, pageSorguDetay);
+                            RalsarelMedulaResponse raporSecimResponse = SeciliRaporlariAl(mRx, pageSorguDetay.ResPageData, pageSorguDetay);
                             if (raporSecimResponse != null)
                             {
                                 pageSorguDetay = raporSecimResponse;
@@ -595,31 +595,31 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             {
                                 if (pageSorguDetay.ResPageData.Contains("f:button2"))
                                 {
-                                    mRx2 = EReceteKaydet(mRx2, pageSorguDetay.ResPageData);
+                                    mRx = EReceteKaydet(mRx, pageSorguDetay.ResPageData);
                                 }
                                 else if (pageSorguDetay.ResPageData.Contains("f:buttonReceteKaydet"))
                                 {
-                                    mRx2 = ReceteKaydet(mRx2, pageSorguDetay.ResPageData);
+                                    mRx = ReceteKaydet(mRx, pageSorguDetay.ResPageData);
                                 }
                             }
 
                             // Barcodes are fetched unless the page states there is no barcode
                             // drug; a failed fetch marks the recete not imported.
-                            if (mRx2.KkDurum != "Karekodlu ilaç yok")
+                            if (mRx.KkDurum != "Karekodlu ilaç yok")
                             {
                                 busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Karekodlar alınıyor");
-                                if (!KKAL(ref mRx2, pageSorguDetay.ResPageData))
+                                if (!KKAL(ref mRx, pageSorguDetay.ResPageData))
                                 {
                                     log.Error("[ReceteleriAktar] Karekod bilgileri alınırken bir hata ile karşılaşıldı.");
-                                    RxListAktarilmayan.Add(mRx2);
+                                    RxListAktarilmayan.Add(mRx);
                                     continue;
                                 }
                             }
 
                             ralsarel_tbl_cari_hasta sistemde_hasta = null;
-                            if (!string.IsNullOrEmpty(mRx2.TCKN))
+                            if (!string.IsNullOrEmpty(mRx.TCKN))
                             {
-                                sistemde_hasta = _medulaClientFunction.HastaGetir(mRx2.TCKN);
+                                sistemde_hasta = _medulaClientFunction.HastaGetir(mRx.TCKN);
                             }
 
                             // Old drugs are skipped only for a known patient whose dosage tracking
@@ -629,7 +629,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 if ((sistemde_hasta != null && !sistemde_hasta.ilac_dozaj_takip_iptal) || sistemde_hasta == null)
                                 {
                                     busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hastaya ait eski ilaç bilgileri aktarılıyor");
-                                    RalsarelMedulaResponse eskiIlaclarResponse = _eskiIlaclariAl(mRx2, pageSorguDetay, "");
+                                    RalsarelMedulaResponse eskiIlaclarResponse = _eskiIlaclariAl(mRx, pageSorguDetay, "");
                                     if (eskiIlaclarResponse != null)
                                     {
                                         pageSorguDetay = eskiIlaclarResponse;
@@ -641,10 +641,10 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                             // fetched only when it is false.
                             if (!EczaneAyarlari.Ayarlar.medula_uyari_kodu_aktarma)
                             {
-                                ReceteUyariKoduAl(ref mRx2, pageSorguDetay.ResPageData);
+                                ReceteUyariKoduAl(ref mRx, pageSorguDetay.ResPageData);
                             }
 
-                            RalsarelMedulaResponse muayeneSonucu = _muayeneDetayAl(mRx2, pageSorguDetay.ResPageData);
+                            RalsarelMedulaResponse muayeneSonucu = _muayeneDetayAl(mRx, pageSorguDetay.ResPageData);
                             if (muayeneSonucu != null)
                             {
                                 pageSorguDetay = muayeneSonucu;
@@ -656,7 +656,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 // with report tracking switched off.
                                 if ((sistemde_hasta != null && !sistemde_hasta.rapor_takip_iptal) || sistemde_hasta == null){
                                     busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, "\t" + (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hasta raporları alınıyor");
-                                    RalsarelMedulaResponse raporlarResponse = _raporlariAl(mRx2, pageSorguDetay.ResPageData);
+                                    RalsarelMedulaResponse raporlarResponse = _raporlariAl(mRx, pageSorguDetay.ResPageData);
                                     if (raporlarResponse != null)
                                     {
                                         pageSorguDetay = raporlarResponse;
@@ -666,14 +666,14 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
                             // Its return value is not used; pageSorguDetay keeps the page from
                             // before the compounded-drug detail visits.
-                            _majistralAl(mRx2, pageSorguDetay);
+                            _majistralAl(mRx, pageSorguDetay);
 
-                            EczaneFarkiDoldur(mRx2);
+                            EczaneFarkiDoldur(mRx);
 
                             bool isGitSorguGeriyeGeldi = false;
                             int newId;
                             MedulaFaturaResponse faturaObj;
-                            if (mRx2.EskiIlaclar != null)
+                            if (mRx.EskiIlaclar != null)
                             {
                                 try
                                 {
@@ -681,7 +681,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
                                     // Only old drugs that may still be dispensed today or later
                                     // are kept; Distinct uses the item type's own equality.
-                                    var items = mRx2.EskiIlaclar.Where(item => ConvertHelper.StringToDate(item.VerilebilecegiTarih) >= DateTime.Now.Date).Distinct().ToList();
+                                    var items = mRx.EskiIlaclar.Where(item => ConvertHelper.StringToDate(item.VerilebilecegiTarih) >= DateTime.Now.Date).Distinct().ToList();
 
                                     var medulaTanimBilgisi = RalsarelMedulaHelper.EskiIlaclaraGoreMedulaTaniminiGuncelle(items.Where(item => !string.IsNullOrEmpty(item.Barkod)).Select(a => new MdlIlacSorgu() { IlacAdi = a.IlacAdi, Barkod = a.Barkod }).ToList());
 
@@ -775,7 +775,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
                             try
                             {
-                                faturaObj = RalsarelMedulaHelper.ConvertRxToMedulaFaturaResponse(mRx2, false);
+                                faturaObj = RalsarelMedulaHelper.ConvertRxToMedulaFaturaResponse(mRx, false);
 
                                 #region EsleşmeyenUrunlerUzeriden Gecen Esleme Duzeltmesi
 
@@ -784,19 +784,19 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 // recete converted again, so the second conversion matches them.
                                 if(faturaObj.NotMatchedProducts != null && faturaObj.NotMatchedProducts.Count > 0)
                                 {
-                                    mRx2.NotMatchedProducts = faturaObj.NotMatchedProducts;
+                                    mRx.NotMatchedProducts = faturaObj.NotMatchedProducts;
                                     busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler bulundu");
 
                                     if (UrunleriAktar)
                                     {
                                         busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Eşleşmemiş ürünler aktarılıyor");
-                                        for(int y = 0; y < mRx2.NotMatchedProducts.Count; y++)
+                                        for(int y = 0; y < mRx.NotMatchedProducts.Count; y++)
                                         {
-                                            RalsarelMedulaHelper.InsertNewProduct(mRx2.NotMatchedProducts[y]);
+                                            RalsarelMedulaHelper.InsertNewProduct(mRx.NotMatchedProducts[y]);
                                         }
-                                        mRx2.NotMatchedProducts = null;
+                                        mRx.NotMatchedProducts = null;
 
-                                        faturaObj = RalsarelMedulaHelper.ConvertRxToMedulaFaturaResponse(mRx2, false);
+                                        faturaObj = RalsarelMedulaHelper.ConvertRxToMedulaFaturaResponse(mRx, false);
                                         faturaObj.SatisRequest.SatisRecete.toplu_aktarim = topluAktarim;
                                         faturaObj.SatisRequest.MedulaOtomatikAktarim = true;
                                         newId = RalsarelMedulaHelper.InsertOrUpdateBill(faturaObj.SatisRequest).SatisFaturaId;
@@ -823,13 +823,13 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
                             // An id of -9 or 0 counts as a failed import.
                             if (newId == -9 || newId == 0) {
-                                mRx2.ralsarelId = newId;
-                                RxListAktarilmayan.Add(mRx2);
+                                mRx.ralsarelId = newId;
+                                RxListAktarilmayan.Add(mRx);
                                 busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Hata oluştu");
                             }
                             else {
-                                mRx2.ralsarelId = newId;
-                                RxList.Add(mRx2);
+                                mRx.ralsarelId = newId;
+                                RxList.Add(mRx);
                                 busyFunc(MUIHelper.GetFaturaTuru(paket[i].ReceteTuru), receteNo, (j + 1 + totalCountPreSend).ToString() + " / " + totalCount.ToString(), headerCount++.ToString() + ". Reçete kaydedildi");
 
                             }
@@ -843,11 +843,11 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                 // state, or is closed but has fewer barcodes than required units.
                                 // faturaObj may be null here; the resulting exception is only
                                 // logged.
-                                if (!RxListAktarilmayan.Contains(mRx2) && !topluAktarim)
+                                if (!RxListAktarilmayan.Contains(mRx) && !topluAktarim)
                                 {
                                     if (string.IsNullOrEmpty(
                                             faturaObj.SatisRequest.SatisRecete.medula_fatura_tipi) ||
-                                        string.IsNullOrEmpty(mRx2.KkDurum) ||
+                                        string.IsNullOrEmpty(mRx.KkDurum) ||
                                         (faturaObj.SatisRequest.SatisRecete.sonlandirilmis && faturaObj.SatisRequest
                                              .SatisKalemler.Where(x =>
                                                  UrunlerSelector.MustahzarTemelById(x.SatisKalemBilgi.urun_id)
@@ -855,13 +855,13 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                                              .Sum(x => x.SatisKalemBilgi.verilen_adet) >
                                          faturaObj.SatisRequest.SatisKalemler.Sum(x => x.QrCodeList.Count)))
                                     {
-                                        RxListAktarilmayan.Add(mRx2);
+                                        RxListAktarilmayan.Add(mRx);
                                     }
                                 }
                             }
                             catch (Exception exc)
                             {
-                                log.Error("Reçete aktarım kontrolü yapılamadı : " + mRx2.FileName, exc);
+                                log.Error("Reçete aktarım kontrolü yapılamadı : " + mRx.FileName, exc);
                             }
 
                             #endregion
@@ -928,12 +928,12 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
         /// Writes each drug line's pharmacy difference as a KalemEczaneFark value, prorated from
         /// the stored invoice line when one exists.
         /// </summary>
-        private static void EczaneFarkiDoldur(rx mRx2)
+        private static void EczaneFarkiDoldur(rx mRx)
         {
             log.Debug("Eczane Farkını oluşturmak için sistemden kalem kayıtları alınıyor.");
-            var kalemler = RalsarelMedulaHelper.MedulaKalemBilgiGetir(mRx2.FileName);
+            var kalemler = RalsarelMedulaHelper.MedulaKalemBilgiGetir(mRx.FileName);
 
-            foreach (resPack rp in mRx2.rp_ilacListesi)
+            foreach (resPack rp in mRx.rp_ilacListesi)
             {
                 decimal eczaneFarki = 0;
                 var barkod = rp.ResList.FirstOrDefault(x => x.Name == "barkod")?.Value;
@@ -1379,38 +1379,38 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
         /// Builds the compounded-drug list from rows that have a barcode and opens each one's
         /// detail page; the list is created only when the page contains the compounded table.
         /// </summary>
-        protected virtual RalsarelMedulaResponse _majistralAl(rx mRx2, RalsarelMedulaResponse pageSorguDetay) {
+        protected virtual RalsarelMedulaResponse _majistralAl(rx mRx, RalsarelMedulaResponse pageSorguDetay) {
             if (pageSorguDetay.ResPageData.Contains("f:tableExReceteMajistralIlacList")) {
-                mRx2.MajistralListesi = new List<MdlMajistral>();
-                for (int i = 0; i < mRx2.rp_majistralListesi.Count; i++) {
+                mRx.MajistralListesi = new List<MdlMajistral>();
+                for (int i = 0; i < mRx.rp_majistralListesi.Count; i++) {
                     MdlMajistral item = new MdlMajistral();
-                    for (int j = 0; j < mRx2.rp_majistralListesi[i].ResList.Count; j++)
+                    for (int j = 0; j < mRx.rp_majistralListesi[i].ResList.Count; j++)
                     {
-                        if (mRx2.rp_majistralListesi[i].ResList[j].Name == "barkod")
+                        if (mRx.rp_majistralListesi[i].ResList[j].Name == "barkod")
                         {
-                            item._Barkod = mRx2.rp_majistralListesi[i].ResList[j].Value;
+                            item._Barkod = mRx.rp_majistralListesi[i].ResList[j].Value;
                         }
-                        else if (mRx2.rp_majistralListesi[i].ResList[j].Name == "adi")
+                        else if (mRx.rp_majistralListesi[i].ResList[j].Name == "adi")
                         {
-                            item._Adi = mRx2.rp_majistralListesi[i].ResList[j].Value;
+                            item._Adi = mRx.rp_majistralListesi[i].ResList[j].Value;
                         }
-                        else if (mRx2.rp_majistralListesi[i].ResList[j].Name == "kullanim")
+                        else if (mRx.rp_majistralListesi[i].ResList[j].Name == "kullanim")
                         {
-                            item._Kullanim = mRx2.rp_majistralListesi[i].ResList[j].Value;
+                            item._Kullanim = mRx.rp_majistralListesi[i].ResList[j].Value;
                         }
-                        else if (mRx2.rp_majistralListesi[i].ResList[j].Name == "tutar")
+                        else if (mRx.rp_majistralListesi[i].ResList[j].Name == "tutar")
                         {
-                            item._Tutar = mRx2.rp_majistralListesi[i].ResList[j].Value;
+                            item._Tutar = mRx.rp_majistralListesi[i].ResList[j].Value;
                         }
-                        else if (mRx2.rp_majistralListesi[i].ResList[j].Name == "rapor")
+                        else if (mRx.rp_majistralListesi[i].ResList[j].Name == "rapor")
                         {
-                            item._Rapor = mRx2.rp_majistralListesi[i].ResList[j].Value;
+                            item._Rapor = mRx.rp_majistralListesi[i].ResList[j].Value;
                         }
                     }
 
                     if (item._Barkod != null) {
-                        mRx2.MajistralListesi.Add(item);
-                        pageSorguDetay = _majistralDetayAl(mRx2, pageSorguDetay.ResPageData, i);
+                        mRx.MajistralListesi.Add(item);
+                        pageSorguDetay = _majistralDetayAl(mRx, pageSorguDetay.ResPageData, i);
                     }
                 }
             }
@@ -1427,9 +1427,9 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
             Mp.SetParser(majistralPageResponse.ResPageData, RalsarelEnum.LoadType.HTML);
             Mp.StartInner(TargetMajistralDetay, true, false);
-            rx mRx2 = Mp.getRx();
-            List<NameValue> nvList = mRx2.NvList;
-            List<resPack> diagnoseList = mRx2.PackList;
+            rx mRx = Mp.getRx();
+            List<NameValue> nvList = mRx.NvList;
+            List<resPack> diagnoseList = mRx.PackList;
 
             ParseHelper.ParseMajistral(rx,nvList,row);
             ParseHelper.ParseMajistralDetaylar(rx,diagnoseList,row);
