@@ -1725,30 +1725,30 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
 
         /// <summary>
         /// Picks the institution whose upper-cased name shares the highest percentage of exact
-        /// words with p. If no institution scores above 0, the result is a new, empty
+        /// words with kurumAdi. If no institution scores above 0, the result is a new, empty
         /// ralsarel_tbl_cari_kurum whose id is the default 0, not null. On equal scores the first
         /// institution in the list wins.
         /// </summary>
-        private static ralsarel_tbl_cari_kurum MedulaKurumGetir(string p)
+        private static ralsarel_tbl_cari_kurum MedulaKurumGetir(string kurumAdi)
         {
             var kurumlar = Kurumlar.KurumListesi;
-            var maxUygunilacIsim = new ralsarel_tbl_cari_kurum();
+            var enUygunKurum = new ralsarel_tbl_cari_kurum();
             double maxUygun = 0;
-            var kurumunAdi = UppercaseHelper.ToUpperCaseString(p);
-            foreach (var drugDb in kurumlar)
+            var kurumunAdi = UppercaseHelper.ToUpperCaseString(kurumAdi);
+            foreach (var kurum in kurumlar)
             {
                 double wordsRatio, realWordsRatio;
-                var drugName = UppercaseHelper.ToUpperCaseString(drugDb.kurumadi);
-                GetSimilarityRatio(kurumunAdi, drugName, out wordsRatio, out realWordsRatio);
+                var kayitliKurumAdi = UppercaseHelper.ToUpperCaseString(kurum.kurumadi);
+                GetSimilarityRatio(kurumunAdi, kayitliKurumAdi, out wordsRatio, out realWordsRatio);
                 // The comparison is strict (>) and starts from 0, so a later entry must beat the
                 // current best to replace it.
                 if (wordsRatio > maxUygun)
                 {
                     maxUygun = wordsRatio;
-                    maxUygunilacIsim = drugDb;
+                    enUygunKurum = kurum;
                 }
             }
-            return maxUygunilacIsim;
+            return enUygunKurum;
         }
 
         /// <summary>
@@ -1758,7 +1758,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
         /// <param name="s"></param>
         /// <param name="t"></param>
         /// <returns></returns>
-        private static int Compute(string s, string t)
+        private static int LevenshteinDistance(string s, string t)
         {
             var n = s.Length;
             var m = t.Length;
@@ -1851,7 +1851,7 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                 for (var j = 0; j < words2.Length; j++)
                 {
                     var word2 = words2[j];
-                    var diffLetter = Compute(word1, word2);
+                    var diffLetter = LevenshteinDistance(word1, word2);
                     calculatedDiffLettersForWords[i, j] = diffLetter;
 
                     // For each word of the longer list, keep the index of the closest word in the
