@@ -156,7 +156,7 @@ namespace RALSAREL.Presentation.BrowserControls.Components
             {
                 LoggerProvider.Instance.Level = SourceLevels.Verbose;
                 LoggerProvider.Instance.FileLoggingEnabled = true;
-                LoggerProvider.Instance.OutputFile = "C:\\RxRalsarelLogs\\dotnetbrowser.log";
+                LoggerProvider.Instance.OutputFile = DnbEngine.DnbLogFile;
             }
         }
 

@@ -188,8 +188,8 @@ namespace RALSAREL.Entegration.Medula.Parser.Client
                     // The value is the Unix time in milliseconds 180 seconds ahead; for example a
                     // login at 12:00:00 UTC gives the epoch milliseconds of 12:03:00 UTC.
                     var newDate = date.AddMilliseconds(180000); //2masaüstüyle uyumlu olması için 180sn yapıldı
-                    var timespan = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                    var milliseconds = (long)(newDate.ToUniversalTime() - timespan).TotalMilliseconds;
+                    var unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+                    var milliseconds = (long)(newDate.ToUniversalTime() - unixEpoch).TotalMilliseconds;
                     HiddenOdak = milliseconds.ToString();
                     log.Debug(" HiddenOdak:" + HiddenOdak);
                 }

@@ -89,9 +89,9 @@ namespace RALSAREL.Presentation.BrowserControls.Components.Browsers.Browser.DnBr
             // The returned bool is read as permission to proceed: true downloads, false cancels.
             // The path is read back from the item after the call, so a value the handler writes
             // there becomes the target path.
-            var cancel = Browser.DownloadHandler?.StartDownload(downloadItem);
+            var startAccepted = Browser.DownloadHandler?.StartDownload(downloadItem);
 
-            if (cancel == true)
+            if (startAccepted == true)
             {
                 path = downloadItem.Info.SuggestedFileName;
                 return StartDownloadResponse.DownloadTo(downloadItem.Info.SuggestedFileName);
