@@ -298,8 +298,8 @@ namespace RALSAREL.Entegration.Medula
             }
 
             //hold values outside loop (restoring private context)
-            RALSAREL.Entegration.Medula.Helper.Model.target[] target1 = tp.targetblock;
-            string pattern1 = tp.looppattern;
+            RALSAREL.Entegration.Medula.Helper.Model.target[] targetBlock = tp.targetblock;
+            string loopPattern = tp.looppattern;
             string pack = tp.targetpackname;
 
             for (int i = 0; i < sc.Count; i++)
@@ -325,9 +325,9 @@ namespace RALSAREL.Entegration.Medula
                 rp.BarcodeElementId = "f:tbl1:" + i.ToString() + ":t6";
 
 
-                for (int j = 0; j < target1.Length; j++)
+                for (int j = 0; j < targetBlock.Length; j++)
                 {
-                    this.processTarget(target1[j], "", pattern1, (i + loopAdder).ToString());
+                    this.processTarget(targetBlock[j], "", loopPattern, (i + loopAdder).ToString());
 
                 }
                 // With addAsBlock set, rows are kept as packs and sorted into the rx list that
@@ -387,20 +387,20 @@ namespace RALSAREL.Entegration.Medula
 
             // Cells are taken in groups of five, one group per equivalent drug. Ten td cells give
             // two packs, EsdegerList0 and EsdegerList1.
-            for (int itm = 0; itm + 4 < liste.Count(); itm += 5)
+            for (int groupStart = 0; groupStart + 4 < liste.Count(); groupStart += 5)
             {
                 resPack rp = new resPack();
                 rp.PackName = "EsdegerList" + i.ToString();
                 List<NameValue> hepsi = new List<NameValue>();
-                List<NameValue> temp = new List<NameValue>();
+                List<NameValue> packValues = new List<NameValue>();
 
                 //5 teki espdeger ilacı gncelle
-                for (int tr = 0; tr < 5; tr++)
+                for (int slot = 0; slot < 5; slot++)
                 {
                     NameValue n = new NameValue();
                     // Slot 0 of each group holds the checkbox element name, not a cell value, so
-                    // cell itm+0 is never read. Only cells 1 to 4 become values.
-                    if (tr == 0)
+                    // cell groupStart+0 is never read. Only cells 1 to 4 become values.
+                    if (slot == 0)
                     {
                         // For group 3 this gives "f:tableExHastayaVerilenIlacList:3:checkbox3".
                         string isaretle = "f:tableExHastayaVerilenIlacList:" + i.ToString() + ":checkbox3";
@@ -409,12 +409,12 @@ namespace RALSAREL.Entegration.Medula
                     }
                     else
                     {
-                        HtmlAgilityPack.HtmlNode source = liste[itm + tr];
+                        HtmlAgilityPack.HtmlNode source = liste[groupStart + slot];
                         n.Value = ReplaceInnerHtml(source.InnerText);
                     }
-                    temp.Add(n);
+                    packValues.Add(n);
                 }
-                rp.ResList = temp;
+                rp.ResList = packValues;
                 rps.Add(rp);
                 i++;
 
