@@ -49,15 +49,15 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                 var OResult = Executer.ExecuteSpReader("fun_rpt_kasa_cari_dokum", ParamBag);
                 LogHelper.SaveLogs("F.Name : SetDailyCashier | Command Executed");
 
-                var CashierRequest = new CashierInformationResponse();
+                var CashierResponse = new CashierInformationResponse();
 
                 // With no data, the CashierInformation list is never created, and the client
                 // receives only the NullData status.
                 if (OResult.HasValue)
                 {
                     LogHelper.SaveLogs("F.Name : SetDailyCashier | Query Has Data");
-                    CashierRequest.CashierInformation = new List<CashierInformation>();
-                    CashierRequest.ResponseStatus = ResponseType.Succed;
+                    CashierResponse.CashierInformation = new List<CashierInformation>();
+                    CashierResponse.ResponseStatus = ResponseType.Succed;
 
                     // TryParse sets its out value to 0 on failure, so any column that fails to
                     // parse adds nothing to the totals.
@@ -163,7 +163,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     // The list always holds exactly one summary. HKP, FF, RKP and MKP repeat the
                     // Medula values, and BorcTahsilat repeats Tahsilat, so changing one source
                     // variable changes both fields.
-                    CashierRequest.CashierInformation.Add(new CashierInformation()
+                    CashierResponse.CashierInformation.Add(new CashierInformation()
                     {
                         PerakendeNakit = PerakendeNakit,
                         PerakendeKredi = PerakendeKredi,
@@ -214,19 +214,19 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                         GenelToplam = GenelToplam
                     });
 
-                    CashierRequest.ResponseStatus = ResponseType.Succed;
+                    CashierResponse.ResponseStatus = ResponseType.Succed;
                     LogHelper.SaveLogs("F.Name : SetDailyCashier | Response is Ready");
                     // Invoke returns a Task that is not awaited here. Only errors thrown
                     // synchronously reach the catch block; a failure while the message is being
                     // delivered does not.
-                    HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, CashierRequest);
+                    HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, CashierResponse);
                     LogHelper.SaveLogs("F.Name : SetDailyCashier | Response is Sent");
                 }
                 else
                 {
                     LogHelper.SaveLogs("F.Name : SetDailyCashier | Response is Null");
-                    CashierRequest.ResponseStatus = ResponseType.NullData;
-                    HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, CashierRequest);
+                    CashierResponse.ResponseStatus = ResponseType.NullData;
+                    HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, CashierResponse);
                     LogHelper.SaveLogs("F.Name : SetDailyCashier | Response is Sent");
                 }
             }

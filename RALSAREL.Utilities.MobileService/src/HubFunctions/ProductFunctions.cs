@@ -13,55 +13,55 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
         public static void GetProductAction(string RequestGuid, int UrunId, DateTime startDate, DateTime endDate)
         {
             LogHelper.SaveLogs(string.Format("F.Name : {0} - Async Call Started, Params : {1}", "GetProductAction", startDate.ToString("dd-MM-yyyy") + endDate.ToString("dd-MM-yyyy")));
-            BackgroundWorker b = new BackgroundWorker();
-            b.DoWork += delegate
+            BackgroundWorker funcWorker = new BackgroundWorker();
+            funcWorker.DoWork += delegate
             {
                 SetProductAction(RequestGuid, UrunId, startDate, endDate);
             };
-            b.RunWorkerAsync();
+            funcWorker.RunWorkerAsync();
         }
 
         public static void GetProductDetail(string RequestGuid, int UrunId)
         {
             LogHelper.SaveLogs(string.Format("F.Name : {0} - Async Call Started, Params : {1}", "GetProductDetail", UrunId));
-            BackgroundWorker b = new BackgroundWorker();
-            b.DoWork += delegate
+            BackgroundWorker funcWorker = new BackgroundWorker();
+            funcWorker.DoWork += delegate
             {
                 SetProductDetail(RequestGuid, UrunId);
             };
-            b.RunWorkerAsync();
+            funcWorker.RunWorkerAsync();
         }
 
         public static void GetProductDetailByBarcode(string RequestGuid, string Barcode)
         {
             LogHelper.SaveLogs(string.Format("F.Name : {0} - Async Call Started, Params : {1}", "GetProductDetailByBarcode", Barcode));
-            BackgroundWorker b = new BackgroundWorker();
-            b.DoWork += delegate
+            BackgroundWorker funcWorker = new BackgroundWorker();
+            funcWorker.DoWork += delegate
             {
                 SetProductDetailByBarcode(RequestGuid, Barcode);
             };
-            b.RunWorkerAsync();
+            funcWorker.RunWorkerAsync();
         }
 
         public static void GetProductList(string RequestGuid, string SearchKeyword)
         {
             LogHelper.SaveLogs(string.Format("F.Name : {0} - Async Call Started, Params : {1}", "GetProductList", SearchKeyword));
-            BackgroundWorker b = new BackgroundWorker();
-            b.DoWork += delegate
+            BackgroundWorker funcWorker = new BackgroundWorker();
+            funcWorker.DoWork += delegate
             {
                 SetProductList(RequestGuid, SearchKeyword);
             };
-            b.RunWorkerAsync();
+            funcWorker.RunWorkerAsync();
         }
 
         public static void GetMiadProductList(string RequestGuid, string MiadBaslangicTarih, string MiadBitisTarih, bool MiadiDolan, bool MiadiDolmakUzereOlan)
         {
-            BackgroundWorker b = new BackgroundWorker();
-            b.DoWork += delegate
+            BackgroundWorker funcWorker = new BackgroundWorker();
+            funcWorker.DoWork += delegate
             {
                 SetMiadProductList(RequestGuid, MiadBaslangicTarih, MiadBitisTarih, MiadiDolan, MiadiDolmakUzereOlan);
             };
-            b.RunWorkerAsync();
+            funcWorker.RunWorkerAsync();
         }
 
         private static string EscapeSql(string value)
@@ -75,8 +75,8 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
             {
                 LogHelper.SaveLogs(string.Format("F.Name : {0} , Params : {1}", "SetProductAction", startDate.ToString("dd-MM-yyyy") + endDate.ToString("dd-MM-yyyy")));
                 ParameterBag pb = new ParameterBag();
-                List<int> ls = new List<int> { UrunId };
-                pb.AddNewParameter("_urun_id", ls, false);
+                List<int> urunIdList = new List<int> { UrunId };
+                pb.AddNewParameter("_urun_id", urunIdList, false);
                 pb.AddNewParameter("_baslangic_tarih", startDate, false);
                 pb.AddNewParameter("_bitis_tarih", endDate, false);
                 var query = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true).ExecuteSpReader("fun_urun_hareket_by_urun_id_list_tarih", pb);
@@ -180,7 +180,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     var lastOrderCount = "0";
                     var lastOverOrderCount = 0;
                     var stockAmount = 0;
-                    var poolAmount = 0;
+                    var emanetAmount = 0;
                     string Depot = string.Empty;
                     DateTime LastDateTime = DateTime.MinValue;
                     var productID = 0;
@@ -190,12 +190,12 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     decimal.TryParse(query.FirstTable.Rows[0]["karliliga_tabi_birim_maliyet"].ToString(), out unitCost);
                     int.TryParse(query.FirstTable.Rows[0]["stok_miktari"].ToString(), out stockAmount);
                     kdvrate = Convert.ToInt32(query.FirstTable.Rows[0]["ilac_kdv_oran"]);
-                    var q = string.Format(@"select fk.mal_adet, fk.mal_fazlasi_adet, f.fatura_tarih, c.cariadi, et.urun_birim_maliyet from ralsarel_tbl_fatura f
+                    var lastOrderQuery = string.Format(@"select fk.mal_adet, fk.mal_fazlasi_adet, f.fatura_tarih, c.cariadi, et.urun_birim_maliyet from ralsarel_tbl_fatura f
                                         join ralsarel_view_cari c on c.id = f.cari_id
                                         join ralsarel_tbl_fatura_kalem fk on f.fatura_id = fk.fatura_id
                                         join ralsarel_rpt_envanter_takip et on et.alis_kalem_id = fk.fatura_kalem_id
                                          WHERE fk.urun_id = {0} and et.islem_tipi=0 ORDER BY fatura_tarih DESC LIMIT 1", productID);
-                    var lastItemOrder = ce.ExecuteReaderCommand(q);
+                    var lastItemOrder = ce.ExecuteReaderCommand(lastOrderQuery);
                     if (lastItemOrder.HasValue)
                     {
                         decimal.TryParse(lastItemOrder.FirstTable.Rows[0]["urun_birim_maliyet"].ToString(), out lastUnitCost);
@@ -204,10 +204,10 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                         Depot = lastItemOrder.FirstTable.Rows[0]["cariadi"].ToString();
                         DateTime.TryParse(lastItemOrder.FirstTable.Rows[0]["fatura_tarih"].ToString(), out LastDateTime);
                     }
-                    var amanetQ = ce.ExecuteReaderCommand(string.Format("SELECT COUNT(*) FROM ralsarel_tbl_emanet WHERE urun_id = {0} AND NOT kapandi", productID));
-                    if (amanetQ.HasValue)
+                    var emanetQuery = ce.ExecuteReaderCommand(string.Format("SELECT COUNT(*) FROM ralsarel_tbl_emanet WHERE urun_id = {0} AND NOT kapandi", productID));
+                    if (emanetQuery.HasValue)
                     {
-                        int.TryParse(amanetQ.FirstTable.Rows[0][0].ToString(), out poolAmount);
+                        int.TryParse(emanetQuery.FirstTable.Rows[0][0].ToString(), out emanetAmount);
                     }
                     response.DetayBilgi.Add(new UrunDetay
                     {
@@ -224,7 +224,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                         UrunId = productID,
                         KdvOrani = kdvrate,
                         StokMiktari = stockAmount,
-                        EmanetMiktari = poolAmount
+                        EmanetMiktari = emanetAmount
                     });
                     LogHelper.SaveLogs("F.Name : SetProductDetailByBarcode | Response Ready");
                     HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, response);
@@ -273,7 +273,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     var lastOrderCount = "0";
                     var lastOverOrderCount = 0;
                     var stockAmount = 0;
-                    var poolAmount = 0;
+                    var emanetAmount = 0;
                     string Depot = string.Empty;
                     DateTime LastDateTime = DateTime.MinValue;
                     decimal.TryParse(query.FirstTable.Rows[0]["eczane_fiyat"].ToString(), out suggestedPrice);
@@ -281,12 +281,12 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                     decimal.TryParse(query.FirstTable.Rows[0]["karliliga_tabi_birim_maliyet"].ToString(), out unitCost);
                     int.TryParse(query.FirstTable.Rows[0]["stok_miktari"].ToString(), out stockAmount);
                     kdvrate = Convert.ToInt32(query.FirstTable.Rows[0]["ilac_kdv_oran"]);
-                    var q = string.Format(@"select fk.mal_adet, fk.mal_fazlasi_adet, f.fatura_tarih, c.cariadi, et.urun_birim_maliyet from ralsarel_tbl_fatura f
+                    var lastOrderQuery = string.Format(@"select fk.mal_adet, fk.mal_fazlasi_adet, f.fatura_tarih, c.cariadi, et.urun_birim_maliyet from ralsarel_tbl_fatura f
                                         join ralsarel_view_cari c on c.id = f.cari_id
                                         join ralsarel_tbl_fatura_kalem fk on f.fatura_id = fk.fatura_id
                                         join ralsarel_rpt_envanter_takip et on et.alis_kalem_id = fk.fatura_kalem_id
                                          WHERE fk.urun_id = {0} and et.islem_tipi=0 ORDER BY fatura_tarih DESC LIMIT 1", UrunId);
-                    var lastItemOrder = ce.ExecuteReaderCommand(q);
+                    var lastItemOrder = ce.ExecuteReaderCommand(lastOrderQuery);
                     if (lastItemOrder.HasValue)
                     {
                         decimal.TryParse(lastItemOrder.FirstTable.Rows[0]["urun_birim_maliyet"].ToString(), out lastUnitCost);
@@ -295,10 +295,10 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                         Depot = lastItemOrder.FirstTable.Rows[0]["cariadi"].ToString();
                         DateTime.TryParse(lastItemOrder.FirstTable.Rows[0]["fatura_tarih"].ToString(), out LastDateTime);
                     }
-                    var amanetQ = ce.ExecuteReaderCommand(string.Format("SELECT COUNT(*) FROM ralsarel_tbl_emanet WHERE urun_id = {0} AND NOT kapandi", UrunId));
-                    if (amanetQ.HasValue)
+                    var emanetQuery = ce.ExecuteReaderCommand(string.Format("SELECT COUNT(*) FROM ralsarel_tbl_emanet WHERE urun_id = {0} AND NOT kapandi", UrunId));
+                    if (emanetQuery.HasValue)
                     {
-                        int.TryParse(amanetQ.FirstTable.Rows[0][0].ToString(), out poolAmount);
+                        int.TryParse(emanetQuery.FirstTable.Rows[0][0].ToString(), out emanetAmount);
                     }
                     response.DetayBilgi.Add(new UrunDetay
                     {
@@ -315,7 +315,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
                         UrunId = UrunId,
                         KdvOrani = kdvrate,
                         StokMiktari = stockAmount,
-                        EmanetMiktari = poolAmount
+                        EmanetMiktari = emanetAmount
                     });
                     LogHelper.SaveLogs("F.Name : SetProductDetail | Response Ready");
                     HubHelper.HubProxy.Invoke("SetRequestData", RequestGuid, response);

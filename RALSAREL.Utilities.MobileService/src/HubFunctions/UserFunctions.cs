@@ -27,8 +27,7 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string IslemTipiGetir(int IslemTipi)
         {
-            var Action = StaticData.LogIslemTipleri[IslemTipi];
-            return Action;
+            return StaticData.LogIslemTipleri[IslemTipi];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
