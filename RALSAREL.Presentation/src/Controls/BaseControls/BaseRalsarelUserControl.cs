@@ -82,12 +82,12 @@ namespace RALSAREL.Presentation.Controls.BaseControls
             // string, Width and Height are left as they were.
             set
             {
-                SetuserControlSize(value);
+                SetUserControlSize(value);
                 _userControlSize = value;
             }
         }
 
-        private void SetuserControlSize(UserControlSize value)
+        private void SetUserControlSize(UserControlSize value)
         {
             var size = "";
             switch (value)
@@ -124,9 +124,9 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         /// </summary>
         private void SetSize(string size)
         {
-            var s = size.Split(new[] { 'x' });
-            var h = Convert.ToInt32(s[1]);
-            var w = Convert.ToInt32(s[0]);
+            var dimension = size.Split(new[] { 'x' });
+            var h = Convert.ToInt32(dimension[1]);
+            var w = Convert.ToInt32(dimension[0]);
             Height = h;
             Width = w;
         }
@@ -195,10 +195,9 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         /// </summary>
         public void ChangeCaption(string name)
         {
-            var parentFormObj = ParentForm as RalsarelForm;
-            if (parentFormObj != null)
+            var parentForm = ParentForm as RalsarelForm;
+            if (parentForm != null)
             {
-                var parentForm = parentFormObj;
                 if (parentForm.InvokeRequired)
                 {
                     parentForm.Invoke(new Action(() =>
@@ -242,10 +241,9 @@ namespace RALSAREL.Presentation.Controls.BaseControls
         /// </summary>
         public void ClosePopup()
         {
-            var formObj = ParentForm as RalsarelForm;
-            if (formObj != null)
+            var parentForm = ParentForm as RalsarelForm;
+            if (parentForm != null)
             {
-                var parentForm = formObj;
                 if (parentForm.InvokeRequired)
                 {
                     parentForm.Invoke(new Action(() =>
@@ -256,7 +254,7 @@ namespace RALSAREL.Presentation.Controls.BaseControls
                 }
             }
 
-            formObj?.Close();
+            parentForm?.Close();
         }
 
         public virtual void SayfaYenile(int? objectId = null, object data = null) { }

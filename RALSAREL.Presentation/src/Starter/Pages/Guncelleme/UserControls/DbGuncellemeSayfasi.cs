@@ -21,7 +21,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
             InitializeComponent();
             this.onUpdateWait = onUpdateWait;
 
-            pictureBox1.Image = (Image)Resources.Helper.GetObject<Bitmap>("uyariMavi64");
+            pictureBox1.Image = Resources.Helper.GetObject<Bitmap>("uyariMavi64");
         }
 
         private EventHandler onUpdateWait;
