@@ -42,7 +42,7 @@ namespace RALSAREL.Presentation.Starter
         [DllImportAttribute("user32.dll")]
         public static extern bool ReleaseCapture();
 
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void MainWindow_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -71,8 +71,8 @@ namespace RALSAREL.Presentation.Starter
             startTimer.Elapsed -= StartTimerOnElapsed;
             ralsarelMainWindowFunctions.DBIslemleri(this);
             startTimer.Stop();
-            // Mono leaves the window's synchronization context on this pool thread, which made the pages: a task
-            // continued here later would post to the window thread while that thread waits for the task.
+            // Mono leaves the window's synchronization context on this pool thread: a task continued here later
+            // would post to the window thread while that thread waits for the task, and neither would go on.
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
@@ -80,7 +80,7 @@ namespace RALSAREL.Presentation.Starter
         {
             this.BackColor = Color.LightBlue;
             this.TransparencyKey = Color.LightBlue;
-            this.MouseDown += Form1_MouseDown;
+            this.MouseDown += MainWindow_MouseDown;
 
             pnlMain.Parent = this.pcbInfo;
             pnlMain.BackColor = Color.Transparent;

@@ -42,9 +42,9 @@ namespace RALSAREL.Presentation.Controls.Components
             {
                 if (InvokeRequired)
                 {
-                    var _value1 = false;
-                    Invoke(new Action(() => { _value1 = Checked; }));
-                    return _value1;
+                    var isChecked = false;
+                    Invoke(new Action(() => { isChecked = Checked; }));
+                    return isChecked;
                 }
                 return Checked;
             }

@@ -245,11 +245,11 @@ namespace RALSAREL.Presentation.Controls.Components
             if (_authType != AuthenticationFunctionType.None && UserAuthentication.PageFunctionList != null)
             {//sayfaya atanan tüm kolonlar aktif olması için none seçilmez. default none olarak set edilir.
 
-                var _RowAtthz = UserAuthentication.PageFunctionList.FirstOrDefault(x => x.FunctionType == _authType);
-                if (_RowAtthz != null)
+                var pageFunction = UserAuthentication.PageFunctionList.FirstOrDefault(x => x.FunctionType == _authType);
+                if (pageFunction != null)
                 {
                     // If a later type finds no entry, this earlier result stays.
-                    _isAuthenticated = _RowAtthz.OpSelect;
+                    _isAuthenticated = pageFunction.OpSelect;
                 }
             }
         }

@@ -187,11 +187,11 @@ namespace RALSAREL.Presentation.Starter.Helper
             log.Warn($"!!!Ağda birden fazla sunucu bulundu...");
             // With several servers, exactly one must carry the registered key. Zero or several
             // matches throw and list every found host so the user can enter one.
-            var ekSunuc = serverInfos.Where(kv => kv.ServerKey == RegHelper.DBServerKey).ToList();
-            if (ekSunuc.Count == 1)
+            var eslesenSunucular = serverInfos.Where(kv => kv.ServerKey == RegHelper.DBServerKey).ToList();
+            if (eslesenSunucular.Count == 1)
             {
                 log.Warn("Aktif sunucunun IP adresi mevcut sunucu ile aynı değil. Sunucu IP sabitlenmeli.");
-                return ekSunuc.FirstOrDefault().Host;
+                return eslesenSunucular.FirstOrDefault().Host;
             }
             else
                 throw new InvalidDBServerException($"Ağda birden fazla sunucu bulundu. Kayıtlarınızın eksik olmaması için sunucuları kontrol ediniz." + Environment.NewLine +

@@ -23,14 +23,14 @@ namespace RALSAREL.Presentation.Starter.Helper
         protected static void CallTransactionAsync<T>(BaseBusinessRequest transactionRequest,
             BaseBusinessTransaction.TransactionCompleted onTransactionCompleted, System.EventHandler<PartialResultEventArgs> pArgs = null) where T : BaseBusinessTransaction
         {
-            TransactionHelper.ExecuteAsync<T>(transactionRequest, onTransactionCompleted, OnTransationNotAuthenticated, pArgs);
+            TransactionHelper.ExecuteAsync<T>(transactionRequest, onTransactionCompleted, OnTransactionNotAuthenticated, pArgs);
         }
 
         /// <summary>
         /// This handler is empty, so not-authenticated completions of CallTransactionAsync get no
         /// handling from this class.
         /// </summary>
-        private static void OnTransationNotAuthenticated(object sender,
+        private static void OnTransactionNotAuthenticated(object sender,
             TransactionCompletedEventArgs transactionCompletedEventArgs)
         {
         }

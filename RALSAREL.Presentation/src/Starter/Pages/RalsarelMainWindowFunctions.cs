@@ -111,7 +111,7 @@ namespace RALSAREL.Presentation.Starter.Pages
                     ProcessWaitHandler.WaitRunningOperations();
                     CopyRxRuntimeFilesFromTemp();
 
-                    string argumentss = string.Format("{0}|{1}|{2}|{3}",
+                    string arguments = string.Format("{0}|{1}|{2}|{3}",
                         RegHelper.CurrentAppUser,
                         RegHelper.CurrentAppUserPassword,
                         _userSessionGuid,
@@ -121,7 +121,7 @@ namespace RALSAREL.Presentation.Starter.Pages
                     {
                         WindowStyle = ProcessWindowStyle.Normal,
                         WorkingDirectory = appDirectory,
-                        Arguments = argumentss
+                        Arguments = arguments
                     };
 
                     Process.Start(processStartInfo);

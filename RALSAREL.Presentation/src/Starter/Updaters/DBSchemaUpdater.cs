@@ -20,7 +20,7 @@ namespace RALSAREL.Presentation.Starter.Updaters
         private static DatabaseUpdateUrlList _dbUpdates;
         public static EventHandler OnDbSchemaUpdateComplete;
 
-        public static void ProcessDbScemaUpdates(DatabaseUpdateUrlList dUpdates, GuncellemeSayfasi updateScreen)
+        public static void ProcessDbSchemaUpdates(DatabaseUpdateUrlList dUpdates, GuncellemeSayfasi updateScreen)
         {
             _dbUpdates = dUpdates;
             UpdateScreen = updateScreen;

@@ -51,11 +51,11 @@ namespace RALSAREL.Presentation.Starter.Updaters
             UpdateScreen.Invoke(new Action(() => { UpdateScreen.lblProgresInformation.SetTextAsycControl = UpdateInfo.RuntimeUpdateVersion + " güncellemesi alınıyor"; }));
 
             string urlAddress = UpdateInfo.RuntimeUpdateUrl;
-            WebClient dRequest = new WebClient();
+            WebClient downloadClient = new WebClient();
             DownloadedFilePath = string.Format(RegHelper.AppPath + "{0}.upd", UpdateInfo.RuntimeUpdateVersion);
-            dRequest.DownloadProgressChanged += new DownloadProgressChangedEventHandler(dRequest_DownloadProgressChanged);
-            dRequest.DownloadFileCompleted += ProcessNextUpdate;
-            dRequest.DownloadFileAsync(new Uri(urlAddress), DownloadedFilePath);
+            downloadClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(DownloadClient_DownloadProgressChanged);
+            downloadClient.DownloadFileCompleted += ProcessNextUpdate;
+            downloadClient.DownloadFileAsync(new Uri(urlAddress), DownloadedFilePath);
         }
 
         public static void KillProcess(Process[] processList, string moduleName, string processName, bool allUsers = false)
@@ -254,7 +254,7 @@ namespace RALSAREL.Presentation.Starter.Updaters
             KillProcess(processList, null, "RALSAREL.Service.OkcService", true);
         }
 
-        private static void dRequest_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        private static void DownloadClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             log.Info(" {0} güncellemesi alınıyor : %{1}  ", UpdateInfo.RuntimeUpdateVersion, e.ProgressPercentage);
             UpdateScreen.Invoke(new Action(() => { UpdateScreen.lblProgresInformation.SetTextAsycControl = UpdateInfo.RuntimeUpdateVersion + " güncellemesi alınıyor : % " + e.ProgressPercentage.ToString(); }));

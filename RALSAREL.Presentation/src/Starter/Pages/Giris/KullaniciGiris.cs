@@ -43,9 +43,9 @@ namespace RALSAREL.Presentation.Starter.Pages.Giris
         {
             KullaniciGirisFunctions.KullaniciGiris = this;
 
-            string _mainTitle = RegHelper.LUser;
+            string lastUser = RegHelper.LUser;
 
-            KullaniciAyarla(_mainTitle);
+            KullaniciAyarla(lastUser);
             RegisterEczaneListeKontrol();
             BackColor = Color.Transparent;
 

@@ -15,11 +15,11 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.Functions
 
         public void KullaniciTipleriGetir()
         {
-            ICommandExecuter _nonReaderCommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
+            ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
             var query = "SELECT * FROM ralsarel_tbl_kullanici_tipleri";
 
-            var result = _nonReaderCommandExecuter.ExecuteReaderCommand(query);
+            var result = commandExecuter.ExecuteReaderCommand(query);
 
             // With no result the previous list is kept; an empty read never clears loaded types.
             if (result.HasValue)
@@ -38,7 +38,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.Functions
         {
             try
             {
-                ICommandExecuter _nonReaderCommandExecuter = Data.DependencyController.Build.GetCommandExecuter();
+                ICommandExecuter commandExecuter = Data.DependencyController.Build.GetCommandExecuter();
 
                 // Ends every active user's session, not just the current one.
                 var query = @"UPDATE ralsarel_tbl_kullanicilar SET 
@@ -46,7 +46,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.Functions
                                                                 kullanici_aktif = false
                                                         WHERE kullanici_aktif=true;";
 
-                _nonReaderCommandExecuter.ExecuteCommandNonReader(query);
+                commandExecuter.ExecuteCommandNonReader(query);
             }
             catch (Exception exc)
             {

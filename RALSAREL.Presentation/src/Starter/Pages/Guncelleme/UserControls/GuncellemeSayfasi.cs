@@ -105,7 +105,7 @@ namespace RALSAREL.Presentation.Starter.Pages.Guncelleme.UserControls
                     Tamamla();
             };
             RuntimeUpdater.OnRtUpdateComplete = (s, e) => Tamamla();
-            DBSchemaUpdater.ProcessDbScemaUpdates(_schemaUpdates, this);
+            DBSchemaUpdater.ProcessDbSchemaUpdates(_schemaUpdates, this);
         }
 
         private void HataGoster()
