@@ -132,15 +132,15 @@ namespace RALSAREL.Presentation.Starter.Pages.Kullanicilar.Functions
         public void KullaniciEkle(string kullanici_adi, string kullanici_sifre, int kullanici_tipi)
         {
             try {
-                ralsarel_tbl_kullanicilar request = new ralsarel_tbl_kullanicilar();
+                ralsarel_tbl_kullanicilar yeniKullanici = new ralsarel_tbl_kullanicilar();
                 // A null name throws here, and the catch below turns that into the same error
                 // notice as a failed insert.
-                request.kullanici_adi = kullanici_adi.Trim();
-                request.kullanici_sifre = kullanici_sifre;
-                request.kullanici_tipi = kullanici_tipi;
-                request.last_active_date = DateTime.Now;
-                request.user_session_key = string.Empty;
-                var response = CallTransaction<KullanicilarInsertTransaction>(new ObjectInsertRequest() { InsertItem = request }) as ObjectInsertResponse;
+                yeniKullanici.kullanici_adi = kullanici_adi.Trim();
+                yeniKullanici.kullanici_sifre = kullanici_sifre;
+                yeniKullanici.kullanici_tipi = kullanici_tipi;
+                yeniKullanici.last_active_date = DateTime.Now;
+                yeniKullanici.user_session_key = string.Empty;
+                var response = CallTransaction<KullanicilarInsertTransaction>(new ObjectInsertRequest() { InsertItem = yeniKullanici }) as ObjectInsertResponse;
 
                 if (response != null && response.IsTransactionSuccess)
                 {
