@@ -16,7 +16,7 @@ using Xunit;
 namespace RALSAREL.Tests.ItsRxws
 {
     /// <summary>
-    /// The ITS notifications and queries of part 003 as the main application calls them, against the
+    /// The ITS notification and query transactions as the main application calls them, against the
     /// ITS stand-in and the database: a serial's state follows the notifications, and each answer
     /// carries the notification id and the per-product code the stand-in gave.
     /// </summary>

@@ -24,7 +24,7 @@ using Xunit;
 namespace RALSAREL.Tests.ItsRxws
 {
     /// <summary>
-    /// The RXWS drug information transactions of part 003 as the main application calls them,
+    /// The RXWS drug information business transactions as the main application calls them,
     /// against the RXWS stand-in (the drugs of Data/ItsRxws/rxws.json, ambalaj 3800001-3800004,
     /// stored as the local products of the same ids) and the database.
     /// </summary>

@@ -19,7 +19,7 @@ using static RALSAREL.Tests.TestSupport;
 namespace RALSAREL.Tests.MedulaJobs
 {
     /// <summary>
-    /// The part 003 Medula transactions on the database, as the Medula screens call them.
+    /// The Medula business transactions on the database, as the Medula screens call them.
     /// </summary>
     public class MedulaDatabaseTests
     {

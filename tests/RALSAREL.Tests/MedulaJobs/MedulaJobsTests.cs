@@ -12,7 +12,7 @@ using Xunit;
 namespace RALSAREL.Tests.MedulaJobs
 {
     /// <summary>
-    /// The part 009 Medula jobs as the main application calls them, against the Medula stand-in.
+    /// The Medula integration's jobs as the main application calls them, against the Medula stand-in.
     /// </summary>
     public class MedulaJobsTests
     {

@@ -19,7 +19,7 @@ using Xunit;
 namespace RALSAREL.Tests.Products
 {
     /// <summary>Prices: future prices and their application, selling prices from cost and margin, last
-    /// purchase prices, public prices of equivalence groups (part 007) and exchange rates.</summary>
+    /// purchase prices, public prices of equivalence groups (static data) and exchange rates.</summary>
     public class PriceTests
     {
         public PriceTests()

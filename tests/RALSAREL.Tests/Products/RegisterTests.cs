@@ -20,7 +20,7 @@ using Xunit;
 namespace RALSAREL.Tests.Products
 {
     /// <summary>Saved filters, companies, equivalents with their notes, food intake states and the
-    /// provinces of part 007, through the transactions.</summary>
+    /// provinces of the static data, through the transactions.</summary>
     public class RegisterTests
     {
         public RegisterTests()

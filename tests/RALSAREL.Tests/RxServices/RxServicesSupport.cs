@@ -5,7 +5,7 @@ using System.Text;
 namespace RALSAREL.Tests.RxServices
 {
     /// <summary>
-    /// The RX services stand-in (stubs/RxServices) on the tests' port (appSettings of issue 39, 8115),
+    /// The RX services stand-in (stubs/RxServices) on the tests' port (8115, as the App.config service links name it),
     /// started once with a data file of this run's unique values, and the database.
     /// </summary>
     public static class RxServicesSupport

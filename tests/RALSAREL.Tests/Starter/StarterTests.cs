@@ -12,7 +12,7 @@ using Xunit;
 namespace RALSAREL.Tests.Starter
 {
     /// <summary>
-    /// The starter's jobs (part 012) as a user meets them: the main window as Program opens it, its pages and dialogs,
+    /// The starter's jobs as a user meets them: the main window as Program opens it, its pages and dialogs,
     /// against the test database and the licence server stand-in.
     /// </summary>
     [Collection("Starter")]
