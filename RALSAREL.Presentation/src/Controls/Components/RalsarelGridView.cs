@@ -200,7 +200,7 @@ namespace RALSAREL.Presentation.Controls.Components
                             // The point is turned into coordinates relative to the editor. Y is
                             // fixed at 1, so only the horizontal position decides which right-side
                             // button was hit.
-                            Point pt = new Point(e.X - ((Control)btnEdit).Location.X, 1);
+                            Point pt = new Point(e.X - btnEdit.Location.X, 1);
                             for (int i = 0; i < info.RightButtons.Count; i++)
                             {
                                 EditorButtonObjectInfoArgs infoArgs = info.RightButtons[i];
