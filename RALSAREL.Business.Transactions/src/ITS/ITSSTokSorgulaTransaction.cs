@@ -159,7 +159,7 @@ namespace RALSAREL.Business.Transactions.ITS
                 };
 
                 // The service status is compared as a plain integer code.
-                int ituStatu = (int)item.qr_kod_status;
+                int ituStatu = item.qr_kod_status;
                 sBilgi.Arkaplan = CS_WHITE_COLOR;
                 // The local record is found by GTIN plus serial. When there are duplicates, the
                 // first match wins.

@@ -1797,7 +1797,7 @@ namespace RALSAREL.Business.Transactions.Medula
             }
             // The invoice-level patient share is the Medula total, not the sum of the line shares,
             // so a rounding difference between the two stays.
-            kalem.SatisRequest.SatisFaturaBilgi.hasta_payi = RoundHelper.RoundToDecimal((decimal)kalem.SatisRequest.SatisRecete.hasta_katilim_payi, 2);
+            kalem.SatisRequest.SatisFaturaBilgi.hasta_payi = RoundHelper.RoundToDecimal(kalem.SatisRequest.SatisRecete.hasta_katilim_payi, 2);
             var netTutar = kalem.SatisRequest.SatisKalemler.Sum(x => x.SatisKalemBilgi.genel_iskonto_sonrasi_toplam_net_tutar);
             // The invoice gross is the prescription total plus the price difference, less the
             // pharmacy discount. The VAT is that gross minus the summed line nets.

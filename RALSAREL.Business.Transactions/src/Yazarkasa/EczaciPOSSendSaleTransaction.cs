@@ -272,7 +272,7 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                 // The pre-discount amount is the non-prescription gross plus the prescription
                 // differences and contributions plus the discount amount. Example: 100 + 20 + 5
                 // gives 125.
-                retVal.IndirimOncesiTutar = Math.Round((decimal)(faturaHastaKatilim + receteliOlmayanTutar + hastaIskontoTutar), 2);
+                retVal.IndirimOncesiTutar = Math.Round(faturaHastaKatilim + receteliOlmayanTutar + hastaIskontoTutar, 2);
             }
 
             if (FaturaKalemler.HasValue)
@@ -298,14 +298,14 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                         // Example: a list price of 80 and a total of 72 give 8 / 80 * 100 = 10.
                         // Math.Round uses banker's rounding, and a list price of 0 gives
                         // a rate of 0.
-                        decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100)) : 0;
+                        decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round(iskontoTutar / iskontosuzTutar * 100) : 0;
                         var urunBarkod = dR["urun_barkod"].ToString();
                         int.TryParse(dR["uruntipi"].ToString(), out int urunTipi);
 
                         retVal.UrunBilgiler.Add(new SatisUrunBilgi
                         {
                             DeptartmentNo = deptartmentNo,
-                            ToplamTutar = Math.Round((decimal)toplamTutar, 2),
+                            ToplamTutar = Math.Round(toplamTutar, 2),
                             UrunAdet = urunAdet,
                             UrunAdi = urunAdi,
                             UrunId = urunId,
@@ -376,14 +376,14 @@ namespace RALSAREL.Business.Transactions.Yazarkasa
                                 decimal iskontoTutar = iskontosuzTutar - toplamTutar1;
                                 // Uses the same discount-rate formula as the non-prescription
                                 // path, with the same rate of 0 when the list price is 0.
-                                decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round((decimal)(iskontoTutar / iskontosuzTutar * 100)) : 0;
+                                decimal iskontoOran = iskontosuzTutar != 0 ? Math.Round(iskontoTutar / iskontosuzTutar * 100) : 0;
                                 var urunBarkod = dR["urun_barkod"].ToString();
                                 int.TryParse(dR["uruntipi"].ToString(), out int urunTipi);
 
                                 retVal.UrunBilgiler.Add(new SatisUrunBilgi
                                 {
                                     DeptartmentNo = deptartmentNo,
-                                    ToplamTutar = Math.Round((decimal)toplamTutar1, 2),
+                                    ToplamTutar = Math.Round(toplamTutar1, 2),
                                     UrunAdet = urunAdet,
                                     UrunAdi = urunAdi1,
                                     UrunId = urunId,

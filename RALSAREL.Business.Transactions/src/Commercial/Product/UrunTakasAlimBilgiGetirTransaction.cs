@@ -46,7 +46,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
 
                         response.TakasAlimNetMaliyet = netMaliyet;
 
-                        var urun = UrunlerSelector.UrunById(request.UrunId) as ralsarel_view_mustahzar_static_data;
+                        var urun = UrunlerSelector.UrunById(request.UrunId);
                         if (urun != null)
                         {
                             var takasalimKdvMaliyet = netMaliyet * ((100 + urun.ilac_kdv_oran) / 100);

@@ -42,7 +42,7 @@ namespace RALSAREL.Business.Transactions.Common.ProductGroup
                 ParameterBag parameters = new ParameterBag();
                 // The cast from the nullable id throws InvalidOperationException when id is null.
                 // That happens inside the try, so it becomes a failed response.
-                parameters.AddNewParameter("_urun_grup_id", (int)tempItem.id, false);
+                parameters.AddNewParameter("_urun_grup_id", tempItem.id, false);
                 cmd.ExecuteSpReader("fun_urun_grup_mustahzar_temel_delete_byurungrup", parameters);
                 response.IsTransactionSuccess = true;
             }

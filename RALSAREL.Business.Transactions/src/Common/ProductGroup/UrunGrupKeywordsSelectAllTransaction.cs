@@ -57,7 +57,7 @@ namespace RALSAREL.Business.Transactions.Common.ProductGroup
             {
 
                 // DBNull is tested before the cast, because unboxing DBNull to int would throw.
-                rows = rowCollection.Where(delegate (System.Data.DataRow row) { return !System.DBNull.Value.Equals(row["parentid"]) ? ((int)row["parentid"] == ((int?)id ?? default(int))) : false; });
+                rows = rowCollection.Where(delegate (System.Data.DataRow row) { return !System.DBNull.Value.Equals(row["parentid"]) ? ((int)row["parentid"] == (id ?? default(int))) : false; });
 
             }
             else

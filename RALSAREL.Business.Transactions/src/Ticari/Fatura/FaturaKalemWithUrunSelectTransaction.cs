@@ -78,8 +78,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                         {
                             fat.UrunAdi = result.urun_adi;
                             // These casts assume the product's price and UTS flag are set.
-                            fat.EczaneFiyat = (decimal)result.eczane_fiyat;
-                            fat.UtsUrunmu = (bool)result.uts_urun;
+                            fat.EczaneFiyat = result.eczane_fiyat;
+                            fat.UtsUrunmu = result.uts_urun;
                             // This needs FaturaBilgi; if the header query returned no row, this
                             // line throws and the whole call fails.
                             fat.cari_id = responseMessageTemp.FaturaBilgi.cari_id;

@@ -100,7 +100,7 @@ END $$;
                             uygunOlmayanlar.Add(new GuncellemeKarekodBilgisi()
                             {
                                 KayitAnahtarId = ai.qr_kod_son_yer_id,
-                                QrKodBulunduguYer = (int)ai.qr_kod_ek_bilgi,
+                                QrKodBulunduguYer = ai.qr_kod_ek_bilgi,
                                 QrKodId = ai.qr_code_id
                             });
                         }

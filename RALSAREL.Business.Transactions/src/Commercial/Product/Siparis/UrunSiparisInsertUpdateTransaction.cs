@@ -101,7 +101,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
                 {
                   
                     // A missing product also leaves the name empty instead of failing the log.
-                    DataBaseTypes.ralsarel_view_mustahzar_static_data urun = UrunlerSelector.UrunById((int)LogItem.urun_id, null);
+                    DataBaseTypes.ralsarel_view_mustahzar_static_data urun = UrunlerSelector.UrunById(LogItem.urun_id, null);
                     if (urun != null)
                     {
                         UrunNot = urun.urun_adi;

@@ -37,7 +37,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 pOzet.AddNewParameter("_kofre_id", request.KofreId);
                 // The enum is sent as its integer value, so the stored function depends on the
                 // enum member values staying the same.
-                pOzet.AddNewParameter("_ozet_tipi", (int)request.RaporTipi);
+                pOzet.AddNewParameter("_ozet_tipi", request.RaporTipi);
 
                 ResultBag selectResult = comExe.ExecuteSpReader("fun_kofre_satis_bilgi", pOzet);
 
