@@ -117,11 +117,10 @@ namespace RALSAREL.Business.Transactions
 
         protected virtual OnPreTransactionResponse ExecutePreTransactionOperations(BaseBusinessRequest requestMessage = null)
         {
-            var response = new OnPreTransactionResponse()
+            return new OnPreTransactionResponse()
             {
                 TransactionAvailable = true
             };
-            return response;
         }
 
         protected virtual void ExecutePostTransactionOperations(BaseBusinessRequest requestMessage, BaseBusinessResponse responseMessage)

@@ -1820,8 +1820,7 @@ namespace RALSAREL.Business.Transactions.Medula
             request.FiyatTarih = fiyatTarihi;
             var priceDetailsTransaction = new RALSAREL.Business.Transactions.Commercial.Bill.ProductPrice.ProductPriceSelectTransaction();
             var priceDetailsResponse = priceDetailsTransaction.ExecuteTransaction(request) as ObjectSelectByIdResponse;
-            var fiyat = priceDetailsResponse.SelectedByIdItem as ralsarel_tbl_urun_fiyat;
-            return fiyat;
+            return priceDetailsResponse.SelectedByIdItem as ralsarel_tbl_urun_fiyat;
         }
         private decimal MajistralHastaPayiTutariHesapla(SatisFaturaInsertRequest satisRequest, decimal receteIskontoOrani, decimal katilimOrani, ralsarel_tbl_satis_fatura_kalem satisKalemBilgi)
         {

@@ -81,9 +81,8 @@ namespace RALSAREL.Business.Transactions.UpdateLogs
 
         public string FixedUrlForBackwardCompatibility(string updateUrl)
         {
-            var replacedUrl = updateUrl.Replace(OldServiceUrl, NewServiceUrl)
+            return updateUrl.Replace(OldServiceUrl, NewServiceUrl)
                   .Replace(OldTestServiceUrl, NewTestServiceUrl).Replace("http://", "https://");
-            return replacedUrl;
         }
     }
 }

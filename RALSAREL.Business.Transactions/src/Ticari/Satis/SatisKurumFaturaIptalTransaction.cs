@@ -46,8 +46,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
         /// </summary>
         public bool SpecifiedNullControl(BaseBusinessRequest requestMessage)
         {
-            bool specifiedNull = true;
-            return specifiedNull;
+            return true;
         }
     }
 }
