@@ -490,7 +490,7 @@ order by fatura_turu, kdv_oran;
 $$;
 
 -- ---------------------------------------------------------------------------------------------
--- Sales reports (Reports/Satis, Reports/Buying's sales reports, Reports/Y_lSonuRapor, KDV)
+-- Sales reports (Reports/Satis, Reports/Buying's sales reports, Reports/YılSonuRapor, KDV)
 -- ---------------------------------------------------------------------------------------------
 
 -- RptSatisOzetBilgiSelectTransaction, RptSatisOzetBilgiUrunAralikliSelectTransaction: the lines of the sales
