@@ -1,4 +1,4 @@
--- Core functions that the starter's jobs call: users and user types, the user log, licence info of the
+-- Core functions that the starter calls: users and user types, the user log, licence info of the
 -- computers, the key of the database server (their tables are in 000_tables.sql).
 
 -- A key of this database server, stored by the starter in the registry on the first connection

@@ -1,4 +1,4 @@
--- What the current-account area of part 003 reads (issue 27: Commercial/Current for patients, patient
+-- What the current-account area of part 003 reads (Commercial/Current for patients, patient
 -- groups, diagnosis groups and ICD-10 pairs, photos, doctors, hospitals, institutions, warehouses,
 -- pharmacies, other accounts and notes; CariBirlestir): patient balances, the patient list, the drugs a
 -- patient uses, notes with their writer. Columns follow the row types in DataBaseTypes.

@@ -1,4 +1,4 @@
--- What the current-accounts area of part 003 reads (issue 28: banks, bank accounts, credit cards, own
+-- What the current-accounts area of part 003 reads (banks, bank accounts, credit cards, own
 -- accounts, account movements and their statements, cheques and bonds, credit sales and the till's
 -- collections). Columns follow the row types in DataBaseTypes.
 --

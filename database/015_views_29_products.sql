@@ -1,4 +1,4 @@
--- What the products area of part 003 reads (issue 29: product cards, groups and keywords, campaigns,
+-- What the products area of part 003 reads (product cards, groups and keywords, campaigns,
 -- discount groups, the basket, prices and part 007's product data): views of products, prices, the
 -- inventory trail and the basket. Columns follow the row types in DataBaseTypes.
 

@@ -1,4 +1,4 @@
--- What the purchase bill, expense bill and e-invoice areas of part 003 read (issue 30: Ticari/Fatura,
+-- What the purchase bill, expense bill and e-invoice areas of part 003 read (Ticari/Fatura,
 -- Ticari/GenelGiderKalemler, Commercial/Bill, Ticari/EFatura, Ticari/EFaturaEntegrasyon). Columns follow
 -- the row types in DataBaseTypes.
 

@@ -1,4 +1,4 @@
--- What the sales area of part 003 reads (issue 31: Ticari/Satis, Satis, Common/QrCode): sales with
+-- What the sales area of part 003 reads (Ticari/Satis, Satis, Common/QrCode): sales with
 -- their lines, prescriptions and collections, deleted sales, items held in trust (emanet), product
 -- sets (kofre), institution invoices and QR codes. Columns follow the row types in DataBaseTypes.
 

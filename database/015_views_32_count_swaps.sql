@@ -1,5 +1,5 @@
--- What the stock count, swap, UTS, cash register and sales target areas of part 003 read (issue 32:
--- Sayim, Takas, UTS, Yazarkasa, Prim). Columns follow the row types in DataBaseTypes.
+-- What the stock count, swap, UTS, cash register and sales target areas of part 003 read (Sayim,
+-- Takas, UTS, Yazarkasa, Prim). Columns follow the row types in DataBaseTypes.
 
 -- Stock count -----------------------------------------------------------------------------------
 

@@ -1,4 +1,4 @@
--- What the reports of part 003 read (issue 33: Reports/, Raporlar/): the sales, their lines, what was
+-- What the reports of part 003 read (Reports/, Raporlar/): the sales, their lines, what was
 -- collected for them and who made them, in the shapes the report functions of 233_reports.sql sum.
 
 -- A sale (islem_tipi 1 retail, 4 prescription) with its prescription, who made it (its sale log, else the

@@ -1,4 +1,4 @@
--- What the users and settings area of part 003 reads (issue 34: Authentication, Users, Logs, Settings,
+-- What the users and settings area of part 003 reads (Authentication, Users, Logs, Settings,
 -- Files, PrinterDocumentDesigner, SMS, Takvim, GorevListesi, Duyuru, NobetBilgi, IsiNem,
 -- IlacKullanimZamani): the user log, the log views of purchases, sales, account movements and swaps,
 -- the users' menus, the patients' SMS data, tasks and print designs. Columns follow the row types in

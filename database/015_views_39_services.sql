@@ -1,4 +1,4 @@
--- What part 003's outside-service areas keep in the database (issue 39): FarmaInbox distribution
+-- What part 003's outside-service areas keep in the database: FarmaInbox distribution
 -- notices and their drug lines, queried and deleted e-prescriptions, the claims-service users by
 -- provision code (the tables of the row types are in 000_tables.sql).
 

@@ -1,4 +1,4 @@
--- Functions of the current-account area of part 003 (issue 27): Commercial/Current for patients
+-- Functions of the current-account area of part 003: Commercial/Current for patients
 -- (cards, groups, diagnosis groups and their patients, ICD-10 pairs, follow-up values, photos, past
 -- sales, reports, drugs), doctors, hospitals, institutions, warehouses, pharmacies and their contacts,
 -- other accounts and notes; CariBirlestir: duplicate records and merging them. The views they read are

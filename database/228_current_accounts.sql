@@ -1,4 +1,4 @@
--- Functions of the current-accounts area of part 003 (issue 28): banks, their commission rates, bank
+-- Functions of the current-accounts area of part 003: banks, their commission rates, bank
 -- accounts, credit cards and the pharmacy's own accounts (Commercial/Current/Bank, BankAccounts, BankCC,
 -- Accounts), product images, the account movements at Commercial/Current's top (entries, statements,
 -- balances, cheques and bonds, credit sales and what they owe), the till's collections (Ticari/Satis/

@@ -1,4 +1,4 @@
--- The functions of part 003's products area (issue 29): product cards and their barcodes, equivalents,
+-- The functions of part 003's products area: product cards and their barcodes, equivalents,
 -- notes and labels, the inventory trail and QR codes of a product, product merging, product groups and
 -- keywords, campaigns and discount groups, the basket, prices and exchange rates, and what part 001's
 -- MustahzarHelper and part 007's static data read. Views and added tables: 015_views_29_products.sql.

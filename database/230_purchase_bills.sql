@@ -1,4 +1,4 @@
--- Purchase bills, expense bills and e-invoice records of part 003 (issue 30): the functions that the
+-- Purchase bills, expense bills and e-invoice records of part 003: the functions that the
 -- transactions of Ticari/Fatura, Ticari/GenelGiderKalemler, Commercial/Bill, Ticari/EFatura and
 -- Ticari/EFaturaEntegrasyon call, directly or through the bill SQL that CommandBuilderHelper builds
 -- for them. Tables are in 000_tables.sql, views and the added table in 015_views_30_purchase_bills.sql.

@@ -1,4 +1,4 @@
--- Sales of part 003 (issue 31): the functions that the transactions of Ticari/Satis, Satis and
+-- Sales of part 003: the functions that the transactions of Ticari/Satis, Satis and
 -- Common/QrCode call, directly or through the SQL that CommandBuilderHelper builds for them (sales,
 -- their lines, prescriptions and account movements, institution invoices, items held in trust,
 -- product sets and QR codes). Tables are in 000_tables.sql, views in 015_views_31_sales.sql.

@@ -1,4 +1,4 @@
--- Stock count, swaps between pharmacies, UTS, cash registers and sales targets of part 003 (issue 32):
+-- Stock count, swaps between pharmacies, UTS, cash registers and sales targets of part 003:
 -- the functions that the transactions of Sayim, Takas, UTS, Yazarkasa and Prim call, directly or
 -- through the count, bill, sale and swap SQL of part 001's SayimCodeBuilders and CommandBuilderHelper.
 -- Tables are in 000_tables.sql, views and added columns in 015_views_32_count_swaps.sql.

@@ -1,4 +1,4 @@
--- The reports of part 003 (issue 33: Reports/, Raporlar/): till and day-end figures, sales, purchase,
+-- The reports of part 003 (Reports/, Raporlar/): till and day-end figures, sales, purchase,
 -- inventory, account and prescription reports. The views they read are in 015_views_33_reports.sql and
 -- in the areas' own views files.
 --

@@ -1,4 +1,4 @@
--- The functions of part 003's users and settings area (issue 34): users, user types and permissions,
+-- The functions of part 003's users and settings area: users, user types and permissions,
 -- the user log and the other logs, settings, backup, server information, IBANs, menus, files, print
 -- designs, patient SMS lists, calendar and tasks, announcements, duty days, temperature/humidity
 -- records and drug usage times. Views and table changes: 015_views_34_users_settings.sql.

@@ -1,6 +1,6 @@
 -- The functions of the Medula transactions (part 003 Medula/): prescriptions taken from Medula and
 -- stored as sales, what could not be taken, deleted prescriptions, QR codes, notes, approvals,
--- reports, warning codes and old drugs of a patient (views in 137_medula_views.sql).
+-- reports, warning codes and old drugs of a patient (views in 015_views_37_medula.sql).
 
 -- ConvertMedulaInfoToSatisTransaction: a known patient's birth date and gender from Medula (0 keeps the gender).
 create or replace function fun_cari_hasta_cinsiyet_dogumgunu_update(_hasta_id integer, _dogum_tarihi timestamp, _cinsiyeti integer)

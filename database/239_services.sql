@@ -1,6 +1,6 @@
--- The functions of part 003's outside-service areas (issue 39): Provizyon/ (FarmaInbox notices,
+-- The functions of part 003's outside-service areas: Provizyon/ (FarmaInbox notices,
 -- Evnoro summary invoices, claims-service users, private insurance warnings), ERecete/ and
--- UpdateLogs/. Views and tables they read: 139_services_views.sql and 000_tables.sql.
+-- UpdateLogs/. Views and tables they read: 015_views_39_services.sql and 000_tables.sql.
 
 -- FarmaInbox: the prescription a notice is made from, the notices and their drug lines.
 create or replace function fun_farmainbox_recete_bilgi_select(_islem_no text)
