@@ -60,13 +60,13 @@ namespace RALSAREL.Business.Transactions.ITS
 			{
 				// A fresh user is built from settings on every get, so a value assigned through
 				// the setter is replaced by the next read.
-				decimal num = 0m;
-				decimal num2 = 0m;
+				decimal kullaniciAdi = 0m;
+				decimal glnNo = 0m;
 				string its_aciklama = EczaneAyarlari.Ayarlar.its_aciklama;
 				string its_sifre = EczaneAyarlari.Ayarlar.its_sifre;
-				num = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.its_kullanici_adi);
-				num2 = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.gln_no);
-				this._itsUser = new ITSUser(num, num2, its_aciklama, its_sifre, ITSUserType.TEST);
+				kullaniciAdi = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.its_kullanici_adi);
+				glnNo = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.gln_no);
+				this._itsUser = new ITSUser(kullaniciAdi, glnNo, its_aciklama, its_sifre, ITSUserType.TEST);
 				string text = this.CheckItsInfoGetExceptionMessage(this._itsUser);
 				if (text != string.Empty)
 				{

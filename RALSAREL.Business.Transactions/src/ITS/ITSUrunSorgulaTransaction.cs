@@ -62,13 +62,13 @@ namespace RALSAREL.Business.Transactions.ITS
 			get
 			{
 				// Built again from settings on every read, so the setter's value does not last.
-				decimal d = 0m;
-				decimal d2 = 0m;
+				decimal kullaniciAdi = 0m;
+				decimal glnNo = 0m;
 				string its_aciklama = EczaneAyarlari.Ayarlar.its_aciklama;
 				string its_sifre = EczaneAyarlari.Ayarlar.its_sifre;
-				d = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.its_kullanici_adi);
-				d2 = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.gln_no);
-				this._itsUser = new ITSUser(d, d2, its_aciklama, its_sifre, ITSUserType.TEST);
+				kullaniciAdi = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.its_kullanici_adi);
+				glnNo = ConvertHelper.StrToDecimal(EczaneAyarlari.Ayarlar.gln_no);
+				this._itsUser = new ITSUser(kullaniciAdi, glnNo, its_aciklama, its_sifre, ITSUserType.TEST);
 				string text = this.CheckItsInfoGetExceptionMessage(this._itsUser);
 				if (text != string.Empty)
 				{

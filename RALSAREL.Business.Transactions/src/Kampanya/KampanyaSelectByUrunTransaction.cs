@@ -60,22 +60,22 @@ namespace RALSAREL.Business.Transactions.Kampanya
                     var param2 = new ParameterBag();
                     param2.AddNewParameter("_id_list", idList2, false);
 
-                    var rb12 = executer.ExecuteSpReader("fun_kampanya_get_by_kampanya_grup", param2);
+                    var kampanyaResult = executer.ExecuteSpReader("fun_kampanya_get_by_kampanya_grup", param2);
 
-                    if (!rb12.HasValue)
+                    if (!kampanyaResult.HasValue)
                         return resp;
 
-                    List<ralsarel_tbl_kampanya> kampanyaLists = MappingHelper.MapMultipleObject<ralsarel_tbl_kampanya>(rb12.FirstTable);
+                    List<ralsarel_tbl_kampanya> kampanyaLists = MappingHelper.MapMultipleObject<ralsarel_tbl_kampanya>(kampanyaResult.FirstTable);
 
-                    var param123 = new ParameterBag();
-                    param123.AddNewParameter("_id_list", kampanyaLists.Select(x => x.id).ToList(), false);
+                    var havuzParam = new ParameterBag();
+                    havuzParam.AddNewParameter("_id_list", kampanyaLists.Select(x => x.id).ToList(), false);
 
-                    var rb1234 = executer.ExecuteSpReader("fun_kampanya_havuz_get_by_kampanya", param123);
+                    var havuzResult = executer.ExecuteSpReader("fun_kampanya_havuz_get_by_kampanya", havuzParam);
                     List<ralsarel_tbl_kampanya_havuz_urun> kampanyaHavuzLists = new List<ralsarel_tbl_kampanya_havuz_urun>();
                     // Pool products are optional, so a missing result leaves an empty list instead
                     // of ending the lookup.
-                    if (rb1234.HasValue)
-                        kampanyaHavuzLists = MappingHelper.MapMultipleObject<ralsarel_tbl_kampanya_havuz_urun>(rb1234.FirstTable);
+                    if (havuzResult.HasValue)
+                        kampanyaHavuzLists = MappingHelper.MapMultipleObject<ralsarel_tbl_kampanya_havuz_urun>(havuzResult.FirstTable);
 
                     List<RALSAREL.Common.Objects.Kampanya.Kampanya> kampList = new List<RALSAREL.Common.Objects.Kampanya.Kampanya>();
                     // Campaigns are sorted by discount rate ascending, so callers receive the
@@ -131,11 +131,11 @@ namespace RALSAREL.Business.Transactions.Kampanya
                         {
                             var par = new ParameterBag();
                             par.AddNewParameter("_kampanya_urun_grup_id", c.urun_grup_id, false);
-                            var r = executer.ExecuteSpReader("fun_kampanya_urun_select_by_kampanya_urun_grup_id", par);
-                            if (r.HasValue)
+                            var grupUrunResult = executer.ExecuteSpReader("fun_kampanya_urun_select_by_kampanya_urun_grup_id", par);
+                            if (grupUrunResult.HasValue)
                             {
-                                var rname = MappingHelper.MapMultipleObject<ralsarel_view_mustahzar_static_data>(r.FirstTable);
-                                n.HavuzUrunleri = new System.Collections.ObjectModel.ObservableCollection<ralsarel_view_mustahzar_static_data>(rname);
+                                var grupUrunleri = MappingHelper.MapMultipleObject<ralsarel_view_mustahzar_static_data>(grupUrunResult.FirstTable);
+                                n.HavuzUrunleri = new System.Collections.ObjectModel.ObservableCollection<ralsarel_view_mustahzar_static_data>(grupUrunleri);
                             }
                         }
                         n.KampanyaUrunleri = new System.Collections.ObjectModel.ObservableCollection<ralsarel_view_mustahzar_static_data>(urunArr);

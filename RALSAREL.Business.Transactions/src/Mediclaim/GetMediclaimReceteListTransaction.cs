@@ -28,20 +28,20 @@ namespace RALSAREL.Business.Transactions.Mediclaim
             var response = new MediclaimGetReceteResponse();
             try
             {
-                var qx = Data.DependencyController.Build.GetCommandExecuter(transactionMode: true);
+                var executer = Data.DependencyController.Build.GetCommandExecuter(transactionMode: true);
                 clsReturnRecipeHead recete;
                 ParameterBag queryParameters = new ParameterBag();
                 queryParameters.AddNewParameter("_provizyon_kodu", request.SiteId);
 
                 // The claims-service user name and password are read from the database by the
                 // site's provision code; only the first row is used.
-                var x = qx.ExecuteSpReader("fun_provizyon_kullanici_bilgileri_select", queryParameters);
+                var kullaniciBilgileri = executer.ExecuteSpReader("fun_provizyon_kullanici_bilgileri_select", queryParameters);
                 // With no stored credentials nothing is fetched, and the response still reports
                 // success with an empty list.
-                if (x.HasValue)
+                if (kullaniciBilgileri.HasValue)
                 {
-                    string userName = x.FirstTable.Rows[0].Field<string>("kullanici_adi");
-                    string password = x.FirstTable.Rows[0].Field<string>("sifre");
+                    string userName = kullaniciBilgileri.FirstTable.Rows[0].Field<string>("kullanici_adi");
+                    string password = kullaniciBilgileri.FirstTable.Rows[0].Field<string>("sifre");
                     recete = MediclaimReceteGetter.GetReceipt(RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSID, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSUser, RALSAREL.Common.StaticData.Ayarlar.MediclaimInfo._EOSPassword, userName, password, request.SiteId, request.StartDate, request.EndDate, request.ActionId);
                     if (recete != null)
                     {

@@ -92,13 +92,13 @@ namespace RALSAREL.Business.Transactions.Medula
                             _prm.AddNewParameter(IdList, qrCodeItem);
                             var _returnQr = _cmd.ExecuteSpReader("fun_emanet_qr_select", _prm);
 
-                            string umm = string.Empty;
+                            string urunAdi = string.Empty;
 
                             // When the product is not found the name stays empty instead of
                             // failing the item.
-                            var umm1 = UrunlerSelector.UrunById(item.urun_id);
-                            if (umm1 != null) 
-                                umm = umm1.urun_adi;
+                            var urun = UrunlerSelector.UrunById(item.urun_id);
+                            if (urun != null) 
+                                urunAdi = urun.urun_adi;
 
                             string atc = "";
                             if (_returnQr.HasValue)
@@ -112,7 +112,7 @@ namespace RALSAREL.Business.Transactions.Medula
                                     atc = QRObjectCreateHelper.QRObjectToCode(Qritem); // Qr Koda dönüştür
                                 }
                             }
-                            var itemD = new MdlEmanetObject(atc, item.emanet_tarihi, umm, item.gecerli_psf_tutar, item.emanet_notu, item.emanet_fiyat_notu);
+                            var itemD = new MdlEmanetObject(atc, item.emanet_tarihi, urunAdi, item.gecerli_psf_tutar, item.emanet_notu, item.emanet_fiyat_notu);
 
                             CsEmanetB.Add(itemD);
                         }
@@ -136,11 +136,11 @@ namespace RALSAREL.Business.Transactions.Medula
                             _prm.AddNewParameter(IdList, qrCodeItem);
                             var _returnQr = _cmd.ExecuteSpReader("fun_emanet_qr_select", _prm);
 
-                            string umm = string.Empty;
+                            string urunAdi = string.Empty;
 
-                            var umm1 = UrunlerSelector.UrunById(item.urun_id);
-                            if (umm1 != null) 
-                                umm = umm1.urun_adi;
+                            var urun = UrunlerSelector.UrunById(item.urun_id);
+                            if (urun != null) 
+                                urunAdi = urun.urun_adi;
 
                             string atc = "";
                             if (_returnQr.HasValue)
@@ -155,7 +155,7 @@ namespace RALSAREL.Business.Transactions.Medula
                             // Unlike the individual list, group entries carry the patient id so
                             // the caller can tell members apart.
                             var hasta = item.hasta_id;
-                            var itemD = new MdlEmanetObject(atc, item.emanet_tarihi, umm, item.gecerli_psf_tutar, item.emanet_notu, item.emanet_fiyat_notu, hasta);
+                            var itemD = new MdlEmanetObject(atc, item.emanet_tarihi, urunAdi, item.gecerli_psf_tutar, item.emanet_notu, item.emanet_fiyat_notu, hasta);
 
                             CsEmanetG.Add(itemD);
                         }

@@ -28,11 +28,11 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
                 if (result.HasValue)
                 {
                     response.IsTransactionSuccess = true;
-                    int x = 0;
+                    int emanetSayisi = 0;
                     // A null or non-numeric value gives 0. An empty table throws on Rows[0] and
                     // lands in the catch.
-                    int.TryParse(result.FirstTable.Rows[0][0].ToString(), out x);
-                    response.SelectedByIdItem = x;
+                    int.TryParse(result.FirstTable.Rows[0][0].ToString(), out emanetSayisi);
+                    response.SelectedByIdItem = emanetSayisi;
 
                 }
 

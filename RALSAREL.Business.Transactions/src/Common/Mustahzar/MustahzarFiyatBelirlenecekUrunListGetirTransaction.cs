@@ -28,18 +28,18 @@ namespace RALSAREL.Business.Transactions.Common.Mustahzar
                 {
                     response.IsTransactionSuccess = true;
                     List<int> list = new List<int>();
-                    int x;
+                    int urunId;
                     foreach (System.Data.DataRow item in result.FirstTable.Rows)
                     {
                         try
                         {
-                            // TryParse assigns x on every row, so no value carries over. Text that
+                            // TryParse assigns urunId on every row, so no value carries over. Text that
                             // does not parse gives 0, which the check below drops along with
                             // negative ids.
-                            int.TryParse(item[0].ToString(), out x);
-                            if (x > 0)
+                            int.TryParse(item[0].ToString(), out urunId);
+                            if (urunId > 0)
                             {
-                                list.Add(x);
+                                list.Add(urunId);
                             }
 
                         }

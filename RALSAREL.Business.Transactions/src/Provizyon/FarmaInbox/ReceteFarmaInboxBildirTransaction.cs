@@ -217,16 +217,16 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                                     int.TryParse(resultFarmaInboxBildirimResult.FirstTable.Rows[0][0].ToString(), out bildirimID);
                                     foreach (var item in response.ilacBilgi)
                                     {
-                                        var r = new GetUrunByBarcodeRequest { Barcode = item.barkod };
-                                        var oo = new Common.GetUrunByBarcodeTransaction().ExecuteTransaction(r) as GetUrunByBarcodeResponse;
+                                        var urunRequest = new GetUrunByBarcodeRequest { Barcode = item.barkod };
+                                        var urunResponse = new Common.GetUrunByBarcodeTransaction().ExecuteTransaction(urunRequest) as GetUrunByBarcodeResponse;
                                         // Returned barcodes that match no local product are
                                         // skipped silently.
-                                        if (oo.SelectedUrun != null)
+                                        if (urunResponse.SelectedUrun != null)
                                         {
                                             ParameterBag param = new ParameterBag();
 
                                             param.AddNewParameter("_farmainbox_bildirim_id", bildirimID);
-                                            param.AddNewParameter("_urun_id ", oo.SelectedUrun.urun_id);
+                                            param.AddNewParameter("_urun_id ", urunResponse.SelectedUrun.urun_id);
                                             param.AddNewParameter("_urun_adet", item.adet);
                                             param.AddNewParameter("_urun_barkod", item.barkod);
 

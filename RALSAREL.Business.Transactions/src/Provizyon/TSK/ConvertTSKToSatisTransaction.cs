@@ -231,8 +231,8 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
                                 sonEykNoValue--;
                                 tblSatisFaturaKalemi2.urun_id = sonEykNoValue;
                                 tblMustahzar2.urun_id = sonEykNoValue;
-                                string vv = ilac.Karekodlar.Where(ex => GetUrunIdFromBarkod(ex.global_ticaret_numarasi) == urunIdItem).FirstOrDefault().global_ticaret_numarasi;
-                                tblMustahzar2.urun_barkod = vv;
+                                string karekodBarkod = ilac.Karekodlar.Where(ex => GetUrunIdFromBarkod(ex.global_ticaret_numarasi) == urunIdItem).FirstOrDefault().global_ticaret_numarasi;
+                                tblMustahzar2.urun_barkod = karekodBarkod;
                             }
 
                             tblSatisFaturaKalemi2.majistral_icerik = true;
