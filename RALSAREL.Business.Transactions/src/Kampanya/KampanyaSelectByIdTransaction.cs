@@ -50,8 +50,8 @@ namespace RALSAREL.Business.Transactions.Kampanya
                     // The database flag holds only two states, so SeciliUrunGrup and None are
                     // never restored here; false always reads back as HepsiUrun.
                     kampanya.KampanyaUrunKaynak = kampanya.kampanya_urun_kaynak ? KampanyaUrunKaynakEnum.SinifUrun : KampanyaUrunKaynakEnum.HepsiUrun;
-                    // The flag selects which product lookup is run; see GetCampaingProducts.
-                    kampanya.KampanyaUrunleri = GetCampaingProducts(kampanya.urun_grup_id, kampanya.kampanya_urun_kaynak, RequestMessage.Header);
+                    // The flag selects which product lookup is run; see GetCampaignProducts.
+                    kampanya.KampanyaUrunleri = GetCampaignProducts(kampanya.urun_grup_id, kampanya.kampanya_urun_kaynak, RequestMessage.Header);
                     kampanya.PromosyonUrunleri = GetPromotionProducts(kampanya.id, RequestMessage.Header);
 
                     response.SelectedByIdItem = kampanya;
@@ -85,7 +85,7 @@ namespace RALSAREL.Business.Transactions.Kampanya
             return new ObservableCollection<Promotion>();
         }
 
-        private ObservableCollection<ralsarel_view_mustahzar_static_data> GetCampaingProducts(int id, bool urun_grup_mu, BusinessRequestHeader header)
+        private ObservableCollection<ralsarel_view_mustahzar_static_data> GetCampaignProducts(int id, bool urun_grup_mu, BusinessRequestHeader header)
         {
             //Ürünler
             ProductSelectByKampanyaUrunGrupTransaction transaction1;

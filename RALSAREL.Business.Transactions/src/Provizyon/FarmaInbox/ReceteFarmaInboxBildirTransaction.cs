@@ -165,7 +165,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
                                         mesajDurumu = true;
                                         bildirimBasarili = true;
                                         break;
-                                    case MevuctMesaj:
+                                    case MevcutMesaj:
                                         outResponse.IslemMesaj = "Reçete Daha Önce Bildirilmiş";
                                         mesajDurumu = true;
                                         break;
@@ -258,6 +258,6 @@ namespace RALSAREL.Business.Transactions.Provizyon.FarmaInbox
         private static readonly RalsarelLogger Log = RalsarelLogger.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
         private const string SiraMesaj = "Sıra sizde değil.";
         private const string OKMesaj = "OK";
-        private const string MevuctMesaj = "Recete daha once girilmistir. Bu nedenle kayit islemi gerceklestirilememektedir.";
+        private const string MevcutMesaj = "Recete daha once girilmistir. Bu nedenle kayit islemi gerceklestirilememektedir.";
     }
 }
