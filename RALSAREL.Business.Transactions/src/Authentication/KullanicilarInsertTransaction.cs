@@ -79,7 +79,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 log.aciklama = className;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = 45;
+                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KullaniciEkleme;
                 log.obj_name = logItem.kullanici_adi;
                 log.target_id = (int)logItem.id;
                 log.transaction_name = "KullanicilarInsertTransaction";

@@ -78,7 +78,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
                     aciklama = aciklama,
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = 24,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariBirlestirme,
                     target_id = logObject.Doktor.id,
                     obj_name = logObject.Doktor.adi,
                     other = "Doktor Birleştir",

@@ -78,7 +78,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
                 logItem.aciklama = className;
                 logItem.log_date = DateTime.Now;
                 logItem.log_time = DateTime.Now;
-                logItem.operation_type = 24;
+                logItem.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariBirlestirme;
                 logItem.target_id = logObject.SaglikTesisi.id;
                 logItem.obj_name = logObject.SaglikTesisi.hastaneadi;
                 logItem.other = "Sağlık Tesisi Birleştir";

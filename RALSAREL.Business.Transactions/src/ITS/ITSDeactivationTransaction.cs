@@ -227,7 +227,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     aciklama = $"  Deaktive edilen karekodlar: {des}",
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = 54,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.ITSDeaktivasyon,
                     target_id = -1,
                     transaction_name = nameof(ITSDeactivationTransaction)
                 };

@@ -123,7 +123,7 @@ namespace RALSAREL.Business.Transactions.Settings
                 item.aciklama = aciklama;
                 item.log_date = DateTime.Now;
                 item.log_time = DateTime.Now;
-                item.operation_type = 20;
+                item.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.AyarlarDuzenleme;
                 item.target_id = Convert.ToInt32(0);
                 item.transaction_name = "SetItsUserSettingsTransaction";
                 TransactionLogs.Add(item);

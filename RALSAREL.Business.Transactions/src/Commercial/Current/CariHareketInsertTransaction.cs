@@ -112,7 +112,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                     log_date = DateTime.Now,
                     obj_price = preLogHareket.tutar,
                     log_time = DateTime.Now,
-                    operation_type = 11,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariHareketEkleme,
                     obj_name = preLogHareket.carikisaadi!=null ? preLogHareket.carikisaadi :"",
                     target_id = TargetId,
                     transaction_name = nameof(CariHareketInsertTransaction),

@@ -107,7 +107,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 log_.aciklama = cikis;
                 log_.log_date = DateTime.Now;
                 log_.log_time = DateTime.Now;
-                log_.operation_type = 12;
+                log_.operation_type = (int)ProjectEnums.LogIslemTipleri.CariHareketDuzenleme;
                 // A null short name is stored as an empty string.
                 log_.obj_name = preLogHareket.carikisaadi != null ? preLogHareket.carikisaadi : "";
                 log_.target_id = TargetId;

@@ -95,7 +95,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             logItem.aciklama = description;
             logItem.log_date = DateTime.Now;
             logItem.log_time = DateTime.Now;
-            logItem.operation_type = 19;
+            logItem.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.UrunDuzenleme;
             logItem.obj_name = LogItem.urun_adi != null ? LogItem.urun_adi : "";
             logItem.obj_price = LogItem.eczane_fiyat;
             if (OldLogItem != null)

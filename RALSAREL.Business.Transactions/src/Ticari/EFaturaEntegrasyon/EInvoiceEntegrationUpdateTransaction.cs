@@ -61,7 +61,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             {
                 log_time = DateTime.Now,
                 log_date = DateTime.Now,
-                operation_type = 47,
+                operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.EFaturaEArsiv,
                 aciklama = _logDescription, 
                 other = eFaturaTuru + " - Düzenleme",
                 target_id = _eFatura.id,              //DB-UNIQUE-INDETIFIER

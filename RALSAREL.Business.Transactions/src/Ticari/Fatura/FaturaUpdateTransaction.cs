@@ -222,7 +222,7 @@ SELECT * FROM kaldirilamayan_qr_kodlar";
                     aciklama = aciklama,
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = 2,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.AlisDuzenleme,
                     target_id = this.TargetId,
                     obj_name = preLogFatura.carikisaadi != null ? preLogFatura.carikisaadi : "",
                     other = preLogFatura.efatura_aktarim ? "E-Fatura aktarımı" : "",

@@ -210,7 +210,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     obj_name = _preLogFatura[0].carikisaadi != null ? _preLogFatura[0].carikisaadi : "",
                     obj_price = _preLogFatura[0].toplam_brut_fiyat,
                     other = (_preLogFatura[0].medulali) ? "Medula Reçete" : "",
-                    operation_type = 9,
+                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.SatisSilme,
                     target_id = _targetId,
                     transaction_name = nameof(SatisFaturaDeleteTransaction)
                 };

@@ -87,7 +87,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 logRecord.log_date = DateTime.Now;
                 logRecord.log_time = DateTime.Now;
                 // Fixed operation code stored on every record from this transaction.
-                logRecord.operation_type = 30;
+                logRecord.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreSilme;
                 logRecord.target_id = logObject.id;
                 logRecord.obj_name = logObject.kofre_adi;
                 logRecord.other = "Kofre Silme";

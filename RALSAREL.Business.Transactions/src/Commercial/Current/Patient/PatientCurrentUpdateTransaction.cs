@@ -96,7 +96,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                 log.aciklama = aciklama;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = 32;
+                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.HastaBilgiDüzenleme;
                 log.target_id = logObject.id;
                 log.obj_name = logObject.adi + " " + logObject.soyadi;
                 log.other = "Hasta Bilgileri düzenle";

@@ -118,8 +118,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
                 log.aciklama = aciklama;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                // operation_type 23 and target_id 0 are fixed for every basket-add log.
-                log.operation_type = 23;
+                // The operation type (SepetEkleme) and target_id 0 are fixed for every basket-add log.
+                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.SepetEkleme;
                 log.obj_name = "";
                 log.other = "";
                 log.target_id = 0;

@@ -122,7 +122,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 log_obj.aciklama = fullActionObj;
                 log_obj.log_date = DateTime.Now;
                 log_obj.log_time = DateTime.Now;
-                log_obj.operation_type = 28;
+                log_obj.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreEkleme;
                 // target_id comes from the request's KofreBilgi, not from the id returned by the
                 // insert.
                 log_obj.target_id = logObject.id;

@@ -107,7 +107,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 tmp.log_date = System.DateTime.Now;
                 tmp.log_time = System.DateTime.Now;
                 // Operation type 29 is the code this log entry is written with.
-                tmp.operation_type = 29;
+                tmp.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreDuzenleme;
                 tmp.target_id = logObject.id;
                 tmp.obj_name = logObject.kofre_adi;
                 tmp.other = "Kofre Düzeneme";
