@@ -24,7 +24,7 @@ namespace RALSAREL.Business.Transactions.Common.Product
                 var result = dal.ExecuteSpReader("fun_mustahzar_stok_bilgi_getir", prms);
                 if (result.HasValue)
                 {
-                    var ss = new List<StockInfo>();
+                    var stokBilgileri = new List<StockInfo>();
                     foreach (System.Data.DataRow item in result.FirstTable.Rows)
                     {
                         int urunId = 0;
@@ -34,10 +34,10 @@ namespace RALSAREL.Business.Transactions.Common.Product
                         int.TryParse(item[0].ToString(), out urunId);
                         int stokAdet = 0;
                         int.TryParse(item[1].ToString(), out stokAdet);
-                        ss.Add(new StockInfo() { StokAdet = stokAdet, UrunId = urunId });
+                        stokBilgileri.Add(new StockInfo() { StokAdet = stokAdet, UrunId = urunId });
                     }
 
-                    response.StokBilgi = ss;
+                    response.StokBilgi = stokBilgileri;
                     response.IsTransactionSuccess = true;
                 }
             }

@@ -41,10 +41,10 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
                     Response.SelectedAllItem = resultbag.FirstTable.MapMultipleObjectToArray<DataBaseTypes.ralsarel_view_urun_siparis>();
 
                 }
-                // The elapsed time in ss is measured but not returned or logged.
+                // The elapsed time in gecenSure is measured but not returned or logged.
                 stopWatch.Stop();
 
-                long ss = stopWatch.ElapsedMilliseconds;
+                long gecenSure = stopWatch.ElapsedMilliseconds;
             }
             catch (Exception x)
             {

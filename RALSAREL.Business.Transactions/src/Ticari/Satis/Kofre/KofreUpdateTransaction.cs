@@ -102,18 +102,18 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
             {
                 var aciklama = logObject.kofre_adi + " Düzenlendi";
 
-                var tmp = new ralsarel_tbl_user_log();
-                tmp.aciklama = aciklama;
-                tmp.log_date = System.DateTime.Now;
-                tmp.log_time = System.DateTime.Now;
+                var userLog = new ralsarel_tbl_user_log();
+                userLog.aciklama = aciklama;
+                userLog.log_date = System.DateTime.Now;
+                userLog.log_time = System.DateTime.Now;
                 // Operation type 29 is the code this log entry is written with.
-                tmp.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreDuzenleme;
-                tmp.target_id = logObject.id;
-                tmp.obj_name = logObject.kofre_adi;
-                tmp.other = "Kofre Düzeneme";
-                tmp.transaction_name = nameof(KofreUpdateTransaction);
+                userLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreDuzenleme;
+                userLog.target_id = logObject.id;
+                userLog.obj_name = logObject.kofre_adi;
+                userLog.other = "Kofre Düzeneme";
+                userLog.transaction_name = nameof(KofreUpdateTransaction);
 
-                TransactionLogs.Add(tmp);
+                TransactionLogs.Add(userLog);
             }
         }
     }
