@@ -1,7 +1,7 @@
 // The client of the update server (HTTP/JSON) whose address is the "UpdateServiceUrl" appSetting:
 // the database and runtime updates newer than a version, the announcements, and the e-mail relay.
-// The starter (part 012) keeps a copy of DatabaseUpdateUrl, DatabaseUpdateUrlList,
-// RuntimeUpdateUrls and UpdateServiceClient of the same shape; the library's copy is the one to keep.
+// The starter's updaters (DBDataUpdater, DBSchemaUpdater, RuntimeUpdater) use DatabaseUpdateUrl,
+// DatabaseUpdateUrlList, RuntimeUpdateUrls and UpdateServiceClient from here.
 namespace RALSAREL.Entegration.UpdateServiceEntegration
 {
 }
