@@ -1,3 +1,4 @@
+using RALSAREL.Common.Objects.Enums;
 using RALSAREL.Entegration.SMSEntegration.SMSFirma.JetSms;
 using RALSAREL.Entegration.SMSEntegration.SMSFirma.MobilDev;
 using RALSAREL.Entegration.SMSEntegration.SMSFirma.NetGsm;
@@ -16,8 +17,8 @@ namespace RALSAREL.Entegration.SMSEntegration
         /// <summary>
         /// These instances are created once and shared by every lookup.
         /// </summary>
-        public static SmsFirmalari JetSMS = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.JetSms, new JetSmsService());
-        public static SmsFirmalari MobilDevSms = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.MobilDevSms, new MobilDevService());
-        public static SmsFirmalari NetGsm = new SmsFirmalari((int)RALSAREL.Common.Objects.Enums.SmsServices.NetGsm, new NetGsmService());
+        public static SmsFirmalari JetSMS = new SmsFirmalari((int)SmsServices.JetSms, new JetSmsService());
+        public static SmsFirmalari MobilDevSms = new SmsFirmalari((int)SmsServices.MobilDevSms, new MobilDevService());
+        public static SmsFirmalari NetGsm = new SmsFirmalari((int)SmsServices.NetGsm, new NetGsmService());
     }
 }

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -111,7 +112,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 log.aciklama = className;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KullaniciSilme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.KullaniciSilme;
                 log.obj_name = logItem.kullanici_adi;
                 // The id path sets id on the blank item, so the log targets the deleted user.
                 log.target_id = (int)logItem.id;

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -79,7 +80,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 log.aciklama = className;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KullaniciEkleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.KullaniciEkleme;
                 log.obj_name = logItem.kullanici_adi;
                 log.target_id = (int)logItem.id;
                 log.transaction_name = "KullanicilarInsertTransaction";

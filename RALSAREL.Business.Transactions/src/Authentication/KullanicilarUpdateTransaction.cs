@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -74,7 +75,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                 log.aciklama = string.Format("Kullanıcı güncelleme - {0}", logItem.kullanici_adi);
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KullaniciGuncelleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.KullaniciGuncelleme;
                 log.obj_name = logItem.kullanici_adi;
                 log.target_id = Convert.ToInt32(logItem.id);
                 log.transaction_name = "KullanicilarUpdateTransaction";

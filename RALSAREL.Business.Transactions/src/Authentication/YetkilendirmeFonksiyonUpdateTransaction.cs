@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -77,7 +78,7 @@ namespace RALSAREL.Business.Transactions.Authentication
                     log.aciklama = string.Format("Yetki güncelleme - {0}", (ktSelRes.SelectedByIdItem as ralsarel_tbl_kullanici_tipleri).isim);
                     log.log_date = DateTime.Now;
                     log.log_time = DateTime.Now;
-                    log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.YetkiDegistirme;
+                    log.operation_type = (int)ProjectEnums.LogIslemTipleri.YetkiDegistirme;
                     log.obj_name = "Yetki güncelleme";
                     log.target_id = logItem.user_type;
                     log.transaction_name = "YetkilendirmeFonksiyonUpdateTransaction";

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using RALSAREL.Common.BusinessMessages;
@@ -78,7 +79,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
                     aciklama = aciklama,
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariBirlestirme,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.CariBirlestirme,
                     target_id = logObject.Doktor.id,
                     obj_name = logObject.Doktor.adi,
                     other = "Doktor Birleştir",

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Business.Transactions.Commercial.Current.Accounts;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CariBirlestir;
@@ -80,7 +81,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
                     aciklama = aciklama,
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariBirlestirme,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.CariBirlestirme,
                     target_id = logObject.Hasta.id,
                     obj_name = logObject.Hasta.adi,
                     other = "Hasta Birleştir",

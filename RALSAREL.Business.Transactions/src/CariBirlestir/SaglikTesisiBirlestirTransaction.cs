@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using RALSAREL.Business.Transactions;
@@ -78,7 +79,7 @@ namespace RALSAREL.Business.Transactions.CariBirlestir
                 logItem.aciklama = className;
                 logItem.log_date = DateTime.Now;
                 logItem.log_time = DateTime.Now;
-                logItem.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariBirlestirme;
+                logItem.operation_type = (int)ProjectEnums.LogIslemTipleri.CariBirlestirme;
                 logItem.target_id = logObject.SaglikTesisi.id;
                 logItem.obj_name = logObject.SaglikTesisi.hastaneadi;
                 logItem.other = "Sağlık Tesisi Birleştir";

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using RALSAREL.Common.BusinessMessages.ITS.Deactivation;
@@ -227,7 +228,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     aciklama = $"  Deaktive edilen karekodlar: {des}",
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.ITSDeaktivasyon,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.ITSDeaktivasyon,
                     target_id = -1,
                     transaction_name = nameof(ITSDeactivationTransaction)
                 };

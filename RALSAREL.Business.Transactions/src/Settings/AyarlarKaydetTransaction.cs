@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
@@ -123,7 +124,7 @@ namespace RALSAREL.Business.Transactions.Settings
                 item.aciklama = aciklama;
                 item.log_date = DateTime.Now;
                 item.log_time = DateTime.Now;
-                item.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.AyarlarDuzenleme;
+                item.operation_type = (int)ProjectEnums.LogIslemTipleri.AyarlarDuzenleme;
                 item.target_id = Convert.ToInt32(0);
                 item.transaction_name = "SetItsUserSettingsTransaction";
                 TransactionLogs.Add(item);

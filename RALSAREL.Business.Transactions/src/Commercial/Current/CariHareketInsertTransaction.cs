@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
@@ -112,7 +113,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                     log_date = DateTime.Now,
                     obj_price = preLogHareket.tutar,
                     log_time = DateTime.Now,
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.CariHareketEkleme,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.CariHareketEkleme,
                     obj_name = preLogHareket.carikisaadi!=null ? preLogHareket.carikisaadi :"",
                     target_id = TargetId,
                     transaction_name = nameof(CariHareketInsertTransaction),

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
@@ -95,7 +96,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product
             logItem.aciklama = description;
             logItem.log_date = DateTime.Now;
             logItem.log_time = DateTime.Now;
-            logItem.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.UrunDuzenleme;
+            logItem.operation_type = (int)ProjectEnums.LogIslemTipleri.UrunDuzenleme;
             logItem.obj_name = LogItem.urun_adi != null ? LogItem.urun_adi : "";
             logItem.obj_price = LogItem.eczane_fiyat;
             if (OldLogItem != null)

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using RALSAREL.Common.BusinessMessages;
@@ -61,7 +62,7 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
             {
                 log_time = DateTime.Now,
                 log_date = DateTime.Now,
-                operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.EFaturaEArsiv,
+                operation_type = (int)ProjectEnums.LogIslemTipleri.EFaturaEArsiv,
                 aciklama = _logDescription, 
                 other = eFaturaTuru + " - Düzenleme",
                 target_id = _eFatura.id,              //DB-UNIQUE-INDETIFIER

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.Helpers;
@@ -222,7 +223,7 @@ SELECT * FROM kaldirilamayan_qr_kodlar";
                     aciklama = aciklama,
                     log_date = DateTime.Now,
                     log_time = DateTime.Now,
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.AlisDuzenleme,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.AlisDuzenleme,
                     target_id = this.TargetId,
                     obj_name = preLogFatura.carikisaadi != null ? preLogFatura.carikisaadi : "",
                     other = preLogFatura.efatura_aktarim ? "E-Fatura aktarımı" : "",

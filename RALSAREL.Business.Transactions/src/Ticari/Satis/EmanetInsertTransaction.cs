@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 
 using RALSAREL.Data;
@@ -121,7 +122,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 ralsarel_tbl_user_log log = new ralsarel_tbl_user_log();
                 log.user_id = User.UserId;
                 log.log_date = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.EmanetEkleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.EmanetEkleme;
                 log.log_time = DateTime.Now;
                 log.obj_name = urunAdi;
                 // With no patient short name the text begins directly with the id part; with a

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -210,7 +211,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     obj_name = _preLogFatura[0].carikisaadi != null ? _preLogFatura[0].carikisaadi : "",
                     obj_price = _preLogFatura[0].toplam_brut_fiyat,
                     other = (_preLogFatura[0].medulali) ? "Medula Reçete" : "",
-                    operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.SatisSilme,
+                    operation_type = (int)ProjectEnums.LogIslemTipleri.SatisSilme,
                     target_id = _targetId,
                     transaction_name = nameof(SatisFaturaDeleteTransaction)
                 };

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Business.Transactions;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -87,7 +88,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Bank
                 logRecord.log_date = DateTime.Now;
                 logRecord.log_time = DateTime.Now;
                 // Fixed operation code stored on every record from this transaction.
-                logRecord.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreSilme;
+                logRecord.operation_type = (int)ProjectEnums.LogIslemTipleri.KofreSilme;
                 logRecord.target_id = logObject.id;
                 logRecord.obj_name = logObject.kofre_adi;
                 logRecord.other = "Kofre Silme";

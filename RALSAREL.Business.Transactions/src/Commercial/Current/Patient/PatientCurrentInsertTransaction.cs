@@ -5,6 +5,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
     using System.Reflection;
     using RALSAREL.Common.BusinessMessages;
     using RALSAREL.Common.BusinessMessages.CommonMessages;
+    using RALSAREL.Common.Constants.Enums;
     using RALSAREL.Common.Helpers;
     using RALSAREL.Common.Objects;
     using RALSAREL.Common.Objects.DataBaseTypes;
@@ -124,7 +125,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                 log.aciklama = aciklama;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.YeniHastaEkleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.YeniHastaEkleme;
                 log.target_id = logObject.id;
                 log.obj_name = logObject.adi + " " + logObject.soyadi;
                 log.other = "Yeni Hasta Ekle";

@@ -4,6 +4,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
     using System.Collections.Generic;
     using RALSAREL.Common.BusinessMessages;
     using RALSAREL.Common.BusinessMessages.CommonMessages;
+    using RALSAREL.Common.Constants.Enums;
     using RALSAREL.Common.Helpers;
     using RALSAREL.Common.Objects.DataBaseTypes;
     using RALSAREL.Common.Objects.Enums;
@@ -96,7 +97,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient
                 log.aciklama = aciklama;
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.HastaBilgiDüzenleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.HastaBilgiDüzenleme;
                 log.target_id = logObject.id;
                 log.obj_name = logObject.adi + " " + logObject.soyadi;
                 log.other = "Hasta Bilgileri düzenle";

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using System;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -119,7 +120,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
                 log.log_date = DateTime.Now;
                 log.log_time = DateTime.Now;
                 // The operation type (SepetEkleme) and target_id 0 are fixed for every basket-add log.
-                log.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.SepetEkleme;
+                log.operation_type = (int)ProjectEnums.LogIslemTipleri.SepetEkleme;
                 log.obj_name = "";
                 log.other = "";
                 log.target_id = 0;

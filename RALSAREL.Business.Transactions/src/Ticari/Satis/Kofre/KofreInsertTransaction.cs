@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.ParameterHelper;
@@ -122,7 +123,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 log_obj.aciklama = fullActionObj;
                 log_obj.log_date = DateTime.Now;
                 log_obj.log_time = DateTime.Now;
-                log_obj.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreEkleme;
+                log_obj.operation_type = (int)ProjectEnums.LogIslemTipleri.KofreEkleme;
                 // target_id comes from the request's KofreBilgi, not from the id returned by the
                 // insert.
                 log_obj.target_id = logObject.id;

@@ -1,3 +1,4 @@
+using RALSAREL.Common.Constants.Enums;
 using RALSAREL.Common.BusinessMessages;
 using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Objects.DataBaseTypes;
@@ -107,7 +108,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                 userLog.log_date = System.DateTime.Now;
                 userLog.log_time = System.DateTime.Now;
                 // Operation type 29 is the code this log entry is written with.
-                userLog.operation_type = (int)RALSAREL.Common.Constants.Enums.ProjectEnums.LogIslemTipleri.KofreDuzenleme;
+                userLog.operation_type = (int)ProjectEnums.LogIslemTipleri.KofreDuzenleme;
                 userLog.target_id = logObject.id;
                 userLog.obj_name = logObject.kofre_adi;
                 userLog.other = "Kofre Düzeneme";
