@@ -63,6 +63,8 @@ namespace RALSAREL.Tests.Starter
                     starter.Type(form, "pBoxSifreTekrar", "s1fre");
                     starter.Click(form, "btnKaydet");
                     Assert.Equal("Kullanıcı oluşturulmuştur.", starter.Answer());
+                    // The add form closes once its message is answered; only then does the user close the grid.
+                    starter.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && StarterWindow.Find(f, nameof(KullaniciEkleme)) != null) ? null : "closed", "the add form to close");
                     starter.Click(Popup<KullaniciGrid>(starter), "btnKapat");
 
                     starter.WaitFor(() => StarterWindow.Find(login, "cBoxKullaniciAdi") is ComboBox box
