@@ -34,7 +34,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ALineIsAskedForOrderedTakenBackMarkedMissingAndCleared()
         {
-            ProductsSupport.Product(290501, "I29 SEPET", "869" + ProductsSupport.Run + "0501", stock: 1);
+            ProductsSupport.Product(290501, "TST SEPET", "869" + ProductsSupport.Run + "0501", stock: 1);
             TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set kritik_stok_miktari = 5, optimum_stok = 10 where urun_id = 290501");
             Assert.True(Suggested(290501));
 
@@ -45,7 +45,7 @@ namespace RALSAREL.Tests.Products
             }
             var line = Line(290501);
             Assert.Equal(5, line.miktar);
-            Assert.Equal("I29 SEPET", line.urun_adi);
+            Assert.Equal("TST SEPET", line.urun_adi);
             Assert.False(Suggested(290501));
 
             Assert.True(new UrunSiparisOkumaTransaction().ExecuteTransaction(new SiparisOkuRequest { SiparisId = line.id, UrunAdet = 4 }).IsTransactionSuccess);
@@ -66,7 +66,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void CriticalStockIsKeptAYearAndListedForThisMonth()
         {
-            ProductsSupport.Product(290511, "I29 KRITIK", "869" + ProductsSupport.Run + "0511", stock: 3);
+            ProductsSupport.Product(290511, "TST KRITIK", "869" + ProductsSupport.Run + "0511", stock: 3);
             var row = new ralsarel_tbl_kritik_stok { urun_id = 290511, yil = DateTime.Now.Year };
             var inserted = (ObjectInsertResponse)new KritikStokInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = row });
             Assert.True(inserted.IsTransactionSuccess);

@@ -23,8 +23,8 @@ namespace RALSAREL.Tests.Products
         public CampaignTests()
         {
             ProductsSupport.Reset();
-            TestSupport.Execute(@"delete from ralsarel_tbl_kampanya_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kampanya where adi like 'I29 %';
-                delete from ralsarel_tbl_kurum_indirim_eslestirme where kurum_id = 290001; delete from ralsarel_tbl_indirim_grup where indirim_adi like 'I29 %'");
+            TestSupport.Execute(@"delete from ralsarel_tbl_kampanya_urun_grup where grupadi like 'TST %'; delete from ralsarel_tbl_kampanya where adi like 'TST %';
+                delete from ralsarel_tbl_kurum_indirim_eslestirme where kurum_id = 290001; delete from ralsarel_tbl_indirim_grup where indirim_adi like 'TST %'");
         }
 
         private static ralsarel_view_mustahzar_static_data Urun(int id) => new ralsarel_view_mustahzar_static_data { urun_id = id };
@@ -32,12 +32,12 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ACampaignIsMadeFoundForASaleFilteredEditedAndDeleted()
         {
-            ProductsSupport.Product(290401, "I29 KAMPANYALI", "869" + ProductsSupport.Run + "0401", price: 10);
-            ProductsSupport.Product(290402, "I29 HEDIYE", "869" + ProductsSupport.Run + "0402", price: 5);
-            ProductsSupport.Product(290403, "I29 HAVUZ", "869" + ProductsSupport.Run + "0403", price: 7);
+            ProductsSupport.Product(290401, "TST KAMPANYALI", "869" + ProductsSupport.Run + "0401", price: 10);
+            ProductsSupport.Product(290402, "TST HEDIYE", "869" + ProductsSupport.Run + "0402", price: 5);
+            ProductsSupport.Product(290403, "TST HAVUZ", "869" + ProductsSupport.Run + "0403", price: 7);
             var kampanya = new KampanyaItem
             {
-                adi = "I29 IKI AL " + ProductsSupport.Run, KampanyaUrunKaynak = KampanyaItem.KampanyaUrunKaynakEnum.SeciliUrunGrup, asgari_adet = 2, iskonto_oran = 10, Tip = 1,
+                adi = "TST IKI AL " + ProductsSupport.Run, KampanyaUrunKaynak = KampanyaItem.KampanyaUrunKaynakEnum.SeciliUrunGrup, asgari_adet = 2, iskonto_oran = 10, Tip = 1,
                 baslangic_tarihi = DateTime.Today.AddDays(-1), bitis_tarihi = DateTime.Today.AddDays(1), bitis_tarihi_varmi = true,
                 KampanyaUrunleri = new ObservableCollection<ralsarel_view_mustahzar_static_data> { Urun(290401) },
                 PromosyonUrunleri = new ObservableCollection<Promotion> { new Promotion { urun_id = 290402, adet = 1, iskorn = 50 } },
@@ -92,10 +92,10 @@ namespace RALSAREL.Tests.Products
                 Assert.True(response.IsTransactionSuccess);
                 return ((ralsarel_tbl_indirim_grup)response.InsertedItem).id;
             }
-            int a = Insert("I29 RAPORLU"), b = Insert("I29 NORMAL");
-            Assert.True(new IndirimGrupUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_indirim_grup { id = b, indirim_adi = "I29 NORMAL 2", indirim_oran = 7 } }).IsTransactionSuccess);
+            int a = Insert("TST RAPORLU"), b = Insert("TST NORMAL");
+            Assert.True(new IndirimGrupUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = new ralsarel_tbl_indirim_grup { id = b, indirim_adi = "TST NORMAL 2", indirim_oran = 7 } }).IsTransactionSuccess);
             var all = (ObjectSelectAllResponse)new IndirimGrupSelectAllTransaction().ExecuteTransaction(null);
-            Assert.Contains(all.SelectedAllItem, g => ((ralsarel_tbl_indirim_grup)g).indirim_adi == "I29 NORMAL 2");
+            Assert.Contains(all.SelectedAllItem, g => ((ralsarel_tbl_indirim_grup)g).indirim_adi == "TST NORMAL 2");
 
             var matches = new List<ralsarel_tbl_kurum_indirim_eslestirme>
             {
@@ -104,7 +104,7 @@ namespace RALSAREL.Tests.Products
             };
             Assert.True(new KurumIndirimInsertUpdateTransaction().ExecuteTransaction(new KurumIndirimEslestirRequest { KurumIndirimList = matches }).IsTransactionSuccess);
             var listed = (ralsarel_view_kurum_indirim_eslestirme[])((ObjectSelectByIdResponse)new KurumIndirimSelectByKurumTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = 290001 })).SelectedByIdItem;
-            Assert.Equal(new[] { "I29 NORMAL 2", "I29 RAPORLU" }, listed.Select(x => x.indirim_grup_adi));
+            Assert.Equal(new[] { "TST NORMAL 2", "TST RAPORLU" }, listed.Select(x => x.indirim_grup_adi));
             Assert.Equal(new[] { b }, listed.Where(x => x.aktif).Select(x => x.indirim_grup_id));
             var varsayilan = (KurumIndirimUserDefaultSelectResponse)new IndirimGrupSelectDefaultByUserTransaction().ExecuteTransaction(new KurumIndirimUserDefaultSelectRequest { KullaniciId = 1, KurumId = 290001 });
             Assert.Equal(b, varsayilan.IndirimOraniGrupId);

@@ -24,7 +24,7 @@ namespace RALSAREL.Tests.Products
         public GroupTests()
         {
             ProductsSupport.Reset();
-            TestSupport.Execute("delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_urun_grup_keyword where madde like 'I29 %'");
+            TestSupport.Execute("delete from ralsarel_tbl_urun_grup where grupadi like 'TST %'; delete from ralsarel_tbl_urun_grup_keyword where madde like 'TST %'");
         }
 
         private static int NewGroup(string name, int parent)
@@ -37,25 +37,25 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void GroupsFormATreeHoldProductsAndGoWithTheirSubGroups()
         {
-            ProductsSupport.Product(290301, "I29 GRUP A", "869" + ProductsSupport.Run + "0301");
-            ProductsSupport.Product(290302, "I29 GRUP B", "869" + ProductsSupport.Run + "0302");
-            int ana = NewGroup("I29 KOZMETIK", -1);
-            int alt = NewGroup("I29 KREMLER", ana);
-            Assert.True(new UrunGrupUpdateTransaction().ExecuteTransaction(new UrunGrupEkleDuzenleRequest { UrunGrupId = alt, UrunGrupAdi = "I29 YUZ KREMLERI", UrunGrupParentId = ana, UrunGrupMiadTakipEt = true }).IsTransactionSuccess);
+            ProductsSupport.Product(290301, "TST GRUP A", "869" + ProductsSupport.Run + "0301");
+            ProductsSupport.Product(290302, "TST GRUP B", "869" + ProductsSupport.Run + "0302");
+            int ana = NewGroup("TST KOZMETIK", -1);
+            int alt = NewGroup("TST KREMLER", ana);
+            Assert.True(new UrunGrupUpdateTransaction().ExecuteTransaction(new UrunGrupEkleDuzenleRequest { UrunGrupId = alt, UrunGrupAdi = "TST YUZ KREMLERI", UrunGrupParentId = ana, UrunGrupMiadTakipEt = true }).IsTransactionSuccess);
 
             var all = (UrunGrupSelectAllResponse)new UrunGrupSelectAllTransaction().ExecuteTransaction(new UrunGrupSelectAllRequest());
             var root = Assert.Single(all.UrunGrup, g => g.id == ana);
-            Assert.Equal("I29 YUZ KREMLERI", Assert.Single(root.altgrup).grupadi);
+            Assert.Equal("TST YUZ KREMLERI", Assert.Single(root.altgrup).grupadi);
 
             Assert.True(new UrunGrupUrunEkleTransaction().ExecuteTransaction(new UrunGrupUrunEkleRequest { UrunGrupId = alt, UrunIdList = new List<int> { 290301 } }).IsTransactionSuccess);
             var listed = (UrunGrupUrunListSelectWithGroupIdResponse)new UrunGrupUrunListSelectWithGroupIdTransaction().ExecuteTransaction(new UrunGrupUrunListSelectWithGroupIdRequest { GroupId = alt });
-            Assert.Equal("I29 GRUP A", Assert.Single(listed.UrunList).urun_adi);
+            Assert.Equal("TST GRUP A", Assert.Single(listed.UrunList).urun_adi);
 
             // Adding both to the top group: product A is in another group already.
             var control = (UrunGrupProductControlResponse)new UrunGrupProductControlTransaction().ExecuteTransaction(new UrunGrupProductControlRequest { UrunGrupId = ana, UrunIdList = new List<int> { 290301, 290302 } });
             var clash = Assert.Single(control.UyumsuzUrunListesi);
             Assert.Equal(290301, clash.urun_id);
-            Assert.Equal("I29 YUZ KREMLERI", clash.grupadi);
+            Assert.Equal("TST YUZ KREMLERI", clash.grupadi);
 
             var move = new ProductGroupUpdateListRequest
             {
@@ -79,8 +79,8 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AKeywordIsKeptOnceMatchedFilteredAndDeleted()
         {
-            ProductsSupport.Product(290311, "I29 ANAHTAR", "869" + ProductsSupport.Run + "0311");
-            string madde = "I29 Gunes " + ProductsSupport.Run;
+            ProductsSupport.Product(290311, "TST ANAHTAR", "869" + ProductsSupport.Run + "0311");
+            string madde = "TST Gunes " + ProductsSupport.Run;
             var first = (UrunGrupKeywordInsertResponse)new UrunGrupKeywordInsertTransaction().ExecuteTransaction(new UrunGrupKeywordInsertRequest { Keyword = new ralsarel_tbl_urun_grup_keyword { madde = madde } });
             var again = (UrunGrupKeywordInsertResponse)new UrunGrupKeywordInsertTransaction().ExecuteTransaction(new UrunGrupKeywordInsertRequest { Keyword = new ralsarel_tbl_urun_grup_keyword { madde = " " + madde.ToLower(new CultureInfo("tr-TR")) } });
             Assert.True(first.KeywordId > 0);
@@ -109,7 +109,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void TheFreeMarketFilterTakesAnRxCardMarkedInItsOwnParameters()
         {
-            ProductsSupport.Product(290321, "I29 SERBEST", "869" + ProductsSupport.Run + "0321", kaynak: 1);
+            ProductsSupport.Product(290321, "TST SERBEST", "869" + ProductsSupport.Run + "0321", kaynak: 1);
             TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set oparams = '0001000', uparams = '00000000000' where urun_id = 290321");
 
             var filtered = (UrunFiltreObjects.UrunFiltreResponse)new UrunFiltreleTransaction().ExecuteTransaction(new UrunFiltreObjects.UrunFiltreRequest

@@ -23,7 +23,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void TheTrailIsRebuiltWithExitsAtTheAverageCost()
         {
-            ProductsSupport.Product(290201, "I29 TABLET", "869" + ProductsSupport.Run + "0201", stock: 99, cost: 1);
+            ProductsSupport.Product(290201, "TST TABLET", "869" + ProductsSupport.Run + "0201", stock: 99, cost: 1);
             ProductsSupport.Movement(290201, 0, 10, 10m, new DateTime(2020, 3, 1));
             ProductsSupport.Movement(290201, 0, 10, 20m, new DateTime(2020, 3, 2));
             ProductsSupport.Movement(290201, 1, 5, 0m, new DateTime(2020, 3, 3));
@@ -49,7 +49,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void MovementsInAPeriodCountTheEndDaysOwnMovements()
         {
-            ProductsSupport.Product(290202, "I29 SURUP", "869" + ProductsSupport.Run + "0202", stock: 3);
+            ProductsSupport.Product(290202, "TST SURUP", "869" + ProductsSupport.Run + "0202", stock: 3);
             foreach (var gun in new[] { 1, 10, 15 })
                 ProductsSupport.Movement(290202, 0, 1, 10m, new DateTime(2020, 3, gun, 10, 0, 0));
 
@@ -61,7 +61,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void MovementsUpToTheEndDateAreGivenWithoutAStartDate()
         {
-            ProductsSupport.Product(290203, "I29 KAPSUL", "869" + ProductsSupport.Run + "0203", stock: 2);
+            ProductsSupport.Product(290203, "TST KAPSUL", "869" + ProductsSupport.Run + "0203", stock: 2);
             ProductsSupport.Movement(290203, 0, 1, 10m, new DateTime(2020, 3, 1, 10, 0, 0));
             ProductsSupport.Movement(290203, 0, 1, 10m, new DateTime(2020, 3, 20));
 
@@ -84,7 +84,7 @@ namespace RALSAREL.Tests.Products
         public void QrCodesAreFoundUpdatedAndComparedWithTheStock()
         {
             string gtin = "0869" + ProductsSupport.Run + "0211";
-            ProductsSupport.Product(290211, "I29 AMPUL", gtin.Substring(1), stock: 2);
+            ProductsSupport.Product(290211, "TST AMPUL", gtin.Substring(1), stock: 2);
             TestSupport.Execute(@"insert into ralsarel_tbl_qr_kod (global_ticaret_numarasi, miad, parti_numarasi, seri_numarasi, urun_id, stokta_mi)
                 values (@p0, '2030-05-01', 'P1', 'S1', 290211, true), (@p0, '2029-01-01', 'P1', 'S2', 290211, true), (@p0, '2028-01-01', 'P1', 'S3', 290211, false)", gtin);
 

@@ -21,8 +21,8 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AnEarlierDateKeepsThePriceBeforeTheChange()
         {
-            ProductsSupport.Product(290681, "I29 ESKI FIYAT 1", "869" + ProductsSupport.Run + "0681", price: 20);
-            ProductsSupport.Product(290682, "I29 ESKI FIYAT 2", "869" + ProductsSupport.Run + "0682", price: 20);
+            ProductsSupport.Product(290681, "TST ESKI FIYAT 1", "869" + ProductsSupport.Run + "0681", price: 20);
+            ProductsSupport.Product(290682, "TST ESKI FIYAT 2", "869" + ProductsSupport.Run + "0682", price: 20);
 
             // A selling price set today, and a price change dated today applied by the system.
             Assert.True(new SetSatisFiyatlariTransaction().ExecuteTransaction(new SetSellingPriceRequest

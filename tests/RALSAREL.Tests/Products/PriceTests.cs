@@ -25,7 +25,7 @@ namespace RALSAREL.Tests.Products
         public PriceTests()
         {
             ProductsSupport.Reset();
-            TestSupport.Execute("delete from ralsarel_tbl_fatura where fatura_no like 'I29-%'; delete from ralsarel_tbl_urun_grup where grupadi like 'I29 %'; delete from ralsarel_tbl_kur where kur_sembol like 'I29%'");
+            TestSupport.Execute("delete from ralsarel_tbl_fatura where fatura_no like 'TST-%'; delete from ralsarel_tbl_urun_grup where grupadi like 'TST %'; delete from ralsarel_tbl_kur where kur_sembol like 'TST%'");
         }
 
         private static decimal CardPrice(int id) => TestSupport.Scalar<decimal>("select eczane_fiyat from ralsarel_tbl_mustahzar_temel where urun_id = @p0", id);
@@ -33,7 +33,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AFuturePriceWaitsForItsDateAndIsThenApplied()
         {
-            ProductsSupport.Product(290601, "I29 FIYAT", "869" + ProductsSupport.Run + "0601", price: 10, kaynak: 1);
+            ProductsSupport.Product(290601, "TST FIYAT", "869" + ProductsSupport.Run + "0601", price: 10, kaynak: 1);
             var future = new UrunFiyatIleriTarihliBelirleRequest { UrunId = 290601, UrunFiyat = 12, DepocuFiyat = 7, FiyatTarih = DateTime.Today.AddDays(5), kdv = 10 };
             Assert.True(new UrunGelecekFiyatBelirleTransaction().ExecuteTransaction(future).IsTransactionSuccess);
 
@@ -65,7 +65,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void FuturePricesAreFoundInTheTurkishCultureTheProgramRunsIn()
         {
-            ProductsSupport.Product(290602, "I29 GELECEK", "869" + ProductsSupport.Run + "0602", price: 10);
+            ProductsSupport.Product(290602, "TST GELECEK", "869" + ProductsSupport.Run + "0602", price: 10);
             TestSupport.Execute("insert into ralsarel_tbl_urun_fiyat (urun_id, eczane_fiyat, tarih) values (@p0, 9, @p1), (@p0, 12, @p2)",
                                 290602, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
             // The starter sets tr-TR on every thread, where a date is written day first.
@@ -86,10 +86,10 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ASellingPriceFollowsTheCostTheMarginAndTheVat()
         {
-            ProductsSupport.Product(290611, "I29 KARLI", "869" + ProductsSupport.Run + "0611", cost: 10, price: 11);
-            ProductsSupport.Product(290612, "I29 GRUPLU", "869" + ProductsSupport.Run + "0612", cost: 10, price: 11);
+            ProductsSupport.Product(290611, "TST KARLI", "869" + ProductsSupport.Run + "0611", cost: 10, price: 11);
+            ProductsSupport.Product(290612, "TST GRUPLU", "869" + ProductsSupport.Run + "0612", cost: 10, price: 11);
             TestSupport.Execute(@"update ralsarel_tbl_mustahzar_temel set eczane_kar_orani = 20 where urun_id = 290611;
-                with g as (insert into ralsarel_tbl_urun_grup (parentid, grupadi, kar_oran) values (-1, 'I29 KAR', 50) returning id)
+                with g as (insert into ralsarel_tbl_urun_grup (parentid, grupadi, kar_oran) values (-1, 'TST KAR', 50) returning id)
                 insert into ralsarel_tbl_urun_grup_mustahzar_temel (urun_grup_id, urun_id) select id, 290612 from g");
 
             var margin = (UrunKarlilikBilgisiGetirResponse)new UrunKarlilikBilgiGetirTransaction().ExecuteTransaction(new UrunKarlilikBilgisiGetirRequest { UrunId = 290612 });
@@ -110,7 +110,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void TheLastPurchasePriceLeavesOutTheInvoiceBeingEdited()
         {
-            ProductsSupport.Product(290621, "I29 ALIM", "869" + ProductsSupport.Run + "0621");
+            ProductsSupport.Product(290621, "TST ALIM", "869" + ProductsSupport.Run + "0621");
             int Invoice(string no, string date, decimal depocu)
             {
                 int id = TestSupport.Scalar<int>("insert into ralsarel_tbl_fatura (islem_tipi, fatura_tarih, fatura_no, cari_id) values (1, @p1::timestamp, @p0, 29) returning fatura_id", no, date);
@@ -118,8 +118,8 @@ namespace RALSAREL.Tests.Products
                     values (@p0, 290621, 10, 2, @p1, 3, 12, 10)", id, depocu);
                 return id;
             }
-            Invoice("I29-1-" + ProductsSupport.Run, "2021-01-01", 11);
-            int second = Invoice("I29-2-" + ProductsSupport.Run, "2021-02-01", 12);
+            Invoice("TST-1-" + ProductsSupport.Run, "2021-01-01", 11);
+            int second = Invoice("TST-2-" + ProductsSupport.Run, "2021-02-01", 12);
 
             var last = (AlimGecmisFiyatResponse)new GetUrunSonAlimFiyatTransaction().ExecuteTransaction(new AlimGecmisFiyatRequest { UrunIdList = new List<int> { 290621 }, FaturaTarihi = DateTime.Now, HariciFatura = 0 });
             Assert.Equal(12m, Assert.Single(last.UrunGecmisFiyatBilgi).son_alis_fiyat);
@@ -128,13 +128,13 @@ namespace RALSAREL.Tests.Products
             var byNumber = (AlimGecmisFiyatResponse)new GetUrunSonAlimFiyatListTransaction().ExecuteTransaction(new AlimGecmisFiyatTopluSorgulamaRequest
             {
                 UrunIdList = new List<int> { 290621 }, IslemTipiList = new List<int> { 1 }, FaturaTarihiList = new List<DateTime> { DateTime.Now },
-                HariciFaturaNoList = new List<string> { "I29-2-" + ProductsSupport.Run }, CariId = 29
+                HariciFaturaNoList = new List<string> { "TST-2-" + ProductsSupport.Run }, CariId = 29
             });
             Assert.Equal(3m, Assert.Single(byNumber.UrunGecmisFiyatBilgi).son_alis_kki);
             Assert.Equal(11m, byNumber.UrunGecmisFiyatBilgi[0].son_alis_fiyat);
 
             var purchases = (UrunAlimBilgiGetirResponse)new UrunAlimBilgiGetirTransaction().ExecuteTransaction(new UrunAlimBilgiGetirRequest { UrunId = 290621 });
-            Assert.Equal(new[] { "I29-2-" + ProductsSupport.Run, "I29-1-" + ProductsSupport.Run }, purchases.UrunAlimList.Select(a => a.fatura_no));
+            Assert.Equal(new[] { "TST-2-" + ProductsSupport.Run, "TST-1-" + ProductsSupport.Run }, purchases.UrunAlimList.Select(a => a.fatura_no));
             Assert.Equal(10m, purchases.UrunAlimList[0].urun_birim_maliyet);
             Assert.Equal(11m, purchases.UrunAlimList[0].urun_birim_brut_maliyet);
         }
@@ -142,10 +142,10 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ThePublicPriceOfAnEquivalenceGroupIsItsCheapestMemberWithinTheLimitRatio()
         {
-            string esgrup = "I29K" + ProductsSupport.Run;
-            ProductsSupport.Product(290631, "I29 KAMU 1", "869" + ProductsSupport.Run + "0631", price: 20, kaynak: 1);
-            ProductsSupport.Product(290632, "I29 KAMU 2", "869" + ProductsSupport.Run + "0632", price: 18, kaynak: 1);
-            TestSupport.Execute(@"delete from ralsarel_tbl_sinir_oranlar where grup like 'I29K%';
+            string esgrup = "TSTK" + ProductsSupport.Run;
+            ProductsSupport.Product(290631, "TST KAMU 1", "869" + ProductsSupport.Run + "0631", price: 20, kaynak: 1);
+            ProductsSupport.Product(290632, "TST KAMU 2", "869" + ProductsSupport.Run + "0632", price: 18, kaynak: 1);
+            TestSupport.Execute(@"delete from ralsarel_tbl_sinir_oranlar where grup like 'TSTK%';
                 insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (290631, '2020-01-01', @p0), (290632, '2020-01-01', @p0);
                 insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, kamu_tarih, eczane_fiyat, kamu_fiyat, varmi)
                 values (290631, '2020-01-01', '2020-01-01', 20, 15, true), (290632, '2020-01-01', '2020-01-01', 18, 12, true)", esgrup);
@@ -165,10 +165,10 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void TheCeilingSharedByTheMemberGroupsOfAReferenceGroupHoldsWhenAnotherMemberHasNone()
         {
-            string refgrup = "I29R" + ProductsSupport.Run;
-            ProductsSupport.Product(290641, "I29 TAVAN 1", "869" + ProductsSupport.Run + "0641", price: 20, kaynak: 1);
-            ProductsSupport.Product(290642, "I29 TAVAN 2", "869" + ProductsSupport.Run + "0642", price: 20, kaynak: 1);
-            ProductsSupport.Product(290643, "I29 TAVAN 3", "869" + ProductsSupport.Run + "0643", price: 20, kaynak: 1);
+            string refgrup = "TSTR" + ProductsSupport.Run;
+            ProductsSupport.Product(290641, "TST TAVAN 1", "869" + ProductsSupport.Run + "0641", price: 20, kaynak: 1);
+            ProductsSupport.Product(290642, "TST TAVAN 2", "869" + ProductsSupport.Run + "0642", price: 20, kaynak: 1);
+            ProductsSupport.Product(290643, "TST TAVAN 3", "869" + ProductsSupport.Run + "0643", price: 20, kaynak: 1);
             TestSupport.Execute(@"insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup, refgrup)
                 values (290641, '2020-01-01', @p0 || '1', @p0), (290642, '2020-01-01', @p0 || '2', @p0), (290643, '2020-01-01', @p0 || '3', @p0);
                 insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, kamu_tarih, eczane_fiyat, kamu_fiyat, varmi)
@@ -191,13 +191,13 @@ namespace RALSAREL.Tests.Products
         {
             KurBilgiInsertUpdateListRequet Rates(decimal value) => new KurBilgiInsertUpdateListRequet
             {
-                KurList = new List<Tarih_DateCurrency> { new Tarih_DateCurrency { Kod = "I29A", Isim = "Deneme" } },
+                KurList = new List<Tarih_DateCurrency> { new Tarih_DateCurrency { Kod = "TSTA", Isim = "Deneme" } },
                 KurDeger = new List<decimal> { value }
             };
             Assert.True(new KurBilgiInsertUpdateListTransaction().ExecuteTransaction(Rates(1.5m)).IsTransactionSuccess);
             Assert.True(new KurBilgiInsertUpdateListTransaction().ExecuteTransaction(Rates(2.5m)).IsTransactionSuccess);
             var rates = (ObjectSelectAllResponse)new KurBilgiSelectAllTransaction().ExecuteTransaction(null);
-            var rate = (ralsarel_tbl_kur)Assert.Single(rates.SelectedAllItem, r => ((ralsarel_tbl_kur)r).kur_sembol == "I29A");
+            var rate = (ralsarel_tbl_kur)Assert.Single(rates.SelectedAllItem, r => ((ralsarel_tbl_kur)r).kur_sembol == "TSTA");
             Assert.Equal(2.5m, rate.kur_deger);
 
             Assert.True(new KurBilgiInsertUpdateListTransaction().ExecuteTransaction(new KurBilgiInsertUpdateListRequet { KurList = new List<Tarih_DateCurrency>() }).IsTransactionSuccess);

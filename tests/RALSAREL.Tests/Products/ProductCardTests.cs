@@ -30,24 +30,24 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ACardIsAddedReadEditedAndDeleted()
         {
-            var card = new ralsarel_tbl_mustahzar_temel { urun_adi = " i29 krem " + ProductsSupport.Run, urun_barkod = "869" + ProductsSupport.Run + "001", ilac_tipi = 2, eczane_fiyat = 12.5m, stok_miktari = 4 };
+            var card = new ralsarel_tbl_mustahzar_temel { urun_adi = " tst krem " + ProductsSupport.Run, urun_barkod = "869" + ProductsSupport.Run + "001", ilac_tipi = 2, eczane_fiyat = 12.5m, stok_miktari = 4 };
             var inserted = (ObjectInsertResponse)new ProductInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = card });
             Assert.True(inserted.IsTransactionSuccess);
             int id = ((ralsarel_tbl_mustahzar_temel)inserted.InsertedItem).urun_id;
             Assert.True(id > 1000000 && id != 10000000, "a pharmacy card takes an id above the Rx and retail lists: " + id);
 
             var read = ProductsSupport.Card(id);
-            Assert.Equal("I29 KREM " + ProductsSupport.Run, read.urun_adi);
+            Assert.Equal("TST KREM " + ProductsSupport.Run, read.urun_adi);
             Assert.Equal("00869" + ProductsSupport.Run + "001", read.urun_barkod);
             Assert.Equal(12.5m, read.eczane_fiyat);
 
-            read.urun_adi = "i29 krem 2 " + ProductsSupport.Run;
+            read.urun_adi = "tst krem 2 " + ProductsSupport.Run;
             read.eczane_fiyat = 14m;
             read.stok_miktari = 99;
             var updated = (ProductUpdateResponse)new ProductUpdateTransaction().ExecuteTransaction(new ProductUpdateRequest { UpdateItem = read });
             Assert.True(updated.IsTransactionSuccess);
             var edited = ProductsSupport.Card(id);
-            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, edited.urun_adi);
+            Assert.Equal("TST KREM 2 " + ProductsSupport.Run, edited.urun_adi);
             Assert.Equal(14m, edited.eczane_fiyat);
             Assert.Equal(4, edited.stok_miktari);
 
@@ -56,17 +56,17 @@ namespace RALSAREL.Tests.Products
             var deleted = new ProductDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = edited });
             Assert.True(deleted.IsTransactionSuccess);
             Assert.Null(ProductsSupport.Card(id));
-            Assert.Equal("I29 KREM 2 " + ProductsSupport.Run, TestSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
+            Assert.Equal("TST KREM 2 " + ProductsSupport.Run, TestSupport.Scalar<string>("select urun_adi from ralsarel_tbl_mustahzar_temel_deleted where urun_id = @p0", id));
         }
 
         [Fact]
         public void AUsedBarcodeIsRefusedAndACardWithMovementsStays()
         {
             string barkod = "0869" + ProductsSupport.Run + "0002";
-            ProductsSupport.Product(290101, "I29 SERUM", barkod, stock: 3);
+            ProductsSupport.Product(290101, "TST SERUM", barkod, stock: 3);
             ProductsSupport.Movement(290101, 0, 3, 5m, new DateTime(2020, 1, 1));
 
-            var twin = new ralsarel_tbl_mustahzar_temel { urun_adi = "I29 SERUM TWIN", urun_barkod = barkod.TrimStart('0'), ilac_tipi = 2 };
+            var twin = new ralsarel_tbl_mustahzar_temel { urun_adi = "TST SERUM TWIN", urun_barkod = barkod.TrimStart('0'), ilac_tipi = 2 };
             Assert.False(new ProductInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = twin }).IsTransactionSuccess);
             var others = (ObjectSelectAllResponse)new MustahzarSelectByBarkodTransaction().ExecuteTransaction(new ObjectSelectByBarkodRequest { barkod = barkod, id = 0 });
             Assert.Equal(290101, ((ralsarel_view_mustahzar_static_data)Assert.Single(others.SelectedAllItem)).urun_id);
@@ -83,8 +83,8 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ExtraBarcodesAreAddedListedEditedAndDeleted()
         {
-            ProductsSupport.Product(290111, "I29 SURUP", "869" + ProductsSupport.Run + "0111");
-            ProductsSupport.Product(290112, "I29 DAMLA", "869" + ProductsSupport.Run + "0112");
+            ProductsSupport.Product(290111, "TST SURUP", "869" + ProductsSupport.Run + "0111");
+            ProductsSupport.Product(290112, "TST DAMLA", "869" + ProductsSupport.Run + "0112");
             string ek = "869" + ProductsSupport.Run + "0911";
 
             var inserted = (ObjectInsertResponse)new EkBarkodInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_ek_barkod { urun_id = 290111, urun_barkod = ek, aktif = true } });
@@ -114,26 +114,26 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AnEditWithoutTheUpdatePermissionLeavesTheCard()
         {
-            ProductsSupport.Product(290121, "I29 LOSYON", "869" + ProductsSupport.Run + "0121");
+            ProductsSupport.Product(290121, "TST LOSYON", "869" + ProductsSupport.Run + "0121");
             var card = ProductsSupport.Card(290121);
-            card.urun_adi = "I29 LOSYON YENI";
+            card.urun_adi = "TST LOSYON YENI";
             using (TestSupport.OnlyPermission(new AuthenticationFunction { FunctionType = new ProductUpdateTransaction().FunctionType, OpUpdate = false }))
             {
                 // The refusal names the product card's permission from the static lists the program builds at start.
                 Tipler.BuildData();
                 Assert.False(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).AuthenticationSuccess);
-                Assert.Equal("I29 LOSYON", ProductsSupport.Card(290121).urun_adi);
+                Assert.Equal("TST LOSYON", ProductsSupport.Card(290121).urun_adi);
 
                 UserAuthentication.PageFunctionList[0].OpUpdate = true;
                 Assert.True(TransactionHelper.Execute<ProductUpdateTransaction>(new ProductUpdateRequest { UpdateItem = card }).IsTransactionSuccess);
-                Assert.Equal("I29 LOSYON YENI", ProductsSupport.Card(290121).urun_adi);
+                Assert.Equal("TST LOSYON YENI", ProductsSupport.Card(290121).urun_adi);
             }
         }
 
         [Fact]
         public void AnEditIsLoggedWhenTheStoredParametersAreShorterThanTwoCharacters()
         {
-            ProductsSupport.Product(290122, "I29 YERLI", "869" + ProductsSupport.Run + "0122");
+            ProductsSupport.Product(290122, "TST YERLI", "869" + ProductsSupport.Run + "0122");
             TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set uparams = '0' where urun_id = 290122; delete from ralsarel_tbl_user_log where target_id = 290122");
             var card = ProductsSupport.Card(290122);
             card.uparams = "01";
@@ -146,8 +146,8 @@ namespace RALSAREL.Tests.Products
         public void TwoCardsAreMergedWithTheirMovementsStockAndBarcode()
         {
             string eskiBarkod = "869" + ProductsSupport.Run + "0132";
-            ProductsSupport.Product(290131, "I29 KALAN", "869" + ProductsSupport.Run + "0131", stock: 2, cost: 10);
-            ProductsSupport.Product(290132, "I29 ESKI", eskiBarkod, stock: 3, cost: 20);
+            ProductsSupport.Product(290131, "TST KALAN", "869" + ProductsSupport.Run + "0131", stock: 2, cost: 10);
+            ProductsSupport.Product(290132, "TST ESKI", eskiBarkod, stock: 3, cost: 20);
             ProductsSupport.Movement(290131, 0, 2, 10m, new DateTime(2020, 1, 1));
             ProductsSupport.Movement(290132, 0, 3, 20m, new DateTime(2020, 1, 2));
 
@@ -166,8 +166,8 @@ namespace RALSAREL.Tests.Products
             Assert.Equal(290131, byOldBarcode.UrunId);
 
             // Two cards of the Rx list are not merged.
-            ProductsSupport.Product(290133, "I29 RX 1", "869" + ProductsSupport.Run + "0133", kaynak: 1);
-            ProductsSupport.Product(290134, "I29 RX 2", "869" + ProductsSupport.Run + "0134", kaynak: 1);
+            ProductsSupport.Product(290133, "TST RX 1", "869" + ProductsSupport.Run + "0133", kaynak: 1);
+            ProductsSupport.Product(290134, "TST RX 2", "869" + ProductsSupport.Run + "0134", kaynak: 1);
             var refused = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = ProductsSupport.Card(290133), EskiUrun = ProductsSupport.Card(290134) });
             Assert.True(refused.HasErrorMessage);
             Assert.NotNull(ProductsSupport.Card(290134));
@@ -176,7 +176,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void APrescriptionRequirementIsReadWithSuccess()
         {
-            ProductsSupport.Product(290141, "I29 RECETELI", "869" + ProductsSupport.Run + "0141");
+            ProductsSupport.Product(290141, "TST RECETELI", "869" + ProductsSupport.Run + "0141");
             TestSupport.Execute("update ralsarel_tbl_mustahzar_temel set recetesiz_satilamaz_aktif = true where urun_id = 290141");
 
             var response = (MustahzarReceteZorunluKontrolResponse)new MustahzarReceteZorunluKontrolTransaction().ExecuteTransaction(new MustahzarReceteZorunluKontrolRequest { urun_id = 290141 });
@@ -187,7 +187,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void TheStockOfTheCardsIsReadWithSuccess()
         {
-            ProductsSupport.Product(290142, "I29 STOKLU", "869" + ProductsSupport.Run + "0142", stock: 7);
+            ProductsSupport.Product(290142, "TST STOKLU", "869" + ProductsSupport.Run + "0142", stock: 7);
 
             var response = (GetUrunStokInfoResponse)new GetUrunStokInfoTransaction().ExecuteTransaction(new GetUrunStokInfoRequest { UrunIdList = new List<int> { 290142 } });
             Assert.True(response.IsTransactionSuccess);
@@ -198,8 +198,8 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ABarcodeListWithAnEmptyBarcodeFindsOnlyTheCardsOfTheOthers()
         {
-            ProductsSupport.Product(290151, "I29 ARANAN", "869" + ProductsSupport.Run + "0151");
-            ProductsSupport.Product(290152, "I29 BASKA", "869" + ProductsSupport.Run + "0152");
+            ProductsSupport.Product(290151, "TST ARANAN", "869" + ProductsSupport.Run + "0151");
+            ProductsSupport.Product(290152, "TST BASKA", "869" + ProductsSupport.Run + "0152");
 
             var response = (GetUrunListesiByBarkodListesiObjectsResponse)new GetUrunListesiByBarkodListesiTransaction().ExecuteTransaction(
                 new GetUrunListesiByBarkodListesiObjectsRequest { BarkodListesi = new List<string> { "869" + ProductsSupport.Run + "0151", "" } });

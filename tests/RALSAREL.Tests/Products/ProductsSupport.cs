@@ -7,7 +7,7 @@ namespace RALSAREL.Tests.Products
 {
     /// <summary>
     /// Plain SQL on the CI database for the products tests: the seeded cards take ids 290000-290999
-    /// and the cards made through the transactions are named "I29 ...", so each test removes what an
+    /// and the cards made through the transactions are named "TST ...", so each test removes what an
     /// earlier run left.
     /// </summary>
     internal static class ProductsSupport
@@ -16,7 +16,7 @@ namespace RALSAREL.Tests.Products
         internal static readonly string Run = (DateTime.Now.Ticks / 10000 % 1000000).ToString("D6");
 
         /// <summary>
-        /// Points the data layer at the CI database and removes the seeded cards and the "I29" cards
+        /// Points the data layer at the CI database and removes the seeded cards and the "TST" cards
         /// with every row that names them by urun_id.
         /// </summary>
         internal static void Reset()
@@ -25,18 +25,18 @@ namespace RALSAREL.Tests.Products
             TestSupport.Execute(@"do $$
                 declare _t record;
                 begin
-                    create temp table if not exists i29_urun (urun_id integer) on commit drop;
-                    insert into i29_urun select urun_id from ralsarel_tbl_mustahzar_temel
-                    where urun_id between 290000 and 290999 or urun_adi like 'I29 %';
-                    delete from ralsarel_tbl_icsel_barkod where icsel_urun_id in (select urun_id from i29_urun);
-                    delete from ralsarel_tbl_kampanya_havuz_urun where kampanya_havuz_urun_id in (select urun_id from i29_urun);
+                    create temp table if not exists tst_urun (urun_id integer) on commit drop;
+                    insert into tst_urun select urun_id from ralsarel_tbl_mustahzar_temel
+                    where urun_id between 290000 and 290999 or urun_adi like 'TST %';
+                    delete from ralsarel_tbl_icsel_barkod where icsel_urun_id in (select urun_id from tst_urun);
+                    delete from ralsarel_tbl_kampanya_havuz_urun where kampanya_havuz_urun_id in (select urun_id from tst_urun);
                     for _t in select c.table_name from information_schema.columns c
                               join information_schema.tables t on t.table_schema = c.table_schema and t.table_name = c.table_name
                               where c.table_schema = current_schema() and c.column_name = 'urun_id' and t.table_type = 'BASE TABLE'
                                 and c.table_name <> 'ralsarel_tbl_mustahzar_temel' loop
-                        execute format('delete from %I where urun_id in (select urun_id from i29_urun)', _t.table_name);
+                        execute format('delete from %I where urun_id in (select urun_id from tst_urun)', _t.table_name);
                     end loop;
-                    delete from ralsarel_tbl_mustahzar_temel where urun_id in (select urun_id from i29_urun);
+                    delete from ralsarel_tbl_mustahzar_temel where urun_id in (select urun_id from tst_urun);
                 end $$;");
         }
 

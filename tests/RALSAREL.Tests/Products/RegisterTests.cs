@@ -26,13 +26,13 @@ namespace RALSAREL.Tests.Products
         public RegisterTests()
         {
             ProductsSupport.Reset();
-            TestSupport.Execute("delete from ralsarel_tbl_filtre where filtre_ismi like 'I29 %'; delete from ralsarel_tbl_firma where madde like 'I29 %'");
+            TestSupport.Execute("delete from ralsarel_tbl_filtre where filtre_ismi like 'TST %'; delete from ralsarel_tbl_firma where madde like 'TST %'");
         }
 
         [Fact]
         public void ASavedFilterIsListedWithItsTypeAndEdited()
         {
-            var filter = new FaturaListesiFiltresi { FiltreIsmi = "i29 depo " + ProductsSupport.Run, FiltreTipi = 2, FaturaNumarasi = "X1" };
+            var filter = new FaturaListesiFiltresi { FiltreIsmi = "tst depo " + ProductsSupport.Run, FiltreTipi = 2, FaturaNumarasi = "X1" };
             var inserted = (ObjectInsertResponse)new FiltreInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = filter });
             Assert.True(inserted.IsTransactionSuccess);
             short id = ((BaseRALSARELFilter)inserted.InsertedItem).FiltreID;
@@ -43,7 +43,7 @@ namespace RALSAREL.Tests.Products
             Assert.Equal("X1", saved.FaturaNumarasi);
             Assert.Contains(listed.SelectedAllItem, f => f.FiltreIsmi == "Son İki Hafta");
 
-            var row = new ralsarel_tbl_filtre { id = id, filtre_tipi = 2, filtre_ismi = "I29 DEPO 2", is_editable = true, filtre_xml = RALSAREL.Common.Helpers.Serializer.Serialize(new FaturaListesiFiltresi { FiltreIsmi = "I29 DEPO 2", FaturaNumarasi = "X2" }) };
+            var row = new ralsarel_tbl_filtre { id = id, filtre_tipi = 2, filtre_ismi = "TST DEPO 2", is_editable = true, filtre_xml = RALSAREL.Common.Helpers.Serializer.Serialize(new FaturaListesiFiltresi { FiltreIsmi = "TST DEPO 2", FaturaNumarasi = "X2" }) };
             Assert.True(new FiltreUpdateTransaction().ExecuteTransaction(new ObjectUpdateRequest { UpdateItem = row }).IsTransactionSuccess);
             var read = (ObjectSelectByIdResponse)new FiltreSelectByIdTransaction<FaturaListesiFiltresi>().ExecuteTransaction(new ObjectSelectByIdRequest { id = id });
             Assert.Equal("X2", ((FaturaListesiFiltresi)read.SelectedByIdItem).FaturaNumarasi);
@@ -52,15 +52,15 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ACompanyIsAddedFoundGivenToProductsAndDeleted()
         {
-            ProductsSupport.Product(290701, "I29 FIRMALI", "869" + ProductsSupport.Run + "0701");
-            var inserted = (ObjectInsertResponse)new FirmaInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_firma { madde = "I29 ILAC AS " + ProductsSupport.Run } });
+            ProductsSupport.Product(290701, "TST FIRMALI", "869" + ProductsSupport.Run + "0701");
+            var inserted = (ObjectInsertResponse)new FirmaInsertTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_firma { madde = "TST ILAC AS " + ProductsSupport.Run } });
             int kod = ((ralsarel_tbl_firma)inserted.InsertedItem).kod;
             Assert.True(kod > 0);
-            Assert.True(new FirmaUpdateTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_firma { kod = kod, madde = "I29 ILAC LTD " + ProductsSupport.Run, tel = "1" } }).IsTransactionSuccess);
+            Assert.True(new FirmaUpdateTransaction().ExecuteTransaction(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_firma { kod = kod, madde = "TST ILAC LTD " + ProductsSupport.Run, tel = "1" } }).IsTransactionSuccess);
             var found = (FirmaSelectFirmaAdiResponse)new FirmaSelectTransaction().ExecuteTransaction(new FirmaSelectFirmaAdiRequest { FirmaAdi = "ılac ltd " + ProductsSupport.Run });
             Assert.Equal(kod, Assert.Single(found.Firmalar).kod);
 
-            Assert.True(new UrunFirmaUpdateListTransaction().ExecuteTransaction(new UrunFirmaUpdateListRequest { UrunIdList = new List<int> { 290701 }, FirmaId = kod, FirmaAdi = "I29 ILAC LTD" }).IsTransactionSuccess);
+            Assert.True(new UrunFirmaUpdateListTransaction().ExecuteTransaction(new UrunFirmaUpdateListRequest { UrunIdList = new List<int> { 290701 }, FirmaId = kod, FirmaAdi = "TST ILAC LTD" }).IsTransactionSuccess);
             Assert.Equal(kod, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
             Assert.True(new FirmaDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { id = kod }).IsTransactionSuccess);
             Assert.Equal(0, TestSupport.Scalar<int>("select firma_id from ralsarel_tbl_mustahzar_temel where urun_id = 290701"));
@@ -71,12 +71,12 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void EquivalentsAreFoundAndShareANoteOnce()
         {
-            string esgrup = "I29E" + ProductsSupport.Run;
-            ProductsSupport.Product(290711, "I29 ESDEGER 1", "869" + ProductsSupport.Run + "0711");
-            ProductsSupport.Product(290712, "I29 ESDEGER 2", "869" + ProductsSupport.Run + "0712");
-            ProductsSupport.Product(290713, "I29 BASKA", "869" + ProductsSupport.Run + "0713");
+            string esgrup = "TSTE" + ProductsSupport.Run;
+            ProductsSupport.Product(290711, "TST ESDEGER 1", "869" + ProductsSupport.Run + "0711");
+            ProductsSupport.Product(290712, "TST ESDEGER 2", "869" + ProductsSupport.Run + "0712");
+            ProductsSupport.Product(290713, "TST BASKA", "869" + ProductsSupport.Run + "0713");
             TestSupport.Execute(@"insert into ralsarel_tbl_mustahzar_esgrup (urun_id, tarih, esgrup) values (290711, '2020-01-01', @p0), (290712, '2020-01-01', @p0),
-                (290713, '2020-01-01', @p0), (290713, '2021-01-01', 'I29 OTHER')", esgrup);
+                (290713, '2020-01-01', @p0), (290713, '2021-01-01', 'TST OTHER')", esgrup);
 
             var group = (ProductEsdegerSelectResponse)new ProductEsdegerSelectTransaction().ExecuteTransaction(new ProductEsdegerSelectRequest { UrunId = 290711, TamEsdegerSorgula = true });
             Assert.Equal(new[] { 290711, 290712 }, group.EsGrupMustList.Select(e => e.urun_id));
@@ -96,7 +96,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AProductKeepsOneFoodIntakeState()
         {
-            ProductsSupport.Product(290721, "I29 TOKLUK", "869" + ProductsSupport.Run + "0721");
+            ProductsSupport.Product(290721, "TST TOKLUK", "869" + ProductsSupport.Run + "0721");
             foreach (int durum in new[] { 1, 2 })
             {
                 var request = new MustahzarEtiketToklukDurumInsertRequest { MustahzarToklukDurumList = new List<ralsarel_tbl_mustahzar_tokluk_durum> { new ralsarel_tbl_mustahzar_tokluk_durum { urun_id = 290721, tokluk_durum = durum } } };
@@ -110,9 +110,9 @@ namespace RALSAREL.Tests.Products
         public void TheProvincesAreReadInNameOrder()
         {
             TestSupport.ConnectDatabase();
-            TestSupport.Execute("insert into ralsarel_stt_il (id, il_adi) values ('I29', 'I29 ILI') on conflict (id) do nothing");
+            TestSupport.Execute("insert into ralsarel_stt_il (id, il_adi) values ('TST', 'TST ILI') on conflict (id) do nothing");
             Iller.BuildData();
-            Assert.Contains(Iller.IlListesi, il => il.id == "I29" && il.il_adi == "I29 ILI");
+            Assert.Contains(Iller.IlListesi, il => il.id == "TST" && il.il_adi == "TST ILI");
             Assert.Equal(Iller.IlListesi.Select(il => il.il_adi).OrderBy(x => x), Iller.IlListesi.Select(il => il.il_adi));
         }
     }

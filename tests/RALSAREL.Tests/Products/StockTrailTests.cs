@@ -24,7 +24,7 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void ASaleGoesOutAtTheAverageCostAndTheRebuildKeepsTheStock()
         {
-            ProductsSupport.Product(290811, "I29 STOK SATIS", "869" + ProductsSupport.Run + "0811");
+            ProductsSupport.Product(290811, "TST STOK SATIS", "869" + ProductsSupport.Run + "0811");
             int depo = PurchaseBillsSupport.NewWarehouse();
             Action<int, decimal> buy = (adet, fiyat) =>
             {
@@ -44,8 +44,8 @@ namespace RALSAREL.Tests.Products
         [Fact]
         public void AMergedCardBringsItsStockAtItsCost()
         {
-            ProductsSupport.Product(290801, "I29 STOK KALAN", "869" + ProductsSupport.Run + "0801", stock: 2, cost: 9);
-            ProductsSupport.Product(290802, "I29 STOK ESKI", "869" + ProductsSupport.Run + "0802", stock: 5, cost: 8);
+            ProductsSupport.Product(290801, "TST STOK KALAN", "869" + ProductsSupport.Run + "0801", stock: 2, cost: 9);
+            ProductsSupport.Product(290802, "TST STOK ESKI", "869" + ProductsSupport.Run + "0802", stock: 5, cost: 8);
             var response = (ProductUpdateResponse)new ProductMergeTransaction().ExecuteTransaction(new ProductMergeRequest { UrunBilgi = ProductsSupport.Card(290801), EskiUrun = ProductsSupport.Card(290802) });
             Assert.True(response.IsTransactionSuccess);
             Assert.Equal((7, 8.2857m), (ProductsSupport.Card(290801).stok_miktari, ProductsSupport.Card(290801).karliliga_tabi_birim_maliyet));

@@ -17,7 +17,7 @@ namespace RALSAREL.Tests.RxServices
     /// </summary>
     public sealed class UpdateServerFixture : IDisposable
     {
-        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "w039_update_" + Guid.NewGuid().ToString("N"));
+        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "ralsarel_update_" + Guid.NewGuid().ToString("N"));
         public string Mails { get; }
 
         public UpdateServerFixture()

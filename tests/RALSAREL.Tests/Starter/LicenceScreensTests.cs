@@ -21,11 +21,11 @@ namespace RALSAREL.Tests.Starter
         {
             using (var state = new StarterState(StarterState.Installed()))
             {
-                state.AddUser("w018_eczaci", "s1fre");
+                state.AddUser("lisans_eczaci", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     var login = starter.Page<KullaniciGiris>();
-                    starter.Type(login, "cBoxKullaniciAdi", "w018_eczaci");
+                    starter.Type(login, "cBoxKullaniciAdi", "lisans_eczaci");
                     starter.Type(login, "pBoxSifre", "s1fre");
                     starter.Click(login, "btnGiris");
                     var wizard = starter.Page<LisansKontrol>();

@@ -72,31 +72,31 @@ namespace RALSAREL.Tests.Starter
         {
             using (var state = new StarterState(StarterState.Installed()))
             {
-                state.AddUser("w015_eczaci", "s1fre");
+                state.AddUser("giris_eczaci", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     var page = starter.Page<KullaniciGiris>();
-                    starter.Run(() => Assert.Contains("w015_eczaci", ((ComboBox)StarterWindow.Find(page, "cBoxKullaniciAdi")).Items.Cast<object>().Select(i => ((ComboBox)StarterWindow.Find(page, "cBoxKullaniciAdi")).GetItemText(i))));
+                    starter.Run(() => Assert.Contains("giris_eczaci", ((ComboBox)StarterWindow.Find(page, "cBoxKullaniciAdi")).Items.Cast<object>().Select(i => ((ComboBox)StarterWindow.Find(page, "cBoxKullaniciAdi")).GetItemText(i))));
 
                     foreach (var attempt in new[] {
-                        new[] { "w015_eczaci", "", "Lütfen şifrenizi giriniz." },
-                        new[] { "w015_eczaci", "yanlis", "Kullanıcı şifresi hatalı. Lütfen tekrar deneyiniz" },
-                        new[] { "w015_bilinmeyen", "s1fre", "Kayıtlı kullanıcı bulunamadı. Lütfen tekrar deneyiniz." } })
+                        new[] { "giris_eczaci", "", "Lütfen şifrenizi giriniz." },
+                        new[] { "giris_eczaci", "yanlis", "Kullanıcı şifresi hatalı. Lütfen tekrar deneyiniz" },
+                        new[] { "giris_bilinmeyen", "s1fre", "Kayıtlı kullanıcı bulunamadı. Lütfen tekrar deneyiniz." } })
                     {
                         starter.Type(page, "cBoxKullaniciAdi", attempt[0]);
                         starter.Type(page, "pBoxSifre", attempt[1]);
                         starter.Click(page, "btnGiris");
                         Assert.Equal(attempt[2], starter.Answer());
                     }
-                    Assert.NotEqual("w015_eczaci", RegHelper.LUser);
+                    Assert.NotEqual("giris_eczaci", RegHelper.LUser);
 
-                    starter.Type(page, "cBoxKullaniciAdi", "w015_eczaci");
+                    starter.Type(page, "cBoxKullaniciAdi", "giris_eczaci");
                     starter.Type(page, "pBoxSifre", "s1fre");
                     starter.Click(page, "btnGiris");
                     // The login is complete when the licence check takes over.
                     Assert.NotNull(starter.Page<LisansKontrol>());
-                    Assert.Equal("w015_eczaci", RegHelper.LUser);
-                    Assert.Equal("w015_eczaci", RegHelper.CurrentAppUser);
+                    Assert.Equal("giris_eczaci", RegHelper.LUser);
+                    Assert.Equal("giris_eczaci", RegHelper.CurrentAppUser);
                 }
             }
         }
@@ -106,11 +106,11 @@ namespace RALSAREL.Tests.Starter
         {
             using (var state = new StarterState(StarterState.Installed()))
             {
-                state.AddUser("w015_eczaci", "s1fre");
+                state.AddUser("giris_eczaci", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     var page = starter.Page<KullaniciGiris>();
-                    starter.Type(page, "cBoxKullaniciAdi", "w015_eczaci");
+                    starter.Type(page, "cBoxKullaniciAdi", "giris_eczaci");
                     starter.Type(page, "pBoxSifre", "s1fre");
                     starter.Click(page, "btnGiris");
                     // No licence is stored for this computer: the licensing page opens and nothing is granted.
@@ -135,19 +135,19 @@ namespace RALSAREL.Tests.Starter
             using (var mainApp = new MainApp())
             using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", Path.GetDirectoryName(mainApp.Exe))))
             {
-                state.AddUser("w015_eczaci", "s1fre");
+                state.AddUser("giris_eczaci", "s1fre");
                 // The RX portal can't be reached: the internet check fails.
                 fixture.StopLicenceServer();
                 try
                 {
                     // Program's three arguments: user, password, and "true" for an updated application.
-                    using (var starter = new StarterWindow("w015_eczaci", "s1fre", "true"))
+                    using (var starter = new StarterWindow("giris_eczaci", "s1fre", "true"))
                     {
                         Assert.StartsWith("İnternet bağlantınızda veya yerel ağ ayarlarınızda problem", starter.Answer());
                         var started = mainApp.Started();
                         Assert.Equal(Path.GetDirectoryName(mainApp.Exe), started[0]);
                         var arguments = started[1].Split('|');
-                        Assert.Equal(new[] { "w015_eczaci", "s1fre" }, arguments.Take(2));
+                        Assert.Equal(new[] { "giris_eczaci", "s1fre" }, arguments.Take(2));
                         Assert.True(Guid.TryParse(arguments[2], out _));
                         Assert.Equal("CS_APP_UPDATED", arguments[3]);
                         Assert.Equal("", RegHelper.CurrentAppUser);

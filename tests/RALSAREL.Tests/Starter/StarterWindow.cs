@@ -138,7 +138,7 @@ namespace RALSAREL.Tests.Starter
     public sealed class MainApp : IDisposable
     {
         public string Exe { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MainAppStub.exe");
-        private readonly string output = Path.Combine(Path.GetTempPath(), "w025_mainapp_" + Guid.NewGuid().ToString("N") + ".txt");
+        private readonly string output = Path.Combine(Path.GetTempPath(), "ralsarel_mainapp_" + Guid.NewGuid().ToString("N") + ".txt");
 
         public MainApp()
         {

@@ -50,7 +50,7 @@ namespace RALSAREL.Tests.Starter
         [Fact]
         public void UserAddedInTheGridAppearsInTheLoginListAndLogsIn()
         {
-            Remove("w017_yeni");
+            Remove("kullanici_yeni");
             try
             {
                 using (new StarterState(StarterState.Installed()))
@@ -58,7 +58,7 @@ namespace RALSAREL.Tests.Starter
                 {
                     var login = starter.Page<KullaniciGiris>();
                     var form = OpenAddForm(starter, login);
-                    starter.Type(form, "txtKullaniciAdi", "w017_yeni");
+                    starter.Type(form, "txtKullaniciAdi", "kullanici_yeni");
                     starter.Type(form, "pBoxSifre", "s1fre");
                     starter.Type(form, "pBoxSifreTekrar", "s1fre");
                     starter.Click(form, "btnKaydet");
@@ -68,15 +68,15 @@ namespace RALSAREL.Tests.Starter
                     starter.Click(Popup<KullaniciGrid>(starter), "btnKapat");
 
                     starter.WaitFor(() => StarterWindow.Find(login, "cBoxKullaniciAdi") is ComboBox box
-                        && box.Items.Cast<object>().Any(i => box.GetItemText(i) == "w017_yeni") ? "listed" : null, "w017_yeni in the login list");
-                    starter.Type(login, "cBoxKullaniciAdi", "w017_yeni");
+                        && box.Items.Cast<object>().Any(i => box.GetItemText(i) == "kullanici_yeni") ? "listed" : null, "kullanici_yeni in the login list");
+                    starter.Type(login, "cBoxKullaniciAdi", "kullanici_yeni");
                     starter.Type(login, "pBoxSifre", "s1fre");
                     starter.Click(login, "btnGiris");
                     // Logged in: the starter goes on to the licence check.
                     starter.Page<LisansKontrol>();
                 }
             }
-            finally { Remove("w017_yeni"); }
+            finally { Remove("kullanici_yeni"); }
         }
 
         [Fact]
@@ -84,7 +84,7 @@ namespace RALSAREL.Tests.Starter
         {
             using (var state = new StarterState(StarterState.Installed()))
             {
-                state.AddUser("w017_var", "s1fre");
+                state.AddUser("kullanici_var", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     var form = OpenAddForm(starter, starter.Page<KullaniciGiris>());
@@ -93,7 +93,7 @@ namespace RALSAREL.Tests.Starter
                     starter.Click(form, "btnKaydet");
                     Assert.Equal("Lütfen tüm alanları doldurunuz.", starter.Answer());
 
-                    starter.Type(form, "txtKullaniciAdi", "w017_var");
+                    starter.Type(form, "txtKullaniciAdi", "kullanici_var");
                     starter.Click(form, "btnKaydet");
                     Assert.Equal("Kullanıcı eklemede hata oluştu.", starter.Answer());
                 }
@@ -105,11 +105,11 @@ namespace RALSAREL.Tests.Starter
         {
             using (var state = new StarterState(StarterState.Installed()))
             {
-                state.AddUser("w017_eczaci", "s1fre");
+                state.AddUser("kullanici_eczaci", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     var login = starter.Page<KullaniciGiris>();
-                    starter.Type(login, "cBoxKullaniciAdi", "w017_eczaci");
+                    starter.Type(login, "cBoxKullaniciAdi", "kullanici_eczaci");
                     starter.Type(login, "pBoxSifre", "s1fre");
                     starter.Click(login, "btnGiris");
                     starter.Page<LisansKontrol>();

@@ -17,7 +17,7 @@ namespace RALSAREL.Tests.Updaters
     /// </summary>
     public sealed class UpdateRun : IDisposable
     {
-        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "w025_updates_" + Guid.NewGuid().ToString("N"));
+        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "ralsarel_updates_" + Guid.NewGuid().ToString("N"));
 
         public UpdateRun()
         {

@@ -19,7 +19,7 @@ namespace RALSAREL.Tests.Updaters
         [Fact]
         public void UpdatesAreAppliedAndTheMainApplicationIsStartedAsUpdated()
         {
-            string table = "w025_guncelleme_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string table = "test_guncelleme_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var run = new UpdateRun())
             using (var mainApp = new MainApp())
             {
@@ -34,17 +34,17 @@ namespace RALSAREL.Tests.Updaters
                     using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", appPath,
                         "SchemaVersion", "3.1.0.0", "DBVersion", "3.1.0.1", "RuntimeVersion", "3.1.0.0")))
                     {
-                        state.AddUser("w025_eczaci", "s1fre");
+                        state.AddUser("guncelleme_eczaci", "s1fre");
                         using (var starter = new StarterWindow())
                         {
                             starter.Page<KullaniciGiris>();
-                            UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
+                            UpdateRun.PassedLicenceCheck(starter, "guncelleme_eczaci", "s1fre");
 
                             // After the runtime update the window hands over (OnApplicationUpdateComplete) and closes.
                             var started = mainApp.Started();
                             Assert.Equal(appPath.TrimEnd(Path.DirectorySeparatorChar), started[0].TrimEnd(Path.DirectorySeparatorChar));
                             var arguments = started[1].Split('|');
-                            Assert.Equal(new[] { "w025_eczaci", "s1fre" }, arguments.Take(2));
+                            Assert.Equal(new[] { "guncelleme_eczaci", "s1fre" }, arguments.Take(2));
                             Assert.Equal("CS_APP_UPDATED", arguments[3]);
                             starter.WaitForClose();
                         }
@@ -74,11 +74,11 @@ namespace RALSAREL.Tests.Updaters
                 run.RuntimePackage("3.1.0.3", "Eklentiler/RuntimeBilgisi.txt", "3.1.0.3", "Eklentiler/");
                 using (var state = new StarterState(StarterState.Installed("AppExe", mainApp.Exe, "AppPath", appPath, "RuntimeVersion", "3.1.0.0")))
                 {
-                    state.AddUser("w025_eczaci", "s1fre");
+                    state.AddUser("guncelleme_eczaci", "s1fre");
                     using (var starter = new StarterWindow())
                     {
                         starter.Page<KullaniciGiris>();
-                        UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
+                        UpdateRun.PassedLicenceCheck(starter, "guncelleme_eczaci", "s1fre");
                         Assert.Equal("CS_APP_UPDATED", mainApp.Started()[1].Split('|')[3]);
                         starter.WaitForClose();
                     }
@@ -94,11 +94,11 @@ namespace RALSAREL.Tests.Updaters
             // Nothing answers at the tests' UpdateServiceUrl.
             using (var state = new StarterState(StarterState.Installed("SchemaVersion", "3.1.0.0")))
             {
-                state.AddUser("w025_eczaci", "s1fre");
+                state.AddUser("guncelleme_eczaci", "s1fre");
                 using (var starter = new StarterWindow())
                 {
                     starter.Page<KullaniciGiris>();
-                    UpdateRun.PassedLicenceCheck(starter, "w025_eczaci", "s1fre");
+                    UpdateRun.PassedLicenceCheck(starter, "guncelleme_eczaci", "s1fre");
 
                     var page = starter.Page<GuncellemeSayfasi>();
                     var failure = starter.WaitFor(() => page.Controls.OfType<RuntimeUpdateErrorScreen>().FirstOrDefault(), "the failure screen");
