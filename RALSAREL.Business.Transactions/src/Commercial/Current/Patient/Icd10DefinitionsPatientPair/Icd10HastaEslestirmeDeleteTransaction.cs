@@ -16,7 +16,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
     {
         // Identify column of transaction.
         private const string IdentifyColumnField = "id";
-        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
+        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.HS_PARAMETRE_AYARLARI;
         public override AuthenticationOperationType OperationType => AuthenticationOperationType.Delete;
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
     /// </summary>
     public class Icd10HastaEslestirmeInsertTransaction : BaseBusinessTransaction
     {
-        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
+        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.HS_PARAMETRE_AYARLARI;
         public override AuthenticationOperationType OperationType => AuthenticationOperationType.Insert;
 
         /// <summary>
