@@ -9,8 +9,7 @@ using RALSAREL.Common.Objects;
 namespace RALSAREL.Business.Transactions.Medula
 {
     /// <summary>
-    /// Updates a sale warning code. It declares the same function and operation types as the
-    /// insert, so permission checks treat it as an insertion.
+    /// Updates a sale warning code.
     /// </summary>
     public class MedulaReceteUyariUpdateTransaction : BaseBusinessTransaction
     {
@@ -23,7 +22,7 @@ namespace RALSAREL.Business.Transactions.Medula
 
         public override AuthenticationOperationType OperationType
         {
-            get { return AuthenticationOperationType.Ekleme; }
+            get { return AuthenticationOperationType.Guncelleme; }
         }
         #endregion
 
