@@ -20,7 +20,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
         /// <summary>
         /// These overrides decide which permission check applies to this transaction.
         /// </summary>
-        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
+        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.PatientInformation;
         public override AuthenticationOperationType OperationType => AuthenticationOperationType.Delete;
 
         /// <summary>

@@ -13,8 +13,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
     /// </summary>
     public class HastaResimUpdateTransaction : BaseBusinessTransaction
     {
-        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
-        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Delete;
+        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.PatientInformation;
+        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Update;
 
         /// <summary>
         /// Method that returns result and executes the business transaction
