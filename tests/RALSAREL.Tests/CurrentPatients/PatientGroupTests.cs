@@ -13,8 +13,12 @@ using RALSAREL.Business.Transactions.Commercial.Current.PatientDiagnosticGroupPa
 using RALSAREL.Common.BusinessMessages.CommonMessages;
 using RALSAREL.Common.BusinessMessages.Current;
 using RALSAREL.Common.BusinessMessages.Current.PatientImage;
+using RALSAREL.Common.Objects.Authentication;
 using RALSAREL.Common.Objects.Commercial.Cards;
 using RALSAREL.Common.Objects.DataBaseTypes;
+using RALSAREL.Common.Objects.Enums;
+using RALSAREL.Common.StaticData;
+using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using Xunit;
 using static RALSAREL.Tests.CurrentPatients.CurrentPatientsSupport;
 using static RALSAREL.Tests.TestSupport;
@@ -186,6 +190,27 @@ namespace RALSAREL.Tests.CurrentPatients
 
             Assert.True(new HastaResimDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = new PatientImageObject { resim_id = resim.resim_id } }).IsTransactionSuccess);
             Assert.False(((PatientImageResponse)new HastaResimSelectByHastaId().ExecuteTransaction(new PatientImageRequest { hasta_id = hasta })).IsTransactionSuccess);
+        }
+
+        [Fact]
+        public void PatientPhotosAreAddedAndRenamedOnlyWithThePatientCardRights()
+        {
+            int hasta = NewPatient("Resim", "Yetkisi" + UniqueNumber());
+            var resim = new ralsarel_tbl_hasta_resim { hasta_id = hasta, resim_adi = "Reçete", resim_dosya = "iVBORw0KGgo=" };
+            using (OnlyPermission(new AuthenticationFunction { FunctionType = AuthenticationFunctionType.hasta_karti, OpDelete = true }))
+            {
+                // The refusal names the patient card's permission from the static lists the program builds at start.
+                Tipler.BuildData();
+                Assert.False(TransactionHelper.Execute<HastaResimInsertTransaction>(new ObjectInsertRequest { InsertItem = resim }).AuthenticationSuccess);
+                UserAuthentication.PageFunctionList[0].OpAdd = true;
+                Assert.True(TransactionHelper.Execute<HastaResimInsertTransaction>(new ObjectInsertRequest { InsertItem = resim }).IsTransactionSuccess);
+
+                resim.resim_adi = "Rapor";
+                Assert.False(TransactionHelper.Execute<HastaResimUpdateTransaction>(new ObjectUpdateRequest { UpdateItem = resim }).AuthenticationSuccess);
+                Assert.Equal("Reçete", (string)Scalar("select resim_adi from ralsarel_tbl_hasta_resim where resim_id = @p0", resim.resim_id));
+                UserAuthentication.PageFunctionList[0].OpUpdate = true;
+                Assert.True(TransactionHelper.Execute<HastaResimUpdateTransaction>(new ObjectUpdateRequest { UpdateItem = resim }).IsTransactionSuccess);
+            }
         }
     }
 }

@@ -14,8 +14,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.PatientImage
     /// </summary>
     public class HastaResimInsertTransaction : BaseBusinessTransaction
     {
-        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.DistanceSellingDelete;
-        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Delete;
+        public override AuthenticationFunctionType FunctionType => AuthenticationFunctionType.PatientInformation;
+        public override AuthenticationOperationType OperationType => AuthenticationOperationType.Insert;
 
         /// <summary>
         /// Method that returns result and executes the business transaction
