@@ -208,12 +208,12 @@ namespace RALSAREL.Tests.CurrentAccounts
             Assert.Equal(1, Int("select count(*) from ralsarel_tbl_cek_senet_durum where cari_hareket_id = @p0", cek));
             request.CekSenetTahsilatDurum = 4;
             Assert.Equal(cek, Assert.Single(((CariHareketCekSenetDokumSelectFilteredResponse)new CariHareketCekSenetDokumSelectFilteredTransaction().ExecuteTransaction(request)).HareketList).hareket_id);
-            // Nothing in that state, or nothing due in the period: no list.
+            // Nothing in that state, or nothing due in the period: no list, and no failure.
             request.CekSenetTahsilatDurum = 1;
-            Assert.False(new CariHareketCekSenetDokumSelectFilteredTransaction().ExecuteTransaction(request).IsTransactionSuccess);
+            Assert.True(new CariHareketCekSenetDokumSelectFilteredTransaction().ExecuteTransaction(request).IsTransactionSuccess);
             request.CekSenetTahsilatDurum = 0;
             request.VadeBitis = new DateTime(2024, 8, 31);
-            Assert.False(new CariHareketCekSenetDokumSelectFilteredTransaction().ExecuteTransaction(request).IsTransactionSuccess);
+            Assert.True(new CariHareketCekSenetDokumSelectFilteredTransaction().ExecuteTransaction(request).IsTransactionSuccess);
         }
     }
 }

@@ -34,13 +34,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 CurrentParameters.AddNewParameter("_senet", currentRequestMessage.Senet);
                 CurrentParameters.AddNewParameter("_cek_senet_tahsilat_durum", currentRequestMessage.CekSenetTahsilatDurum);
                 CurrentResult = CurrentExecuter.ExecuteSpReader("fun_cari_hareket_vadeli_tahsilat_select", CurrentParameters);
-                // Success is set only when rows come back, so an empty result is reported the same
-                // way as a failure.
                 if (CurrentResult.HasValue)
                 {
                     response.HareketList = MappingHelper.MapMultipleObjectToArray<ralsarel_view_cek_senet_dokum>(CurrentResult.FirstTable).ToList();
-                    response.IsTransactionSuccess = true;
                 }
+                response.IsTransactionSuccess = true;
             }
             catch
             {
