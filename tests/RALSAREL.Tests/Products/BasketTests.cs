@@ -52,6 +52,7 @@ namespace RALSAREL.Tests.Products
             line = Line(290501);
             Assert.True(line.okundu);
             Assert.Equal(4, line.siparis_urun_adet);
+            Assert.Equal(0, line.mal_fazlasi);
 
             Assert.True(new UrunSiparisListOkumaIptalTransaction().ExecuteTransaction(new SiparisListOkuRequest { SiparisIdList = new List<int> { line.id } }).IsTransactionSuccess);
             Assert.True(new UrunSiparisYokEkleTransaction().ExecuteTransaction(new SiparisYokListesiEkleRequest { SiparisId = line.id, YokListesi = true }).IsTransactionSuccess);

@@ -43,9 +43,8 @@ namespace RALSAREL.Business.Transactions.Commercial.Product.Siparis
                 parameters.AddNewParameter("_id", request.SiparisId, false);
                 parameters.AddNewParameter("_depo_id", request.DepoID, false);
                 parameters.AddNewParameter("_urun_adet", request.UrunAdet, false);
-                // The free-goods parameter is filled from UrunAdet, the same value as the product
-                // quantity.
-                parameters.AddNewParameter("_mf_adet", request.UrunAdet, false);
+                // The request carries no free-goods quantity, so none is recorded.
+                parameters.AddNewParameter("_mf_adet", 0, false);
 
                 commandExecuter.ExecuteSpReader("fun_urun_siparis_urun_oku", parameters);
                 response.IsTransactionSuccess = true;
