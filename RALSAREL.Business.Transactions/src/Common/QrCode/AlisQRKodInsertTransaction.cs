@@ -28,6 +28,8 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
 
             try
             {
+                    // A failed item makes the whole batch report failure; the other items are still inserted.
+                    response.IsTransactionSuccess = true;
                     foreach (var qrCode in request.QRKodList)
                     {
 
@@ -43,10 +45,6 @@ namespace RALSAREL.Business.Transactions.Common.QrCode
                             // The new database id is stored back on the item, so later items keep
                             // theirs even if one insert fails.
                             qrCode.qr_code_id = Convert.ToInt32(resultBag.FirstTable.Rows[0][0] ?? 0);
-                            // The flag holds the result of the last item only. An earlier failure
-                            // is overwritten by a later success, and an empty list leaves it at
-                            // its default.
-                            response.IsTransactionSuccess = true;
                         }
                         catch (Exception exception)
                         {
