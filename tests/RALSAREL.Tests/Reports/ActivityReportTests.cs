@@ -174,6 +174,17 @@ namespace RALSAREL.Tests.Reports
         }
 
         [Fact]
+        public void TheEquivalenceGroupReportOfAGroupWithoutSalesIsEmptyNotFailed()
+        {
+            var bos = Run<EsdegerDonemlikBilgiReportObjectResponse, EsdegerDonemlikBilgiSelectTransaction>(new EsdegerDonemlikBilgiReportRequest
+            {
+                StartDate = gun, EndDate = gun, EsGrupList = new List<string> { "ES" + UniqueNumber() }
+            });
+            Assert.True(bos.IsTransactionSuccess);
+            Assert.Null(bos.donemlikBilgi);
+        }
+
+        [Fact]
         public void TheMonthlyAndDailyTurnoverCountTodaysSales()
         {
             int urun = NewProduct();

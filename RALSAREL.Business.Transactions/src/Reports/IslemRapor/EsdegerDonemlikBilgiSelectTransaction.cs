@@ -35,11 +35,8 @@ namespace RALSAREL.Business.Transactions.Reports.IslemRapor
                 {
                     ResponseMsg.donemlikBilgi =
                         MappingHelper.MapMultipleObject<rpr_esdeger_grup_donemlik_bilgi>(RBag.FirstTable);
-
-                    // Success is set only when rows came back, so an empty result also reports
-                    // failure.
-                    ResponseMsg.IsTransactionSuccess = true;
                 }
+                ResponseMsg.IsTransactionSuccess = true;
             }
             catch (Exception)
             {
