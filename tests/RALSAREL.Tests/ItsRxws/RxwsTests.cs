@@ -185,6 +185,14 @@ namespace RALSAREL.Tests.ItsRxws
         }
 
         [Fact]
+        public void AProductPricedInEuroShowsItsCurrencyWithoutAFlagString()
+        {
+            TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_id, urun_barkod, urun_adi, uparams) values (3800005, '8680380000005', 'ORNEKAL 10 MG 28 TABLET', null) on conflict (urun_id) do update set uparams = null");
+            TestSupport.Scalar("insert into ralsarel_tbl_mustahzar_para_birim (urun_id, tarih, para_birim) select 3800005, '2024-01-01', 2 where not exists (select 1 from ralsarel_tbl_mustahzar_para_birim where urun_id = 3800005)");
+            Assert.Equal("EUR", Cagir<MustahzarTumVerilerResponse>(() => TransactionHelper.Execute<MustahzarTumVerilerTransaction>(new MustahzarTumVerilerRequest { UrunId = 3800005 })).ParaBirimi);
+        }
+
+        [Fact]
         public void ProductGroupsReimbursementCodesAndComingPricesAreReadFromTheDatabase()
         {
             string sira = TestSupport.Unique("");

@@ -135,6 +135,14 @@ namespace RALSAREL.Business.Transactions.RXWS.Mustahzar
             temelBilgi.kullanim = ilac.kullanim;
             temelBilgi.sgketkinkodu = ilac.sgketkinkod;
             temelBilgi.kisitlirecete = ilac.kisitli_recete;
+            // Only codes 1 and 2 map to a currency name. Any other value leaves ParaBirimi
+            // empty.
+            switch (urun_bilgi.para_birim)
+            {
+                case 1: ParaBirimi = "USD"; break;
+                case 2: ParaBirimi = "EUR"; break;
+                default: ParaBirimi = ""; break;
+            }
             // uparams is read as a positional flag string. Each index is checked against the
             // length before it is read, so a shorter string leaves that field at its default.
             if (urun_bilgi.uparams != null)
@@ -184,14 +192,6 @@ namespace RALSAREL.Business.Transactions.RXWS.Mustahzar
                 }
 
 
-                // Only codes 1 and 2 map to a currency name. Any other value leaves ParaBirimi
-                // empty.
-                switch (urun_bilgi.para_birim)
-                {
-                    case 1: ParaBirimi = "USD"; break;
-                    case 2: ParaBirimi = "EUR"; break;
-                    default: ParaBirimi = ""; break;
-                }
                 // If index 1 is missing or holds any other character, yerli stays unset.
                 if (urun_bilgi.uparams.Length > 1)
                 {
