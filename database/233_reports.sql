@@ -1602,8 +1602,9 @@ as $$
     order by r.islem_tarihi, r.satis_fatura_id, k.id;
 $$;
 
--- HastaVeresiyeOzetKalemlerSelectTransaction: the same for every patient.
-create or replace function fun_rpt_veresiye_ozet_kalemler()
+-- HastaVeresiyeOzetKalemlerSelectTransaction: the same for every patient, for the sales made in the period
+-- (the end date's whole day).
+create or replace function fun_rpt_veresiye_ozet_kalemler(_start_date timestamp, _end_date timestamp)
 returns table (carikisaadi text, satis_fatura_id integer, hasta_id integer, islem_tarihi timestamp, vade_tarihi timestamp,
     kalan_borc numeric, toplam_borc numeric, urun_id integer, urun_adi text)
 language sql stable
@@ -1614,6 +1615,8 @@ as $$
     join ralsarel_tbl_satis_fatura_kalem k on k.satis_fatura_id = r.satis_fatura_id
     left join ralsarel_tbl_mustahzar_temel m on m.urun_id = k.urun_id
     left join ralsarel_view_cari c on c.id = r.hasta_id
+    where (_start_date is null or _start_date < '1980-01-02' or r.islem_tarihi >= _start_date::date)
+      and (_end_date is null or _end_date < '1980-01-02' or r.islem_tarihi < _end_date::date + 1)
     order by c.cariadi, r.islem_tarihi, r.satis_fatura_id, k.id;
 $$;
 

@@ -63,6 +63,18 @@ namespace RALSAREL.Tests.Reports
         }
 
         [Fact]
+        public void TheCreditItemsOfAllPatientsKeepToTheAskedPeriod()
+        {
+            int icinde = NewSale(gun.AddHours(18), hastaId, userId, false, null, (urunId, 1, 40m, 5m));
+            Movement(hastaId, gun.AddHours(18), borc: 40, islemTipi: 2, islemId: icinde);
+            int once = NewSale(gun.AddDays(-3), hastaId, userId, false, null, (urunId, 1, 15m, 5m));
+            Movement(hastaId, gun.AddDays(-3), borc: 15, islemTipi: 2, islemId: once);
+            var kalemler = (ralsarel_view_hasta_veresiye_ozet_kalemler[])Run<ObjectSelectAllResponse, HastaVeresiyeOzetKalemlerSelectTransaction>(
+                new VeresiyeRaporSelectFilteredRequest { StartDate = gun, EndDate = gun }).SelectedAllItem;
+            Assert.Equal(new[] { icinde }, kalemler.Where(x => x.hasta_id == hastaId).Select(x => x.satis_fatura_id));
+        }
+
+        [Fact]
         public void TheStatementCarriesTheEarlierMovementsOverAndNamesTheAccountAndUser()
         {
             Movement(hastaId, gun, borc: 50, userId: userId);

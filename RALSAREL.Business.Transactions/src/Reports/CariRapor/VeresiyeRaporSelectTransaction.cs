@@ -65,11 +65,12 @@ namespace RALSAREL.Business.Transactions.Reports.CariRapor
 
             try
             {
-                // These dates are computed but no parameter is added, so the stored function is
-                // called with an empty parameter bag and the request's filters have no effect.
+                // An unset date becomes the empty date, which the function reads as an open end.
                 var StartDate = ConvertHelper.DateMinDateFixer(currentRequest.StartDate);
                 var EndDate = ConvertHelper.DateMinDateFixer(currentRequest.EndDate);
                 var paramBag = new ParameterBag();
+                paramBag.AddNewParameter("_start_date", StartDate);
+                paramBag.AddNewParameter("_end_date", EndDate);
 
                 var executeResult = build.ExecuteSpReader("fun_rpt_veresiye_ozet_kalemler", paramBag);
                 if (executeResult.HasValue)
