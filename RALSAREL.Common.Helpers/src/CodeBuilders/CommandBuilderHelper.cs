@@ -65,7 +65,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
 
             if (mRequest.SatisItem.SatisKalemler != null)
             {
-                var _qr_list = mRequest.SatisItem.SatisKalemler.SelectMany(x => x.QrCodeList).Select(ex => ex).ToList();
+                var _qr_list = mRequest.SatisItem.SatisKalemler.Where(x => x.QrCodeList != null).SelectMany(x => x.QrCodeList).Select(ex => ex).ToList();
 
                 if (_qr_list != null && _qr_list.Count > 0)
                 {
@@ -376,7 +376,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
             commandText += "INSERT INTO stokta_bulunmayan_qr_kodlar (SELECT * FROM fun_kaldirilamayacak_qr_kodlari_getir(mevcut_fatura_id));\n";
 
             string deleteFromStokta = "DELETE FROM stokta_bulunmayan_qr_kodlar WHERE global_ticaret_numarasi = '{0}' AND seri_numarasi = '{1}';\n";
-            foreach (var item in cRequest.FaturaKalemler.SelectMany(x => x.QRCodes).ToList())
+            foreach (var item in cRequest.FaturaKalemler.Where(x => x.QRCodes != null).SelectMany(x => x.QRCodes).ToList())
             {
                 commandText += string.Format(deleteFromStokta, EscapeSqlText(item.global_ticaret_numarasi), EscapeSqlText(item.seri_numarasi));
             }

@@ -150,6 +150,23 @@ namespace RALSAREL.Tests.PurchaseBills
         }
 
         [Fact]
+        public void AnEditedLineWithoutACodeListIsSaved()
+        {
+            int depo = NewWarehouse(), urun = NewProduct();
+            int faturaId = Save(NewBill(depo, 1, Kalem(1, urun, 2, 5m)));
+            var lines = Run<FaturaKalemWithUrunResponse, FaturaKalemWithUrunSelectTransaction>(new FaturaKalemWithUrunRequest { FaturaId = faturaId });
+            var kalem = lines.FaturaKalemler.Single();
+            kalem.QRCodes = null;
+            kalem.KalemBilgi.mal_adet = 3;
+            var updated = Run<FaturaUpdateResponse, FaturaUpdateTransaction>(new FaturaUpdateRequest
+            {
+                FaturaBilgi = lines.FaturaBilgi, FaturaKalemler = new[] { kalem }, VadeList = new List<ralsarel_tbl_cari_hareket_v2>()
+            });
+            Assert.True(updated.IsTransactionSuccess, updated.ErrorMessageText);
+            Assert.Equal(3, Stock(urun));
+        }
+
+        [Fact]
         public void ALineTakesAllItsCodesFromTheExpiryListWhereverItsEntryStands()
         {
             int depo = NewWarehouse(), urunA = NewProduct(), urunB = NewProduct();
