@@ -834,7 +834,7 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
                 }
 
                 //Medula da ilacin veya barkodun olup olmadigi kontrolu
-                var gonderilenIlac = satisRequest.TeshisList.FirstOrDefault(t => t.IlacAdi.Equals(item.MedulaAdi));
+                var gonderilenIlac = satisRequest.TeshisList?.FirstOrDefault(t => t.IlacAdi.Equals(item.MedulaAdi));
                 //Medula da olan ilac için teşhis kodunu kaydetme:
                 if (gonderilenIlac != null && satisRequest.SatisFaturaBilgi.medulali)
                 {
@@ -1414,7 +1414,7 @@ END IF;
                 #endregion
 
                 #region Medula Recete Uyari Kodu Insert Update
-                MdlTeshis teshis = guncelFatura.TeshisList.FirstOrDefault(t => t.IlacAdi.Equals(sKalem.MedulaAdi));
+                MdlTeshis teshis = guncelFatura.TeshisList?.FirstOrDefault(t => t.IlacAdi.Equals(sKalem.MedulaAdi));
                 if (teshis != null && guncelFatura.SatisFaturaBilgi.medulali)
                 {
                     List<ralsarel_tbl_medula_recete_uyari_kodu> uyariKodlari = new List<ralsarel_tbl_medula_recete_uyari_kodu>();

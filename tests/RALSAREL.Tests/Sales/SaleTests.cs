@@ -148,6 +148,17 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void ASaleWithoutADiagnosisListIsSaved()
+        {
+            int urun = NewProduct(10);
+            var sale = PerakendeSatis(0, Kalem(urun, 1, 25m));
+            sale.TeshisList = null;
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(sale);
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+            Assert.Equal(9, Stock(urun));
+        }
+
+        [Fact]
         public void ASaleEditedForAUserMissingFromTheUserListIsSaved()
         {
             int urun = NewProduct(10);
