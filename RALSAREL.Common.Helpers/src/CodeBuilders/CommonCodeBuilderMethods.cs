@@ -212,6 +212,12 @@ namespace RALSAREL.Common.Helpers.CodeBuilders
 
         public static string InsertArrayItemParamaterGenerate(List<DataBaseTypes> InsertObjectList, List<string> DependedFieldNameList = null, List<object> DependedFieldValueList = null, bool GetBase = false)
         {
+            // An empty list has no row to name the type by: the untyped '{}' takes the array type
+            // of the function's parameter.
+            if (InsertObjectList.Count == 0)
+            {
+                return "'{}'";
+            }
             var result = "ARRAY[";
 
             foreach (var obj in InsertObjectList)

@@ -2,6 +2,7 @@ using RALSAREL.Common.Helpers;
 using RALSAREL.Common.Helpers.CodeBuilders;
 using RALSAREL.Common.Objects.DataBaseTypes;
 using System;
+using System.Collections.Generic;
 using Xunit;
 
 namespace RALSAREL.Tests.Helpers
@@ -18,6 +19,12 @@ namespace RALSAREL.Tests.Helpers
             Assert.Equal("NULL", args[0]);
             Assert.Equal("'O''Neil'", args[1]);
             Assert.Equal("true", args[2].ToLowerInvariant());
+        }
+
+        [Fact]
+        public void AnEmptyRowListGoesAsAnEmptyArray()
+        {
+            Assert.Equal("'{}'", CommonCodeBuilderMethods.InsertArrayItemParamaterGenerate(new List<DataBaseTypes>()));
         }
 
         [Fact]
