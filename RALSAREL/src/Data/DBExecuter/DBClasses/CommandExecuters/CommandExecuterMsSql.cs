@@ -120,7 +120,10 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
         {
             if (DbConnectionBuilder.Connection != null)
             {
-                DbConnectionBuilder.Connection.Open();
+                if (DbConnectionBuilder.Connection.State != ConnectionState.Open)
+                {
+                    DbConnectionBuilder.Connection.Open();
+                }
             }
             else if (DbConnectionBuilder.Connection.ConnectionString == "")
             {
@@ -249,7 +252,10 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
             if (DbConnectionBuilder.Connection != null)
             {
-                DbConnectionBuilder.Connection.Open();
+                if (DbConnectionBuilder.Connection.State != ConnectionState.Open)
+                {
+                    DbConnectionBuilder.Connection.Open();
+                }
             }
             else if (DbConnectionBuilder.Connection.ConnectionString == "")
             {
