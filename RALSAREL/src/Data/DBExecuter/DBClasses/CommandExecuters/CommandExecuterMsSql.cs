@@ -150,6 +150,12 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 throw innerExc;
             }
             sqlCommand.CommandText = SPName;
+            // Like the text commands, a procedure on a connection with a pending transaction must
+            // carry that transaction.
+            if (STransaction != null)
+            {
+                sqlCommand.Transaction = STransaction as SqlTransaction;
+            }
 
             if (Parameters != null &&
                 Parameters.ParameterSet.Count > 0)
@@ -297,6 +303,12 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             // Setting CommandText after the parameters are added makes no difference. SqlClient
             // reads both only at execution.
             sqlCommand.CommandText = SPName;
+            // Like the text commands, a procedure on a connection with a pending transaction must
+            // carry that transaction.
+            if (STransaction != null)
+            {
+                sqlCommand.Transaction = STransaction as SqlTransaction;
+            }
 
             try
             {
@@ -543,7 +555,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 DbConnectionBuilder.Connection.Open();
             }
 
-            // STransaction is kept so later text commands can attach to it.
+            // STransaction is kept so later commands can attach to it.
             STransaction = DbConnectionBuilder.Connection.BeginTransaction() as SqlTransaction;
 
             // Auto-close must be off while the transaction is pending. Closing the connection
