@@ -157,9 +157,9 @@ namespace RALSAREL.Business.Transactions.ITS
 
                         //Parçalardan gelen responseları birleştiriyoruz.
                         serviceResponse.Urunler.AddRange(_subResponse.Urunler);
-                        // Each batch overwrites NotificationID, so only the last batch's ID is
-                        // kept.
-                        serviceResponse.NotificationID = _subResponse.NotificationID;
+                        // Each batch is a notification of its own; their IDs are kept in order,
+                        // joined with commas.
+                        serviceResponse.NotificationID = string.IsNullOrEmpty(serviceResponse.NotificationID) ? _subResponse.NotificationID : serviceResponse.NotificationID + "," + _subResponse.NotificationID;
 
                         //Kalan Miktar 100den fazlaysa işlemi tekrarla
                         if (_products.Count > 100)

@@ -103,6 +103,18 @@ namespace RALSAREL.Tests.ItsRxws
         }
 
         [Fact]
+        public void ASaleOfMoreThanAHundredProductsKeepsTheNotificationIdOfEachBatch()
+        {
+            var urunler = Enumerable.Range(0, 101).Select(i => new ProductItem { QRCode = new ProductQRCode { GlobalTradeProductNo = StandIns.Gtin, PartyNumber = "P38", SerieNumber = TestSupport.Unique("B"), ExpirenceDate = new DateTime(2030, 1, 31), XDString = "300131" } }).ToList();
+            var belge = new DocumentItem { DocumentDate = DateTime.Today, DocumentNumber = TestSupport.Unique("R"), PatientTCID = "11111111110", RKN = "" };
+
+            var satis = TransactionHelper.Execute<ITSSellProductPartialTransaction>(new ITSSellProductRequest { Products = urunler, TargetStakeHolder = "0000000000000", Document = belge }) as ITSSellProductResponse;
+            Assert.True(satis.IsTransactionSuccess, satis.ErrorMessageText);
+            Assert.Equal(101, satis.Products.Count);
+            Assert.Equal(2, satis.NotificationID.Split(',').Distinct().Count());
+        }
+
+        [Fact]
         public void ATransferAndADeactivationAndTheirCancelsMoveTheSerialAndBack()
         {
             var kod = StandIns.Karekod();
