@@ -752,7 +752,7 @@ namespace RALSAREL.Business.Transactions.Medula
         }
         /// <summary>
         /// Copies dose and period values from the packs onto matching lines of the request. Packs
-        /// without a barcode write into a throwaway line.
+        /// without a barcode, or whose product has no line, write into a throwaway line.
         /// </summary>
         public static void KullanimEtiketDoldur(rx medulaInfo, SatisFaturaInsertRequest request)
         {
@@ -778,11 +778,11 @@ namespace RALSAREL.Business.Transactions.Medula
                                     break;
 
                                 int urun_id = GetUrunIdFromBarkod(pitem.Value);
-                                // Only 0 skips the lookup. A negative id finds no line, so
-                                // FirstOrDefault returns null.
+                                // Only 0 skips the lookup. A negative id, or a product with
+                                // no line in the request, finds no line and keeps the throwaway.
                                 if (urun_id == 0)
                                     break;
-                                droga = request.SatisKalemler.Where(x => x.SatisKalemBilgi.urun_id == urun_id).FirstOrDefault().SatisKalemBilgi;
+                                droga = request.SatisKalemler.Where(x => x.SatisKalemBilgi.urun_id == urun_id).FirstOrDefault()?.SatisKalemBilgi ?? droga;
                             }
                             break;
 

@@ -292,6 +292,27 @@ namespace RALSAREL.Tests.MedulaJobs
         }
 
         [Fact]
+        public void TheUsageOfADrugIsFilledAfterAPackWhoseBarcodeIsNotInTheCatalogue()
+        {
+            string barkod = Unique("86");
+            int urunId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'MJ ETIKET') returning urun_id", barkod));
+            var recete = new rx
+            {
+                PackList = new List<resPack>
+                {
+                    new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("doz0", "1") } },
+                    new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", barkod), new NameValue("doz0", "3"), new NameValue("periyot1", "2") } }
+                }
+            };
+            var kalem = new ralsarel_tbl_satis_fatura_kalem { urun_id = urunId };
+            var istek = new SatisFaturaInsertRequest { SatisKalemler = new List<RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler> { new RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler { SatisKalemBilgi = kalem } } };
+
+            ConvertMedulaInfoToSatisTransaction.KullanimEtiketDoldur(recete, istek);
+            Assert.Equal(3, kalem.doz);
+            Assert.Equal(2, kalem.periyot_birim);
+        }
+
+        [Fact]
         public void AMedulaDrugNameIsStoredUnderTheProductOfItsBarcode()
         {
             string barkod = Unique("86");
