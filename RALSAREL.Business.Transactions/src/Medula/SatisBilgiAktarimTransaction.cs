@@ -62,7 +62,7 @@ namespace RALSAREL.Business.Transactions.Medula
                 // several products share the barcode, the first is used.
                 var bytBarkRet = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByBarkod(urunBarkod);
 
-                var urunListe = bytBarkRet.UrunListe;
+                var urunListe = bytBarkRet?.UrunListe;
 
                 if (urunListe != null && urunListe.Length > 0)
                 {

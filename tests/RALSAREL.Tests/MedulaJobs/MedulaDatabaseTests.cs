@@ -313,6 +313,21 @@ namespace RALSAREL.Tests.MedulaJobs
         }
 
         [Fact]
+        public void ASaleTransferWithADrugNotInTheCatalogueStoresThePatient()
+        {
+            string receteNo = Unique("MJS");
+            string tckn = "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0');
+            var recete = new rx
+            {
+                NvList = new List<NameValue> { new NameValue("ReceteSahibiTC", tckn), new NameValue("ReceteSahibiAdi", "MJ"), new NameValue("ReceteSahibiSoyAdi", receteNo), new NameValue("ReceteNo", receteNo) },
+                PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("adet", "1") } } }
+            };
+
+            Assert.True(TransactionHelper.Execute<SatisBilgiAktarimTransaction>(recete).IsTransactionSuccess);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from ralsarel_tbl_cari_hasta where tckn = @p0", tckn)));
+        }
+
+        [Fact]
         public void AMedulaDrugNameIsStoredUnderTheProductOfItsBarcode()
         {
             string barkod = Unique("86");

@@ -47,7 +47,7 @@ namespace RALSAREL.Business.Transactions.Provizyon.TSK
 
             if (retVal == -1)
             {
-                RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_mustahzar_static_data[] urunler = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByBarkod(urunBarkod).UrunListe;
+                RALSAREL.Common.Objects.DataBaseTypes.ralsarel_view_mustahzar_static_data[] urunler = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByBarkod(urunBarkod)?.UrunListe;
                 if (urunler != null && urunler.Length > 0)
                 {
                     retVal = urunler[0].urun_id;
