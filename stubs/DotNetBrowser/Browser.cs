@@ -8,6 +8,7 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using DotNetBrowser.Browser.Dialogs.Handlers;
 using DotNetBrowser.Browser.Events;
@@ -156,6 +157,7 @@ namespace DotNetBrowser.Navigation
         private readonly Browser browser;
         private readonly PageFrame frame;
         private int index = -1;
+        private int navigations;
 
         public Navigation(Browser browser, PageFrame frame)
         {
@@ -187,7 +189,12 @@ namespace DotNetBrowser.Navigation
         public void GoForward() { if (CanGoForward()) Navigate(history[++index]); }
         public void Reload() { if (index >= 0) Navigate(history[index]); }
 
-        private Task Navigate(string url) => Task.Run(() => { lock (navigationLock) LoadPage(url); });
+        // A navigation started while an earlier one waits replaces it, as in the engine: the earlier one is not loaded.
+        private Task Navigate(string url)
+        {
+            int navigation = Interlocked.Increment(ref navigations);
+            return Task.Run(() => { lock (navigationLock) if (navigation == navigations) LoadPage(url); });
+        }
 
         private void LoadPage(string url)
         {
