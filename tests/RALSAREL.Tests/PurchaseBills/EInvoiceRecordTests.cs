@@ -84,7 +84,8 @@ namespace RALSAREL.Tests.PurchaseBills
         public void ARecordIsDeletedByItsRelationCode()
         {
             string relation = Guid.NewGuid().ToString(), no = "R" + Unique();
-            Insert(relation, no);
+            Scalar("update ralsarel_tbl_efatura_entegration set fatura_turu = 1 where id = @p0", Insert(relation, no));
+            Assert.Equal(1, Run<EInvoiceEntegrationGetInvoiceResponse, EInvoiceEntegrationGetInvoiceWithRelationCodeTransaction>(new EInvoiceEntegrationGetInvoiceRequest { RelationCode = relation }).TblEfaturaEntegration.fatura_turu);
             Assert.True(Run<ObjectDeleteResponse, EInvoiceEntegrationDeleteTransaction>(new EInvoiceEntegrationDeleteRequest { RelationCode = relation }).IsTransactionSuccess);
             Assert.False(Run<EInvoiceEntegrationGetInvoiceResponse, EInvoiceEntegrationGetInvoiceWithRelationCodeTransaction>(new EInvoiceEntegrationGetInvoiceRequest { RelationCode = relation }).IsTransactionSuccess);
             Assert.Null(Get(no));

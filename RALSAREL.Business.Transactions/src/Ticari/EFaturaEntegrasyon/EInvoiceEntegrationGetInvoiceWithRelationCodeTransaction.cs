@@ -37,7 +37,8 @@ namespace RALSAREL.Business.Transactions.Ticari.EFaturaEntegrasyon
                         response_code = result.FirstTable.Rows[0][5].ToString(),
                         response_explanation = result.FirstTable.Rows[0][6].ToString(),
                         response_cause = result.FirstTable.Rows[0][7].ToString(),
-                        fatura_durum = int.Parse(result.FirstTable.Rows[0][8].ToString())
+                        fatura_durum = int.Parse(result.FirstTable.Rows[0][8].ToString()),
+                        fatura_turu = int.Parse(result.FirstTable.Rows[0][9].ToString())
                     };
                     response.TblEfaturaEntegration = eFatura;
                     response.IsTransactionSuccess = true;
