@@ -48,6 +48,10 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void ASaleWithoutTillInvoicesGetsAnEmptyAnswerNotAFailure() =>
+            Assert.True(Run<SatisPosFaturaGetirResponse, SatisPosFaturaGetirTransaction>(new SatisPosFaturaGetirRequest { SatisFaturaId = 0 }).IsTransactionSuccess);
+
+        [Fact]
         public void ACourierRecordIsDeletedOnlyWithTheDeletePermission()
         {
             var added = Run<ObjectInsertResponse, SatisKuryeInsertTransaction>(new ObjectInsertRequest { InsertItem = new ralsarel_tbl_satis_kurye { satis_id = NewSale(out _), baslik = "Kurye", icerik = "Adrese teslim" } });

@@ -26,13 +26,11 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 iDBPB.AddNewParameter("_satis_fatura_id", iRequest.SatisFaturaId);
                 var iResultBag = iExecuter.ExecuteSpReader("fun_satis_pos_fatura_getir", iDBPB);
 
-                // Success is set only when rows come back, so an invoice with no rows reads as a
-                // failure, the same as an exception.
                 if (iResultBag.HasValue)
                 {
                     iResponse.FaturaList = MappingHelper.MapMultipleObject<ralsarel_tbl_satis_fatura>(iResultBag.FirstTable);
-                    iResponse.IsTransactionSuccess = true;
                 }
+                iResponse.IsTransactionSuccess = true;
                
             }
             catch (Exception iEx)
