@@ -32,6 +32,9 @@ namespace RALSAREL.Business.Transactions.Ticari.Fatura
                     FaturaKalemRequest.Header = new BusinessRequestHeader();
                     FaturaKalemRequest.IDList = faturaResponse.FilteredList.Select(x => x.fatura_id).ToList();
                     var listKalemResponse = FaturaKalemTransaction.ExecuteTransaction(FaturaKalemRequest) as FaturaKalemGetByFaturaIdListResponse;
+                    // A failed line lookup fails the list, as a failed invoice lookup does.
+                    if (listKalemResponse == null || !listKalemResponse.IsTransactionSuccess)
+                        return responseMessageTemp;
                     if (listKalemResponse != null && listKalemResponse.IsTransactionSuccess && listKalemResponse.FaturaKalemler.Count > 0)
                     {
                         // An inner join: invoices with no lines are dropped, and an invoice with
