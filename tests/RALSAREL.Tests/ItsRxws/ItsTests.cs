@@ -1,4 +1,6 @@
+using RALSAREL.Business.Transactions.Common.Product;
 using RALSAREL.Business.Transactions.ITS;
+using RALSAREL.Common.BusinessMessages.Common.Product;
 using RALSAREL.Common.BusinessMessages.ITS;
 using RALSAREL.Common.BusinessMessages.ITS.AlimIade;
 using RALSAREL.Common.BusinessMessages.ITS.CheckStatus;
@@ -10,7 +12,9 @@ using RALSAREL.Common.Objects.Product;
 using RALSAREL.Common.TransactionHelper.BaseHelpers;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using Xunit;
 
 namespace RALSAREL.Tests.ItsRxws
@@ -281,6 +285,14 @@ namespace RALSAREL.Tests.ItsRxws
             var cevap = TransactionHelper.Execute<ITSGetTestProductListTransaction>(new ITSGetTestProductListRequest()) as ITSGetTestProductListResponse;
 
             Assert.Equal(new[] { "08680380000011 - ORNEKOL 500 MG 20 TABLET", "08680380000028 - ORNEKSILIN 1000 MG 14 TABLET" }, cevap.ProductList.Select(p => p.ToString()));
+
+            // All products reach the client through the data contract serializer.
+            var hepsi = TransactionHelper.Execute<GetAllProductsTransaction>(new GetAllProductsRequest());
+            var serializer = new DataContractSerializer(typeof(GetAllProductsResponse));
+            var akis = new MemoryStream();
+            serializer.WriteObject(akis, hepsi);
+            akis.Position = 0;
+            Assert.Equal(cevap.ProductList.Select(p => p.ToString()), ((GetAllProductsResponse)serializer.ReadObject(akis)).ProductList.Select(p => p.ToString()));
         }
 
         [Fact]

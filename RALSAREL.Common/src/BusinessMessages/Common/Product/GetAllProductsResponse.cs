@@ -5,12 +5,12 @@ using System.Runtime.Serialization;
 namespace RALSAREL.Common.BusinessMessages.Common.Product
 {
     /// <summary>
-    /// No DataMember attribute is set and the type is an IEnumerable, so under this DataContract
-    /// the list is not serialized.
+    /// The list is a DataMember, so the data contract serializer sends the products.
     /// </summary>
     [DataContract]
     public class GetAllProductsResponse : BaseBusinessResponse
     {
+        [DataMember]
         public IEnumerable<ProductItem> ProductList { get; set; }
     }
 }
