@@ -145,14 +145,14 @@ namespace RALSAREL.Utilities.MobileService.HubFunctions
 
                     // Net cash starts as the sum of every cash income column listed here. Refunds,
                     // payments, deletions and Medula collections are taken out on the next line.
-                    GenelNakit = ManuelReceteMKPNakit + ManuelReceteRKPNakit + ManuelReceteFFNakit + ManuelReceteHKPNakit + PerakendeNakit + MedulaHKPNakit + MedulaFFNakit + MedulaRKPNakit + MedulaMKPNakit + OzelSigortaHKPNakit + OzelSigortaFFNakit + TahsilatNakit;
+                    GenelNakit = ManuelReceteMKPNakit + ManuelReceteRKPNakit + ManuelReceteFFNakit + ManuelReceteHKPNakit + PerakendeNakit + MedulaHKPNakit + MedulaFFNakit + MedulaRKPNakit + MedulaMKPNakit + OzelSigortaHKPNakit + OzelSigortaFFNakit + OzelSigortaRKPNakit + OzelSigortaMKPNakit + TahsilatNakit;
                     // Outflows are subtracted by absolute value, so a refund stored as -30 or as
                     // 30 lowers net cash by 30 either way. For example, income 1000 with IadeNakit
                     // -30, OdemeNakit 200, IptalPerakendeNakit 0 and MedulaTahsilatNakit 50 gives
                     // 1000 - (30 + 200 + 0 + 50) = 720.
                     GenelNakit -= Math.Abs(IadeNakit) + Math.Abs(OdemeNakit) + Math.Abs(IptalPerakendeNakit) + Math.Abs(MedulaTahsilatNakit);
                     // Net card is built the same way as net cash, from the card columns.
-                    GenelKredi = ManuelReceteMKPKredi + ManuelReceteRKPKredi + ManuelReceteFFKredi + ManuelReceteHKPKredi + PerakendeKredi + MedulaHKPKredi + MedulaFFKredi + MedulaRKPKredi + MedulaMKPKredi + OzelSigortaHKPKredi + OzelSigortaFFKredi + TahsilatKrediKarti;
+                    GenelKredi = ManuelReceteMKPKredi + ManuelReceteRKPKredi + ManuelReceteFFKredi + ManuelReceteHKPKredi + PerakendeKredi + MedulaHKPKredi + MedulaFFKredi + MedulaRKPKredi + MedulaMKPKredi + OzelSigortaHKPKredi + OzelSigortaFFKredi + OzelSigortaRKPKredi + OzelSigortaMKPKredi + TahsilatKrediKarti;
                     // Card outflows are subtracted by absolute value as well, so the sign the
                     // query stores them with does not change the net card figure.
                     GenelKredi -= Math.Abs(IadeKredi) + Math.Abs(OdemeKredi) + Math.Abs(IptalPerakendeKredi) + Math.Abs(MedulaTahsilatKrediKarti);

@@ -107,7 +107,7 @@ namespace RALSAREL.Tests.MobileService
 
             Assert.Equal((int)ResponseType.Succed, (int)answer["ResponseStatus"]);
             var kasa = answer["CashierInformation"].Single();
-            Assert.Equal(new[] { 10m, 6m }, new[] { (decimal)kasa["OzelSigortaMKPKredi"], (decimal)kasa["OzelSigortaRKPKredi"] });
+            Assert.Equal(new[] { 10m, 6m, 30m }, new[] { (decimal)kasa["OzelSigortaMKPKredi"], (decimal)kasa["OzelSigortaRKPKredi"], (decimal)kasa["GenelKredi"] });
         }
 
         [Fact]
