@@ -1238,26 +1238,25 @@ namespace RALSAREL.Common.StaticData.Ayarlar
         }
 
         /// <summary>
-        /// This reads the key without the doubled prefix that appears in the property name, and
-        /// returns the result of StringToBool on it rather than the stored text.
+        /// This reads the key without the doubled prefix that appears in the property name.
         /// </summary>
-        public bool aksandikaksandik_sigorta_provizyon_kullanici_adi
+        public string aksandikaksandik_sigorta_provizyon_kullanici_adi
         {
 
             get
             {
-                return ConvertHelper.StringToBool(EczaneAyarlari.GetValue("aksandik_sigorta_provizyon_kullanici_adi"));
+                return EczaneAyarlari.GetValue("aksandik_sigorta_provizyon_kullanici_adi");
             }
         }
 
         /// <summary>
-        /// The result here is StringToBool on the stored value, so callers get a flag, not text.
+        /// The stored text, as the other providers' passwords are read.
         /// </summary>
-        public bool aksandik_sigorta_provizyon_kullanici_sifre
+        public string aksandik_sigorta_provizyon_kullanici_sifre
         {
             get
             {
-                return ConvertHelper.StringToBool(EczaneAyarlari.GetValue("aksandik_sigorta_provizyon_kullanici_sifre"));
+                return EczaneAyarlari.GetValue("aksandik_sigorta_provizyon_kullanici_sifre");
             }
         }
 
