@@ -4,11 +4,12 @@ using System.Runtime.Serialization;
 namespace RALSAREL.Common.Objects.Commercial.Bill
 {
     /// <summary>
-    /// Its only property has no DataMember, so DataContractSerializer sends no data for this type.
+    /// Its only property is a DataMember, so DataContractSerializer sends the due date.
     /// </summary>
     [DataContract]
     public class OdenecekFaturaBilgi
     {
+        [DataMember]
         public DateTime VadeTarihi { get; set; }
     }
 }
