@@ -148,7 +148,7 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
-        public void ASaleWithoutADiagnosisListIsSaved()
+        public void ASaleWithoutADiagnosisListIsSavedAndEdited()
         {
             int urun = NewProduct(10);
             var sale = PerakendeSatis(0, Kalem(urun, 1, 25m));
@@ -156,6 +156,13 @@ namespace RALSAREL.Tests.Sales
             var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(sale);
             Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
             Assert.Equal(9, Stock(urun));
+
+            var edit = PerakendeSatis(0, Kalem(urun, 2, 25m));
+            edit.SatisFaturaBilgi.id = saved.SatisFaturaId;
+            edit.TeshisList = null;
+            var updated = Run<SatisFaturaInsertResponse, SatisFaturaUpdateTransaction>(edit);
+            Assert.True(updated.IsTransactionSuccess, updated.ErrorMessageText);
+            Assert.Equal(8, Stock(urun));
         }
 
         [Fact]
