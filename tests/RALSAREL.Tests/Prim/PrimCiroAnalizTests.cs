@@ -49,5 +49,26 @@ namespace RALSAREL.Tests.Prim
             Assert.Equal(expectedTurnover, row.toplam_tutar);
             Assert.Equal(expectedTurnover == 0 ? 0 : 20, row.toplam_kar);
         }
+
+        [Fact]
+        public void ThePeriodAndAFractionalDiscountCapAreReadInTheTurkishCultureTheProgramRunsIn()
+        {
+            var ranges = new List<KeyValuePair<DateTime, DateTime>> { new KeyValuePair<DateTime, DateTime>(Day, Day) };
+            // The starter sets tr-TR on every thread, where a date is written day first and a decimal with a comma.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                var ciro = (PrimAnalizResponse)new PrimHedefAnalizCiroTransaction().ExecuteTransaction(new PrimAnalizRequest { DateRanges = ranges, MaxIskonto = 2.5m });
+                Assert.True(ciro.IsTransactionSuccess);
+                Assert.Equal(50, Assert.Single(ciro.ResultCiro).toplam_tutar);
+                var veresiye = (PrimAnalizResponse)new PrimHedefAnalizVeresiyeTransaction().ExecuteTransaction(new PrimAnalizRequest { DateRanges = ranges });
+                Assert.Equal(Day, Assert.Single(veresiye.ResultVeresiye).baslangic);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
