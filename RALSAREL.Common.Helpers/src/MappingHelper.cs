@@ -29,10 +29,10 @@ namespace RALSAREL.Common.Helpers
                         {
                             tempIntArray[tempCounter - 1] = (int)tempVal[new int[] { tempCounter }];
                         }
-
-                        retVal = (T)(object)tempIntArray;
-                        return retVal;
                     }
+
+                    retVal = (T)(object)tempIntArray;
+                    return retVal;
                 }
 
                 RetValObj = Activator.CreateInstance(typeof(T));

@@ -96,6 +96,15 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void ABasketRowWithAnEmptyProductArrayMapsToAnEmptyBasket()
+        {
+            var rows = new System.Data.DataTable();
+            rows.Columns.Add("urun_id_list");
+            rows.Rows.Add("{}");
+            Assert.Empty(Assert.Single(RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<int[]>(rows)));
+        }
+
+        [Fact]
         public void TwoLinesOfTheSameSetEachCountTheirWholeQuantity()
         {
             int urunA = NewProduct(10, 20m), urunB = NewProduct(10, 30m);
