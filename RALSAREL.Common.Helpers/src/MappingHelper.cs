@@ -175,7 +175,7 @@ namespace RALSAREL.Common.Helpers
 
         private static int[] ParseToIntegerArray(object TargetValue)
         {
-            string[] stringArray = ((string)TargetValue).Trim('{').TrimEnd('}').Split(',');
+            string[] stringArray = ((string)TargetValue).Trim('{').TrimEnd('}').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             int[] intTemp = new int[stringArray.Length];
 
             for (int iforloop = 0; iforloop < stringArray.Length; iforloop++)

@@ -96,12 +96,14 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
-        public void ABasketRowWithAnEmptyProductArrayMapsToAnEmptyBasket()
+        public void ARowWithAnEmptyProductArrayMapsToAnEmptyArray()
         {
             var rows = new System.Data.DataTable();
-            rows.Columns.Add("urun_id_list");
+            rows.Columns.Add("m_urun_id");
             rows.Rows.Add("{}");
             Assert.Empty(Assert.Single(RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<int[]>(rows)));
+            // The same value in an int[] field, as a prescription whose sale has no lines gives it.
+            Assert.Empty(Assert.Single(RALSAREL.Common.Helpers.MappingHelper.MapMultipleObject<RALSAREL.Common.BusinessMessages.MedulaObjects.MdlReceteUrunUyari>(rows)).m_urun_id);
         }
 
         [Fact]
