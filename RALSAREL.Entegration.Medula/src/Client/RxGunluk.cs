@@ -169,8 +169,10 @@ namespace RALSAREL.Entegration.Medula.Client
             }
             catch (Exception)
             {
+                // A page that fails mid-fetch returns null, as a failed login does, so the packs
+                // completed before it are not taken for the whole list.
+                return null;
             }
-            // If an exception is thrown, the packs completed before it are still returned.
             return packs;
         }
         #endregion

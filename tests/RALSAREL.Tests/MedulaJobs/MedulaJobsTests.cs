@@ -85,6 +85,25 @@ namespace RALSAREL.Tests.MedulaJobs
             Assert.Equal(new[] { "MJ0002B" }, donemlik[0].ReceteListesi.Select(r => r.ReceteNo));
         }
 
+        /// <summary>A daily list client whose connection drops when the "B Grubu" list is asked for.</summary>
+        class KopanRxGunluk : RxGunluk
+        {
+            public KopanRxGunluk() : base(MedulaPortal.Kullanici, MedulaPortal.Sifre, MedulaPortal.GirisSayfasi()) { }
+
+            public override RalsarelMedulaResponse PageRequest(string url, string urlReferrer, string postData, string method, bool autoDirect)
+            {
+                if (postData != null && postData.Contains("=B+Grubu"))
+                    throw new WebException("Bağlantı koptu");
+                return base.PageRequest(url, urlReferrer, postData, method, autoDirect);
+            }
+        }
+
+        [Fact]
+        public void ADaysListCutOffByANetworkFailureIsNotTakenForTheWholeList()
+        {
+            Assert.Null(new KopanRxGunluk().ReceteleriAl("20240301", "13", RalsarelEnum.KarekodDurum.NONE, Turler("A Grubu", "B Grubu"), Mesgul, false, false, false, false, false, false, DateTime.Today, DateTime.Today));
+        }
+
         [Fact]
         public void APeriodOfOneDayListsThatDaysPrescriptions()
         {
