@@ -85,6 +85,7 @@ namespace RALSAREL.Tests.CurrentAccounts
             Movement(yakini, new DateTime(2024, 1, 7), borc: 30);
             Movement(tek, new DateTime(2024, 1, 7), borc: 15);
             Scalar("insert into ralsarel_tbl_cari_notlar (cari_not, kayit_tarihi, cari_id, uyari_not) values ('Uyarı: reçetesiz verme', now(), @p0, true), ('Bilgi', now(), @p0, false)", hasta);
+            Scalar("insert into ralsarel_tbl_emanet (hasta_id, urun_id) values (@p0, 1), (@p1, 1)", hasta, yakini);
 
             foreach (var request in new[] { new CariTcknVeresiyeEmanetSorguRequest { TCKN = tckn }, new CariTcknVeresiyeEmanetSorguRequest { CariId = hasta } })
             {
@@ -93,13 +94,16 @@ namespace RALSAREL.Tests.CurrentAccounts
                 Assert.Equal(70m, decimal.Parse(response.VeresiyeBireysel, CultureInfo.CurrentCulture));
                 Assert.Equal(100m, decimal.Parse(response.VeresiyeGrup, CultureInfo.CurrentCulture));
                 Assert.Equal("Uyarı: reçetesiz verme", Assert.Single(response.HastaNot).cari_not);
+                Assert.Equal(hasta, Assert.Single(response.EmanetBireysel).emanetBilgi.hasta_id);
+                Assert.Equal(yakini, Assert.Single(response.EmanetGrup).emanetBilgi.hasta_id);
             }
-            // A patient in no group owes alone; an unknown national id owes nothing.
+            // A patient in no group owes alone; an unknown national id owes and holds nothing.
             var alone = (CariTcknVeresiyeEmanetSorguResponse)new CariTcknVeresiyeEmanetSorguTransaction().ExecuteTransaction(new CariTcknVeresiyeEmanetSorguRequest { CariId = tek });
             Assert.Equal(15m, decimal.Parse(alone.VeresiyeBireysel, CultureInfo.CurrentCulture));
             Assert.Null(alone.VeresiyeGrup);
             var unknown = (CariTcknVeresiyeEmanetSorguResponse)new CariTcknVeresiyeEmanetSorguTransaction().ExecuteTransaction(new CariTcknVeresiyeEmanetSorguRequest { TCKN = "0" + Tckn().Substring(1) });
             Assert.Null(unknown.VeresiyeBireysel);
+            Assert.Null(unknown.EmanetBireysel);
 
             // The group's patients who owe, the asked one first, with their balance.
             var members = ((CariIdVeresiyeEmanetSorguResponse)new CariIDVeresiyeEmanetSorguTransaction().ExecuteTransaction(new CariIdVeresiyeEmanetSorguRequest { HastaId = yakini })).EmanetVeresiyeSonucListe;

@@ -38,6 +38,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
             try
             {
                 var commandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter();
+                int cariId = requestMessage.CariId;
 
                 // A positive CariId selects the account by id. Otherwise the lookups below use the
                 // TCKN.
@@ -103,14 +104,21 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                         var result = MappingHelper.MapMultipleObjectToArray<ralsarel_tbl_cari_notlar>(resultHastaNotBilgi.FirstTable).Where(y => y.uyari_not == true);
                         responseMessage.HastaNot = result.ToList();
                     }
+
+                    // The held items below are looked up by id, so the TCKN's patient id is read;
+                    // -1 matches no patient, where 0 would list every patient's held items.
+                    prms = new ParameterBag();
+                    prms.AddNewParameter(CS_PARAMETER_TCKN, requestMessage.TCKN);
+                    var resultHasta = commandExecuter.ExecuteSpReader("fun_cari_hasta_selectbytckn", prms);
+                    cariId = resultHasta.HasValue ? Convert.ToInt32(resultHasta.FirstTable.Rows[0]["id"]) : -1;
                     #endregion
                 }
                 #region  BireyselEmanet
-                // Held items are always looked up by CariId, even on the TCKN path, so a TCKN-only
-                // request queries id 0.
+                // Held items are looked up by the account id, on the TCKN path that of the TCKN's
+                // patient.
                 EmanetFilterSelectTransaction emanetFilterSelect = new EmanetFilterSelectTransaction();
                 EmanetFilterSelectRequest emanetFilterSelectRequest = new EmanetFilterSelectRequest();
-                emanetFilterSelectRequest.hastaId = requestMessage.CariId;
+                emanetFilterSelectRequest.hastaId = cariId;
                 emanetFilterSelectRequest.urunId = 0;
                 emanetFilterSelectRequest.startDate = null;
                 emanetFilterSelectRequest.endDate = null;
@@ -132,11 +140,11 @@ namespace RALSAREL.Business.Transactions.Commercial.Current
                 #endregion
                 #region  GrupEmanet
 
-                // Group held items are looked up by the same CariId. Failure leaves EmanetGrup
+                // Group held items are looked up by the same id. Failure leaves EmanetGrup
                 // unset.
                 EmanetGruptanSelectTransaction emanetGruptanSelect = new EmanetGruptanSelectTransaction();
                 ObjectSelectByIdRequest objectSelectByIdRequest = new ObjectSelectByIdRequest();
-                objectSelectByIdRequest.id = requestMessage.CariId;
+                objectSelectByIdRequest.id = cariId;
 
                 var emanetGruptanSelectResponse = emanetGruptanSelect.ExecuteTransaction(objectSelectByIdRequest) as EmanetGruptanSelectResponse;
                 if (emanetGruptanSelectResponse != null && emanetGruptanSelectResponse.IsTransactionSuccess)
