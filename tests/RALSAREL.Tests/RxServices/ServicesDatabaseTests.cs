@@ -93,7 +93,11 @@ namespace RALSAREL.Tests.RxServices
             var request = new MediclaimKullaniciBilgileriUpdateRequest { ProvizyonKodlar = new List<string> { kod, kod + "B" }, ProvizyonKullaniciAdlari = new List<string> { "u1", "u2" }, ProvizyonSifreleri = new List<string> { "s1", "s2" } };
             new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request);
             request = new MediclaimKullaniciBilgileriUpdateRequest { ProvizyonKodlar = new List<string> { kod }, ProvizyonKullaniciAdlari = new List<string> { "u3" }, ProvizyonSifreleri = new List<string> { "s3" } };
-            new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request);
+            Assert.True(new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request).IsTransactionSuccess);
+            // A code given twice makes the procedure fail, and nothing is saved.
+            request.ProvizyonKodlar = new List<string> { kod + "B", kod + "B" };
+            request.ProvizyonKullaniciAdlari = request.ProvizyonSifreleri = new List<string> { "x", "y" };
+            Assert.False(new MediclaimKullaniciBilgileriUpdateTransaction().ExecuteTransaction(request).IsTransactionSuccess);
             Assert.Equal("u3/s3", TestSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod));
             Assert.Equal("u2/s2", TestSupport.Scalar("select kullanici_adi || '/' || sifre from ralsarel_tbl_provizyon_kullanici_bilgileri where provizyon_kodu = @p0", kod + "B"));
         }

@@ -42,10 +42,6 @@ namespace RALSAREL.Business.Transactions.Provizyon.Mediclaim
                 Response.IsTransactionSuccess = false;
             }
 
-            // This line overrides the catch, so the response reports success even when the
-            // procedure call failed.
-            Response.IsTransactionSuccess = true;
-
             return Response;
         }
 
