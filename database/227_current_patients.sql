@@ -1410,6 +1410,13 @@ as $$
 select * from ralsarel_tbl_icd10_hasta_eslestirme where hasta_id = _hasta_id order by id;
 $$;
 
+create or replace function fun_icd10_hasta_eslestirme_selectall()
+returns setof ralsarel_tbl_icd10_hasta_eslestirme
+language sql stable
+as $$
+select * from ralsarel_tbl_icd10_hasta_eslestirme order by hasta_id, id;
+$$;
+
 -- ==== CariBirlestir: duplicate records and merging them
 -- Patients held more than once: by national id number (_filtre_turu false) or by name (true: first name
 -- and surname together, spaces and case aside), each duplicate group together.

@@ -152,6 +152,8 @@ namespace RALSAREL.Tests.CurrentPatients
             Assert.Equal(4211, ((ralsarel_tbl_icd10_hasta_eslestirme)byId.SelectedByIdItem).icd10_id);
             var byPatient = (ObjectSelectByIdResponse)new Icd10HastaEslestirmeSelectByHastaIdTransaction().ExecuteTransaction(new ObjectSelectByIdRequest { id = hasta });
             Assert.Equal(icd.id, Assert.Single((ralsarel_tbl_icd10_hasta_eslestirme[])byPatient.SelectedByIdItem).id);
+            var allPairs = (ObjectSelectAllResponse)new Icd10HastaEslestirmeSelectAllTransaction().ExecuteTransaction(new ObjectSelectAllRequest());
+            Assert.Contains(allPairs.SelectedAllItem.Cast<ralsarel_tbl_icd10_hasta_eslestirme>(), p => p.id == icd.id && p.hasta_id == hasta && p.icd10_id == 4211);
             Assert.True(new Icd10HastaEslestirmeDeleteTransaction().ExecuteTransaction(new ObjectDeleteRequest { DeleteItem = icd }).IsTransactionSuccess);
             Assert.Equal(0, Int("select count(*) from ralsarel_tbl_icd10_hasta_eslestirme where hasta_id = @p0", hasta));
 

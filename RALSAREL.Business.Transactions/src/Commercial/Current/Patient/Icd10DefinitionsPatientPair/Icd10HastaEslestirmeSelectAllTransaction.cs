@@ -26,7 +26,7 @@ namespace RALSAREL.Business.Transactions.Commercial.Current.Patient.Icd10Definit
             {
                 // The result rows are mapped to the ICD-10 pairing type, so their columns must
                 // match that type.
-                var tQuery = tCommandExecuter.ExecuteSpReader("fun_hasta_teshis_grup_selectall");
+                var tQuery = tCommandExecuter.ExecuteSpReader("fun_icd10_hasta_eslestirme_selectall");
 
                 // When nothing comes back, SelectedAllItem stays null.
                 tResponseMessage.SelectedAllItem = tResultItems;
