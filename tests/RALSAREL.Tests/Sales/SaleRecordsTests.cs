@@ -118,6 +118,22 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void EditingThePaymentsOfAPrescriptionSaleWithoutMedulaKeepsThePatientShareAsDebt()
+        {
+            int hasta = NewPatient();
+            var saved = Run<SatisFaturaInsertResponse, SatisFaturaInsertTransaction>(ReceteliSatis(hasta, "K" + Unique(), Kalem(NewProduct(), 1, 40m)));
+            Assert.True(saved.IsTransactionSuccess, saved.ErrorMessageText);
+
+            var edited = Run<SatisHastaCariHareketDuzenleResponse, SatisHastaCariHareketDuzenleTransaction>(new SatisHastaCariHareketDuzenleRequest
+            {
+                SatisFaturaId = saved.SatisFaturaId,
+                SatisCariHareket = new List<ralsarel_tbl_cari_hareket_v2> { new ralsarel_tbl_cari_hareket_v2 { cari_id = hasta, islem_tipi = 2, odeme_tipi = 1, tutar = 40m, tarih = DateTime.Now, islem_tarihi = DateTime.Now } }
+            });
+            Assert.True(edited.IsTransactionSuccess, edited.ErrorMessageText);
+            Assert.Equal(40m, Scalar("select sum(borc) from ralsarel_tbl_cari_hareket_v2 where cari_id = @p0 and islem_id = @p1", hasta, saved.SatisFaturaId));
+        }
+
+        [Fact]
         public void BalancesSumDebtsAndPayments()
         {
             int hasta = NewPatient();

@@ -161,7 +161,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         }
                     }
 
-                    hastaCari.borc = alacakMiktari;
+                    if (!fatura.receteli || fatura.medulali)
+                        hastaCari.borc = alacakMiktari;
                     hastaCari.aciklama = "SATIŞ";
                     //Eğer update edilen cari hareket farklı bir cariye atanmışsa, Hasta cari hareketini yeni cariye yükle.
                     hastaCari.cari_id = CurrentRequest.SatisCariId == 0 ? fatura.cari_id : CurrentRequest.SatisCariId;
