@@ -175,7 +175,7 @@ namespace RALSAREL.Business.Transactions.ITS
                     sBilgi.BulunduguYer =  -1;
                 }
                 // Expected local locations, matching GetStokDurumAciklama: 1 is in stock, 2 is
-                // sold, 3 is in consignment, 4 is in swap.
+                // sold, 3 is in trust with a patient (not notified, so still ours), 4 is in swap.
                 switch (ituStatu)
                 {
                     case 60012: // Seri stokta Depoda,Karede//
@@ -202,7 +202,7 @@ namespace RALSAREL.Business.Transactions.ITS
 
                     case 60014: // Karekod Bizim Depoda
                         sBilgi.qr_kod_status = QRKodStatus.OwnerStock;
-                        if (sBilgi.BulunduguYer != 1)
+                        if (sBilgi.BulunduguYer != 1 && sBilgi.BulunduguYer != 3)
                         {
                             sBilgi.FarklilikDurum = true;
                             sBilgi.Arkaplan = CS_RED_COLOR;

@@ -250,7 +250,7 @@ namespace RALSAREL.Tests.ItsRxws
         }
 
         [Fact]
-        public void ALowerCaseSerialInOwnStockIsNoDifference()
+        public void ALowerCaseSerialInOwnStockOrHeldInTrustIsNoDifference()
         {
             var kod = KucukHarfli();
             Al(kod);
@@ -260,6 +260,11 @@ namespace RALSAREL.Tests.ItsRxws
             var durum = Assert.Single(stok.StokDurumList);
             Assert.Equal((int)QRKodStatus.OwnerStock, (int)durum.qr_kod_status);
             Assert.False(durum.FarklilikDurum);
+
+            // Held in trust for a patient: nothing is notified, so the pack is still registered to the pharmacy.
+            kod.bulundugu_yer = 3;
+            stok = TransactionHelper.Execute<ITSSTokSorgulaTransaction>(new ITSStokKarsilastirmaRequest { QRKodListe = Liste(kod) }) as ITSStokKarsilastirmaResponse;
+            Assert.False(Assert.Single(stok.StokDurumList).FarklilikDurum);
         }
 
         [Fact]
