@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters;
 using RALSAREL.Data.DBExecuter.DBHelpers;
 using RALSAREL.Data.DependencyController;
 using RALSAREL.Data.Exceptions;
@@ -140,6 +141,19 @@ namespace RALSAREL.Tests.Data
             Assert.False(executer.InUse);
             var reader = Assert.Throws<Exception>(() => executer.ExecuteSpReader(function, new ParameterBag()));
             Assert.StartsWith("There is an error while connection open or execute operation.", reader.Source);
+        }
+
+        [Fact]
+        public void ASqlServerQueryThatCannotConnectIsReportedAsTheOtherExecutersReportIt()
+        {
+            // A SQL Server that is down (nothing listens on the port).
+            var executer = new CommandExecuterMsSql("Server=127.0.0.1,1;User Id=sa;Password=x;Connect Timeout=2");
+
+            var result = executer.ExecuteReaderCommand("select 1", false);
+            Assert.False(result.IsValid);
+            Assert.StartsWith("There is an error while connection open or execute operation.", result.ErrorMessage);
+            var thrown = Assert.Throws<Exception>(() => executer.ExecuteReaderCommand("select 1", true));
+            Assert.StartsWith("There is an error while connection open or execute operation.", thrown.Source);
         }
 
         [Fact]

@@ -422,6 +422,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
               .Direction = ParameterDirection.ReturnValue;
 
             DataSet dataSet = new DataSet();
+            ResultBag resultBag = new ResultBag { IsValid = true };
             SqlDataAdapter sda = new SqlDataAdapter(sqlCommand);
 
             try
@@ -433,8 +434,16 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 }
                  sda.Fill(dataSet);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The failure is reported through IsValid and ErrorMessage, or thrown when
+                // throwException is true.
+                resultBag.IsValid = false;
+                resultBag.ErrorMessage = string.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", ex.Message);
+                if (throwException)
+                {
+                    throw new Exception { Source = resultBag.ErrorMessage };
+                }
             }
 
             // The null check guards against a builder connection that is not a SqlConnection,
@@ -444,10 +453,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 sqlCommand.Connection.Close();
             }
 
-            return new ResultBag
-            {
-                ResultTable = dataSet
-            };
+            resultBag.ResultTable = dataSet;
+            return resultBag;
         }
 
          public override void ExecuteCommandNonReader()
