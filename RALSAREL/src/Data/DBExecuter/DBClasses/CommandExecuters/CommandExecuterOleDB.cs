@@ -161,16 +161,21 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
                 FileLogger.SaveExceptionLog(ex, SPName);
 
+                // As in ExecuteSpNonReader, the connection is closed and Free is called before the
+                // failure is thrown, so it is not returned as an empty DataSet.
+                if (currentSqlCommand.Connection != null)
+                    currentSqlCommand.Connection.Close();
+                Free();
+                Exception ode = new Exception();
+                ode.Source = String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", ex.Message);
+                throw ode;
             }
             if (DbConnectionBuilder.Connection.State == ConnectionState.Open && AutoCloseConnection)
             {
                 DbConnectionBuilder.Close();
             }
 
-            // Free runs on both the success path and the logged-failure path before the result is
-            // returned.
             Free();
-            // When Fill fails, the DataSet comes back empty instead of an exception being thrown.
             return new ResultBag { ResultTable = ds };
         }
         public override void ExecuteSpNonReader()
