@@ -326,6 +326,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             }
 
             ds = new DataSet();
+            ResultBag rBag = new ResultBag { IsValid = true };
             // The adapter is created before the try, so its construction is not logged as an
             // execution failure.
             da = new OleDbDataAdapter(currentSqlCommand);
@@ -350,12 +351,23 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 Free();
                 // The SQL text is written into the log so the failing statement can be found.
                 FileLogger.SaveLogs(String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}\n\n SQL COMMAND: \n {1}", err.Message, commandString), "");
+                // The failure is reported through IsValid and ErrorMessage, or thrown when
+                // throwException is true.
+                rBag.IsValid = false;
+                rBag.ErrorMessage = String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", err.Message);
+                if (throwException)
+                {
+                    Exception e = new Exception();
+                    e.Source = rBag.ErrorMessage;
+                    throw e;
+                }
             }
             if (AutoCloseConnection)
                 DbConnectionBuilder.Close();
 
             Free();
-            return new ResultBag { ResultTable = ds };
+            rBag.ResultTable = ds;
+            return rBag;
         }
 
         public override void ExecuteCommandNonReader()
@@ -421,9 +433,14 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             catch (Exception err)
             {
                 Free();
-                // A failure is logged and not rethrown, so the caller cannot tell it apart from
-                // success.
+                // A failure is logged, and thrown only when throwException is true.
                 FileLogger.SaveLogs(String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}\n\n SQL COMMAND: \n {1}", err.Message, commandString), "");
+                if (throwException)
+                {
+                    Exception e = new Exception();
+                    e.Source = String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", err.Message);
+                    throw e;
+                }
             }
             if (AutoCloseConnection)
                 DbConnectionBuilder.Close();
