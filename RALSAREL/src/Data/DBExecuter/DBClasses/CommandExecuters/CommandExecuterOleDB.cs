@@ -143,6 +143,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     DbConnectionBuilder.OpenConnection();
 
                 currentSqlCommand.Connection = DbConnectionBuilder.Connection as OleDbConnection;
+                // A command on a connection with a pending transaction must carry that transaction.
+                currentSqlCommand.Transaction = STransaction as OleDbTransaction;
 
               
                 // The connection is opened before Fill. Fill then leaves it in the state it found
@@ -239,6 +241,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     DbConnectionBuilder.OpenConnection();
 
                 currentSqlCommand.Connection = DbConnectionBuilder.Connection as OleDbConnection;
+                currentSqlCommand.Transaction = STransaction as OleDbTransaction;
 
                 // The parameters must be attached before this call, because OLE DB reads them by
                 // position at execution.
@@ -337,6 +340,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     DbConnectionBuilder.OpenConnection();
 
                 currentSqlCommand.Connection = DbConnectionBuilder.Connection as OleDbConnection;
+                currentSqlCommand.Transaction = STransaction as OleDbTransaction;
 
                 da.Fill(ds);
                 da.Dispose();
@@ -425,6 +429,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     DbConnectionBuilder.OpenConnection();
 
                 currentSqlCommand.Connection = DbConnectionBuilder.Connection as OleDbConnection;
+                currentSqlCommand.Transaction = STransaction as OleDbTransaction;
 
                 currentSqlCommand.ExecuteNonQuery();
 
