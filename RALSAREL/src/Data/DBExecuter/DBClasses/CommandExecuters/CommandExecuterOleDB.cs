@@ -172,7 +172,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 ode.Source = String.Format("There is an error while connection open or execute operation. Inner Exception Message: {0}", ex.Message);
                 throw ode;
             }
-            if (DbConnectionBuilder.Connection.State == ConnectionState.Open && AutoCloseConnection)
+            if (DbConnectionBuilder.Connection.State == ConnectionState.Open && AutoClose)
             {
                 DbConnectionBuilder.Close();
             }
@@ -271,7 +271,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             }
 
             // This step runs only when execution succeeded, because the catch always throws.
-            if (AutoCloseConnection)
+            if (AutoClose)
                 currentSqlCommand.Connection.Close();
 
             Free();
@@ -285,7 +285,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
         }
         public override ResultBag ExecuteReaderCommand(bool autoClose)
         {
-            return ExecuteReaderCommand(this.Command, AutoCloseConnection, false);
+            return ExecuteReaderCommand(this.Command, autoClose, false);
         }
         public override ResultBag ExecuteReaderCommand(string commandString, bool throwException = false)
         {
@@ -366,7 +366,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     throw e;
                 }
             }
-            if (AutoCloseConnection)
+            if (autoClose)
                 DbConnectionBuilder.Close();
 
             Free();
@@ -447,7 +447,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                     throw e;
                 }
             }
-            if (AutoCloseConnection)
+            if (autoClose)
                 DbConnectionBuilder.Close();
 
             Free();
