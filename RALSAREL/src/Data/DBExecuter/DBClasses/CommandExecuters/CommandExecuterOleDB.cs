@@ -112,6 +112,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception e = new Exception();
                 e.Source = String.Format("Sql Stored Procedure Name Not Given or not implemented.");
+                Free();
                 throw e;
             }
 
@@ -215,6 +216,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception e = new Exception();
                 e.Source = String.Format("Sql Stored Procedure Name Not Given or not implemented.");
+                Free();
                 throw e;
             }
 
@@ -310,6 +312,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception e = new Exception();
                 e.Source = String.Format("Command String Not Given or not implemented.");
+                Free();
                 throw e;
             }
 
@@ -407,6 +410,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception e = new Exception();
                 e.Source = String.Format("Command String Not Given or not implemented.");
+                Free();
                 throw e;
             }
 
