@@ -157,6 +157,16 @@ namespace RALSAREL.Tests.Data
         }
 
         [Fact]
+        public void AnEmptyProcedureNameOrCommandIsRefusedAndTheExecuterFreed()
+        {
+            var executer = Build.GetCommandExecuter();
+            Assert.Throws<Exception>(() => executer.ExecuteSpReader("", null, true));
+            Assert.False(executer.InUse);
+            Assert.Throws<Exception>(() => executer.ExecuteCommandNonReader("", true));
+            Assert.False(executer.InUse);
+        }
+
+        [Fact]
         public void AFailedOpenKeepsThePasswordOutOfTheError()
         {
             string password = "gizli" + Guid.NewGuid().ToString("N").Substring(0, 8);

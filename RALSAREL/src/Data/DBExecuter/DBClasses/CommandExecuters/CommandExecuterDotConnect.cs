@@ -142,6 +142,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception exc = new Exception();
                 exc.Source = "Sql Stored Procedure Name Not Given or not implemented.";
+                Free();
                 throw exc;
             }
             // The name is wrapped in double quotes, so PostgreSQL matches it case-sensitively and
@@ -282,6 +283,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception exc = new Exception();
                 exc.Source = string.Format("Sql Stored Procedure Name Not Given or not implemented.");
+                Free();
                 throw exc;
             }
             cmd.CommandText = "\"" + spName + "\"";
@@ -405,6 +407,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception exc = new Exception();
                 exc.Source = string.Format("Sql Stored Procedure Name Not Given or not implemented.");
+                Free();
                 throw exc;
             }
 
@@ -503,6 +506,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception exc = new Exception();
                 exc.Source = string.Format("Command String Not Given or not implemented.");
+                Free();
                 throw exc;
             }
             cmd.CommandText = commandString;
@@ -606,6 +610,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             {
                 Exception exc = new Exception();
                 exc.Source = string.Format("Command String Not Given or not implemented.");
+                Free();
                 throw exc;
             }
 
