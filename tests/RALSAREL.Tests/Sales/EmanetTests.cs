@@ -119,5 +119,22 @@ namespace RALSAREL.Tests.Sales
             var silinen = Run<SilinenEmanetlerSelectFilteredResponse, SilinenEmanetSelectFilteredTransaction>(new SilinenEmanetlerSelectFilteredRequest { HastaId = hasta, IslemStartDate = DateTime.Today, IslemEndDate = DateTime.Today });
             Assert.Equal(qrAcik.seri_numarasi, silinen.EmanetList.Single().seri_numarasi);
         }
+
+        [Fact]
+        public void ADeleteRefusedForAClosedItemChargesNothing()
+        {
+            int hasta = NewPatient(), urun = NewProduct();
+            int kapanan = Give(hasta, urun, NewQr(urun).qr_code_id), acik = Give(hasta, urun, NewQr(urun).qr_code_id);
+            Execute("update ralsarel_tbl_emanet set kapandi = true where id = @p0", kapanan);
+            Func<int, ObjectDeleteResponse> delete = id => Run<ObjectDeleteResponse, EmanetDeleteTransaction>(new EmanetDeleteRequest
+            {
+                EmanetFiyatiniBorcGir = true, EmanetList = new List<Emanet> { new Emanet { emanetBilgi = (ralsarel_tbl_emanet)Run<ObjectSelectByIdResponse, EmanetSelectByIdTransaction>(new ObjectSelectByIdRequest { id = id }).SelectedByIdItem } }
+            });
+
+            Assert.False(delete(kapanan).IsTransactionSuccess);
+            Assert.Equal(0, Int("select count(*) from ralsarel_tbl_cari_hareket_v2 where cari_id = @p0", hasta));
+            Assert.True(delete(acik).IsTransactionSuccess);
+            Assert.Equal(25m, Dec("select sum(borc) from ralsarel_tbl_cari_hareket_v2 where cari_id = @p0", hasta));
+        }
     }
 }

@@ -81,8 +81,10 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
 
 
                 // When set, each held item is charged to its patient's account before the items
-                // are deleted, so a failing delete can leave charges already written; the charge
-                // is the larger of the item's stored price and the current stock price.
+                // are deleted, in one transaction with the delete, so a failing delete leaves no
+                // charge; the charge is the larger of the item's stored price and the current
+                // stock price.
+                executer.BeginTransaction();
                 if (CurrentRequest.EmanetFiyatiniBorcGir)
                 {
                     foreach (Emanet emanet in CurrentRequest.EmanetList)
@@ -126,6 +128,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 parameterBag3.AddNewParameter("_id_list", CurrentRequest.EmanetList.Select(x => x.emanetBilgi.id).ToList());
                 parameterBag3.AddNewParameter("_sistemden_cikarma", CurrentRequest.SistemdenCikarma);
                 Data.DBExecuter.DBBases.ResultBag result = executer.ExecuteSpReader("fun_emanet_delete", parameterBag3);
+                executer.CommitTransaction();
+                executer.CloseConnection();
 
                 // Deleted-item records are written only when the delete returns rows, one per
                 // requested item with operation type 1; their own results are not checked.
@@ -145,7 +149,9 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
             {
                 // A delete rejected with this marker means some items are already closed; the user
                 // gets a message to cancel the sales first, and any charges written earlier in
-                // this run stay in place.
+                // this run are rolled back with it, as closing the connection rolls back what is
+                // not committed.
+                executer.CloseConnection();
                 if (e.HelpLink == "KAPALIEMANET")
                 {
                     response.HasErrorMessage = true;
