@@ -141,6 +141,24 @@ namespace RALSAREL.Tests.Sales
         }
 
         [Fact]
+        public void ADeleteThatFindsNoSaleLeavesTheCampaignAndSetCountsAsTheyWere()
+        {
+            // A line whose sale another terminal has just deleted: its campaign use and set sale are
+            // reversed, then the delete finds no sale.
+            int satisId = -UniqueNumber(), urun = NewProduct();
+            int kampanya = Int("insert into ralsarel_tbl_kampanya (adi, mevcut_adet, mevcut_tutar) values (@p0, 3, 45) returning id", "SATIS TEST " + Unique());
+            int kofre = Int("insert into ralsarel_tbl_kofre_bilgi (kofre_adi, toplam_adet, satilan_adet) values (@p0, 5, 2) returning id", "SATIS TEST " + Unique());
+            Execute("insert into ralsarel_tbl_kofre_urun (kofre_id, urun_id, urun_adet) values (@p0, @p1, 1)", kofre, urun);
+            Execute("insert into ralsarel_tbl_satis_fatura_kalem (satis_fatura_id, urun_id, verilen_adet, kampanya, kampanya_id, kampanya_uygulama_adet, kampanya_uygulama_tutar, kofre, kofre_id) " +
+                    "values (@p0, @p1, 2, true, @p2, 3, 45, true, @p3)", satisId, urun, kampanya, kofre);
+
+            Assert.False(Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { faturaId = satisId }).IsTransactionSuccess);
+            Assert.Equal(3, Int("select mevcut_adet from ralsarel_tbl_kampanya where id = @p0", kampanya));
+            Assert.Equal(2, Int("select satilan_adet from ralsarel_tbl_kofre_bilgi where id = @p0", kofre));
+            Execute("delete from ralsarel_tbl_satis_fatura_kalem where satis_fatura_id = @p0", satisId);
+        }
+
+        [Fact]
         public void DeletingByATransactionNumberThatNoSaleHasFails()
         {
             var response = Run<SatisFaturaDeleteResponse, SatisFaturaDeleteTransaction>(new SatisFaturaDeleteRequest { islemNo = "YOK" + Unique() });

@@ -108,6 +108,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     // Items must be collected before the delete procedure runs, since the invoice
                     // lines are read from the same rows that the delete removes.
                     var kofsreUrunList = new List<KofreUrun>();
+                    iDataExecuter?.BeginTransaction();
 
                     if (messageResponse != null && messageResponse.SatisFaturaKalemler != null)
                     {
@@ -147,7 +148,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                         {
                             Header = request.Header,
                             kofreUrunList = kofsreUrunList,
-                            updateTipi = 2
+                            updateTipi = 2,
+                            OpenCommandExecuter = iDataExecuter
                         };
                         stkRequest.ExecuteTransaction(stkMessage);
                     }
@@ -156,10 +158,12 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                     iParameterBag.AddNewParameter(UserId, request.Header.User.UserId);
                     if (iDataExecuter != null)
                     {
-                        // Runs last so campaign and stock reversals still see the invoice lines. A
-                        // failure here is caught below, but the earlier reversals are not undone
-                        // in this method.
+                        // Runs last so campaign and stock reversals still see the invoice lines. They
+                        // run in one transaction with it, so a failure here, caught below, undoes
+                        // them too.
                         iDataExecuter.ExecuteSpReader("fun_satis_fatura_delete_sequential", iParameterBag);
+                        iDataExecuter.CommitTransaction();
+                        iDataExecuter.CloseConnection();
                     }
 
                     response.IsTransactionSuccess = true;
@@ -170,6 +174,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis
                 catch (Exception e)
                 {
                     SystemHelpers.SaveLogs(e.InnerException + " ---\\n " + e.Message, "Satis_Fatura_Delete");
+                    // Closing the connection rolls back the reversals that were not committed.
+                    iDataExecuter?.CloseConnection();
                     response.ErrorMessageText = e.HelpLink;
                     response.IsTransactionSuccess = false;
                 }

@@ -39,7 +39,7 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
         {
             KofreStokUpdateRequest kofreStokUpdateRequest = RequestMessage as KofreStokUpdateRequest;
             KofreStokUpdateResponse kofreStokUpdateResponse = new KofreStokUpdateResponse();
-            var iCommandExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
+            var iCommandExecuter = kofreStokUpdateRequest?.OpenCommandExecuter ?? RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             try
             {
@@ -143,7 +143,8 @@ namespace RALSAREL.Business.Transactions.Ticari.Satis.Kofre
                         adet = adet * -1;
                     updateKofreParameters.AddNewParameter("_miktar", adet);
                     // Each call writes separately. If a later call throws, earlier stock updates
-                    // remain and the response still reports failure.
+                    // remain (unless they run in the caller's open transaction) and the response
+                    // still reports failure.
                     iCommandExecuter.ExecuteSpReader("fun_kofre_stok_update", updateKofreParameters);
                 }
 
