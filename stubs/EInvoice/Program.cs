@@ -18,7 +18,8 @@
 // less the invoices it sent), cancels, answers and read marks come from what is kept. Kolaysoft takes the
 // credentials from the Username/Password headers (a wrong pair gets its error code), EDM from Login, whose
 // session the later calls carry (a call without a live session gets fault 10011), Turkcell from the
-// x-api-key header (401).
+// x-api-key header (401). Turkcell answers an invoice it takes with its id, number and an empty warning
+// list (uyarı), one it refuses with the warnings.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -498,7 +499,7 @@ namespace EInvoiceStub
                         return;
                     }
                     Doc doc = Store("Turkcell", user, path == "/v2/earchive", form["status"] == "0", null, form["targetAlias"], form["invoiceFile"]);
-                    Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id));
+                    Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id, "uyarı", new string[0]));
                     return;
                 }
                 case "PUT /v1/earchive/cancel":
@@ -559,7 +560,7 @@ namespace EInvoiceStub
                     return;
                 }
                 Doc doc = Store("Turkcell", user, parts[1] == "earchive", form["status"] == "0", null, form["targetAlias"], form["invoiceFile"]);
-                Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id));
+                Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id, "uyarı", new string[0]));
                 return;
             }
             Answer(context, 404, Obj("error", Obj("title", "Not Found", "detail", path)));

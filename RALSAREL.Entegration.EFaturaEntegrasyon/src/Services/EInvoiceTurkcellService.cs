@@ -993,9 +993,9 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
                 result = TurkcellRestService.eArsivPostUBL(multipartFormData);
             }
 
-            // Any non-null warning list throws, even an empty one. The later check on uyarı
-            // therefore only runs when it is null.
-            if (result?.uyarı != null)
+            // A non-empty warning list throws; an empty one is a successful post. The later check
+            // on uyarı therefore only runs when there is no warning.
+            if (result?.uyarı?.Count > 0)
             {
                 throw new EInvoiceException(string.Join(", ", result.uyarı));
             }
