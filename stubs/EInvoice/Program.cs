@@ -19,7 +19,8 @@
 // credentials from the Username/Password headers (a wrong pair gets its error code), EDM from Login, whose
 // session the later calls carry (a call without a live session gets fault 10011), Turkcell from the
 // x-api-key header (401). Turkcell answers an invoice it takes with its id, number and an empty warning
-// list (uyarı), one it refuses with the warnings.
+// list (uyarı), one it refuses with the warnings; it keeps the app type (appType) an invoice is posted
+// with, which its lists give and filter on.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,6 +62,7 @@ namespace EInvoiceStub
             public DateTime IssueDate, Created;
             public decimal Payable, TaxExclusive, Tax, LineExtension, Allowance;
             public Doc Twin;
+            public int? AppType;
             public bool Commercial => Profile == "TICARIFATURA";
         }
 
@@ -499,6 +501,7 @@ namespace EInvoiceStub
                         return;
                     }
                     Doc doc = Store("Turkcell", user, path == "/v2/earchive", form["status"] == "0", null, form["targetAlias"], form["invoiceFile"]);
+                    doc.AppType = int.Parse(form["appType"]);
                     Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id, "uyarı", new string[0]));
                     return;
                 }
@@ -560,6 +563,7 @@ namespace EInvoiceStub
                     return;
                 }
                 Doc doc = Store("Turkcell", user, parts[1] == "earchive", form["status"] == "0", null, form["targetAlias"], form["invoiceFile"]);
+                doc.AppType = int.Parse(form["appType"]);
                 Answer(context, 200, Obj("id", doc.Uuid, "invoiceNumber", doc.Id, "uyarı", new string[0]));
                 return;
             }
@@ -573,11 +577,14 @@ namespace EInvoiceStub
         static int TurkcellStatus(Doc d) =>
             d.Draft ? 0 : d.Cancelled ? 100 : d.Archive ? 50 : !d.Delivered ? 40 : d.Answer == "KABUL" ? 60 : d.Answer == "RED" ? 80 : d.Commercial ? 70 : 50;
 
+        /// <summary>The app type an invoice was posted with (1 e-invoice, 2 e-archive); a received one's is 1.</summary>
+        static int AppType(Doc d) => d.AppType ?? 1;
+
         static readonly string[] Profiles = { "TEMELFATURA", "TICARIFATURA", "IHRACAT", "YOLCUBERABERFATURA", "EARSIVFATURA" };
 
         static Dictionary<string, object> TurkcellItem(Doc d) => Obj("id", d.Uuid, "invoiceNumber", d.Id, "envelopeId", d.Archive ? null : Envelope(d),
             "executionDate", JsonDate(d.IssueDate), "createdDate", JsonDate(d.Created), "sentDate", JsonDate(d.Created), "status", TurkcellStatus(d),
-            "type", d.Profile == "KAMU" ? 9 : Array.IndexOf(Profiles, d.Profile), "appType", d.Archive ? 2 : 1, "isArchived", false,
+            "type", d.Profile == "KAMU" ? 9 : Array.IndexOf(Profiles, d.Profile), "appType", AppType(d), "isArchived", false,
             "targetTitle", d.Incoming ? d.SenderTitle : d.ReceiverTitle, "targetVknTckn", d.Incoming ? d.SenderVkn : d.ReceiverVkn,
             "targetAlias", d.Incoming ? d.SenderUrn : d.ReceiverUrn, "totalAmount", d.LineExtension, "taxTotal", d.Tax, "payableAmount", d.Payable,
             "currency", d.Currency, "isRead", d.Read, "isNew", !d.Read);
@@ -594,7 +601,7 @@ namespace EInvoiceStub
             {
                 case "IsArchived": field = "false"; break;
                 case "Status": field = TurkcellStatus(d); value = int.Parse(value).ToString(); break;
-                case "AppType": field = (d.Archive ? 2 : 1).ToString(); break;
+                case "AppType": field = AppType(d).ToString(); break;
                 case "InvoiceNumber": field = d.Id; break;
                 case "ExecutionDate": field = d.IssueDate.Date; break;
                 case "SentDate":

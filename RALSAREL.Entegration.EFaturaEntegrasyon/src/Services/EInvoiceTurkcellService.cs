@@ -963,7 +963,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             var result = new GidenEFaturaPostUBLResponse();
             var TurkcellPostUBLRequest = new TurkcellGidenEFaturaPostUBLRequest
             {
-                appType = AppTypeOutgoingDefault,
+                appType = eFatura.GetEFaturaTuru() == EFaturaTuru.EFATURA ? AppTypeOutgoingDefault : AppTypeEArchiveDefault,
                 status = 20,
                 localReferenceId = string.Empty,
                 prefix = eFatura.DocumentID.Substring(0, 3),
@@ -1047,7 +1047,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
             var result = new GidenEFaturaPostUBLResponse();
             var TurkcellPostUBLRequest = new TurkcellGidenEFaturaPostUBLRequest
             {
-                appType = AppTypeOutgoingDefault,
+                appType = eFatura.GetEFaturaTuru() == EFaturaTuru.EFATURA ? AppTypeOutgoingDefault : AppTypeEArchiveDefault,
                 status = 20,
                 localReferenceId = string.Empty,
                 prefix = eFatura.DocumentID.Substring(0, 3),

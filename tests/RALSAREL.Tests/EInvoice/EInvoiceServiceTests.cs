@@ -267,6 +267,22 @@ namespace RALSAREL.Tests.EInvoice
             Assert.Equal(after, service.GetInvoiceStatus(EFaturaTuru.EARSIV, EFaturaYonu.GIDEN, invoice.UUID).Status);
         }
 
+        /// <summary>Turkcell lists an e-archive invoice sent and updated, and takes its number as the last.</summary>
+        [Fact]
+        public void TurkcellListsAnEArchiveInvoiceSentAndUpdated()
+        {
+            var service = Account(2);
+            var invoice = NewInvoice(EInvoiceProfileCode.EARSIVFATURA, "ARS", "11111111110");
+            var query = Query(EFaturaYonu.GIDEN, invoice.DocumentID);
+            query.InvoiceType = EFaturaTuru.EARSIV;
+
+            service.SendInvoice(invoice, "");
+            Assert.Equal(_lastNumber, service.GetLastInvoiceId(EFaturaTuru.EARSIV, "ARS", DateTime.Now.Year));
+
+            service.UpdateInvoice(invoice, "");
+            Assert.Equal(invoice.UUID, service.GetInvoiceList(query).Single().UUID);
+        }
+
         [Theory]
         [InlineData(0)]
         [InlineData(1)]
