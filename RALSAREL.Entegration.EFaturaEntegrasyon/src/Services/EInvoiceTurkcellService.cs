@@ -790,7 +790,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
         public override EInvoiceServiceReponse MarkEInvoice(List<string> eInvoiceUuidList, EFaturaYonu direction, EFaturaIsaret okumaDurum)
         {
-            EInvoiceServiceReponse response = new EInvoiceServiceReponse();
+            EInvoiceServiceReponse response = new EInvoiceServiceReponse { success = eInvoiceUuidList.Count > 0 };
             foreach (var eInvoiceUuid in eInvoiceUuidList)
             {
                 // The result's IsResponseSuccess is read without a null check, so a null result
@@ -810,10 +810,10 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
 
                 var envelopeResult = TurkcellRestService.GelenEFaturaGetStatus(eInvoiceUuid);
 
-                // success is always set to true, so the error log below never runs. Only the last
-                // UUID's envelope status survives the loop, and an empty list returns a default
-                // response.
-                response.success = true;
+                // success stays true only while every read mark succeeds; once one fails, the error
+                // log below runs for it and each after it. Only the last UUID's envelope status
+                // survives the loop, and an empty list returns a default response.
+                response.success = response.success && result.IsResponseSuccess;
                 response.statusCode = envelopeResult?.EnvelopeStatus.ToString();
                 response.status = envelopeResult?.Status.ToString();
                 response.statusDesc = envelopeResult?.EnvelopeMessage;

@@ -251,6 +251,15 @@ namespace RALSAREL.Tests.EInvoice
             Assert.Equal("1", service.GetInvoiceList(Query(EFaturaYonu.GELEN, invoice.DocumentID)).Single().ReadState);
         }
 
+        /// <summary>Turkcell: marking an unknown invoice fails, and the mark of the list is no success though the next one's is.</summary>
+        [Fact]
+        public void TurkcellReportsAReadMarkThatFails()
+        {
+            var invoice = FromDepot(2, EInvoiceProfileCode.TEMELFATURA);
+
+            Assert.False(Account(2).MarkEInvoice(new List<string> { Guid.NewGuid().ToString(), invoice.UUID }, EFaturaYonu.GELEN, EFaturaIsaret.OKUNDU).success);
+        }
+
         [Theory]
         [InlineData(0, EInvoiceStatusEnum.SistemYanitiIletiliyor, EInvoiceStatusEnum.IptalEdildi)]
         [InlineData(1, EInvoiceStatusEnum.SistemYanitiIletiliyor, EInvoiceStatusEnum.IptalEdildi)]
