@@ -184,8 +184,10 @@ namespace RALSAREL.Business.Transactions.ITS
 				iTSTransferProductResponse.QRKodListe = qrKodlar;
 				iTSTransferProductResponse.IsTransactionSuccess = true;
 			}
-			catch
+			catch (Exception ex3)
 			{
+				iTSTransferProductResponse.HasErrorMessage = true;
+				iTSTransferProductResponse.ErrorMessageText = ex3.Message;
 				iTSTransferProductResponse.IsTransactionSuccess = false;
 			}
 			return iTSTransferProductResponse;

@@ -149,6 +149,21 @@ namespace RALSAREL.Tests.ItsRxws
             Assert.Equal(60014, Durum(kod).son_islem_its_kod);
         }
 
+        /// <summary>A transfer ITS took whose codes could not be matched (an empty entry in the list) fails with the reason and keeps its notification id.</summary>
+        [Fact]
+        public void ATransferWhoseCodesCannotBeMatchedTellsWhy()
+        {
+            var kod = StandIns.Karekod();
+            Al(kod);
+
+            var devir = TransactionHelper.Execute<ITSTransferProductTransaction>(new ITSTransferProductRequest { QRKodListe = new List<ralsarel_tbl_qr_kod> { kod, null }, TargetStakeHolderCode = StandIns.BaskaGln }) as ITSTransferProductResponse;
+
+            Assert.False(devir.IsTransactionSuccess);
+            Assert.False(string.IsNullOrEmpty(devir.NotificationID));
+            Assert.True(devir.HasErrorMessage);
+            Assert.False(string.IsNullOrEmpty(devir.ErrorMessageText));
+        }
+
         [Fact]
         public void APurchaseReturnIsNotifiedAndMarkedAndTheSerialCanBeBoughtBack()
         {
