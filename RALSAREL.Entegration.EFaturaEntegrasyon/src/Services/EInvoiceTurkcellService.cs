@@ -747,7 +747,7 @@ namespace RALSAREL.Entegration.EFaturaEntegrasyon.Services
         public override RalsarelResponseDocument GetOutboundInvoice(EFaturaTuru eFaturaTuru, string faturaNo, EFaturaIcerikTipi type)
         {
             // 1) Fatura No'dan UUID'yi bul
-            var list = GetGidenEFaturaWithFaturaNo(faturaNo);
+            var list = eFaturaTuru == EFaturaTuru.EFATURA ? GetGidenEFaturaWithFaturaNo(faturaNo).Cast<EFaturaItem>() : GetEArsivWithFaturaNo(faturaNo);
             // The first match of a prefix search is taken, so a short number can resolve to a
             // longer invoice number that starts with it. A draft comes after all sent invoices in
             // the list.

@@ -251,6 +251,17 @@ namespace RALSAREL.Tests.EInvoice
             Assert.Equal("1", service.GetInvoiceList(Query(EFaturaYonu.GELEN, invoice.DocumentID)).Single().ReadState);
         }
 
+        /// <summary>Turkcell finds an e-archive invoice by its number, as the other providers do.</summary>
+        [Fact]
+        public void TurkcellFindsAnEArchiveInvoiceByNumber()
+        {
+            var service = Account(2);
+            var invoice = NewInvoice(EInvoiceProfileCode.EARSIVFATURA, "ARS", "11111111110");
+            service.SendInvoice(invoice, "");
+
+            Assert.Equal(invoice.UUID, service.GetOutboundInvoice(EFaturaTuru.EARSIV, invoice.DocumentID, EFaturaIcerikTipi.XML)?.UUID);
+        }
+
         /// <summary>Turkcell: marking an unknown invoice fails, and the mark of the list is no success though the next one's is.</summary>
         [Fact]
         public void TurkcellReportsAReadMarkThatFails()
