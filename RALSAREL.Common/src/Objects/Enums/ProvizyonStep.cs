@@ -40,7 +40,7 @@ namespace RALSAREL.Common.Objects.Enums
         [EnumMember]
         IcmalListe = 70,
         [EnumMember]
-        HastaIlacBilgisi = 70,
+        HastaIlacBilgisi = 90,
         [EnumMember]
         IpKontrol = 80,
     }
