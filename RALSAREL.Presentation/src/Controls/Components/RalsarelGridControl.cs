@@ -446,10 +446,9 @@ namespace RALSAREL.Presentation.Controls.Components
                 return;
             if (ralsarelGridView.GridControl.FindForm()?.ActiveControl != null)
             {
-                // The settings key is the active control's CompanyName plus "." plus the view
-                // name. If no control is active, the key stays empty and the method returns after
-                // BuildData.
-                formName = ralsarelGridView.GridControl.FindForm()?.ActiveControl.CompanyName + "." + ralsarelGridView.Name;
+                // The settings key is the form's Name plus "." plus the view name. If no control
+                // is active, the key stays empty and the method returns after BuildData.
+                formName = ralsarelGridView.GridControl.FindForm()?.Name + "." + ralsarelGridView.Name;
             }
             // BuildData runs on every load before the lookup, even when the key turns out to be
             // empty.
