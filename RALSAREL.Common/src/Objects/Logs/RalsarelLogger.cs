@@ -72,7 +72,7 @@ namespace RALSAREL.Common.Objects.Logs
 			hierarchy.Root.AddAppender(roller);
             
 			//memory appender
-			MemoryAppender memory = new MemoryAppender();
+			MemoryAppender memory = new LatestEventsMemoryAppender();
 			memory.ActivateOptions();
 			hierarchy.Root.AddAppender(memory);
 
@@ -161,6 +161,24 @@ namespace RALSAREL.Common.Objects.Logs
 			var copy = new object[args.Length];
 			for (var i = 0; i < args.Length; i++) copy[i] = LogMasker.MaskArg(args[i]);
 			return copy;
+		}
+
+		/// <summary>
+		/// A memory appender that drops its oldest event past MaxEvents, so events logged over the
+		/// life of a long-running process do not pile up in memory.
+		/// </summary>
+		private class LatestEventsMemoryAppender : MemoryAppender
+		{
+			private const int MaxEvents = 1000;
+
+			protected override void Append(log4net.Core.LoggingEvent loggingEvent)
+			{
+				base.Append(loggingEvent);
+				lock (m_eventsList.SyncRoot)
+				{
+					if (m_eventsList.Count > MaxEvents) m_eventsList.RemoveAt(0);
+				}
+			}
 		}
 
 		/// <summary>
