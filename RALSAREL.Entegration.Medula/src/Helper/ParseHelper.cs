@@ -782,8 +782,8 @@ namespace RALSAREL.Entegration.Medula.Helper
 
         /// <summary>
         /// Parses one report detail page and attaches it to RX.HastaRaporListesi[row]. A row of -99
-        /// means the slot is found by report number. Every exception is swallowed, so failure
-        /// leaves RX partly updated with no signal.
+        /// means the slot is found by report number. Every exception is logged and not passed on,
+        /// so failure leaves RX partly updated and the caller goes on.
         /// </summary>
         public static void ParseRaporDetay(string PageHtml, rx RX, int row)
         {
@@ -949,7 +949,7 @@ namespace RALSAREL.Entegration.Medula.Helper
                     }
                 }
                 // When no report number matches, row stays -99 and the indexer below throws, which
-                // the catch swallows.
+                // the catch logs.
                 if (row == -99)
                 {
                     for (int i = 0; i < RX.HastaRaporListesi.Count; i++)
@@ -966,9 +966,9 @@ namespace RALSAREL.Entegration.Medula.Helper
                 //Rapor Tani Listesinde Baslangic ve Bitis Tarih bilgisi servisten gelen cevapta bulunmamakta, html page'den cekiliyor
                 ParseHelper.RaporTaniBaslangicVeBitisTarihBilgileriniGetir(PageHtml, ref RX, row);
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                log.Error("[ParseRaporDetay] Rapor detayı okunamadı, satır: " + row, exc);
             }
 
         }

@@ -1,13 +1,21 @@
+using log4net;
+using log4net.Appender;
+using log4net.Core;
+using log4net.Repository.Hierarchy;
+using RALSAREL.Common.BusinessMessages.MedulaObjects;
 using RALSAREL.Entegration.Medula;
+using RALSAREL.Entegration.Medula.Helper;
 using RALSAREL.Entegration.Medula.Helper.BaseHelpers;
 using RALSAREL.Entegration.Medula.Helper.Model;
 using RALSAREL.Entegration.Medula.Helper.XML;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
 namespace RALSAREL.Tests.Medula
 {
+    [Collection("log4net")]
     public class MainParserTests
     {
         [Fact]
@@ -25,6 +33,28 @@ namespace RALSAREL.Tests.Medula
             Assert.Equal("10000000146", value("ReceteSahibiTC"));
             Assert.Equal("Normal", rx.ReceteTuru);
             Assert.Equal(2, rx.rp_ilacListesi.Count);
+        }
+
+        [Fact]
+        public void AReportDetailThatCannotBeAttachedIsLogged()
+        {
+            var hierarchy = (Hierarchy)LogManager.GetRepository();
+            var configured = hierarchy.Configured;
+            var logger = (Logger)hierarchy.GetLogger("ParseHelper");
+            var memory = new MemoryAppender();
+            logger.AddAppender(memory);
+            hierarchy.Configured = true;
+            try
+            {
+                // Report 123 is not in the patient's report list, so no row takes its detail.
+                ParseHelper.ParseRaporDetay("<html><body><span id=\"f:r1\">123</span></body></html>", new rx { HastaRaporListesi = new List<MdlHastaRapor>() }, -99);
+                Assert.Contains(memory.GetEvents(), e => e.Level == Level.Error && e.ExceptionObject != null);
+            }
+            finally
+            {
+                logger.RemoveAppender(memory);
+                hierarchy.Configured = configured;
+            }
         }
     }
 }
