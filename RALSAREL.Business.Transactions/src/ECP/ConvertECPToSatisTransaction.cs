@@ -328,7 +328,7 @@ namespace RALSAREL.Business.Transactions.ECP
                     newMustahzar.eczane_fiyat = satisKalemDetay.brut_birim_tutar;
 
                     decimal paySum = satisKalemDetay.kurum_payi_tutar + satisKalemDetay.hasta_payi_tutar;
-                    if (satisKalemDetay.brut_birim_tutar != 0m)
+                    if (paySum != 0m)
                     {
                         // The shares here are fractions of insurer plus patient, not percentages.
                         // KalemDuzenle later overwrites them with percentages.
@@ -741,7 +741,7 @@ namespace RALSAREL.Business.Transactions.ECP
             decimal toplamHPayi = kalem.SatisRequest.SatisRecete.hasta_katilim_payi;
 
             decimal payOrani = 0;
-            if (toplamEczaneIskontoOncesi != 0m)
+            if (toplamEczaneIskontoOncesi * toplamEczaneIskontoMk != 0m)
             {
                 // Patient share as a percentage of the discounted base. For example, 18 / (100 ×
                 // 0.9) = 0.2, which becomes 20. It is rounded to 2 places before scaling, so the

@@ -2,6 +2,8 @@ using RALSAREL.Business.Transactions.ECP;
 using RALSAREL.Business.Transactions.Mediclaim;
 using RALSAREL.Common.BusinessMessages.ECP;
 using RALSAREL.Common.BusinessMessages.Provizyon;
+using RALSAREL.Entegration.ECP.Entegration.ECPService;
+using System.Collections.Generic;
 using Xunit;
 
 namespace RALSAREL.Tests.RxServices
@@ -50,6 +52,24 @@ namespace RALSAREL.Tests.RxServices
             Assert.True(list.IsTransactionSuccess);
             var recete = Assert.Single(list.ReceteList, r => r.SatisRequest.SatisRecete.islem_no == RxServicesSupport.EcpActionId.ToString());
             Assert.Equal("P" + RxServicesSupport.Run, recete.SatisRequest.SatisRecete.protokol_no);
+        }
+
+        [Fact]
+        public void APrescriptionWhoseOnlyLineIsPaidByThePharmacyDiscountIsConverted()
+        {
+            RxServicesSupport.ProductId();
+            string tarih = RxServicesSupport.EcpDate.ToString("dd.MM.yyyy HH:mm:ss");
+            var recete = new clsReturnGetRecipe
+            {
+                _ActionID = RxServicesSupport.EcpActionId + 1, _ActionDate = tarih, _CurrentStep = 1, _SiteID = "TOBB", _TCID = "10000000146", _PatientNo = 5501,
+                _PatientName = "Ayşe Deniz Yılmaz", _DrNo = "D" + RxServicesSupport.Run, _PrescriptionDate = tarih, _DrugGivenDate = tarih,
+                returnDrugs = new List<clsReturnDrug> { new clsReturnDrug { _Barcode = RxServicesSupport.Barcode, _DataMatrix = "", _Amount = "1", _FoundationCost = "0", _PatientCost = "0", _Discount = "5" } }
+            };
+
+            var donusen = GetReceteListTransaction.ConvertRX(recete);
+            Assert.NotNull(donusen);
+            Assert.Equal(5m, donusen.SatisRequest.SatisRecete.ecz_indirim_tutari);
+            Assert.Equal(0m, donusen.SatisRequest.SatisRecete.hasta_katilim_payi);
         }
     }
 }
