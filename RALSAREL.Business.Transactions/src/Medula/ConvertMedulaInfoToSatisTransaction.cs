@@ -1830,9 +1830,9 @@ namespace RALSAREL.Business.Transactions.Medula
             // The ingredient lines' amounts are taken out of the magistral total before the normal
             // share is applied. The ingredient shares are added separately below.
             decimal raporluHammaddelerTutari = satisRequest.SatisKalemler.Where(ex => ex.SatisKalemBilgi.majistral_kalem_id == satisKalemBilgi.id && ex.SatisKalemBilgi.majistral_icerik)?.Sum(ex => ex.SatisKalemBilgi.brut_birim_tutar * ex.SatisKalemBilgi.verilen_adet) ?? 0;
-            // Because || binds looser than &&, this also picks any line in the request whose
-            // report code is in MedulaHastaPayliRaporlar, not only this magistral's ingredients.
-            decimal raporluMajitsralTutari = satisRequest.SatisKalemler.Where(ex => ex.SatisKalemBilgi.majistral_kalem_id == satisKalemBilgi.id && ex.SatisKalemBilgi.majistral_icerik || MedulaHastaPayliRaporlar.Contains(ex.SatisKalemBilgi.rapor_kodu)).Sum(ex => RoundHelper.RoundToDecimal(ex.SatisKalemBilgi.brut_birim_tutar * ex.SatisKalemBilgi.verilen_adet * ((katilimOrani / 100) * receteIskontoOrani), 2));
+            // Only this magistral's lines count here; a line elsewhere in the request with a report
+            // code in MedulaHastaPayliRaporlar pays its own share in AlanPaylastir.
+            decimal raporluMajitsralTutari = satisRequest.SatisKalemler.Where(ex => ex.SatisKalemBilgi.majistral_kalem_id == satisKalemBilgi.id && (ex.SatisKalemBilgi.majistral_icerik || MedulaHastaPayliRaporlar.Contains(ex.SatisKalemBilgi.rapor_kodu))).Sum(ex => RoundHelper.RoundToDecimal(ex.SatisKalemBilgi.brut_birim_tutar * ex.SatisKalemBilgi.verilen_adet * ((katilimOrani / 100) * receteIskontoOrani), 2));
             decimal normalMajistralTutar = RoundHelper.RoundToDecimal((toplamMajistralTutar - raporluHammaddelerTutari) * (katilimOrani / 100) * receteIskontoOrani, 2);
             return raporluMajitsralTutari + normalMajistralTutar;
         }

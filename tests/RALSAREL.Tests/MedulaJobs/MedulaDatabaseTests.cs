@@ -341,5 +341,38 @@ namespace RALSAREL.Tests.MedulaJobs
             Assert.Equal(barkod, Assert.Single((TransactionHelper.Execute<NoExistMedulaTanimUpdateTransaction>(istek) as MedulaTanimResponse).medulaTanimBilgiListesi).barkod);
             Assert.Empty(olmayanlar());
         }
+
+        [Fact]
+        public void AMagistralsPatientShareLeavesOutAnOrdinaryLineWithAPatientShareReport()
+        {
+            string receteNo = Unique("MJG");
+            string barkod = Unique("86");
+            Scalar("with u as (insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi, eczane_fiyat, kamu_fiyat) values (@p0, 'MJ RAPORLU', 100, 100) returning urun_id) " +
+                "insert into ralsarel_tbl_urun_fiyat (urun_id, fiyat_tarih, eczane_fiyat, kamu_fiyat, kdv) select urun_id, '2024-01-01', 100, 100, 10 from u", barkod);
+            var recete = new rx
+            {
+                NvList = new List<NameValue>
+                {
+                    new NameValue("ReceteSahibiTC", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0')), new NameValue("ReceteSahibiAdi", "MJ"), new NameValue("ReceteSahibiSoyAdi", receteNo),
+                    new NameValue("ReceteNo", receteNo), new NameValue("IlacAlimTarihi", "13.03.2024"), new NameValue("ToplamTutar", "150"), new NameValue("IlKatPayiTutari", "30")
+                },
+                PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", barkod), new NameValue("adet", "1"), new NameValue("tutar", "100"), new NameValue("rapor", "MJ39") } } },
+                MajistralListesi = new List<MdlMajistral> { new MdlMajistral { _Tutar = "50", Tutar = "50" } }
+            };
+
+            // A report code whose lines the patient still pays a share of: the ordinary line pays 20 of its 100, the magistral 10 of its 50.
+            RALSAREL.Common.StaticData.MedulaStatic.MedulaHastaPayliRaporlar.Add("MJ39");
+            try
+            {
+                var fatura = TransactionHelper.Execute<ConvertMedulaInfoToSatisTransaction>(recete) as MedulaFaturaResponse;
+                Assert.True(fatura.IsTransactionSuccess);
+                Assert.Equal(20m, fatura.SatisRequest.SatisKalemler.Single(k => k.UrunBarkod == barkod).SatisKalemBilgi.hasta_payi_tutar);
+                Assert.Equal(10m, fatura.SatisRequest.SatisKalemler.Single(k => k.SatisKalemBilgi.urun_id == 10000000).SatisKalemBilgi.hasta_payi_tutar);
+            }
+            finally
+            {
+                RALSAREL.Common.StaticData.MedulaStatic.MedulaHastaPayliRaporlar.Remove("MJ39");
+            }
+        }
     }
 }
