@@ -59,8 +59,9 @@ namespace RALSAREL.Business.Transactions.Medula
         ralsarel_tbl_satis_recete _recete;
         int _urunCounter;
         string _tckn = "";
-        private static ICommandExecuter _iExecuter;
-        private static List<ralsarel_tbl_ek_barkod> _barkodBilgiler = new List<ralsarel_tbl_ek_barkod>();
+        private ICommandExecuter _iExecuter;
+        [ThreadStatic]
+        private static List<ralsarel_tbl_ek_barkod> _barkodBilgiler;
         private readonly List<string> HastaPayiMuafSgkEtkinKodList = new List<string> { "SGKF64" };
         private readonly List<string> HastaPayiMuafAtcList = new List<string> { "V08" };
 
@@ -86,10 +87,10 @@ namespace RALSAREL.Business.Transactions.Medula
 
             int urunId = -1;
 
-            // The extra-barcode list loaded in ExecuteTransaction is checked first. It matches
-            // when the input contains a stored barcode, so a shorter stored code can match a
-            // longer input.
-            var barkodBilgi = _barkodBilgiler.Where(ex => urunBarkod.Contains(ex.urun_barkod) || ex.urun_barkod == urunBarkod).FirstOrDefault();
+            // The extra-barcode list that ExecuteTransaction loaded on this thread, if any, is
+            // checked first. It matches when the input contains a stored barcode, so a shorter
+            // stored code can match a longer input.
+            var barkodBilgi = _barkodBilgiler?.Where(ex => urunBarkod.Contains(ex.urun_barkod) || ex.urun_barkod == urunBarkod).FirstOrDefault();
             if (barkodBilgi != null)
             {
                 urunId = barkodBilgi.urun_id;
@@ -153,8 +154,6 @@ namespace RALSAREL.Business.Transactions.Medula
         public override BaseBusinessResponse ExecuteTransaction(BaseBusinessRequest RequestMessage = null)
         {
             rx request = RequestMessage as rx;
-            // The executer is static and shared with the static helpers, so concurrent runs of
-            // this class use the same instance.
             _iExecuter = Build.GetCommandExecuter(true);
             MedulaFaturaResponse response = new MedulaFaturaResponse();
             _recete = new ralsarel_tbl_satis_recete();

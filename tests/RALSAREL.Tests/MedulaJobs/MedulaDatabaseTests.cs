@@ -374,5 +374,24 @@ namespace RALSAREL.Tests.MedulaJobs
                 RALSAREL.Common.StaticData.MedulaStatic.MedulaHastaPayliRaporlar.Remove("MJ39");
             }
         }
+
+        [Fact]
+        public void PrescriptionsConvertedAtTheSameTimeAreAllConverted()
+        {
+            Func<bool> donustur = () =>
+            {
+                string receteNo = Unique("MJP");
+                var recete = new rx
+                {
+                    NvList = new List<NameValue> { new NameValue("ReceteSahibiTC", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0')), new NameValue("ReceteSahibiAdi", "MJ"), new NameValue("ReceteSahibiSoyAdi", receteNo), new NameValue("ReceteNo", receteNo), new NameValue("ToplamTutar", "100") },
+                    PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("adet", "1"), new NameValue("tutar", "100") } } }
+                };
+                return (TransactionHelper.Execute<ConvertMedulaInfoToSatisTransaction>(recete) as MedulaFaturaResponse).IsTransactionSuccess;
+            };
+
+            var donusumler = Enumerable.Range(0, 6).Select(i => System.Threading.Tasks.Task.Run(donustur)).ToArray();
+            Assert.True(System.Threading.Tasks.Task.WaitAll(donusumler, TimeSpan.FromSeconds(60)));
+            Assert.All(donusumler, d => Assert.True(d.Result));
+        }
     }
 }
