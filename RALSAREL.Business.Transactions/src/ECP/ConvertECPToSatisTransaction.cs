@@ -18,18 +18,15 @@ namespace RALSAREL.Business.Transactions.ECP
     /// </summary>
     public class ConvertECPToSatisTransaction : BaseBusinessTransaction
     {
-        /// <summary>
-        /// Static and shared by all instances. It is reassigned at the start of every
-        /// ExecuteTransaction, so concurrent conversions share whichever executer was built last.
-        /// </summary>
-        private static RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter _iExecuter;
+        private RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter _iExecuter;
 
         private const string BeyazReceteCode = "A";
 
         private RALSAREL.Data.DBExecuter.Interfaces.ICommandExecuter iExecuter;
 
         // PERFORMANS İÇİN
-        private static List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod> _barkodBilgiler = new List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod>();
+        [ThreadStatic]
+        private static List<RALSAREL.Common.Objects.DataBaseTypes.ralsarel_tbl_ek_barkod> _barkodBilgiler;
 
         private static readonly RALSAREL.Common.Objects.Logs.RalsarelLogger log = RALSAREL.Common.Objects.Logs.RalsarelLogger.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
@@ -56,7 +53,7 @@ namespace RALSAREL.Business.Transactions.ECP
             }
 
             // PERFORMANS İÇİN
-            var ekBarkod = _barkodBilgiler.Where(ex => urunBarkod.Contains(ex.urun_barkod) || ex.urun_barkod == urunBarkod).FirstOrDefault();
+            var ekBarkod = _barkodBilgiler?.Where(ex => urunBarkod.Contains(ex.urun_barkod) || ex.urun_barkod == urunBarkod).FirstOrDefault();
 
             if (ekBarkod != null)
             {
@@ -120,8 +117,8 @@ namespace RALSAREL.Business.Transactions.ECP
                 return null;
             }
 
-            // Two executers are built. The instance one is passed to patient select and insert,
-            // doctor and QR work; the static one runs the barcode query and the patient update.
+            // Two executers are built. iExecuter is passed to patient select and insert, doctor
+            // and QR work; _iExecuter runs the barcode query and the patient update.
             iExecuter = RALSAREL.Data.DependencyController.Build.GetCommandExecuter(true);
 
             // Tablolar
