@@ -268,7 +268,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 };
 
                 var mustahzarlar = RALSAREL.Common.StaticData.CariSelect.UrunlerSelector.UrunByIdListe(yenilextls, aktifSubeId,
-                    detaylar).UrunListe;
+                    detaylar)?.UrunListe;
 
                 foreach (var itemDrug in rawRecete.returnDrugs)
                 {
@@ -642,6 +642,7 @@ namespace RALSAREL.Business.Transactions.ECP
                 cariHareket.borc = tutar;
                 receteObj.SatisRequest.HastaCariHareketKaydet = true;
                 receteObj.ShowListObj = s;
+                receteObj.NotMatchedProducts = urunler;
             }
             catch (Exception e)
             {

@@ -71,5 +71,22 @@ namespace RALSAREL.Tests.RxServices
             Assert.Equal(5m, donusen.SatisRequest.SatisRecete.ecz_indirim_tutari);
             Assert.Equal(0m, donusen.SatisRequest.SatisRecete.hasta_katilim_payi);
         }
+
+        [Fact]
+        public void ADrugNotInTheCatalogueIsAddedAndItsLineTakesTheNewProduct()
+        {
+            string tarih = RxServicesSupport.EcpDate.ToString("dd.MM.yyyy HH:mm:ss");
+            string barkod = "8690" + RxServicesSupport.Run;
+            var recete = new clsReturnGetRecipe
+            {
+                _ActionID = RxServicesSupport.EcpActionId + 2, _ActionDate = tarih, _CurrentStep = 1, _SiteID = "TOBB", _TCID = "10000000146", _PatientNo = 5501,
+                _PatientName = "Ayşe Deniz Yılmaz", _DrNo = "D" + RxServicesSupport.Run, _PrescriptionDate = tarih, _DrugGivenDate = tarih,
+                returnDrugs = new List<clsReturnDrug> { new clsReturnDrug { _Barcode = barkod, _Material = "YENI ILAC", _DataMatrix = "", _Amount = "1", _FoundationCost = "36.48", _PatientCost = "9.12" } }
+            };
+
+            var donusen = Assert.Single(GetReceteListTransaction.SatisIslemiYap(new clsReturnRecipeHead { returnReceipes = new List<clsReturnGetRecipe> { recete } }));
+            var kalem = Assert.Single(donusen.SatisRequest.SatisKalemler).SatisKalemBilgi;
+            Assert.Equal("YENI ILAC", TestSupport.Scalar("select urun_adi from ralsarel_tbl_mustahzar_temel where urun_id = @p0 and ltrim(urun_barkod, '0') = @p1", kalem.urun_id, barkod));
+        }
     }
 }
