@@ -889,6 +889,9 @@ namespace RALSAREL.Business.Transactions.Medula
                         // Medula can send the period unit with trailing tabs, which would miss the
                         // key in Tipler.Periyot.
                         string finalString = pItem.Value.TrimEnd('\t');
+                        if (!Tipler.Periyot.ContainsKey(finalString))
+                            break;
+
                         kalem.periyot_tip = Tipler.Periyot[finalString];
 
                         break;

@@ -313,6 +313,21 @@ namespace RALSAREL.Tests.MedulaJobs
         }
 
         [Fact]
+        public void APrescriptionWithABlankPeriodUnitIsStillConverted()
+        {
+            string receteNo = Unique("MJU");
+            var recete = new rx
+            {
+                NvList = new List<NameValue> { new NameValue("ReceteSahibiTC", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0')), new NameValue("ReceteSahibiAdi", "MJ"), new NameValue("ReceteSahibiSoyAdi", receteNo), new NameValue("ReceteNo", receteNo), new NameValue("ToplamTutar", "100") },
+                PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("adet", "1"), new NameValue("tutar", "100"), new NameValue("periyot0", "1"), new NameValue("periyot1", "") } } }
+            };
+
+            var fatura = TransactionHelper.Execute<ConvertMedulaInfoToSatisTransaction>(recete) as MedulaFaturaResponse;
+            Assert.True(fatura.IsTransactionSuccess);
+            Assert.Equal(1, Assert.Single(fatura.SatisRequest.SatisKalemler).SatisKalemBilgi.periyot_birim);
+        }
+
+        [Fact]
         public void ASaleTransferWithADrugNotInTheCatalogueStoresThePatient()
         {
             string receteNo = Unique("MJS");
