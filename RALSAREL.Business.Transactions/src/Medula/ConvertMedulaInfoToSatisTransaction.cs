@@ -2049,6 +2049,11 @@ namespace RALSAREL.Business.Transactions.Medula
                 fullString2Words = fullString1Words;
                 fullString1Words = temp;
             }
+            if (fullString2Words.Length == 0)
+            {
+                wordsRatio = realWordsRatio = 0;
+                return;
+            }
             var distances = new int[fullString1Words.Length, fullString2Words.Length];
             var distanceMinIndexes = new int[fullString1Words.Length];
 

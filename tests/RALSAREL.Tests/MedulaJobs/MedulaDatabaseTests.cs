@@ -328,6 +328,20 @@ namespace RALSAREL.Tests.MedulaJobs
         }
 
         [Fact]
+        public void APrescriptionWithABlankCoverageInstitutionIsStillConverted()
+        {
+            string receteNo = Unique("MJK");
+            var recete = new rx
+            {
+                NvList = new List<NameValue> { new NameValue("ReceteSahibiTC", "3" + receteNo.Substring(receteNo.Length - 10).PadLeft(10, '0')), new NameValue("ReceteSahibiAdi", "MJ"), new NameValue("ReceteSahibiSoyAdi", receteNo), new NameValue("ReceteNo", receteNo), new NameValue("KapsamKurum", ""), new NameValue("ToplamTutar", "100") },
+                PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("adet", "1"), new NameValue("tutar", "100") } } }
+            };
+
+            RALSAREL.Common.StaticData.Kurumlar.BuildKurumList();
+            Assert.True((TransactionHelper.Execute<ConvertMedulaInfoToSatisTransaction>(recete) as MedulaFaturaResponse).IsTransactionSuccess);
+        }
+
+        [Fact]
         public void ASaleTransferWithADrugNotInTheCatalogueStoresThePatient()
         {
             string receteNo = Unique("MJS");
