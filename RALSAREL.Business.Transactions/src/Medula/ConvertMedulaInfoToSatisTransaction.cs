@@ -789,9 +789,8 @@ namespace RALSAREL.Business.Transactions.Medula
                             if (pitem.Value == null)
                                 break;
 
-                            // Here doz0 and doz1 fill doz and doz_miktar as in KalemListesiDoldur,
-                            // but periyot0 and periyot1 map to periyot_tip and periyot_birim, the
-                            // reverse of that method.
+                            // doz0, doz1, periyot0 and periyot1 fill doz, doz_miktar, periyot_birim
+                            // and periyot_tip as in KalemListesiDoldur.
                             droga.doz = pitem.Value.StringToInt();
                             break;
                         case "doz1":
@@ -804,13 +803,13 @@ namespace RALSAREL.Business.Transactions.Medula
                             if (pitem.Value == null)
                                 break;
 
-                            droga.periyot_tip = pitem.Value.StringToInt();
+                            droga.periyot_birim = pitem.Value.StringToInt();
                             break;
                         case "periyot1":
-                            if (pitem.Value == null)
+                            if (pitem.Value == null || !Tipler.Periyot.ContainsKey(pitem.Value.TrimEnd('\t')))
                                 break;
 
-                            droga.periyot_birim = pitem.Value.StringToInt();
+                            droga.periyot_tip = Tipler.Periyot[pitem.Value.TrimEnd('\t')];
                             break;
                     }
                 }

@@ -301,7 +301,7 @@ namespace RALSAREL.Tests.MedulaJobs
                 PackList = new List<resPack>
                 {
                     new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", Unique("99")), new NameValue("doz0", "1") } },
-                    new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", barkod), new NameValue("doz0", "3"), new NameValue("periyot1", "2") } }
+                    new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", barkod), new NameValue("doz0", "3"), new NameValue("periyot0", "2") } }
                 }
             };
             var kalem = new ralsarel_tbl_satis_fatura_kalem { urun_id = urunId };
@@ -310,6 +310,21 @@ namespace RALSAREL.Tests.MedulaJobs
             ConvertMedulaInfoToSatisTransaction.KullanimEtiketDoldur(recete, istek);
             Assert.Equal(3, kalem.doz);
             Assert.Equal(2, kalem.periyot_birim);
+        }
+
+        [Fact]
+        public void TheUsageLabelTakesThePeriodCountAndUnitAsTheSaleLinesDo()
+        {
+            string barkod = Unique("86");
+            int urunId = Convert.ToInt32(Scalar("insert into ralsarel_tbl_mustahzar_temel (urun_barkod, urun_adi) values (@p0, 'MJ PERIYOT') returning urun_id", barkod));
+            var recete = new rx { PackList = new List<resPack> { new resPack { PackName = "ilaclar", ResList = new List<NameValue> { new NameValue("barkod", barkod), new NameValue("periyot0", "3"), new NameValue("periyot1", "Haftada") } } } };
+            var kalem = new ralsarel_tbl_satis_fatura_kalem { urun_id = urunId };
+            var istek = new SatisFaturaInsertRequest { SatisKalemler = new List<RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler> { new RALSAREL.Common.Objects.Commercial.Bill.SatisFaturaKalemler { SatisKalemBilgi = kalem } } };
+
+            RALSAREL.Common.StaticData.Tipler.BuildData();
+            ConvertMedulaInfoToSatisTransaction.KullanimEtiketDoldur(recete, istek);
+            Assert.Equal(3, kalem.periyot_birim);
+            Assert.Equal(2, kalem.periyot_tip);
         }
 
         [Fact]
