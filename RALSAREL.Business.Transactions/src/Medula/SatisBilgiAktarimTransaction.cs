@@ -268,14 +268,14 @@ namespace RALSAREL.Business.Transactions.Medula
                             {
                                 if (item.Value != null)
                                 {
-                                    kalemInfo.periyot_tip = ConvertHelper.StringToInt(item.Value);
+                                    kalemInfo.periyot_birim = ConvertHelper.StringToInt(item.Value);
                                 }
                             }
                             else if (item.Name == "periyot1")
                             {
-                                if (item.Value != null)
+                                if (item.Value != null && Tipler.Periyot.ContainsKey(item.Value.TrimEnd('\t')))
                                 {
-                                    kalemInfo.periyot_birim = ConvertHelper.StringToInt(item.Value);
+                                    kalemInfo.periyot_tip = Tipler.Periyot[item.Value.TrimEnd('\t')];
                                 }
                             }
                             else if (item.Name == "rapor")
