@@ -250,8 +250,8 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 currentSqlCommand.ExecuteNonQuery();
 
 
-                // The command is disposed only on success. Its connection stays reachable for the
-                // close step below.
+                // The command is disposed only on success. Dispose clears its Connection, so the
+                // close step below closes the builder's connection.
                 currentSqlCommand.Dispose();
 
             }
@@ -274,7 +274,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
 
             // This step runs only when execution succeeded, because the catch always throws.
             if (AutoClose)
-                currentSqlCommand.Connection.Close();
+                DbConnectionBuilder.Connection.Close();
 
             Free();
         }
