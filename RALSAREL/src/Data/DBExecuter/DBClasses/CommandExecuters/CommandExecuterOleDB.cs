@@ -125,9 +125,10 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 foreach (ParameterContainer p in Parameters.ParameterSet)
                 {
                     // A null entry is still added, without a name, so it keeps its slot in the
-                    // positional list and the later parameters do not shift by one.
+                    // positional list and the later parameters do not shift by one. Its value is
+                    // DBNull.Value, because OLE DB sends a null Value as "use the default".
                     if (p.IsNull)
-                        currentSqlCommand.Parameters.Add(new OleDbParameter { Value = null });
+                        currentSqlCommand.Parameters.Add(new OleDbParameter { Value = DBNull.Value });
                     else
                         currentSqlCommand.Parameters.AddWithValue(p.ParameterName, p.ParameterValue);
                 }
@@ -226,7 +227,7 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
                 foreach (ParameterContainer p in Parameters.ParameterSet)
                 {
                     if (p.IsNull)
-                        currentSqlCommand.Parameters.Add(new OleDbParameter { Value = null });
+                        currentSqlCommand.Parameters.Add(new OleDbParameter { Value = DBNull.Value });
                     else
                         currentSqlCommand.Parameters.AddWithValue(p.ParameterName, p.ParameterValue);
 
