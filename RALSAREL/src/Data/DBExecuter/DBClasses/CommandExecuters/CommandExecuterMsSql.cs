@@ -198,6 +198,12 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             }
             catch (Exception ex)
             {
+                // With AutoClose the connection is closed before the failure is thrown, as on
+                // success.
+                if (AutoClose)
+                {
+                    sqlCommand.Connection.Close();
+                }
                 // The original exception is not attached as InnerException. Only its Message
                 // survives, inside Source, so the stack trace and SqlException number are lost.
                 throw new Exception
@@ -320,6 +326,10 @@ namespace RALSAREL.Data.DBExecuter.DBClasses.CommandExecuters
             }
             catch (Exception ex)
             {
+                if (AutoClose)
+                {
+                    sqlCommand.Connection.Close();
+                }
                 // Same wrapping as the reader: the failure text travels in Source, and the
                 // original exception object is dropped.
                 throw new Exception
