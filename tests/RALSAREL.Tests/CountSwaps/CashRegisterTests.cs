@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using RALSAREL.Business.Transactions.Yazarkasa;
 using RALSAREL.Business.Transactions.Yazarkasa.EczaciPos;
 using RALSAREL.Common.BusinessMessages.CommonMessages;
@@ -79,6 +81,25 @@ namespace RALSAREL.Tests.CountSwaps
             Assert.True(Run<YazarkasaSendSellResponse, YazarkasaSendSellTransaction>(new YazarkasaSendSellRequest { SatisFaturaId = satis }).IsTransactionSuccess);
             Assert.True(Run<EczaciPOSSendSaleResponse, EczaciPOSSendSaleTransaction>(new EczaciPOSSendSaleRequest { SatisFaturaId = satis }).IsTransactionSuccess);
             Assert.Equal("-", Scalar("select yazarkasa_no from ralsarel_tbl_satis_fatura where id = @p0", satis));
+        }
+
+        [Fact]
+        public void AFailedReceiptStillNamesItsSaleAfterTheDataContractSerializer()
+        {
+            // The prescription's contribution (3) has no contribution line on the sale, so no receipt is made.
+            int hasta = NewPatient();
+            int satis = NewSale(hasta, 4, 30m);
+            NewLine(satis, NewProduct(5), 1, 30m, 30m);
+            Scalar("insert into ralsarel_tbl_satis_recete (fatura_id, hasta_id, islem_no, erecete_no, recete_tarihi, il_katki_payi, ilac_katilim_payi_elden) values (@p0, @p1, @p2, 'E1', current_date, 3, true)", satis, hasta, "R" + Unique());
+            var response = Run<EczaciPOSSendSaleResponse, EczaciPOSSendSaleTransaction>(new EczaciPOSSendSaleRequest { SatisFaturaId = satis, GetReceiptData = true });
+            Assert.False(response.IsTransactionSuccess);
+
+            // The answer reaches the client through the data contract serializer.
+            var serializer = new DataContractSerializer(typeof(EczaciPOSSendSaleResponse));
+            var akis = new MemoryStream();
+            serializer.WriteObject(akis, response);
+            akis.Position = 0;
+            Assert.Equal(satis, ((EczaciPOSSendSaleResponse)serializer.ReadObject(akis)).satisFaturaId);
         }
 
         [Fact]
