@@ -447,8 +447,8 @@ namespace RALSAREL.Business.Transactions.Medula
                         imp.kofre_iskontolu_brut_tutar = imp.genel_iskonto_sonrasi_toplam_brut_tutar;
                         imp.kalem_tum_iskontolar_sonrasi_brut_tutar = imp.genel_iskonto_sonrasi_toplam_brut_tutar;
 
-                        // Net stages are copied from genel_iskonto_sonrasi_toplam_net_tutar, which
-                        // this method never sets on the line.
+                        // The net amount is the gross with VAT removed, and every net stage carries it.
+                        imp.genel_iskonto_sonrasi_toplam_net_tutar = RoundHelper.RoundToDecimal(imp.genel_iskonto_sonrasi_toplam_brut_tutar / ((100 + imp.gecerli_kdv_orani) / 100), 2);
                         imp.satir_iskontolu_net_tutar = imp.genel_iskonto_sonrasi_toplam_net_tutar;
                         imp.kampanya_iskontolu_net_tutar = imp.genel_iskonto_sonrasi_toplam_net_tutar;
                         imp.kofre_iskontolu_net_tutar = imp.genel_iskonto_sonrasi_toplam_net_tutar;
@@ -520,6 +520,7 @@ namespace RALSAREL.Business.Transactions.Medula
                                 majistralKalemInfo.kofre_iskontolu_brut_tutar = majistralKalemInfo.genel_iskonto_sonrasi_toplam_brut_tutar;
                                 majistralKalemInfo.kalem_tum_iskontolar_sonrasi_brut_tutar = majistralKalemInfo.genel_iskonto_sonrasi_toplam_brut_tutar;
 
+                                majistralKalemInfo.genel_iskonto_sonrasi_toplam_net_tutar = RoundHelper.RoundToDecimal(majistralKalemInfo.genel_iskonto_sonrasi_toplam_brut_tutar / ((100 + majistralKalemInfo.gecerli_kdv_orani) / 100), 2);
                                 majistralKalemInfo.satir_iskontolu_net_tutar = majistralKalemInfo.genel_iskonto_sonrasi_toplam_net_tutar;
                                 majistralKalemInfo.kampanya_iskontolu_net_tutar = majistralKalemInfo.genel_iskonto_sonrasi_toplam_net_tutar;
                                 majistralKalemInfo.kofre_iskontolu_net_tutar = majistralKalemInfo.genel_iskonto_sonrasi_toplam_net_tutar;
