@@ -184,6 +184,8 @@ namespace RALSAREL.Common.StaticData
 
         System.Timers.Timer _timer;
         int _i;
+        // Set while a tick runs: a tick that comes while a reconnection still waits is skipped.
+        int _ticking;
 
         /// <summary>
         /// The interval grows with each attempt: _i=1 gives 1500 ms and _i=4 gives 3000 ms.
@@ -192,6 +194,10 @@ namespace RALSAREL.Common.StaticData
         /// </summary>
         void timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            if (System.Threading.Interlocked.Exchange(ref _ticking, 1) == 1)
+            {
+                return;
+            }
             _i++;
             _timer.Interval = 1000 + (2000 * _i / 4);
             if (_i < 5)
@@ -220,6 +226,7 @@ namespace RALSAREL.Common.StaticData
                 _timer.Elapsed += timer_ElapsedRetryConnection;
                 _timer.Start();
             }
+            _ticking = 0;
         }
 
         int _tryCount;
@@ -228,6 +235,10 @@ namespace RALSAREL.Common.StaticData
         /// </summary>
         void timer_ElapsedRetryConnection(object sender, System.Timers.ElapsedEventArgs elapsedEventArgs)
         {
+            if (System.Threading.Interlocked.Exchange(ref _ticking, 1) == 1)
+            {
+                return;
+            }
             _tryCount++;
             _connectionErrorEvent.Invoke(null, new RalsarelNetworkConnectionErrorArgs { Disable = true, Retry = true, RetryCount = _tryCount });
             var refreshConnection = RefreshConnection();
@@ -237,6 +248,7 @@ namespace RALSAREL.Common.StaticData
                 _connectionErrorEvent.Invoke(null, new RalsarelNetworkConnectionErrorArgs { Disable = false, RestartDbAlerter = true });
                 _timer = null;
             }
+            _ticking = 0;
         }
 
         public void StopTimers()
